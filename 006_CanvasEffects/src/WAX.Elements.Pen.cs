@@ -1,0 +1,96 @@
+using System.Windows.Media;
+
+#pragma warning disable
+
+namespace Canvas.Effects
+{
+    #region Classes
+
+    public class Pen
+    {
+        internal Color StrokeColor;
+        internal int StrokeWidth;
+        internal CapStyle cap;
+        internal JoinStyle join;
+
+        /// <summary>
+        /// Cap defaults to None and join to Miter, the same as the parameterless constructor.
+        /// </summary>
+        public Pen(Color cCouleur, int nEpaisseur = 1)
+        {
+            StrokeColor = cCouleur;
+            StrokeWidth = nEpaisseur;
+            cap = CapStyle.None;
+            join = JoinStyle.Miter;
+        }
+
+        /// <summary>
+        /// StrokeColor stays default(Color), all channels zero, until Color is set.
+        /// </summary>
+        public Pen()
+        {
+            StrokeWidth = 1;
+            cap = CapStyle.None;
+            join = JoinStyle.Miter;
+        }
+
+        public Color Color
+        {
+            get { return StrokeColor; }
+            set { StrokeColor = value; }
+        }
+
+        public int Width
+        {
+            get { return StrokeWidth; }
+            set { StrokeWidth = value; }
+        }
+
+        public CapStyle Cap
+        {
+            get { return cap; }
+            set { cap = value; }
+        }
+
+        public JoinStyle Join
+        {
+            get { return join; }
+            set { join = value; }
+        }
+
+        /// <summary>
+        /// Copies color, width, cap and join, so changes to the copy never touch this pen.
+        /// </summary>
+        public Pen Clone()
+        {
+            Pen copy = new Pen(StrokeColor, StrokeWidth);
+            copy.cap = cap;
+            copy.join = join;
+            return copy;
+        }
+
+        #region Enums
+
+        public enum CapStyle
+        {
+            None = 0,
+            Flat = 1,
+            Round = 2,
+            Square = 3,
+            Triangle = 4,
+            Arrow = 5,
+        }
+
+        public enum JoinStyle
+        {
+            Miter = 0,
+            RoundJoin = 1,
+            Bevel = 2,
+            Clip = 3,
+        }
+
+        #endregion
+    }
+
+    #endregion
+}

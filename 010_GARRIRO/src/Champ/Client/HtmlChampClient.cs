@@ -1,0 +1,41 @@
+using Microsoft.Phone.Controls;
+
+namespace GARRIRO.Champ.Client
+{
+    internal class HtmlChampClient : HtmlChampBase
+    {
+        internal ChampController Controller;
+
+        protected override ChampHost V
+        {
+            get { return Controller; }
+        }
+
+        internal WebBrowser browserControl;
+        public WebBrowser Browser
+        {
+            get { return browserControl; }
+            private set { browserControl = value; }
+        }
+
+        public override void HandleEvent(ChampEvent eFamille)
+        {
+            switch (eFamille)
+            {
+                default:
+                    break;
+                // Only FillBrowser is acted on; every other event is ignored.
+                case ChampEvent.FillBrowser:
+                    base.j();
+                    break;
+            }
+        }
+
+        public override void Refresh()
+        {
+            // The base refresh runs first, so the controller initializes only after it.
+            base.Refresh();
+            Controller.EnsureInitialized();
+        }
+    }
+}

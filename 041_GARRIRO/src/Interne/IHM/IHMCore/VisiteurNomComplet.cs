@@ -1,0 +1,100 @@
+using System;
+using System.Text;
+using GARRIRO.Public.Core;
+using GARRIRO.Public.Core.Types;
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.Util;
+
+namespace GARRIRO.Interne.IHM.IHMCore
+{
+	/// <summary>
+	/// Builds a dotted full name while a visit climbs from an element up through its parents. Each
+	/// visited level is put in front of the text already built, so the outermost parent ends up
+	/// first.
+	/// </summary>
+	internal class VisiteurNomComplet : IVisiteur
+	{
+		private StringBuilder m_BuilderNomComplet = new StringBuilder();
+		public string NomComplet { get { return m_BuilderNomComplet.ToString(); } }
+		
+		public VisiteurNomComplet()
+		{}
+
+		/// <summary>
+		/// Inserts at the front with a dot separator only when text already exists, so the result
+		/// never starts or ends with a dot. For example, "Btn" followed by "Fen" gives "Fen.Btn".
+		/// </summary>
+		void __AddParent(string sNom)
+		{
+			if (m_BuilderNomComplet.Length > 0)
+				m_BuilderNomComplet.Insert(0, ".");
+			m_BuilderNomComplet.Insert(0, sNom);
+		}
+
+		public eResultatVisite VisiteProjet(WDProjet projet)
+		{
+			return eResultatVisite.eVisiteEnfants;
+		}
+
+		public eResultatVisite VisiteFenetre(IWDFenetre fenetre)
+		{
+			__AddParent(fenetre.NomLogique);
+			// Stop stands for "this level is done, go on to the parent" and does not mean "end the
+			// whole visit"; WDChamp.GEN_vVisite climbs to the parent on this result.
+			return eResultatVisite.eStopVisite;
+		}
+
+		public eResultatVisite VisiteChamp(IWDChamp champ)
+		{
+			__AddParent(champ.NomLogique);
+			return eResultatVisite.eStopVisite;
+		}
+
+		public eResultatVisite VisiteMenu(IWDMenuPrincipal menu)
+		{
+			__AddParent(menu.NomLogique);
+			return eResultatVisite.eStopVisite;
+		}
+
+		public eResultatVisite VisiteOptionMenu(IWDOptionMenu OptionMenu)
+		{
+			__AddParent(OptionMenu.NomLogique);
+			return eResultatVisite.eStopVisite;
+		}
+
+		/// <summary>
+		/// Variables, collections and procedures take no part in the name, so these return
+		/// eAucuneVisite.
+		/// </summary>
+		public eResultatVisite VisiteVariableGlobale(string sNom, WDObjet variable)
+		{
+			return eResultatVisite.eAucuneVisite;
+		}
+
+		public eResultatVisite VisiteCollection(WDCollectionProcedure collection)
+		{
+			return eResultatVisite.eAucuneVisite;
+		}
+
+		public eResultatVisite VisiteProcedure(string sNomLogique, string sNomGenere, Type typeObjet, object instance)
+		{
+			return eResultatVisite.eAucuneVisite;
+		}
+
+		public bool bVisiteFenetres() { return true; }
+
+		public bool bVisiteChamps() { return true; }
+
+		public bool bVisiteVariables() { return false; }
+		
+		public bool bVisiteCollections() { return false; }
+
+		public bool bVisiteProcedures() { return false; }
+
+		public bool bVisiteMenus() { return true; }
+
+		public bool bVisiteOptionsMenu() { return true; }
+
+	}
+
+}
