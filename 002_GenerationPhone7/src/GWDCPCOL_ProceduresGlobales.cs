@@ -7,7 +7,7 @@ namespace GenerationPhone7
 	using GARRIRO.Public.Core.Types;
 	using GARRIRO.Public.Core.Exprimable;
 	using GARRIRO.Public.Core.Modele.Variable;
-	using GARRIRO.Public.Core.Contexte.ContexteExecution;
+	using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 	using GARRIRO.Public.Core.Collection;
 	using GARRIRO.Public.Core.Tableau;
 	using GARRIRO.Public.WL.Fichier;

@@ -1,4 +1,4 @@
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.Core;

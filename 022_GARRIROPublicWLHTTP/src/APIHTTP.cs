@@ -1,5 +1,5 @@
 using GARRIRO.Public.Core;
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.U.U;
 using GARRIRO.U.V;

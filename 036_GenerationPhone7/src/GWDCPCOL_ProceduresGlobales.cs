@@ -2,7 +2,7 @@ using System;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.Core.Attributs;
 using GARRIRO.Public.Core.AppRelEntree;
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.WL.Chaine;
 using GARRIRO.Public.WL.Fichier;
 using GARRIRO.Public.WL.Tableau;

@@ -24,7 +24,7 @@ namespace GenerationPhone7
 	using GARRIRO.Public.WL.BD.NF;
 	using GARRIRO.Public.Core.Contexte;
 	using GARRIRO.Public.Core.Debuggueur;
-	using GARRIRO.Public.Core.Contexte.ContexteExecution;
+	using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 	
 	
 	public	class	GWDFFEN_EditerRecherche : WDFenetre

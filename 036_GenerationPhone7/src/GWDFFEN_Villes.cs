@@ -1,7 +1,7 @@
 namespace GenerationPhone7
 {
 	using GARRIRO.Public.Core.Contexte;
-	using GARRIRO.Public.Core.Contexte.ContexteExecution;
+	using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 	using GARRIRO.Public.Core.Types;
 	using GARRIRO.Public.IHM.IHMCore;
 	using GARRIRO.Public.WL.ChampZR;

@@ -215,6 +215,17 @@ namespace GARRIRO.Interne.Util.UtilPOO
 					// receive null from a successful call.
 					return (valeurRetour == null) ? new WDVoid(sNomMethode) : valeurRetour;
 					}
+				catch (GARRIRO.Public.Core.WDException)
+					{
+					// The unknown-method error above is passed on as it is.
+					throw;
+					}
+				catch (TargetInvocationException e) when (e.InnerException is GARRIRO.Public.Core.WDException)
+					{
+					// A WL error raised inside the called method is passed on with its own message.
+					System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+					return null;
+					}
 				catch (Exception)
 					{
 					Erreur.ThrowFatal(ErreurCore.ECHEC_INVOCATION, s_GetNomMethodeSansPrefixe(sNomMethode), s_GetNomClasseSansPrefixe(objet));

@@ -5,7 +5,6 @@
  using Microsoft.Phone.Shell;
  using System.Windows;
  using System.Windows.Controls;
- using System.Windows.Ink;
  using System.Windows.Media.Animation;
  using GARRIRO.Public.Core;
  using GARRIRO.Public.Core.Types;

@@ -8,7 +8,7 @@ using GARRIRO.T;
 using GARRIRO.U;
 using System.Text;
 using GARRIRO.U.U;
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 
 #endregion
 

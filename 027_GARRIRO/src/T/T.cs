@@ -3,8 +3,6 @@ using System.Reflection;
 using System.Resources;
 using System.Globalization;
 
-using GARRIRO.Public.WL.Mathematique;
-
 namespace GARRIRO.T
 {
 	[DebuggerNonUserCode()]
@@ -49,28 +47,46 @@ namespace GARRIRO.T
 		}
 
 		/// <summary>
-		/// Auto-properties with no setter or initializer, so each message stays null unless it is
-		/// assigned within this class.
+		/// Each message is read from the resource under the property's name.
 		/// </summary>
 		internal static string CotangentMessage {
-			get;
+			get {
+				return ResourceManager.GetString("CotangentMessage", CultureOverride);
+			}
 		}
 
 		internal static string NegativeDecimalsMessage {
-			get;
+			get {
+				return ResourceManager.GetString("NegativeDecimalsMessage", CultureOverride);
+			}
 		}
 
 		internal static string NegativeRootMessage {
-			get;
+			get {
+				return ResourceManager.GetString("NegativeRootMessage", CultureOverride);
+			}
 		}
 
 		internal static string ZeroRootMessage {
-			get;
+			get {
+				return ResourceManager.GetString("ZeroRootMessage", CultureOverride);
+			}
 		}
 
         internal static string TangentMessage
         {
-            get;
+            get
+            {
+                return ResourceManager.GetString("TangentMessage", CultureOverride);
+            }
+        }
+
+        internal static string NegativeFactorialMessage
+        {
+            get
+            {
+                return ResourceManager.GetString("NegativeFactorialMessage", CultureOverride);
+            }
         }
     }
 }
@@ -84,43 +100,42 @@ namespace GARRIRO.U.T.T
 		/// Every read builds a new error object around the message text, with null as the second
 		/// argument.
 		/// </summary>
-		public static global::GARRIRO.U.U.c CotangentError {
+		public static global::GARRIRO.Interne.Core.Erreur CotangentError {
 			get {
-				return new global::GARRIRO.U.U.c(global::GARRIRO.T.ErrorMessages.CotangentMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.CotangentMessage, null);
 			}
 		}
 
-		public static global::GARRIRO.U.U.c TangentError {
+		public static global::GARRIRO.Interne.Core.Erreur TangentError {
 			get {
-				return new global::GARRIRO.U.U.c(global::GARRIRO.T.ErrorMessages.TangentMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.TangentMessage, null);
 			}
 		}
 
-		public static global::GARRIRO.U.U.c NegativeRootError {
+		public static global::GARRIRO.Interne.Core.Erreur NegativeRootError {
 			get {
-				return new global::GARRIRO.U.U.c(global::GARRIRO.T.ErrorMessages.NegativeRootMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.NegativeRootMessage, null);
 			}
 		}
 
-		public static global::GARRIRO.U.U.c ZeroRootError {
+		public static global::GARRIRO.Interne.Core.Erreur ZeroRootError {
 			get {
-				return new global::GARRIRO.U.U.c(global::GARRIRO.T.ErrorMessages.ZeroRootMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.ZeroRootMessage, null);
 			}
 		}
 
-		public static global::GARRIRO.U.U.c NegativeDecimalsError {
+		public static global::GARRIRO.Interne.Core.Erreur NegativeDecimalsError {
 			get {
-				return new global::GARRIRO.U.U.c(global::GARRIRO.T.ErrorMessages.NegativeDecimalsMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.NegativeDecimalsMessage, null);
 			}
 		}
 
-        /// <summary>
-        /// Unlike the other codes this has no body, so it returns whatever value the property
-        /// holds, null unless it is set within this class.
-        /// </summary>
-        public static global::GARRIRO.U.U.c NegativeFactorialError
+        public static global::GARRIRO.Interne.Core.Erreur NegativeFactorialError
         {
-            get;
+            get
+            {
+                return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.NegativeFactorialMessage, null);
+            }
         }
     }
 }

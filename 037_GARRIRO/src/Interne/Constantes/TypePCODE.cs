@@ -123,5 +123,12 @@ namespace GARRIRO.Interne.Constantes
 		
 		TRT_DESTRUCTEUR_CLASSE = 1121,
 		#endregion
+
+		/// <summary>
+		/// Server code run through the link with the development environment: while it is the
+		/// top-level code, APIIHMCore defers opening and closing windows. The runtime itself never
+		/// runs code of this type.
+		/// </summary>
+		Link = 1200,
     }
 }

@@ -6,7 +6,7 @@ namespace GARRIRO.Interne.Core
 	public class VisiteurIndirectionDescendantSouple : GARRIRO.Interne.Core.VisiteurIndirectionDescendantBase
 	{
 
-		public VisiteurIndirectionDescendantSouple (string sRecherche, GARRIRO.Interne.Core.VisiteurIndirectionDescendantBase.TypeElementRecherche eRecherche) : base (sRecherche, eRecherche)
+		public VisiteurIndirectionDescendantSouple (string sRecherche, TypeElementRecherche eRecherche) : base (sRecherche, eRecherche)
 		{
 		}
 

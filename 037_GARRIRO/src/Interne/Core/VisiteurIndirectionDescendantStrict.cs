@@ -6,7 +6,7 @@ namespace GARRIRO.Interne.Core
 	public class VisiteurIndirectionDescendantStrict : GARRIRO.Interne.Core.VisiteurIndirectionDescendantBase
 	{
 
-		public VisiteurIndirectionDescendantStrict (string sRecherche, GARRIRO.Interne.Core.VisiteurIndirectionDescendantBase.TypeElementRecherche eRecherche) : base (sRecherche, eRecherche)
+		public VisiteurIndirectionDescendantStrict (string sRecherche, TypeElementRecherche eRecherche) : base (sRecherche, eRecherche)
 		{
 		}
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using GARRIRO.Public.Core.Visuel;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Interne.Core.Contexte;
-using GARRIRO.Interne.Core.Types.Formule;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core;
@@ -67,22 +65,22 @@ namespace GARRIRO.Interne.Core
     {
       // & binds tighter than |, so this is (m_eRecherche & VARIABLE) | FENETRE | CHAMP, which is
       // nonzero whenever either of those flags is nonzero.
-      return 0 != (this.m_eRecherche & TypeElementRecherche.ELT_FENETRE_VARIABLE | TypeElementRecherche.ELT_FENETRE | TypeElementRecherche.ELT_FENETRE_CHAMP);
+      return 0 != (this.m_eRecherche & TypeElementRecherche.IND_VARIABLE | TypeElementRecherche.IND_FENETRE | TypeElementRecherche.IND_CHAMP);
     }
 
     public bool bVisiteChamps()
     {
-      return (TypeElementRecherche.ELT_FENETRE_CHAMP == (this.m_eRecherche & TypeElementRecherche.ELT_FENETRE_CHAMP));
+      return (TypeElementRecherche.IND_CHAMP == (this.m_eRecherche & TypeElementRecherche.IND_CHAMP));
     }
 
     public bool bVisiteVariables()
     {
-      return (TypeElementRecherche.ELT_FENETRE_VARIABLE == (this.m_eRecherche & TypeElementRecherche.ELT_FENETRE_VARIABLE));
+      return (TypeElementRecherche.IND_VARIABLE == (this.m_eRecherche & TypeElementRecherche.IND_VARIABLE));
     }
 
     public bool bVisiteCollections()
     {
-      return (TypeElementRecherche.ELT_FENETRE_VARIABLE == (this.m_eRecherche & TypeElementRecherche.ELT_FENETRE_VARIABLE));
+      return (TypeElementRecherche.IND_VARIABLE == (this.m_eRecherche & TypeElementRecherche.IND_VARIABLE));
     }
     
     public bool bVisiteProcedures()
@@ -93,12 +91,12 @@ namespace GARRIRO.Interne.Core
     
     public bool bVisiteMenus()
     {
-      return (TypeElementRecherche.ELT_FENETRE_CHAMP == (this.m_eRecherche & TypeElementRecherche.ELT_FENETRE_CHAMP));
+      return (TypeElementRecherche.IND_CHAMP == (this.m_eRecherche & TypeElementRecherche.IND_CHAMP));
     }
 
     public bool bVisiteOptionsMenu()
     {
-      return (TypeElementRecherche.ELT_FENETRE_CHAMP == (this.m_eRecherche & TypeElementRecherche.ELT_FENETRE_CHAMP));
+      return (TypeElementRecherche.IND_CHAMP == (this.m_eRecherche & TypeElementRecherche.IND_CHAMP));
     }
 
     public eResultatVisite VisiteProcedure(String sNomLogique, String sNomGenere, Type typeObjet, Object instance)
@@ -181,7 +179,7 @@ namespace GARRIRO.Interne.Core
       }
       else
       {
-        IContexteExecution execCourant = ContexteExecution.s_GetContexteExecutionCourant();
+        ContexteExecution execCourant = ContexteExecution.s_GetContexteExecutionCourant();
         // Only the collection whose code is running gets a lenient descent for unqualified names;
         // other collections pass the search to their parent.
         if (execCourant.ObjetAPCodeEnExecution==collection)
@@ -199,9 +197,9 @@ namespace GARRIRO.Interne.Core
 
     public override eResultatVisite VisiteFenetre(IWDFenetre fenetre)
     {
-      // Window matching needs the ELT_FENETRE flag; otherwise the window is only searched loosely
+      // Window matching needs the IND_FENETRE flag; otherwise the window is only searched loosely
       // for the name among its children.
-      if((TypeElementRecherche.ELT_FENETRE==(this.Recherche& TypeElementRecherche.ELT_FENETRE))&& fenetre.NomLogique.Equals(this.__sNomElementCourant, StringComparison.OrdinalIgnoreCase))
+      if((TypeElementRecherche.IND_FENETRE==(this.Recherche& TypeElementRecherche.IND_FENETRE))&& fenetre.NomLogique.Equals(this.__sNomElementCourant, StringComparison.OrdinalIgnoreCase))
       {
         if (this.__bDernierElement == true)
         {
@@ -235,7 +233,7 @@ namespace GARRIRO.Interne.Core
 
     public override eResultatVisite VisiteVariableGlobale(string sNom, WDObjet variable)
     {
-        if((TypeElementRecherche.ELT_FENETRE_VARIABLE==(this.Recherche& TypeElementRecherche.ELT_FENETRE_VARIABLE))&&ComparateurChaine.CompareNomLogique.Equals(sNom, this.__sNomElementCourant))
+        if((TypeElementRecherche.IND_VARIABLE==(this.Recherche& TypeElementRecherche.IND_VARIABLE))&&ComparateurChaine.CompareNomLogique.Equals(sNom, this.__sNomElementCourant))
       {
         if (this.__bDernierElement == true)
         {
@@ -260,12 +258,12 @@ namespace GARRIRO.Interne.Core
     }
 
     /// <summary>
-    /// Shared by controls, menus and menu options: a root match needs the ELT_FENETRE_CHAMP flag,
+    /// Shared by controls, menus and menu options: a root match needs the IND_CHAMP flag,
     /// and without one the element is searched loosely.
     /// </summary>
     private eResultatVisite __VisiteChamp_Menu_OptionMenu(String sNomLogique, IVisitable visitable)
     {
-      if((TypeElementRecherche.ELT_FENETRE_CHAMP==(this.Recherche& TypeElementRecherche.ELT_FENETRE_CHAMP))&& ComparateurChaine.CompareNomLogique.Equals(sNomLogique, this.__sNomElementCourant))
+      if((TypeElementRecherche.IND_CHAMP==(this.Recherche& TypeElementRecherche.IND_CHAMP))&& ComparateurChaine.CompareNomLogique.Equals(sNomLogique, this.__sNomElementCourant))
       {
         if (this.__bDernierElement == true)
         {

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using GARRIRO.Public.Core.Visuel;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Interne.Core.Contexte;
-using GARRIRO.Interne.Core.Types.Formule;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.Util;
 using System.Reflection;
-using GARRIRO.Interne.Compilation;
 using GARRIRO.Public.Core;
 using GARRIRO.Interne.Core.Types;
 

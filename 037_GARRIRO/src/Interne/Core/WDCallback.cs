@@ -3,12 +3,9 @@ using System.Reflection;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Interne.Core.Types;
-using GARRIRO.Interne.Core.Types.Formule;
 using GARRIRO.Public.Core.Contexte;
-using GARRIRO.Interne.Compilation;
 using GARRIRO.Interne.Core;
 using GARRIRO.Public.Core;
-using GARRIRO.Interne.Core.Types.Objet;
 
 namespace GARRIRO.Interne.Core
 {

@@ -53,8 +53,8 @@ namespace GARRIRO.Interne.Core
 				catch(ThreadArreteException){}
 				catch(WDExceptionNormaleInterne ex){
 					// Rethrowing on the UI thread sends the exception to the application's
-					// UnhandledException handler.
-					SmartDispatch.s_DansThreadUI(delegate{throw ex;});
+					// UnhandledException handler; the thread does not wait for it.
+					System.Windows.Deployment.Current.Dispatcher.BeginInvoke(new Action(delegate{throw ex;}));
 				}
 				catch(System.Exception ex){
 					ErreurWL.AfficheErreur(ex);

@@ -37,9 +37,7 @@ namespace GARRIRO.Interne.Util {
         /// <returns>valeur convertie</returns>
         public static double s_d2DPIExec(int nValeurDPIEdition)
         {
-            // Integer arithmetic happens before the conversion to double, so 3 gives 4.0 rather
-            // than 4.5.
-            return (nValeurDPIEdition * nDPI_Execution) / nDPI_Edition;
+            return (nValeurDPIEdition * (double)nDPI_Execution) / nDPI_Edition;
         }
 
         /// <summary>

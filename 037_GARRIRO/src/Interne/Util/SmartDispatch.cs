@@ -75,8 +75,15 @@ namespace GARRIRO.Interne.Util
             if (UtilCore.bDansThreadUI())
             {
                 // Already on the UI thread: call directly, because queuing and then waiting here
-                // would deadlock.
-                return fct.DynamicInvoke(args);
+                // would deadlock. The caller gets the target's own exception.
+                try
+                {
+                    return fct.DynamicInvoke(args);
+                }
+                catch (TargetInvocationException e)
+                {
+                    throw e.InnerException;
+                }
             }
 
             // One shared instance holds the result, the exception and the event, so calls from

@@ -9,11 +9,8 @@ using System.Windows.Controls;
 using GARRIRO.Interne.Core;
 
 using GARRIRO.Interne.Core.Contexte;
-using GARRIRO.Interne.Util.ChaineExportation;
-using GARRIRO.Interne.Util.Debogage;
 using GARRIRO.Public.Core;
 using GARRIRO.Public.Core.Contexte;
-using GARRIRO.Public.Core.Instanciable;
 using GARRIRO.Public.Core.Types;
 using Microsoft.Phone.Controls;
 

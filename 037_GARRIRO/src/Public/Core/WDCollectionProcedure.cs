@@ -89,7 +89,7 @@ namespace GARRIRO.Public.Core
 		protected override eResultatVisite GEN_vVisite( IVisiteur visiteur )
 		{
 			eResultatVisite eResult = visiteur.VisiteCollection( this );
-			if ( eResult == eResultatVisite.Normal )
+			if ( eResult == eResultatVisite.SousElement )
 			{
 				if ( visiteur.bVisiteVariables() )
 				{

@@ -7,15 +7,12 @@ using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.Core.Navigation;
 using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Public.Core.Contexte;
-using GARRIRO.Interne.Core.PCodeVM;
 using GARRIRO.Interne.Core.Exception;
 using GARRIRO.Interne.Constantes;
-using GARRIRO.Interne.PCodeVM.Instructions;
 using GARRIRO.Interne.Core.Navigation;
 using GARRIRO.Interne.Core.ObjetAPCode;
 using GARRIRO.Public.Core.Animation;
 using GARRIRO.Interne.Util;
-using GARRIRO.Public.Core.Localise;
 
 namespace GARRIRO.Public.Core
 {
@@ -222,7 +219,7 @@ protected void GEN_DeclareCollection(string Nom, Type TypeCollection) {
 protected WDCollectionProcedure GEN_GetCollection(string sNomLogique) {
 	WDCollectionProcedure proc = ContexteCollections.Instance.GetCollectionByNom(sNomLogique);
 	if(proc == null) {
-		Erreur.ThrowFatal(ErreurCore.FENETRE_INCONNUE, sNomLogique);
+		Erreur.ThrowFatal(ErreurCore.ELEMENT_INCONNU, sNomLogique);
 		return null;
 	}
 	return proc;

@@ -8,16 +8,13 @@ using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.Core.Navigation;
 using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Public.Core.Contexte;
-using GARRIRO.Interne.Core.PCodeVM;
 using GARRIRO.Interne.Core.Exception;
 using GARRIRO.Interne.Constantes;
 using GARRIRO.Interne.Constantes.Core;
-using GARRIRO.Interne.PCodeVM.Instructions;
 using GARRIRO.Interne.Core.Navigation;
 using GARRIRO.Interne.Core.ObjetAPCode;
 using GARRIRO.Public.Core.Animation;
 using GARRIRO.Interne.Util;
-using GARRIRO.Public.Core.Localise;
 
 namespace GARRIRO.Public.Core {
 public partial class WDProjet : Application, IVisitable
@@ -229,12 +226,16 @@ public partial class WDProjet : Application, IVisitable
 	public void WDDemarrage() {
 		// The signal is reset before any initialization step and set only after the initialization
 		// PCODE returns, so PhoneAppService_Deactivated waits for the whole startup.
+		// It is set even when the initialization fails, so that Deactivated does not wait forever.
 		m_SignalInitProjet.bResetSignal();
-		RedemarrageEnCours = false;
-		GEN_vOnInit();
-		ContexteCollections.Instance.InitialisationCollections();
-		__PCODE_InitialisationProjet();
-		m_SignalInitProjet.bSignale();
+		try {
+			RedemarrageEnCours = false;
+			GEN_vOnInit();
+			ContexteCollections.Instance.InitialisationCollections();
+			__PCODE_InitialisationProjet();
+		} finally {
+			m_SignalInitProjet.bSignale();
+		}
 	}//WDDemarrage
 
 	///<summary>

@@ -7,7 +7,7 @@ namespace GARRIRO.Interne.TypeComplexe.POO
 	/// <summary>
 	/// La classe WDDino
 	/// </summary>
-	public abstract class WDDino : WDTypeComplexe, IWDInstanciable
+	public abstract class WDDino : WDTypeComplexe, IWDDino
 	{
 		/// <summary>
 		/// Retourne le type de la variable
@@ -22,7 +22,7 @@ namespace GARRIRO.Interne.TypeComplexe.POO
 		{
 			// Every native object reports this single type; each subclass must still supply its
 			// own type name.
-			return WDObjet.WLTYPE.typeObjetNatif;
+			return WDObjet.WLTYPE.WLT_DINO;
 		} 
 	}
 }

@@ -199,7 +199,7 @@ namespace GARRIRO.Public.TypeComplexe.POO
 		/// <returns>WLTYPE</returns>
 		public override WLTYPE GetTypeVar()
 		{
-			return WLTYPE.typeObjet;
+			return WLTYPE.WLT_OBJ;
 		}
 		/// <summary>
 		/// Clone la variable
@@ -236,16 +236,18 @@ namespace GARRIRO.Public.TypeComplexe.POO
 			string sNomMembre;
 			bool bMembreStatique;
 			System.Text.StringBuilder sbTmp = new System.Text.StringBuilder();
+			bool bPremier = true;
 			for (int i = 0; GEN_vGetMembreByIndex(i, out membre, out sNomMembre, out bMembreStatique); i++)
 			{
 				if (membre != null && !bMembreStatique)
 				{
-					// The separator depends on the raw index, so a skipped static or null member
-					// at index 0 leaves no tab before the next value.
-					if (i > 0)
+					// A tab goes before every value but the first one written, so skipped static
+					// or null members leave no empty field.
+					if (!bPremier)
 					{
 						sbTmp.Append("\t");
 					}
+					bPremier = false;
 					sbTmp.Append(membre.GetString());
 				}
 			}
@@ -266,7 +268,8 @@ namespace GARRIRO.Public.TypeComplexe.POO
 			bool bMembreStatique;
 			while (GEN_vGetMembreByIndex(indexCorrect, out membre, out sNomMembre, out bMembreStatique))
 			{
-				if (bMembreStatique)
+				// Static and null members are skipped, as MembresVersChaine writes no value for them.
+				if (bMembreStatique || membre == null)
 				{
 					indexCorrect++;
 					continue;
@@ -294,6 +297,7 @@ namespace GARRIRO.Public.TypeComplexe.POO
 				System.Text.StringBuilder sbValeur = new System.Text.StringBuilder(tabValeurMembre[nValeur - 1]);
 				while (nValeur < tabValeurMembre.Length)
 				{
+					sbValeur.Append("\t");
 					sbValeur.Append(tabValeurMembre[nValeur++]);
 				}
 				if (GEN_vGetMembreByIndex(nValeurIndexCorrect, out membre, out sNomMembre, out bMembreStatique) && !bMembreStatique)
@@ -310,6 +314,18 @@ namespace GARRIRO.Public.TypeComplexe.POO
 		/// <returns>Le résultat de l'appel</returns>
 		public override WDObjet vInvoquerMethode(string sNomMethode, WDObjet[] lstParam)
 		{
+			// The methods declared by the generated class are registered on the first call; a
+			// declared logical name calls its generated method.
+			if (m_Procedures == null)
+			{
+				m_Procedures = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+				GEN_vDeclareProcedures();
+			}
+			string sNomGenere;
+			if (sNomMethode != null && m_Procedures.TryGetValue(sNomMethode, out sNomGenere))
+			{
+				sNomMethode = sNomGenere;
+			}
 			return Interne.Util.UtilPOO.UtilPOO.s_AppelerMethode(this, sNomMethode, lstParam);
 		}
 
@@ -322,7 +338,8 @@ namespace GARRIRO.Public.TypeComplexe.POO
 		/// <param name="sNomGenere">Nom de la méthode en langage .NET</param>
 		protected void GEN_DeclareProcedure(string sNomLogique, string sNomGenere)
 		{
-			// Duplicate logical names make Dictionary.Add throw.
+			// Only called from GEN_vDeclareProcedures, once the map exists; duplicate logical names
+			// make Dictionary.Add throw.
 			m_Procedures.Add(sNomLogique, sNomGenere);
 		}
 		protected virtual void GEN_vDeclareProcedures()

@@ -17,7 +17,7 @@ namespace GARRIRO.Public.TypeComplexe.POO
 		{
 			// Same member behaviour as WDClasse; only the reported type differs, so Valeur copies
 			// between a structure and a class are refused by the type check.
-			return WDObjet.WLTYPE.typeStructure;
+			return WDObjet.WLTYPE.WLT_STRUCT;
 		}
 		/// <summary>
 		/// Retourne le type de la variable

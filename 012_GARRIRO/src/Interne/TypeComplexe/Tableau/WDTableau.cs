@@ -126,7 +126,7 @@ namespace GARRIRO.Interne.TypeComplexe.Tableau
 
         public override WLTYPE GetTypeVar()
         {
-            return WLTYPE.WI_TABLEAU;
+            return WLTYPE.WLT_ARRAY;
         }
 
         public override WDObjet Valeur
@@ -482,11 +482,11 @@ namespace GARRIRO.Interne.TypeComplexe.Tableau
             EPROPRIETE prop = eProp;
             switch (prop)
             {
-                case EPROPRIETE.PROP_TAILLE:
+                case EPROPRIETE.PropOccurrence:
                     {
                         return new WDEntier(this.vGetNbElementTotal());
                     }
-                case EPROPRIETE.PROP_VIDE:
+                case EPROPRIETE.PropVide:
                     {
                         return new WDBooleen(this.vGetNbElementTotal() == 0);
                     }

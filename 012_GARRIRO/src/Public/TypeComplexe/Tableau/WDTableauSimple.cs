@@ -679,7 +679,7 @@ namespace GARRIRO.Public.TypeComplexe.Tableau
 				return -1;
 			// A boolean search value is converted to a boolean first, so comparisons use boolean
 			// semantics.
-			if(m_nType == WDObjet.TYPE_BOOLEEN)
+			if(m_nType == (int)WDObjet.WLTYPE.WLT_BOOL)
 			{
 				element = new WDBooleen(element);
 			}
@@ -734,7 +734,7 @@ namespace GARRIRO.Public.TypeComplexe.Tableau
 				m_nPositionCourante = -1;
 				return -1;
 			}
-			if(m_nType == WDObjet.TYPE_BOOLEEN)
+			if(m_nType == (int)WDObjet.WLTYPE.WLT_BOOL)
 			{
 				element = new WDBooleen(element);
 			}
@@ -1121,7 +1121,7 @@ namespace GARRIRO.Public.TypeComplexe.Tableau
 				Erreur.ThrowFatal(ErreurTableau.TABLEAU_1_2_DIMENSION);
 			}
 			// An array of a class type that is not a complex type cannot be converted to text.
-			if(m_constructeur != null && m_nType != WDObjet.TYPE_COMPLEXE)
+			if(m_constructeur != null && !vIsTableauClasse())
 			{
 				String nomClasse = this.m_constructeur.DeclaringType.Name;
 				Erreur.ThrowFatal(ErreurTableau.TABLEAU_CONVERSION_IMPOSSIBLE, nomClasse);
@@ -1146,7 +1146,9 @@ namespace GARRIRO.Public.TypeComplexe.Tableau
 						buffer.Append(strSeparateurColonne);
 					switch((WDObjet.WLTYPE)m_nType)
 					{
-						case WDObjet.WLTYPE.TYPE_COMPLEXE:
+						case WDObjet.WLTYPE.WLT_OBJ:
+						case WDObjet.WLTYPE.WLT_STRUCT:
+						case WDObjet.WLTYPE.WLT_DINO:
 							// Complex elements write their members through the element's own
 							// conversion.
 							buffer.Append(((IWDClasse)m_valeurs[j]).MembresVersChaine());
@@ -1169,7 +1171,7 @@ namespace GARRIRO.Public.TypeComplexe.Tableau
 			{
 				Erreur.ThrowFatal(ErreurTableau.TABLEAU_1_2_DIMENSION);
 			}
-			bool bTableauClasse = m_nType == WDObjet.TYPE_COMPLEXE;
+			bool bTableauClasse = vIsTableauClasse();
 			if(bTableauClasse && m_nNbDimension > 1)
 			{
 				Erreur.ThrowFatal(ErreurTableau.TABLEAU_1_DIMENSION_MEMBRE);
@@ -1207,7 +1209,7 @@ namespace GARRIRO.Public.TypeComplexe.Tableau
 					// The first line was already split above.
 					cellules = lignes[i - 1].Split(new string[]{strSeparateurColonne}, StringSplitOptions.None);
 				}
-				if(m_nType == WDObjet.TYPE_COMPLEXE)
+				if(vIsTableauClasse())
 				{
 					if(m_nNbDimension == 1)
 					{

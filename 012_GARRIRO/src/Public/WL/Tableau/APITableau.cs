@@ -3,9 +3,8 @@
 using System;
 using System.Text;
 
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Core.Util;
 using GARRIRO.Public.TypeComplexe.Tableau;
 
 using GARRIRO.Interne.Core;
@@ -104,8 +103,8 @@ namespace GARRIRO.Public.WL.Tableau {
 				}
 			} else {
 				// A numeric param is a column number; a non-numeric one is read as a string. For a
-				// class array that string holds member names and needs TT_CLASSE_CHAINE; otherwise
-				// it holds columns and needs TT_COLONNE_CHAINE.
+				// class array that string holds member names and needs TT_MEMBRE; otherwise
+				// it holds columns and needs TT_COLONNE.
 				if( param.EstTypeNumerique() )	{
 					int nColonne = param.GetInt();
 					switch( (ConstanteTableau.OPT_TABLEAU_TRIE) nType ) {
@@ -121,12 +120,12 @@ namespace GARRIRO.Public.WL.Tableau {
 					}
 				} else	{
 					if( WDTab.vIsTableauClasse() ) {
-						if( nType != (int) ConstanteTableau.OPT_TABLEAU_TRIE.TT_CLASSE_CHAINE )
+						if( nType != (int) ConstanteTableau.OPT_TABLEAU_TRIE.TT_MEMBRE )
 							Erreur.ThrowFatal( ErreurTableau.TABLEAU_TYPE_TRI_AVANCE );
 
 						WDTab.vTrierTableauClasse( param.GetString() );
 					} else {
-						if( nType != (int) ConstanteTableau.OPT_TABLEAU_TRIE.TT_COLONNE_CHAINE )
+						if( nType != (int) ConstanteTableau.OPT_TABLEAU_TRIE.TT_COLONNE )
 							Erreur.ThrowFatal( ErreurTableau.TABLEAU_TYPE_TRI_AVANCE );
 
 						WDTab.vTrierColonnes( param.GetString() );
@@ -235,7 +234,7 @@ namespace GARRIRO.Public.WL.Tableau {
 	
 				// A normal search goes through the dichotomic class search and ignores the start
 				// index. The other search types receive it.
-				if( nTypeRecherche == (int) ConstanteTableau.OPT_RECH_TABLEAU.RT_RECH_NORMALE) {
+				if( nTypeRecherche == (int) ConstanteTableau.OPT_TABLEAU_CHERCHE.TC_DICHOTOMIQUE) {
 					return tab.vRechercheDichotomiqueClasse( tab.GetTableau(), tabDB, tabMembre );
                 }
 
@@ -255,7 +254,7 @@ namespace GARRIRO.Public.WL.Tableau {
 				if( nIndice < 0 )
 					return -1;
 
-				if( nTypeRecherche == (int) ConstanteTableau.OPT_RECH_TABLEAU.RT_RECH_NORMALE )
+				if( nTypeRecherche == (int) ConstanteTableau.OPT_TABLEAU_CHERCHE.TC_DICHOTOMIQUE )
 					return tab.vRechercheDichotomique( tab.GetTableau(), tabParam[0], -1);
 
 				// The start index is shifted to 0-based here too, and -1 as the last argument
@@ -337,7 +336,7 @@ namespace GARRIRO.Public.WL.Tableau {
 
 					// A normal search uses the dichotomic search on the given column and does not
 					// use the start index.
-					if( nTypeRecherche == (int) ConstanteTableau.OPT_RECH_TABLEAU.RT_RECH_NORMALE )
+					if( nTypeRecherche == (int) ConstanteTableau.OPT_TABLEAU_CHERCHE.TC_DICHOTOMIQUE )
 						return tab.vRechercheDichotomique( tableau, tabParam[1], iColonne );
 					return tab.vRecherche( tableau, tabParam[1], nTypeRecherche, nIndice-1, iColonne );
 				}
@@ -450,12 +449,11 @@ namespace GARRIRO.Public.WL.Tableau {
 			// Only numeric-like element types can be summed. Strings, classes and nested arrays
 			// are refused before any addition is tried.
 			switch( (WDObjet.WLTYPE) tabInterne.vGetTypeElement() ) {
-				case WDObjet.WLTYPE.WLTypeEntier:
-				case WDObjet.WLTYPE.WLTypeLogique:
-				case WDObjet.WLTYPE.WLTypeMonetaire:
-				case WDObjet.WLTYPE.WLTypeReel:
-				case WDObjet.WLTYPE.WLTypeCombo:
-				case WDObjet.WLTYPE.WLTypeAssemblage:
+				case WDObjet.WLTYPE.WLT_I4:
+				case WDObjet.WLTYPE.WLT_I8:
+				case WDObjet.WLTYPE.WLT_BOOL:
+				case WDObjet.WLTYPE.WLT_CY:
+				case WDObjet.WLTYPE.WLT_R8:
 					break;
 				default:
 					Erreur.ThrowFatal( ErreurCore.FONCTION_INTERDITE_TYPE, obj.GetNomType() );
@@ -491,12 +489,11 @@ namespace GARRIRO.Public.WL.Tableau {
 				return null;
 			}
 			switch( (WDObjet.WLTYPE) tabInterne.vGetTypeElement() ) {
-				case WDObjet.WLTYPE.WLTypeEntier:
-				case WDObjet.WLTYPE.WLTypeLogique:
-				case WDObjet.WLTYPE.WLTypeMonetaire:
-				case WDObjet.WLTYPE.WLTypeReel:
-				case WDObjet.WLTYPE.WLTypeCombo:
-				case WDObjet.WLTYPE.WLTypeAssemblage:
+				case WDObjet.WLTYPE.WLT_I4:
+				case WDObjet.WLTYPE.WLT_I8:
+				case WDObjet.WLTYPE.WLT_BOOL:
+				case WDObjet.WLTYPE.WLT_CY:
+				case WDObjet.WLTYPE.WLT_R8:
 					break;
 				default:
 					Erreur.ThrowFatal( ErreurCore.FONCTION_INTERDITE_TYPE, obj.GetNomType() );
@@ -558,12 +555,11 @@ namespace GARRIRO.Public.WL.Tableau {
 			// The type check is made on the first element's member only; later elements are added
 			// as they come.
 			switch( (WDObjet.WLTYPE) somme.GetTypeVar() ) {
-				case WDObjet.WLTYPE.WLTypeEntier:
-				case WDObjet.WLTYPE.WLTypeLogique:
-				case WDObjet.WLTYPE.WLTypeMonetaire:
-				case WDObjet.WLTYPE.WLTypeReel:
-				case WDObjet.WLTYPE.WLTypeCombo:
-				case WDObjet.WLTYPE.WLTypeAssemblage:
+				case WDObjet.WLTYPE.WLT_I4:
+				case WDObjet.WLTYPE.WLT_I8:
+				case WDObjet.WLTYPE.WLT_BOOL:
+				case WDObjet.WLTYPE.WLT_CY:
+				case WDObjet.WLTYPE.WLT_R8:
 					break;
 				default:
 					Erreur.ThrowFatal( ErreurCore.FONCTION_INTERDITE_TYPE, somme.GetNomType() );

@@ -10,12 +10,12 @@ namespace GARRIRO.Interne.WL.Hasard
 		static ContexteHasard() 
 		{
 			// Déclaration du type de Contexte
-			ContexteManager.s_DeclareContexte(TypeContexte.WLHASARD, typeof(ContexteHasard));
+			ContexteManager.s_DeclareContexte(TypeContexte.CTX_HASARD, typeof(ContexteHasard));
 		}
 
 		public override TypeContexte Type {
 			get {
-				return TypeContexte.WLHASARD;
+				return TypeContexte.CTX_HASARD;
 			}
 		}
 
@@ -31,7 +31,7 @@ namespace GARRIRO.Interne.WL.Hasard
 
 		public static ContexteHasard Instance {
 			get {
-				return ContexteManager.Current.GetContexte(TypeContexte.WLHASARD) as ContexteHasard;
+				return ContexteManager.Current.GetContexte(TypeContexte.CTX_HASARD) as ContexteHasard;
 			}
 		}
 

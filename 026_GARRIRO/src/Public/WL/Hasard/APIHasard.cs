@@ -2,7 +2,7 @@ namespace GARRIRO.Public.WL.Hasard
 {
 	using GARRIRO.Interne.Core;
 	using GARRIRO.Interne.WL.Hasard;
-	using GARRIRO.Public.Core.Contexte.ContexteExecution;
+	using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 	using GARRIRO.Public.Core.Types;
 
 	/// <summary>

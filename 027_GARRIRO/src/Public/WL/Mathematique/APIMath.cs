@@ -1,11 +1,8 @@
 using System;
-using System.Runtime.CompilerServices;
 
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.T;
-using GARRIRO.U;
-using GARRIRO.U.U;
+using GARRIRO.Interne.Core;
 
 namespace GARRIRO.Public.WL.Mathematique
 {
@@ -41,7 +38,7 @@ namespace GARRIRO.Public.WL.Mathematique
             // reach Math.Tan and give a very large finite value.
             if (dAngle == 90.0 || dAngle == -90.0 || dAngle == 270.0 || dAngle == -270.0)
             {
-                GARRIRO.U.U.c.T(GARRIRO.U.T.T.ErrorCodes.TangentError, new object[0]);
+                Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.TangentError, new object[0]);
             }
             return new WDReel(System.Math.Tan(Utils.DegreesToRadians(dAngle)));
         }
@@ -72,7 +69,7 @@ namespace GARRIRO.Public.WL.Mathematique
             WDReel result;
             // Scope object around the body; it is disposed on every exit, including the early
             // return and any throw.
-            using (new ContexteExecution.AutoNotifieFonctionWL(V.AE(), false))
+            using (new ContexteExecution.AutoNotifieFonctionWL(MSG.WL.CoTang, false))
             {
                 // Truncated quotient toward zero, e.g. 270 / 90 gives 3 and -180 / 90 gives -2.
                 num = (long)(dValeur / 90.0);
@@ -85,7 +82,7 @@ namespace GARRIRO.Public.WL.Mathematique
                     {
                         return new WDReel(0);
                     }
-                    GARRIRO.U.U.c.T(GARRIRO.U.T.T.ErrorCodes.CotangentError, new object[0]);
+                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.CotangentError, new object[0]);
                 }
                 result = new WDReel(1.0 / System.Math.Tan(Utils.DegreesToRadians(dValeur)));
             }
@@ -135,7 +132,7 @@ namespace GARRIRO.Public.WL.Mathematique
         public static WDReel GEN_Racine(double dValeur, double dOrdre = 2.0)
         {
             WDReel result;
-            using (new ContexteExecution.AutoNotifieFonctionWL(V.AAAAc(), false))
+            using (new ContexteExecution.AutoNotifieFonctionWL(MSG.WL.Racine, false))
             {
                 // Order 2 goes through Sqrt; any other order goes through Pow with the reciprocal
                 // order.
@@ -143,7 +140,7 @@ namespace GARRIRO.Public.WL.Mathematique
                 {
                     if (dValeur < 0.0)
                     {
-                        GARRIRO.U.U.c.T(GARRIRO.U.T.T.ErrorCodes.NegativeRootError, new object[0]);
+                        Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeRootError, new object[0]);
                     }
                     result = new WDReel(System.Math.Sqrt(dValeur));
                 }
@@ -152,14 +149,14 @@ namespace GARRIRO.Public.WL.Mathematique
                     int num = 1;
                     if (dOrdre == 0.0)
                     {
-                        GARRIRO.U.U.c.T(GARRIRO.U.T.T.ErrorCodes.ZeroRootError, new object[0]);
+                        Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.ZeroRootError, new object[0]);
                     }
                     // Rejects negative inputs for even orders. The short cast truncates the order,
                     // so for 4, 4 / 2 equals 4 / 2 and it is rejected; for 2.5, 1.25 differs from
                     // 1 and it passes.
                     if (dValeur < 0.0 && dOrdre / 2.0 == (double)((short)dOrdre / 2))
                     {
-                        GARRIRO.U.U.c.T(GARRIRO.U.T.T.ErrorCodes.NegativeRootError, new object[0]);
+                        Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeRootError, new object[0]);
                     }
                     else if (dValeur < 0.0)
                     {
@@ -176,7 +173,7 @@ namespace GARRIRO.Public.WL.Mathematique
 
         public static WDObjet GEN_Abs(WDObjet valeur)
         {
-            using (new ContexteExecution.AutoNotifieFonctionWL(V.X(), false))
+            using (new ContexteExecution.AutoNotifieFonctionWL(MSG.WL.Abs, false))
             {
                 // Unwraps to the underlying value before its type is tested.
                 valeur = valeur.GetValeur();
@@ -184,7 +181,7 @@ namespace GARRIRO.Public.WL.Mathematique
                 {
                     // Non-numeric input raises the error; the return of 0 is reached only if that
                     // call comes back.
-                    GARRIRO.U.U.c.T(GARRIRO.U.U.d.u(), new object[0]);
+                    Erreur.ThrowFatal(ErreurCore.FONCTION_INTERDITE_TYPE, valeur.GetNomType());
                     return new WDEntier(0);
                 }
                 if (valeur.EstTypeDecimal())
@@ -198,12 +195,12 @@ namespace GARRIRO.Public.WL.Mathematique
         public static WDEntier GEN_PartieEntiere(WDObjet valeur)
         {
             WDEntier result;
-            using (new ContexteExecution.AutoNotifieFonctionWL(V.AAAF(), false))
+            using (new ContexteExecution.AutoNotifieFonctionWL(MSG.WL.PartieEntiere, false))
             {
                 valeur = valeur.GetValeur();
                 if (!valeur.EstTypeNumerique())
                 {
-                    GARRIRO.U.U.c.T(GARRIRO.U.U.d.u(), new object[0]);
+                    Erreur.ThrowFatal(ErreurCore.FONCTION_INTERDITE_TYPE, valeur.GetNomType());
                     result = new WDEntier(0);
                 }
                 else
@@ -219,7 +216,7 @@ namespace GARRIRO.Public.WL.Mathematique
         public static WDObjet GEN_PartieDecimale(WDObjet valeur)
         {
             WDObjet result;
-            using (new ContexteExecution.AutoNotifieFonctionWL(V.AAAE(), false))
+            using (new ContexteExecution.AutoNotifieFonctionWL(MSG.WL.PartieDecimale, false))
             {
                 valeur = valeur.GetValeur();
                 if (valeur.EstTypeDecimal())
@@ -239,11 +236,11 @@ namespace GARRIRO.Public.WL.Mathematique
         public static WDReel GEN_Arrondi(WDObjet valeur, int nNbDecimale = 0)
         {
             WDReel result;
-            using (new ContexteExecution.AutoNotifieFonctionWL(V.a(), false))
+            using (new ContexteExecution.AutoNotifieFonctionWL(MSG.WL.Arrondi, false))
             {
                 if (nNbDecimale < 0)
                 {
-                    GARRIRO.U.U.c.T(GARRIRO.U.T.T.ErrorCodes.NegativeDecimalsError, new object[0]);
+                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeDecimalsError, new object[0]);
                 }
                 double num = valeur.GetDouble();
                 // Precision is capped at 10 decimals, so the scale factor is at most 10^10.
@@ -275,11 +272,11 @@ namespace GARRIRO.Public.WL.Mathematique
         public static WDReel GEN_ArrondiSuperieur(WDObjet valeur, int nNbDecimale = 0)
         {
             WDReel result;
-            using (new ContexteExecution.AutoNotifieFonctionWL(V.c(), false))
+            using (new ContexteExecution.AutoNotifieFonctionWL(MSG.WL.ArrondiSuperieur, false))
             {
                 if (nNbDecimale < 0)
                 {
-                    GARRIRO.U.U.c.T(GARRIRO.U.T.T.ErrorCodes.NegativeDecimalsError, new object[0]);
+                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeDecimalsError, new object[0]);
                 }
                 double num = valeur.GetDouble();
                 if (nNbDecimale > 10)
@@ -302,11 +299,11 @@ namespace GARRIRO.Public.WL.Mathematique
         public static WDReel GEN_ArrondiInferieur(WDObjet valeur, int nNbDecimale = 0)
         {
             WDReel result;
-            using (new ContexteExecution.AutoNotifieFonctionWL(V.b(), false))
+            using (new ContexteExecution.AutoNotifieFonctionWL(MSG.WL.ArrondiInferieur, false))
             {
                 if (nNbDecimale < 0)
                 {
-                    GARRIRO.U.U.c.T(GARRIRO.U.T.T.ErrorCodes.NegativeDecimalsError, new object[0]);
+                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeDecimalsError, new object[0]);
                 }
                 double num = valeur.GetDouble();
                 if (nNbDecimale > 10)
@@ -362,11 +359,11 @@ namespace GARRIRO.Public.WL.Mathematique
         public static WDObjet GEN_Factorielle(int n)
         {
             WDObjet result;
-            using (new ContexteExecution.AutoNotifieFonctionWL(V.Ap(), false))
+            using (new ContexteExecution.AutoNotifieFonctionWL(MSG.WL.Factorielle, false))
             {
                 if (n < 0)
                 {
-                    GARRIRO.U.U.c.T(GARRIRO.U.T.T.ErrorCodes.NegativeFactorialError, new object[0]);
+                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeFactorialError, new object[0]);
                 }
                 // 0! is 1.
                 if (n == 0)

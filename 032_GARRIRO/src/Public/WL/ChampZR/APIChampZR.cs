@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Public.Core.Attributs;
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.IHM.ChampZR;
 using GARRIRO.Interne.IHM.ChampZR;

@@ -248,8 +248,7 @@ namespace GARRIRO.Interne.Core.Contexte
 			// Order matters: phantoms, shown stack, the count, then name and id array pairs;
 			// _vDeserialise reads in exactly this order.
 			file.Enqueue(m_DictionnaireFantomes);
-			// ToArray lists the top of the stack first, while the Stack constructor pushes in
-			// array order, so the restored stack is reversed.
+			// ToArray lists the top of the stack first; _vDeserialise pushes it back in reverse.
 			file.Enqueue(m_PileFenetresAffichees.ToArray());
 
 			file.Enqueue(m_DictionnairesFenetresInstanciees.Keys.Count);
@@ -267,13 +266,14 @@ namespace GARRIRO.Interne.Core.Contexte
 			__ConstruitObjet();
 
 			m_DictionnaireFantomes = (Dictionary<string, WDFenetreFantome>)file.Dequeue();
-			// Rebuilt from the array, the top element ends up at the bottom.
-			m_PileFenetresAffichees = new Stack<UInt64>((UInt64[])file.Dequeue());
+			// The array lists the top first, so it is pushed from its end.
+			UInt64[] tabPile = (UInt64[])file.Dequeue();
+			Array.Reverse(tabPile);
+			m_PileFenetresAffichees = new Stack<UInt64>(tabPile);
 
-			// Rebuilt without ComparateurChaine.CompareNomLogique, so name lookups after restore
-			// use the default comparer. m_FenetresInstanciees is not restored here; it is supplied
-			// through SetDictionnaireFenetresInstanciees.
-			m_DictionnairesFenetresInstanciees = new Dictionary<string, List<UInt64>>();
+			// m_FenetresInstanciees is not restored here; it is supplied through
+			// SetDictionnaireFenetresInstanciees.
+			m_DictionnairesFenetresInstanciees = new Dictionary<string, List<UInt64>>(ComparateurChaine.CompareNomLogique);
 			int nNbFenetres = (Int32)file.Dequeue();
 			for (int i = 0; i < nNbFenetres; i++)
 			{

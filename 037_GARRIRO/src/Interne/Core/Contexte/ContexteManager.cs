@@ -244,16 +244,20 @@ namespace GARRIRO.Interne.Core.Contexte
 
         #region serialisation
         /// <summary>
-        /// The getter emits only the dictionary. The setter instead expects a count followed by
-        /// that many pairs of type and context, with the type as a boxed int. For example, {2, 3,
-        /// ctxA, 5, ctxB} rebuilds two entries.
+        /// A count followed by that many pairs of type and context, with the type as a boxed int.
+        /// For example, {2, 3, ctxA, 5, ctxB} holds two entries.
         /// </summary>
         public object[] __SERIALISE
         {
             get
             {
                 Queue<object> res = new Queue<object>();
-                res.Enqueue(m_ContextesParType);
+                res.Enqueue(m_ContextesParType.Count);
+                foreach (KeyValuePair<TypeContexte, IWDContexte> paire in m_ContextesParType)
+                {
+                    res.Enqueue((int)paire.Key);
+                    res.Enqueue(paire.Value);
+                }
                 return res.ToArray();
             }
             set

@@ -6,7 +6,6 @@ namespace GARRIRO.Interne.Core.Exception
     using GARRIRO.Public.Core.Contexte;
     using GARRIRO.Public.Core.Types;
     using GARRIRO.Interne.Core.Contexte;
-    using GARRIRO.Interne.Core.Ressources;
 
 
     /// <summary>

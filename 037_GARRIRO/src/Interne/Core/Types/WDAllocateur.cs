@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Interne.Core.Reflection;
 
 namespace GARRIRO.Interne.Core.Types
 {
@@ -68,7 +67,7 @@ namespace GARRIRO.Interne.Core.Types
 						return new WDInstance((IWDInstanciable)constructor.Invoke(tabParams));
 				}
 			}
-			catch (Exception)
+			catch (System.Exception)
 			{
 			}
 			// Any exception from reflection or from the constructor is turned into this single

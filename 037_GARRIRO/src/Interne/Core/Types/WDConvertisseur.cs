@@ -109,13 +109,13 @@ namespace GARRIRO.Interne.Core.Types {
 				// Dates that fall on or before 4 Oct 1582 after the day offset are moved back by a
 				// per-century gap. For 1500 to 1599, nSiecle is 0 and the gap is 10 - (0 - 0) = 10
 				// days. For 1400 to 1499, nSiecle is -1 and the gap is 10 - (-1 - 0) = 11 days.
-				if (dt.Year < 1582 || dt.Year == 1582 && dt.Month <= 10 && dt.Day <= 4) {
+				if (dt.Year < 1582 || dt.Year == 1582 && (dt.Month < 10 || dt.Month == 10 && dt.Day <= 4)) {
 					int nSiecle = (dt.Year - 1500) / 100;
 					nDecalage = 10 - (nSiecle - nSiecle / 4);
 				}
 				dt = dt.AddDays((double) ( -nDecalage));
 			} catch (System.ArgumentOutOfRangeException) {
-				GARRIRO.Interne.Core.Types.Erreur.ThrowFatal(GARRIRO.Interne.Core.Types.ErreurCore.DATE_INVALIDE);
+				GARRIRO.Interne.Core.Erreur.ThrowFatal(GARRIRO.Interne.Core.ErreurCore.DATE_INVALIDE);
 			}
 			return dt;
 		}
@@ -127,7 +127,7 @@ namespace GARRIRO.Interne.Core.Types {
 			try {
 				return  new System.DateTime(Date.Annee, Date.Mois, Date.Jour, WDConvertisseur.__s_GetCalendar());
 			} catch (System.ArgumentOutOfRangeException) {
-				GARRIRO.Interne.Core.Types.Erreur.ThrowFatal(GARRIRO.Interne.Core.Types.ErreurCore.DATE_INVALIDE);
+				GARRIRO.Interne.Core.Erreur.ThrowFatal(GARRIRO.Interne.Core.ErreurCore.DATE_INVALIDE);
 				return new System.DateTime();
 			}
 		}
@@ -139,7 +139,7 @@ namespace GARRIRO.Interne.Core.Types {
 			try {
 				return new System.DateTime(nAnnee, nMois, nJour, nHeure, nMinute, nSeconde, nMilliseconde, WDConvertisseur.__s_GetCalendar());
 			} catch (System.ArgumentOutOfRangeException) {
-				GARRIRO.Interne.Core.Types.Erreur.ThrowFatal(GARRIRO.Interne.Core.Types.ErreurCore.DATE_INVALIDE);
+				GARRIRO.Interne.Core.Erreur.ThrowFatal(GARRIRO.Interne.Core.ErreurCore.DATE_INVALIDE);
 				return new System.DateTime();
 			}
 		}
@@ -151,7 +151,7 @@ namespace GARRIRO.Interne.Core.Types {
 			try {
 				return new System.DateTime(Date.Annee, Date.Mois, Date.Jour, Date.Heure, Date.Minute, Date.Seconde, Date.MilliSeconde, WDConvertisseur.__s_GetCalendar());
 			} catch (System.ArgumentOutOfRangeException) {
-				GARRIRO.Interne.Core.Types.Erreur.ThrowFatal(GARRIRO.Interne.Core.Types.ErreurCore.DATE_INVALIDE);
+				GARRIRO.Interne.Core.Erreur.ThrowFatal(GARRIRO.Interne.Core.ErreurCore.DATE_INVALIDE);
 				return new System.DateTime();
 			}
 		}
@@ -296,21 +296,16 @@ namespace GARRIRO.Interne.Core.Types {
 			sChaine = sChaine.ToLower();
 			// The symbol table's position determines each digit's value. A character whose index
 			// is at or past nBase, or one not in the table, ends the number.
-			string baseSymbole = "0123456789abcdefghijklmnopkrstuvwxyz";
-			System.Text.StringBuilder newChaine = new System.Text.StringBuilder();
+			string baseSymbole = "0123456789abcdefghijklmnopqrstuvwxyz";
+			double dValeur = 0;
 			foreach (char numba in sChaine) {
 				int index = baseSymbole.IndexOf(numba);
 				if (index == (int) -1 || index >= nBase) {
 					break;
 				}
-				newChaine.Append(numba);
+				dValeur = dValeur * nBase + index;
 			}
-			if (newChaine.Length > 0) {
-				// Convert.ToInt32 with a base only accepts 2, 8, 10 and 16, so other bases in
-				// 2..36 raise an ArgumentException here.
-				return System.Convert.ToInt32(newChaine.ToString(), nBase);
-			}
-			return (double) 0;
+			return dValeur;
 		}
 
 		/// <summary>
@@ -686,9 +681,9 @@ namespace GARRIRO.Interne.Core.Types {
 			System.DateTime d = new System.DateTime(nAnnee, nMois, nJour, cal);
 			int nNbJour = d.DayOfYear;
 			int decalage = (int) 0;
-			// This is the same pre-1582 century gap as in s_EntierVersDateTime, but applied with a
-			// different month and day test.
-			if (nAnnee <= (int) 1582 && nMois <= (int) 11 && nJour <= (int) 4) {
+			// This is the same pre-1582 century gap as in s_EntierVersDateTime, for dates on or
+			// before 4 Oct 1582.
+			if (nAnnee < (int) 1582 || nAnnee == (int) 1582 && (nMois < (int) 10 || nMois == (int) 10 && nJour <= (int) 4)) {
 				int nSiecle = (nAnnee - (int) 1500) / (int) 100;
 				decalage = (int) 10 - (nSiecle - nSiecle / (int) 4);
 			}

@@ -421,7 +421,7 @@ namespace GARRIRO.Public.Core.Contexte
 				}
 			}
 
-			public AutoNotifieFonctionWL(string sFonction, bool bFctProtegeeThread)
+			public AutoNotifieFonctionWL(string sFonction, bool bFctProtegeeThread = false)
 			{
 				this.m_Ctx = ContexteManager.Current.GetContexte(TypeContexte.CTX_EXEC) as ContexteExecution;
 				Throw.IfNull(this.m_Ctx);
@@ -493,9 +493,9 @@ namespace GARRIRO.Public.Core.Contexte
 			{
 				m_Ctx = (ContexteExecution)ContexteManager.Current.GetContexte(TypeContexte.CTX_EXEC);
 
-				// A null object means a global procedure (PCODE_PROC); otherwise the PCode is a
+				// A null object means a global procedure (TRT_PROCEDURE_PROJET); otherwise the PCode is a
 				// function of that object.
-				TypePCODE typePCode = ObjetContenantLePCode == null ? TypePCODE.PCODE_PROC : TypePCODE.PCODE_FONCTION;
+				TypePCODE typePCode = ObjetContenantLePCode == null ? TypePCODE.TRT_PROCEDURE_PROJET : TypePCODE.TRT_PROCEDURE;
 				this.PCode = new PCodeEnCours(typePCode, ObjetContenantLePCode);
 				this.PCode.GEN_Libelle = sLibelleProcedureWL;
 
@@ -507,14 +507,14 @@ namespace GARRIRO.Public.Core.Contexte
 				m_Ctx = (ContexteExecution)ContexteManager.Current.GetContexte(TypeContexte.CTX_EXEC);
 
 				// With no class, or with no collection matching the class, the PCode is recorded
-				// as PCODE_PROC with a null object.
+				// as TRT_PROCEDURE_PROJET with a null object.
 				WDCollectionProcedure collection = null;
 				if (classe != null)
 				{
 					collection = ContexteCollections.Instance.GetCollectionParType(classe);
 				}
 
-				TypePCODE typePCode = collection == null ? TypePCODE.PCODE_PROC : TypePCODE.PCODE_FONCTION;
+				TypePCODE typePCode = collection == null ? TypePCODE.TRT_PROCEDURE_PROJET : TypePCODE.TRT_PROCEDURE;
 				this.PCode = new PCodeEnCours(typePCode, collection);
 				this.PCode.GEN_Libelle = sLibelleProcedureWL;
 

@@ -5,7 +5,6 @@ namespace GARRIRO.Public.Core.Navigation
     using System.Text;
     using System.Windows;
     using System.Windows.Controls;
-    using System.Windows.Ink;
     using System.Windows.Navigation;
     using Microsoft.Phone.Shell;
     using Microsoft.Phone.Tasks;
@@ -19,7 +18,7 @@ namespace GARRIRO.Public.Core.Navigation
     /// Full-screen error page; only one error is shown per run, and every way of leaving it ends
     /// the program unless e-mail sending is in progress.
     /// </summary>
-    public class ErreurWL : Microsoft.Phone.Controls.PhoneApplicationPage
+    public partial class ErreurWL : Microsoft.Phone.Controls.PhoneApplicationPage
     {
         private static Signal __s_SignalAcces = new Signal(true);
 

@@ -188,14 +188,20 @@ namespace GARRIRO.Public.Core.Types
 			return string.Compare(sValeur1, sValeur2, StringComparison.Ordinal);
 		}
 
+		/// <summary>
+		/// Comparaison souple ('~=') : sans tenir compte des majuscules ni des accents.
+		/// </summary>
 		public static int s_nCompareSouple(string sValeur1, string sValeur2)
 		{
-			return 0;
+			return new Interne.Util.ComparateurChaine(Interne.Util.ComparateurChaine.TYPECOMPARAISON.UTILISATEUR_INSENSIBLECASE_INSENSIBLEACCENT).Compare(sValeur1, sValeur2);
 		}
 
+		/// <summary>
+		/// Comparaison très souple ('~~') : comme la souple, en ignorant aussi la ponctuation et les espaces aux extrémités.
+		/// </summary>
 		public static int s_nCompareTresSouple(string sValeur1, string sValeur2)
 		{
-			return 0;
+			return new Interne.Util.ComparateurChaine(Interne.Util.ComparateurChaine.TYPECOMPARAISON.UTILISATEUR_TRES_SOUPLE).Compare(sValeur1, sValeur2);
 		}
 
 		public static bool s_bCommencePar(string sValeur1, string sValeur2)
@@ -203,14 +209,20 @@ namespace GARRIRO.Public.Core.Types
 			return sValeur1.StartsWith(sValeur2, StringComparison.Ordinal);
 		}
 
+		/// <summary>
+		/// Commence par, souple ('=~.') : sans tenir compte des majuscules ni des accents.
+		/// </summary>
 		public static bool s_bCommenceParSouple(string sValeur1, string sValeur2)
 		{
-			return false;
+			return new Interne.Util.ComparateurChaine(Interne.Util.ComparateurChaine.TYPECOMPARAISON.UTILISATEUR_INSENSIBLECASE_INSENSIBLEACCENT).bCommencePar(sValeur1, sValeur2);
 		}
 
+		/// <summary>
+		/// Commence par, très souple ('=~~.') : comme le souple, en ignorant aussi la ponctuation et les espaces aux extrémités.
+		/// </summary>
 		public static bool s_bCommenceParTresSouple(string sValeur1, string sValeur2)
 		{
-			return false;
+			return new Interne.Util.ComparateurChaine(Interne.Util.ComparateurChaine.TYPECOMPARAISON.UTILISATEUR_TRES_SOUPLE).bCommencePar(sValeur1, sValeur2);
 		}
 
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using GARRIRO.Interne.Core;
-using GARRIRO.Interne.Core.Exceptions;
 using GARRIRO.Interne.Core.Types;
 using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Public.Core;

@@ -614,7 +614,7 @@ namespace GARRIRO.Public.Core.Types
             WDObjet valeur = GetValeur();
             if (valeur != null)
             {
-                return WDProjet.Instance.GetElementParIndirection(valeur.GetString(), TypeElementRecherche.CONTROLE) as IWDElementIHM;
+                return WDProjet.Instance.GetElementParIndirection(valeur.GetString(), TypeElementRecherche.IND_CHAMP) as IWDElementIHM;
             }
             return null;
         }
@@ -4073,7 +4073,8 @@ namespace GARRIRO.Public.Core.Types
         {
             // convertit les indices donnés en base 1 en base C
             nPositionDebut = UtilCore.s_nToIndiceC(nPositionDebut);
-            nPositionFin = UtilCore.s_nToIndiceC(nPositionFin);
+            // A negative end (ExtraitFinChaine) stays negative: "up to the end".
+            nPositionFin = nPositionFin < 0 ? nPositionFin : UtilCore.s_nToIndiceC(nPositionFin);
             // On récupère les valeurs dans la chaine: soit la chaine elle meme, soit la chaine pointée par le pointeur.
             WDObjet OValeur = Valeur; // Valeur de la chaine
                                       // Vérification que c'est bien une chaine

@@ -132,5 +132,13 @@ namespace GARRIRO.Public.Core.Types
 		public override void Release()
 		{
 		}
+		
+		/// <summary>
+		/// Un objet de ce niveau (champ, fenêtre, collection) n'est pas une valeur : il n'est pas copié.
+		/// </summary>
+		public override WDObjet Clone()
+		{
+			return this;
+		}
 	}
 }

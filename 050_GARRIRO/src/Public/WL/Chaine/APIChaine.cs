@@ -6,7 +6,7 @@ using GARRIRO.Interne.TypeComplexe.Tableau;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.WL.Chaine;
 using GARRIRO.Public.Core;
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.Core.Types;
 using System.Text;
 
@@ -45,8 +45,7 @@ namespace GARRIRO.Public.WL.Chaine
 
         public static WDChaine GEN_Complete(WDObjet Chaine, int Taille, WDObjet Filler = null)
         {
-            // This reports under the Repete message, not a Complete one.
-            using (new AutoNotifieFonctionWL(GARRIRO.MSG.WL.Repete, false))
+            using (new AutoNotifieFonctionWL(GARRIRO.MSG.WL.Complete, false))
             {
                 char cFiller = ' ';
                 if (Filler != null)
