@@ -91,14 +91,13 @@ namespace GARRIRO.Interne.Core.Contexte
                     threadKey = thread.ThreadId ;
             }
 
-            // The key chosen above is not always the current ManagedThreadId, but the registration
-            // below always uses ManagedThreadId. For example, with main id 1, an unregistered
-            // thread 7 looks up key 1, and on a miss it adds key 7.
+            // The manager is registered under the key it was looked up with, so that the next
+            // lookup from the same thread finds it.
             if (!ms_ContextesManagersParThread.TryGetValue(threadKey, out contexteManager))
             {
                 // cas du thread sans thread manager et initialisation
                 contexteManager = new ContexteManager();
-                s__RegisterContexteManager(contexteManager);
+                ms_ContextesManagersParThread.Add(threadKey, contexteManager);
             }
 
             Throw.IfNull(contexteManager);
