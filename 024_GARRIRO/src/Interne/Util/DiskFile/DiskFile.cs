@@ -179,7 +179,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 					// The enum values are defined as the matching FileMode, FileAccess and
 					// FileShare values, so these casts keep their meaning. With the defaults, the
 					// file is created if it is missing and opened read/write with full sharing.
-					m_Fichier = isoStorage.OpenFile(sPath, (FileMode)modeOuverture, (FileAccess)modeAcces, (FileShare)modePartage);
+					m_Fichier = isoStorage.OpenFile(__s_sCheminStockage(sPath), (FileMode)modeOuverture, (FileAccess)modeAcces, (FileShare)modePartage);
 					m_czNomFichier = sPath;
 				}
 				catch (Exception e)
@@ -195,8 +195,18 @@ namespace GARRIRO.Interne.Util.DiskFile
 		private static IsolatedStorageFile __s_GetStorage()
 		{
 			// Every operation goes through this one store, so paths are always relative to the
-			// application's user store and never to the real disk.
-			return IsolatedStorageFile.GetUserStoreForApplication();
+			// application's user store and never to the real disk. Mono gives no store "for
+			// application" outside a deployed application: the store of the domain stands for it.
+			return IsolatedStorageFile.GetUserStoreForDomain();
+		}
+
+		/// <summary>
+		/// Chemin dans le stockage : la racine du stockage est celle des chemins WL, le séparateur de tête est retiré
+		/// (le stockage de Mono lit "/x" comme un chemin du disque).
+		/// </summary>
+		private static string __s_sCheminStockage(string sPath)
+		{
+			return (sPath == null) ? null : sPath.TrimStart('\\', '/');
 		}
 
 		/// <summary>
@@ -253,7 +263,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 				}
 				catch (Exception e)
 				{
-					Erreur.ThrowFatalAvecErreurSysteme(ErreurDiskFile.XFILE_RESIZE, e, m_czNomFichier);
+					Erreur.ThrowFatalAvecErreurSysteme(ErreurDiskFile.XFILE_SEEK, e, m_czNomFichier);
 				}
 			}
 		}
@@ -459,7 +469,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 				{
 					// Any exception, including one for an invalid path, is reported as "does not
 					// exist" instead of being raised.
-					return isoStorage.FileExists(sFichier);
+					return isoStorage.FileExists(__s_sCheminStockage(sFichier));
 				}
 				catch (Exception)
 				{
@@ -477,7 +487,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 		{
 			using (IsolatedStorageFile isoStorage = __s_GetStorage())
 			{
-				return isoStorage.DirectoryExists(sPath);
+				return isoStorage.DirectoryExists(__s_sCheminStockage(sPath));
 			}
 		}
 
@@ -491,7 +501,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 			{
 				try
 				{
-					isoStorage.DeleteFile(sPath);
+					isoStorage.DeleteFile(__s_sCheminStockage(sPath));
 				}
 				catch (Exception e)
 				{
@@ -514,7 +524,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 					// GetFileNames returns bare names without their folder, so the folder of the
 					// pattern is put back in front when full paths are requested. Example:
 					// "logs\*.txt" gives "logs\a.txt".
-					string[] lstFichiers = isoStorage.GetFileNames(sPattern);
+					string[] lstFichiers = isoStorage.GetFileNames(__s_sCheminStockage(sPattern));
 					if (bFullPath && lstFichiers.Length > 0)
 					{
 						string sRepertoire;
@@ -551,7 +561,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 				{
 					// Directory names come back bare, like file names, and are completed the same
 					// way as in s_FindFiles.
-					string[] lstFichiers = isoStorage.GetDirectoryNames(sRepBase);
+					string[] lstFichiers = isoStorage.GetDirectoryNames(__s_sCheminStockage(sRepBase));
 					if (bFullPath && lstFichiers.Length > 0)
 					{
 						string sRepertoire;
@@ -582,7 +592,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 			{
 				try
 				{
-					isoStorage.CreateDirectory(sPath);
+					isoStorage.CreateDirectory(__s_sCheminStockage(sPath));
 				}
 				catch (Exception e)
 				{
@@ -598,6 +608,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 		/// <param name="bRecursif">La suppression doit elle être récursive ?</param>
 		public static void s_SupprimeRepertoire(string sPath, bool bRecursif)
 		{
+			sPath = __s_sCheminStockage(sPath);
 			using (IsolatedStorageFile isoStorage = __s_GetStorage())
 			{
 				// A missing directory is reported with its own error before any delete is tried.
@@ -614,8 +625,9 @@ namespace GARRIRO.Interne.Util.DiskFile
 					else
 					{
 						// Subdirectories are emptied and deleted from the bottom up, because
-						// DeleteDirectory only removes empty directories.
+						// DeleteDirectory only removes empty directories; then the directory itself.
 						__SupprimeRepertoireRecursif(sPath, isoStorage);
+						isoStorage.DeleteDirectory(sPath);
 					}
 				}
 				catch (Exception e)
@@ -633,6 +645,8 @@ namespace GARRIRO.Interne.Util.DiskFile
 		/// <param name="bRecursif">La copie doit elle être récursive ?</param>
 		public static bool s_bCopieFichier(string sPathSrc, string sPathDest, bool bRecursif)
 		{
+			sPathSrc = __s_sCheminStockage(sPathSrc);
+			sPathDest = __s_sCheminStockage(sPathDest);
 			using (IsolatedStorageFile isoStorage = __s_GetStorage())
 			{
 				if (!isoStorage.FileExists(sPathSrc) && !isoStorage.DirectoryExists(sPathSrc))
@@ -740,6 +754,8 @@ namespace GARRIRO.Interne.Util.DiskFile
 		/// <param name="sPathDest">Chemin du fichier destination</param>
 		public static bool s_bDeplaceFichier(string sPathSrc, string sPathDest)
 		{
+			sPathSrc = __s_sCheminStockage(sPathSrc);
+			sPathDest = __s_sCheminStockage(sPathDest);
 			using (IsolatedStorageFile isoStorage = __s_GetStorage())
 			{
 				// A directory is moved as a whole. Otherwise the source must be an existing file.
@@ -1082,7 +1098,7 @@ namespace GARRIRO.Interne.Util.DiskFile
 			}
 			{
 				// Files are removed after the subdirectories, leaving the given directory empty.
-				string[] lstFichiers = isoStorage.GetFileNames(sPath);
+				string[] lstFichiers = isoStorage.GetFileNames(sPath + "*");
 				foreach (string sFichier in lstFichiers)
 				{
 					isoStorage.DeleteFile(Path.Combine(sPath, sFichier));

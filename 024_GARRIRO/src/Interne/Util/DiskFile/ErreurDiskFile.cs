@@ -24,6 +24,8 @@ namespace GARRIRO.Interne.Util.DiskFile
 
 		public static Erreur XFILE_RESIZE { get { return new Erreur(m.IDS_XFILE_RESIZE); } }
 
+		public static Erreur XFILE_SEEK { get { return new Erreur(m.IDS_XFILE_SEEK); } }
+
 		public static Erreur XFILE_DELETE { get { return new Erreur(m.IDS_XFILE_DELETE); } }
 
 		public static Erreur ERR_FIC_EXISTEPAS { get { return new Erreur(m.IDS_ERR_FIC_EXISTEPAS); } }

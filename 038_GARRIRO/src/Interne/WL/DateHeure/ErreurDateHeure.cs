@@ -1,7 +1,6 @@
 #region Using
 
 using GARRIRO.Interne.Core;
-using GARRIRO.Util;
 
 #endregion
 

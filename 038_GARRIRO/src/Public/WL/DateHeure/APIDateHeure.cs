@@ -1,15 +1,11 @@
 using GARRIRO.Interne.Core;
 using System;
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
-using GARRIRO.Public.Core.Contexte.ContexteModuleProjet;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.Core.Types;
 using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Util.UtilDateHeure;
-using GARRIRO.Public.Core.Debug.Trace;
-using GARRIRO.Public.WL.Binaire;
-using GARRIRO.Public.WL.Chaine;
 
 namespace GARRIRO.Public.WL.DateHeure
 {

@@ -17,7 +17,7 @@ namespace GARRIRO.Interne.WL.Fichier
     {
         static ContexteFichier()
         {
-            ContexteManager.s_DeclareContexte(TypeContexte.CONTEXTE_FICHIER, typeof(ContexteFichier));
+            ContexteManager.s_DeclareContexte(TypeContexte.CTX_FICHIER, typeof(ContexteFichier));
         }
 
         #region Constantes fichier
@@ -57,14 +57,14 @@ namespace GARRIRO.Interne.WL.Fichier
         {
             get
             {
-                return ContexteManager.Current.GetContexte(TypeContexte.CONTEXTE_FICHIER) as ContexteFichier;
+                return ContexteManager.Current.GetContexte(TypeContexte.CTX_FICHIER) as ContexteFichier;
             }
         }
         public override TypeContexte Type
         {
             get
             {
-                return TypeContexte.CONTEXTE_FICHIER;
+                return TypeContexte.CTX_FICHIER;
             }
         }
         public override bool Global
@@ -101,11 +101,11 @@ namespace GARRIRO.Interne.WL.Fichier
             sPath = __s_sGetFullPath(sPath);
 
             // Mode accès
-            DiskFile.eModeAcces eModeAcces = DiskFile.eModeAcces.ECRITURE;
+            DiskFile.eModeAcces eModeAcces = DiskFile.eModeAcces.WRITE;
             // Mode de partage
-            DiskFile.eModePartage eModePartage = DiskFile.eModePartage.PARTAGE_TOTAL;
+            DiskFile.eModePartage eModePartage = DiskFile.eModePartage.DENYNONE;
             // Mode d'ouveture
-            DiskFile.eModeOuverture eModeOuverture = DiskFile.eModeOuverture.OUVRE_CREE_TJRS;
+            DiskFile.eModeOuverture eModeOuverture = DiskFile.eModeOuverture.OPEN;
 
             #region Access
             // The access checks run in increasing order and the later ones override. FO_ECRITURE
@@ -113,17 +113,17 @@ namespace GARRIRO.Interne.WL.Fichier
             // default ECRITURE.
             if ((nMode & FO_LECTURE) == FO_LECTURE)
             {
-                eModeAcces = DiskFile.eModeAcces.LECTURE;
+                eModeAcces = DiskFile.eModeAcces.READ;
             }
             if ((nMode & FO_ECRITURE) == FO_ECRITURE)
             {
-                eModeAcces = DiskFile.eModeAcces.LECTURE_ECRITURE;
+                eModeAcces = DiskFile.eModeAcces.READWRITE;
             }
             // This repeats the result of the previous test. Both bits set still gives
             // LECTURE_ECRITURE.
             if ((nMode & FO_LECTURE_ECRITURE) == FO_LECTURE_ECRITURE)
             {
-                eModeAcces = DiskFile.eModeAcces.LECTURE_ECRITURE;
+                eModeAcces = DiskFile.eModeAcces.READWRITE;
             }
             #endregion
 
@@ -131,12 +131,12 @@ namespace GARRIRO.Interne.WL.Fichier
             // Creation
             if ((nMode & FO_CREATION) == FO_CREATION)
             {
-                eModeOuverture = DiskFile.eModeOuverture.CREE_TJRS;
+                eModeOuverture = DiskFile.eModeOuverture.CREATE;
             }
             // Creation si inexistant
             if ((nMode & FO_CREATION_SI_INEXISTANT) == FO_CREATION_SI_INEXISTANT)
             {
-                eModeOuverture = DiskFile.eModeOuverture.CREE_SI_NE_PAS_EXISTE;
+                eModeOuverture = DiskFile.eModeOuverture.OPENCREATE;
             }
             #endregion
 
@@ -144,23 +144,23 @@ namespace GARRIRO.Interne.WL.Fichier
             // Verrou lecture
             if ((nMode & FO_BLOQUE_LECTURE) == FO_BLOQUE_LECTURE)
             {
-                eModePartage = DiskFile.eModePartage.PARTAGE_ECRITURE;
+                eModePartage = DiskFile.eModePartage.DENYREAD;
             }
             // Verrou écriture
             if ((nMode & FO_BLOQUE_ECRITURE) == FO_BLOQUE_ECRITURE)
             {
-                eModePartage = DiskFile.eModePartage.PARTAGE_LECTURE;
+                eModePartage = DiskFile.eModePartage.DENYWRITE;
             }
             // Les deux ne sont pas activé en même temps en 10
             if ((nMode & (FO_BLOQUE_LECTURE | FO_BLOQUE_ECRITURE)) == (FO_BLOQUE_LECTURE | FO_BLOQUE_ECRITURE))
             {
-                eModePartage = DiskFile.eModePartage.INTERDIT_TOUTE_OUVERTURE;
+                eModePartage = DiskFile.eModePartage.EXCLUSIVE;
             }
             #endregion
             // Comportement par défaut des versions WX
             if (nMode == 0)
             {
-                eModeAcces = DiskFile.eModeAcces.LECTURE_ECRITURE;
+                eModeAcces = DiskFile.eModeAcces.READWRITE;
             }
 
             // Instanciation du fichier
@@ -176,7 +176,7 @@ namespace GARRIRO.Interne.WL.Fichier
                 // on a new Unicode file still writes the BOM at offset 0, where the file is empty.
                 if ((nMode & FO_AJOUT) == FO_AJOUT)
                 {
-                    fichier.Seek(0, DiskFile.eModeSeek.FIN);
+                    fichier.Seek(0, DiskFile.eModeSeek.SEND);
                 }
                 if ((nMode & FO_UNICODE) == FO_UNICODE)
                 {
@@ -207,7 +207,7 @@ namespace GARRIRO.Interne.WL.Fichier
                             if ((bom == null) || !UtilCore.ArraysEqual(bom, BOM_UTF16_LITTLE_ENDIAN))
                             {
                                 // Revient au début du fichier
-                                fichier.Seek(0, DiskFile.eModeSeek.DEBUT);
+                                fichier.Seek(0, DiskFile.eModeSeek.SBEGIN);
                             }
                         }
                     }
@@ -350,8 +350,8 @@ namespace GARRIRO.Interne.WL.Fichier
             }
 
             // On converti la position
-            DiskFile.eModeSeek eDepart = (nPosition == FP_DEBUT ? DiskFile.eModeSeek.DEBUT :
-                                         (nPosition == FP_COURANT ? DiskFile.eModeSeek.COURANT : DiskFile.eModeSeek.FIN));
+            DiskFile.eModeSeek eDepart = (nPosition == FP_DEBUT ? DiskFile.eModeSeek.SBEGIN :
+                                         (nPosition == FP_COURANT ? DiskFile.eModeSeek.SCURRENT : DiskFile.eModeSeek.SEND));
             try
             {
                 lock (fichierWL)
@@ -434,7 +434,7 @@ namespace GARRIRO.Interne.WL.Fichier
 
             // Binary values are written as they are, and anything else goes through its string
             // form. The encoding of the bytes then depends on s_ChaineVersByteArray.
-            if (wdObjet.GetTypeVar() == WDObjet.WLTYPE.WLTYPE_BINAIRE)
+            if (wdObjet.GetTypeVar() == WDObjet.WLTYPE.WLT_BIN)
                 byBufferEcriture = wdObjet.GetDonneeBinaire();
             else
                 byBufferEcriture = WDConvertisseur.s_ChaineVersByteArray(wdObjet.GetString());
@@ -541,7 +541,7 @@ namespace GARRIRO.Interne.WL.Fichier
                     valeur = valeur.GetValeur();
 
                     byte[] byBufferEcriture = null;
-                    if (valeur.GetTypeVar() == WDObjet.WLTYPE.WLTYPE_BINAIRE)
+                    if (valeur.GetTypeVar() == WDObjet.WLTYPE.WLT_BIN)
                         byBufferEcriture = valeur.GetDonneeBinaire();
                     else
                         byBufferEcriture = WDConvertisseur.s_ChaineVersByteArray(valeur.GetString());
@@ -646,7 +646,7 @@ namespace GARRIRO.Interne.WL.Fichier
                     // Fin de fichier atteinte au milieu d'une fin de ligne incomplète
                     if (nPositionEOL > 0 && nPositionEOL < chaine.Length)
                     {
-                        mstreamLigne.Write(chaine, 0, nPositionEOL - 1);
+                        mstreamLigne.Write(chaine, 0, nPositionEOL);
                     }
 
                     // Reading stops at the end of the file, so a last line without a terminator is
@@ -838,8 +838,7 @@ namespace GARRIRO.Interne.WL.Fichier
         {
             sFichier1 = __s_sGetFullPath(sFichier1);
             sFichier2 = __s_sGetFullPath(sFichier2);
-            // Existence is checked before opening, so opening with OUVRE_CREE_TJRS below never
-            // creates a missing file here.
+            // Existence is checked before opening, so a missing file gets its own return code.
             if (!DiskFile.s_bFichierExiste(sFichier1))
             {
                 Erreur.NotifieNonFatal(ErreurDiskFile.ERR_FIC_COMPARE_ERROUVRE, sFichier1);
@@ -854,7 +853,7 @@ namespace GARRIRO.Interne.WL.Fichier
             {
                 try
                 {
-                    fichierSrc.Ouvre(sFichier1, DiskFile.eModeAcces.LECTURE, DiskFile.eModePartage.PARTAGE_TOTAL, DiskFile.eModeOuverture.OUVRE_CREE_TJRS);
+                    fichierSrc.Ouvre(sFichier1, DiskFile.eModeAcces.READ, DiskFile.eModePartage.DENYNONE, DiskFile.eModeOuverture.OPEN);
                 }
                 catch (WDException)
                 {
@@ -865,7 +864,7 @@ namespace GARRIRO.Interne.WL.Fichier
                 {
                     try
                     {
-                        fichierDest.Ouvre(sFichier2, DiskFile.eModeAcces.LECTURE, DiskFile.eModePartage.PARTAGE_TOTAL, DiskFile.eModeOuverture.OUVRE_CREE_TJRS);
+                        fichierDest.Ouvre(sFichier2, DiskFile.eModeAcces.READ, DiskFile.eModePartage.DENYNONE, DiskFile.eModeOuverture.OPEN);
                     }
                     catch (WDException)
                     {
@@ -919,7 +918,7 @@ namespace GARRIRO.Interne.WL.Fichier
                 // Ouverture du fichier
                 using (DiskFile fichier = new DiskFile())
                 {
-                    fichier.Ouvre(sFichier, DiskFile.eModeAcces.LECTURE, DiskFile.eModePartage.PARTAGE_TOTAL, DiskFile.eModeOuverture.OUVRE_CREE_TJRS);
+                    fichier.Ouvre(sFichier, DiskFile.eModeAcces.READ, DiskFile.eModePartage.DENYNONE, DiskFile.eModeOuverture.OPEN);
                     // The whole file is read in one call, and its length is cast to int.
                     byte[] nBufferResultat = fichier.Read((int)fichier.Length());
                     fichier.Ferme();
@@ -969,9 +968,9 @@ namespace GARRIRO.Interne.WL.Fichier
                 sFichier = __s_sGetFullPath(sFichier);
                 using (DiskFile fichier = new DiskFile())
                 {
-                    // CREE_TJRS with ECRITURE replaces any existing file, so the previous content
+                    // CREATE with WRITE replaces any existing file, so the previous content
                     // is lost even when the write fails.
-                    fichier.Ouvre(sFichier, DiskFile.eModeAcces.ECRITURE, DiskFile.eModePartage.PARTAGE_TOTAL, DiskFile.eModeOuverture.CREE_TJRS);
+                    fichier.Ouvre(sFichier, DiskFile.eModeAcces.WRITE, DiskFile.eModePartage.DENYNONE, DiskFile.eModeOuverture.CREATE);
                     fichier.nWrite(byContenu, byContenu.Length);
                     fichier.Ferme();
                     return true;
@@ -997,7 +996,7 @@ namespace GARRIRO.Interne.WL.Fichier
                 sFichier = __s_sGetFullPath(sFichier);
                 using (DiskFile fichier = new DiskFile())
                 {
-                    fichier.Ouvre(sFichier, DiskFile.eModeAcces.ECRITURE, DiskFile.eModePartage.PARTAGE_TOTAL, DiskFile.eModeOuverture.CREE_TJRS);
+                    fichier.Ouvre(sFichier, DiskFile.eModeAcces.WRITE, DiskFile.eModePartage.DENYNONE, DiskFile.eModeOuverture.CREATE);
                     // The copy buffer takes the value of FO_UNICODE, which is 4096 bytes.
                     int TAILLE_BUFFER = FO_UNICODE;
                     byte[] buffer = new byte[TAILLE_BUFFER];

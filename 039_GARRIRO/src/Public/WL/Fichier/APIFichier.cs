@@ -3,7 +3,7 @@ using GARRIRO.Interne.Core;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Util.DiskFile;
 using GARRIRO.Interne.WL.Fichier;
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.WL.Fichier;
 using System;
 using System.Text;
@@ -554,7 +554,7 @@ namespace GARRIRO.Public.WL.Fichier
                 // Buffers are saved byte-for-byte. Any other type is converted to a string and
                 // saved as text. The same function can therefore write both binary and text
                 // content.
-                if (contenu.GetTypeVar() == GARRIRO.Public.Core.Types.WDObjet.WLTYPE.WLBUFFER)
+                if (contenu.GetTypeVar() == GARRIRO.Public.Core.Types.WDObjet.WLTYPE.WLT_BIN)
                 {
                     // GetDonneeBinaire gives the raw bytes, so no encoding is applied.
                     retour = new GARRIRO.Public.Core.Types.WDBooleen(ContexteFichier.s_bSauveBinaire(strChemin, contenu.GetDonneeBinaire()));

@@ -341,19 +341,21 @@ namespace GARRIRO.Interne.Util.UtilDateHeure
 			//
 			// Etape 2 on remplace le mois
 			//
-			sFormatResult = sFormatResult.Replace("MMMM", String.Format("{0}", s_MoisEnLettre(date.Mois)));
-			sFormatResult = sFormatResult.Replace("MMM", String.Format("{0}", s_MoisEnLettreSur3(date.Mois, true)));
+			// The month and day names are first left as marks and put in at the end, so the M and J
+			// replacements below never touch the letters of a name.
+			sFormatResult = sFormatResult.Replace("MMMM", "\u0001");
+			sFormatResult = sFormatResult.Replace("MMM", "\u0002");
 			sFormatResult = sFormatResult.Replace("MM", String.Format("{0:D2}", date.Mois));
-			// The month is replaced before the day, so a J or M inside a month or day name put in
-			// by an earlier step is replaced again by a later step.
 			sFormatResult = sFormatResult.Replace("M", String.Format("{0:D}", date.Mois));
 			//
 			// Etape 3 on remplace le jour
 			//
-			sFormatResult = sFormatResult.Replace("JJJJ", String.Format("{0}", s_JourEnLettre(s_WDDateVersJourDeLaSemaine(date))));
-			sFormatResult = sFormatResult.Replace("JJJ", String.Format("{0}", s_JourEnLettreSur3(s_WDDateVersJourDeLaSemaine(date), true)));
+			sFormatResult = sFormatResult.Replace("JJJJ", "\u0003");
+			sFormatResult = sFormatResult.Replace("JJJ", "\u0004");
 			sFormatResult = sFormatResult.Replace("JJ", String.Format("{0:D2}", date.Jour));
 			sFormatResult = sFormatResult.Replace("J", String.Format("{0:D}", date.Jour));
+			sFormatResult = sFormatResult.Replace("\u0001", s_MoisEnLettre(date.Mois)).Replace("\u0002", s_MoisEnLettreSur3(date.Mois, true))
+				.Replace("\u0003", s_JourEnLettre(s_WDDateVersJourDeLaSemaine(date))).Replace("\u0004", s_JourEnLettreSur3(s_WDDateVersJourDeLaSemaine(date), true));
 
 			return sFormatResult;
 		}
