@@ -59,6 +59,27 @@ namespace System.Windows.Controls
 {
 	public class Page : UserControl
 	{
+		public Page()
+		{
+			HorizontalContentAlignment = HorizontalAlignment.Stretch;
+			VerticalContentAlignment = VerticalAlignment.Stretch;
+		}
+
+		/// <summary>The content is placed on the side its content alignment names (stretched: over the whole page).</summary>
+		internal override void PlaceEnfants(double x, double y, double w, double h)
+		{
+			foreach (UIElement e in EnfantsVisuels)
+			{
+				Size s = global::Phone.Host.TailleVoulue(e);
+				Thickness m = global::Phone.Host.Marges(e);
+				double cw = HorizontalContentAlignment == HorizontalAlignment.Stretch ? w : s.Width + m.Left + m.Right;
+				double ch = VerticalContentAlignment == VerticalAlignment.Stretch ? h : s.Height + m.Top + m.Bottom;
+				double cx = x + (HorizontalContentAlignment == HorizontalAlignment.Right ? w - cw : HorizontalContentAlignment == HorizontalAlignment.Center ? (w - cw) / 2 : 0);
+				double cy = y + (VerticalContentAlignment == VerticalAlignment.Bottom ? h - ch : VerticalContentAlignment == VerticalAlignment.Center ? (h - ch) / 2 : 0);
+				global::Phone.Host.Place(e, cx, cy, cw, ch, false);
+			}
+		}
+
 		public string Title { get; set; }
 		public NavigationService NavigationService { get; internal set; }
 		public NavigationContext NavigationContext { get; internal set; }

@@ -3,9 +3,7 @@ using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.Core.ObjetAPCode;
 using GARRIRO.Interne.Constantes;
 using GARRIRO.Interne.Util;
-using GARRIRO.Interne.Core.TypesComposites.Tableaux;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Interne.WDLPhraseXLSecondaire;
 using GARRIRO.Interne.IHM;
 
 namespace GARRIRO.Interne.IHM.ChampConteneur
@@ -108,7 +106,7 @@ namespace GARRIRO.Interne.IHM.ChampConteneur
 
             switch (eResVisite)
             {
-                case eResultatVisite.eContinue:
+                case eResultatVisite.SousElement:
                     // Children are visited only when the visitor asks for fields; abandoning in
                     // any child stops the whole walk, otherwise the container reports finished.
                     if (visiteur.bVisiteChamps())
@@ -116,23 +114,23 @@ namespace GARRIRO.Interne.IHM.ChampConteneur
                         foreach (KeyValuePair<string, WDChamp> paire in m_DicoChamps)
                         {
                             eResVisite = paire.Value.Visite(visiteur);
-                            if (eResVisite == eResultatVisite.eAbandonne)
+                            if (eResVisite == eResultatVisite.Abandon)
                             {
                                 return eResVisite;
                             }
                         }
                     }
-                    return eResultatVisite.eTermine;
+                    return eResultatVisite.Termine;
 
-                case eResultatVisite.eSousComposantes:
+                case eResultatVisite.Parent:
                     CObjetAPCode parent = GEN_Parent;
                     if (parent != null)
                     {
-                        // eSousComposantes hands the visit up to the parent, or finishes if there
+                        // Parent hands the visit up to the parent, or finishes if there
                         // is none.
                         return parent.Visite(visiteur);
                     }
-                    return eResultatVisite.eTermine;
+                    return eResultatVisite.Termine;
             }
             return eResVisite;
 
@@ -142,18 +140,14 @@ namespace GARRIRO.Interne.IHM.ChampConteneur
             foreach (KeyValuePair<string, WDChamp> paire in m_DicoChamps)
             {
                 eResultatVisite eResVisite = paire.Value.Visite(visiteur);
-                // Unlike GEN_vVisite, a child reporting eTermine ends this loop early.
-                if (eResVisite == eResultatVisite.eTermine)
-                {
-                    break;
-                }
-
-                if (eResVisite == eResultatVisite.eAbandonne)
+                // As in GEN_vVisite, only Abandon ends the loop: a child that does not match
+                // reports Termine and its siblings are still visited.
+                if (eResVisite == eResultatVisite.Abandon)
                 {
                     return eResVisite;
                 }
             }
-            return eResultatVisite.eTermine;
+            return eResultatVisite.Termine;
         }
         #endregion
 

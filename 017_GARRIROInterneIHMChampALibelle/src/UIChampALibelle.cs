@@ -165,20 +165,20 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 			m_ePositionLibelle = eNouvellePosition;
 			switch ( m_ePositionLibelle )
 			{
-				case POSITIONLIBELLE.HAUT_GAUCHE:
-				case POSITIONLIBELLE.HAUT_CENTRE:
-				case POSITIONLIBELLE.HAUT_DROITE:
+				case POSITIONLIBELLE.Externe:
+				case POSITIONLIBELLE.ACheval:
+				case POSITIONLIBELLE.Interne:
 					{
 						__ConstruitGridLibelleDessus();
 						break;
 					}
-				case POSITIONLIBELLE.CENTREDROIT_GAUCHE:
-				case POSITIONLIBELLE.CENTREGAUCHE_DROITE:
+				case POSITIONLIBELLE.AGauche:
+				case POSITIONLIBELLE.AGaucheCentre:
 					{
 						__ConstruitGridLibelleAGauche();
 						break;
 					}
-				// Any other position, including AUCUN, keeps the previous grid but still records
+				// Any other position, including SansLibelle, keeps the previous grid but still records
 				// the new value.
 				default:
 					return;
@@ -221,7 +221,7 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 		}
 
 		/// <summary>
-		/// Caption left of the content. CENTREGAUCHE_DROITE ignores nMargeLibelleTop; the other
+		/// Caption left of the content. AGaucheCentre ignores nMargeLibelleTop; the other
 		/// case puts an optional top-margin row above the caption.
 		/// </summary>
 		private void __ConstruitGridLibelleAGauche()
@@ -231,7 +231,7 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 			m_ConteneurGrid.RowDefinitions.Clear();
 			m_ConteneurGrid.ColumnDefinitions.Clear();
 
-			if ( m_ePositionLibelle == POSITIONLIBELLE.CENTREGAUCHE_DROITE )
+			if ( m_ePositionLibelle == POSITIONLIBELLE.AGaucheCentre )
 			{
 				// Une seule ligne :
 				m_ConteneurGrid.RowDefinitions.Add( new RowDefinition() { Height = new GridLength( 100, GridUnitType.Star ) } );
@@ -339,18 +339,18 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 
 			switch ( m_ePositionLibelle )
 			{
-				case POSITIONLIBELLE.CENTREGAUCHE_DROITE:
-				case POSITIONLIBELLE.CENTREDROIT_GAUCHE:
+				case POSITIONLIBELLE.AGaucheCentre:
+				case POSITIONLIBELLE.AGauche:
 					{
 						if ( m_ChampZoneCliente.nMargeLibelleTop != null )
 							UiMargin.Top -= m_ChampZoneCliente.nMargeLibelleTop.Value;
 						break;
 					}
-				case POSITIONLIBELLE.AUCUN:
+				case POSITIONLIBELLE.SansLibelle:
 					break;
-				case POSITIONLIBELLE.HAUT_GAUCHE:
-				case POSITIONLIBELLE.HAUT_CENTRE:
-				case POSITIONLIBELLE.HAUT_DROITE:
+				case POSITIONLIBELLE.Externe:
+				case POSITIONLIBELLE.ACheval:
+				case POSITIONLIBELLE.Interne:
 					{
 						if ( m_ChampZoneCliente.nMargeLibelleLeft != null )
 							UiMargin.Left -= m_ChampZoneCliente.nMargeLibelleLeft.Value;

@@ -36,16 +36,16 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 		{
 			switch ( eProp )
 			{
-				case WDObjet.EPROPRIETE.prop_x:
-				case WDObjet.EPROPRIETE.prop_y:
-				case WDObjet.EPROPRIETE.prop_largeur:
-				case WDObjet.EPROPRIETE.prop_hauteur:
-				case WDObjet.EPROPRIETE.prop_etat:
-				case WDObjet.EPROPRIETE.prop_visible:
+				case WDObjet.EPROPRIETE.PropX:
+				case WDObjet.EPROPRIETE.PropY:
+				case WDObjet.EPROPRIETE.PropLargeur:
+				case WDObjet.EPROPRIETE.PropHauteur:
+				case WDObjet.EPROPRIETE.PropEtat:
+				case WDObjet.EPROPRIETE.PropVisible:
 					{
 						return base._vbTryGetPropriete( eProp, out outValue );
 					}
-				case WDObjet.EPROPRIETE.prop_libelle:
+				case WDObjet.EPROPRIETE.PropLibelle:
 					{
 						outValue = new WDChaine( m_ChampALibelle.Libelle );
 						return true;
@@ -65,25 +65,25 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 		{
 			switch ( eProp )
 			{
-				case WDObjet.EPROPRIETE.prop_etat:
+				case WDObjet.EPROPRIETE.PropEtat:
 					{
 						// State is forwarded to the client only when the base accepts it; a base
 						// refusal makes the call return true without forwarding.
 						return !base._vbTrySetPropriete( eProp, newValue ) || UIPropManagerClient == null || UIPropManagerClient.bTrySetPropriete( eProp, newValue );
 					}
-				case WDObjet.EPROPRIETE.prop_visible:
+				case WDObjet.EPROPRIETE.PropVisible:
 					{
 						return base._vbTrySetPropriete( eProp, newValue );
 					}
-				case WDObjet.EPROPRIETE.prop_libelle:
+				case WDObjet.EPROPRIETE.PropLibelle:
 					{
 						// The caption text is formatted before being stored; newValue must be
 						// non-null.
 						m_ChampALibelle.Libelle = UtilChaine.s_FormatePropLibelle( newValue.GetString() );
 						return true;
 					}
-				case WDObjet.EPROPRIETE.prop_x:
-				case WDObjet.EPROPRIETE.prop_y:
+				case WDObjet.EPROPRIETE.PropX:
+				case WDObjet.EPROPRIETE.PropY:
 					{
 						if ( base._vbTrySetPropriete( eProp, newValue ) )
 						{
@@ -94,8 +94,8 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 						}
 						return false;
 					}
-				case WDObjet.EPROPRIETE.prop_largeur:
-				case WDObjet.EPROPRIETE.prop_hauteur:
+				case WDObjet.EPROPRIETE.PropLargeur:
+				case WDObjet.EPROPRIETE.PropHauteur:
 					{
 						if ( base._vbTrySetPropriete( eProp, newValue ) )
 						{
@@ -120,13 +120,13 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 				m_CacheCouleurTexteLibelle = m_ChampALibelle.CtrlLibelle.Foreground as SolidColorBrush;
 			switch ( Etat )
 			{
-				case ChampEtat.Desactive:
+				case ChampEtat.Grisé:
 					{
 						m_ChampALibelle.CtrlLibelle.Foreground = UtilCouleur.SystemBrush.PhoneDisabledBrush;
 						break;
 					}
-				case ChampEtat.Normal:
-				case ChampEtat.NonEditable:
+				case ChampEtat.Actif:
+				case ChampEtat.Inactif:
 					m_ChampALibelle.CtrlLibelle.Foreground = m_CacheCouleurTexteLibelle;
 					break;
 				default:
@@ -168,7 +168,7 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 					return;
 				default:
 					{
-						Erreur.ThrowFatal( ErreurCore.VALEUR_PROPRIETE_INVALIDE, nCadrageHorizontal, WL.CadrageHorizontal );
+						Erreur.ThrowFatal( ErreurCore.VALEUR_PROPRIETE_INVALIDE, nCadrageHorizontal, MSG.WL.CadrageHorizontal );
 						break;
 					}
 			}
@@ -203,7 +203,7 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 					return;
 				default:
 					{
-						Erreur.ThrowFatal( ErreurCore.VALEUR_PROPRIETE_INVALIDE, nCadrageVertical, WL.CadrageVertical );
+						Erreur.ThrowFatal( ErreurCore.VALEUR_PROPRIETE_INVALIDE, nCadrageVertical, MSG.WL.CadrageVertical );
 						break;
 					}
 			}

@@ -5,6 +5,7 @@ using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.IHM.ChampBouton;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.Util.Couleur;
+using Microsoft.Phone.Controls;
 
 namespace GARRIRO.Interne.IHM.ChampBouton
 {
@@ -61,14 +62,14 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 			// style object is captured and read when the delegate runs.
 			Util.SmartDispatch.s_DansThreadUI(delegate()
 			{
-				SetPropriete(WDObjet.EPROPRIETE.PROP_NOMPOLICENORMAL, WDObjet.Create(stStyle.sNomPolice));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLEPOLICENORMAL, WDObjet.Create(stStyle.dTaille));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TEXTGRAS, WDObjet.Create(stStyle.bGras));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TEXTITALIQUE, WDObjet.Create(stStyle.bItalique));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TEXTSOULIGNE, WDObjet.Create(stStyle.bSouligne));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, WDObjet.Create(stStyle.sNomPolice));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, WDObjet.Create(stStyle.dTaille));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, WDObjet.Create(stStyle.bGras));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, WDObjet.Create(stStyle.bItalique));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, WDObjet.Create(stStyle.bSouligne));
 				// Only the foreground colour is applied here. The background colour of the style
 				// is not pushed to the system button.
-				SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURPRIMAIRE, WDObjet.Create(stStyle.nGetCouleurReelle()));
+				SetPropriete(WDObjet.EPROPRIETE.PropCouleur, WDObjet.Create(stStyle.nGetCouleurReelle()));
 			});
 		}
 
@@ -76,7 +77,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 		{
 			switch(eFamille)
 			{
-				case FAMILLEEVENT.evControleBase:
+				case FAMILLEEVENT.EvtClic:
 					// Tilt and the click subscription are enabled only when the base control event
 					// family is activated.
 					TiltEffect.SetIsTiltEnabled(this, true);	// comportement basique pour les boutons Windows Phone, qui bougent au clic
@@ -87,7 +88,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 		
 		private void UIBouton_Click(object sender, MouseButtonEventArgs e)
 		{
-			ChampWD.Execute(Constantes.TypePCODE.pcCODERVENTCLICCHAMP);
+			ChampWD.Execute(Constantes.TypePCODE.TRT_CLIC);
 		}
 		
 		public override Panel BackgroundControl { get { return m_Conteneur; } }
@@ -135,7 +136,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 		{
 			// Presses are swallowed unless the field is enabled, so the button never reaches its
 			// pressed state and no click follows.
-			if(Etat != Constantes.ChampEtat.etatEnable)
+			if(Etat != Constantes.ChampEtat.Actif)
 			{
 				e.Handled = true;
 				return;

@@ -7,6 +7,7 @@ using System.Windows.Input;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.Constantes;
 using GARRIRO.Interne.Core.ObjetAPCode;
+using Microsoft.Phone.Controls;
 
 namespace GARRIRO.Interne.IHM.ChampBouton
 {
@@ -106,9 +107,9 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 
 		void UIBoutonGraphique_EtatVisuelChanged(IHMCoreConst.eEtatVisuel eAncienEtat, IHMCoreConst.eEtatVisuel eNouvelEtat)
 		{
-			// The label is enabled only in the eConsultation visual state; every other state
+			// The label is enabled only in the Normal visual state; every other state
 			// disables it.
-			UtilIHMCore.SetEnabled(m_Libelle, (eNouvelEtat == IHMCoreConst.eEtatVisuel.eConsultation));
+			UtilIHMCore.SetEnabled(m_Libelle, (eNouvelEtat == IHMCoreConst.eEtatVisuel.Normal));
 
 			// This assumes ChampWD is a WDBouton; any other type throws an InvalidCastException. A
 			// null style leaves font, colours and position as they were, but the label's enabled
@@ -127,20 +128,20 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 			// thread. The position is applied last, after font and colours.
 			SmartDispatch.s_DansThreadUI(delegate()
 			{
-				SetPropriete(WDObjet.EPROPRIETE.PROP_POLICENOM, WDObjet.Create(stStyle.sNomPolice));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_POLICETAILLE, WDObjet.Create(stStyle.dTaille));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_POLICESTYLEGRAS, WDObjet.Create(stStyle.bGras));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_POLICESTYLEITALIQUE, WDObjet.Create(stStyle.bItalique));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_POLICESTYLESOULIGNE, WDObjet.Create(stStyle.bSouligne));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_POLICECOULEUR, WDObjet.Create(stStyle.nGetCouleurReelle()));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, WDObjet.Create(stStyle.sNomPolice));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, WDObjet.Create(stStyle.dTaille));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, WDObjet.Create(stStyle.bGras));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, WDObjet.Create(stStyle.bItalique));
+				SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, WDObjet.Create(stStyle.bSouligne));
+				SetPropriete(WDObjet.EPROPRIETE.PropCouleur, WDObjet.Create(stStyle.nGetCouleurReelle()));
 				
 				// With a background image, the background colour is forced to 0xFF000000 instead
 				// of the style's colour. Without an image, the style's real background colour is
 				// used.
 				if (m_ImageFond.EstVide)
-					SetPropriete(WDObjet.EPROPRIETE.PROP_FONDCOULEUR, WDObjet.Create(stStyle.nGetCouleurFondReelle()));
+					SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, WDObjet.Create(stStyle.nGetCouleurFondReelle()));
 				else
-					SetPropriete(WDObjet.EPROPRIETE.PROP_FONDCOULEUR, WDObjet.Create(0xFF000000u));
+					SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, WDObjet.Create(0xFF000000u));
 
 				// This is cast straight from the style's integer with no range check. A value
 				// outside the enum matches no case in __UpdatePositionLibelle and leaves the grid
@@ -216,13 +217,13 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 		}
 
 		/// <summary>
-		/// In any state other than eEdition, the press is marked handled here, so the base handler
-		/// does not run. In eEdition, the press is passed to the base class unchanged.
+		/// In any state other than Actif, the press is marked handled here, so the base handler
+		/// does not run. In Actif, the press is passed to the base class unchanged.
 		/// </summary>
 		protected override void _vOnMouseLeftButtonDown(MouseButtonEventArgs e)
 		{
 			// On ne peut pas intercepter le MouseDown sur le Canvas, il faut le faire sur le contrôle lui-même
-			if (_UIPropManager.Etat != ChampEtat.eEdition)
+			if (_UIPropManager.Etat != ChampEtat.Actif)
 				e.Handled = true;
 			else
 				base._vOnMouseLeftButtonDown(e);
@@ -234,14 +235,14 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 
 		/// <summary>
 		/// Only the system event family is wired. Each call adds UIBouton_Click to OnClic again, so
-		/// two calls with eFamilleSysteme run the click code twice per tap. Other families are
+		/// two calls with EvtClic run the click code twice per tap. Other families are
 		/// ignored.
 		/// </summary>
 		public override void ActiveFamilleEvenement(FAMILLEEVENT eFamille)
 		{
 			switch (eFamille)
 			{
-				case FAMILLEEVENT.eFamilleSysteme:
+				case FAMILLEEVENT.EvtClic:
 				{
 					TiltEffect.SetIsTiltEnabled(this, true);
 					OnClic += UIBouton_Click;
@@ -256,7 +257,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 
 		private void UIBouton_Click(object sender, MouseButtonEventArgs e)
 		{
-			ChampWD.Execute(TypePCODE.CODE_CLIC);
+			ChampWD.Execute(TypePCODE.TRT_CLIC);
 		}
 
 		#endregion

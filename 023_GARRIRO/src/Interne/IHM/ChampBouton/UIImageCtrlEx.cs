@@ -159,9 +159,9 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                             {
                                 using (DiskFile dsk = new DiskFile())
                                 {
-                                    dsk.Ouvre(sChemin, DiskFile.eModeAcces.eModeAccesLectureSeule,
-                                                                    DiskFile.eModePartage.eModePartageLectureSeule,
-                                                                    DiskFile.eModeOuverture.eModeOuvertureLectureSeulement);
+                                    dsk.Ouvre(sChemin, DiskFile.eModeAcces.READ,
+                                                                    DiskFile.eModePartage.DENYWRITE,
+                                                                    DiskFile.eModeOuverture.OPEN);
                                     image = new BitmapImage() { CreateOptions = BitmapCreateOptions.BackgroundCreation };
                                     try
                                     {

@@ -35,10 +35,9 @@ namespace GARRIRO.Interne.IHM.ChampBouton
 
             switch (eProp)
             {
-                // Both caption properties read the same caption; which control holds it depends on
+                // The caption is read from whichever control holds it, which depends on
                 // which constructor was used.
-                case WDObjet.EPROPRIETE.PROP_LIBELLE:
-                case WDObjet.EPROPRIETE.PROP_LIBELLESEUL:
+                case WDObjet.EPROPRIETE.PropLibelle:
                 {
                     if (m_UIBouton != null)
                     {
@@ -52,7 +51,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                 }
                 // The stored source value is cloned, so the caller cannot change the displayed
                 // image through the returned object.
-                case WDObjet.EPROPRIETE.PROP_BITMAPARRIERE:
+                case WDObjet.EPROPRIETE.PropImageFond:
                     {
                         if (m_UIBoutonGraphique != null)
                         {
@@ -60,7 +59,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                         }
                         return true;
                     }
-                case WDObjet.EPROPRIETE.PROP_NBETATSBITMAPARRIERE:
+                case WDObjet.EPROPRIETE.PropImageFondEtat:
                 {
                     if (m_UIBoutonGraphique != null)
                     {
@@ -68,7 +67,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                     }
                     return true;
                 }
-                case WDObjet.EPROPRIETE.PROP_BITMAPSEULE:
+                case WDObjet.EPROPRIETE.PropImage:
                 {
                     if (m_UIBoutonGraphique != null)
                     {
@@ -76,7 +75,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                     }
                     return true;
                 }
-                case WDObjet.EPROPRIETE.PROP_NBETATSBITMAPSEULE:
+                case WDObjet.EPROPRIETE.PropImageEtat:
                 {
                     if (m_UIBoutonGraphique != null)
                     {
@@ -86,13 +85,13 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                 }
                 // Only a graphic button defers visibility to the base manager. A plain button
                 // always reports itself as visible.
-                case WDObjet.EPROPRIETE.PROP_INVISIBLE:
+                case WDObjet.EPROPRIETE.PropVisible:
                 {
                     if (m_UIBoutonGraphique != null)
                     {
                         return base._vbTryGetPropriete(eProp, out outValue);
                     }
-                    outValue = new WDBooleen(false);
+                    outValue = new WDBooleen(true);
                     return true;
                 }
 
@@ -105,8 +104,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
         {
             switch (eProp)
             {
-                case WDObjet.EPROPRIETE.PROP_LIBELLE:
-                case WDObjet.EPROPRIETE.PROP_LIBELLESEUL:
+                case WDObjet.EPROPRIETE.PropLibelle:
                 {
                     if (m_UIBouton != null)
                     {
@@ -120,7 +118,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                     }
                     return true;
                 }
-                case WDObjet.EPROPRIETE.PROP_BITMAPARRIERE:
+                case WDObjet.EPROPRIETE.PropImageFond:
                 {
                     if (m_UIBoutonGraphique != null)
                     {
@@ -130,7 +128,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                     }
                     return true;
                 }
-                case WDObjet.EPROPRIETE.PROP_NBETATSBITMAPARRIERE:
+                case WDObjet.EPROPRIETE.PropImageFondEtat:
                 {
                     if (m_UIBoutonGraphique != null)
                     {
@@ -140,7 +138,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                     }
                     return true;
                 }
-                case WDObjet.EPROPRIETE.PROP_BITMAPSEULE:
+                case WDObjet.EPROPRIETE.PropImage:
                 {
                     if (m_UIBoutonGraphique != null)
                     {
@@ -148,7 +146,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                     }
                     return true;
                 }
-                case WDObjet.EPROPRIETE.PROP_NBETATSBITMAPSEULE:
+                case WDObjet.EPROPRIETE.PropImageEtat:
                 {
                     if (m_UIBoutonGraphique != null)
                     {
@@ -157,7 +155,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                     return true;
                 }
                 // Setting visibility on a plain button is accepted but has no effect.
-                case WDObjet.EPROPRIETE.PROP_INVISIBLE:
+                case WDObjet.EPROPRIETE.PropVisible:
                 {
                     if (m_UIBoutonGraphique != null)
                     {

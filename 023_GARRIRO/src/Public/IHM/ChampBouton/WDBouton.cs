@@ -73,19 +73,19 @@ namespace GARRIRO.Public.IHM.ChampBouton
 		{
 			switch(eProp)
 			{
-			case EPROPRIETE.PROP_NOMPOLICENORMAL:
+			case EPROPRIETE.PropPoliceNom:
 				return GARRIRO.Public.Core.Types.WDObjet.Create(m_stStyleRepos.sNomPolice);
-			case EPROPRIETE.PROP_TAILLEPOLICENORMAL:
+			case EPROPRIETE.PropPoliceTaille:
 				return GARRIRO.Public.Core.Types.WDObjet.Create(m_stStyleRepos.dTaille);
-			case EPROPRIETE.PROP_TEXTGRAS:
+			case EPROPRIETE.PropPoliceGras:
 				return GARRIRO.Public.Core.Types.WDObjet.Create(m_stStyleRepos.bGras);
-			case EPROPRIETE.PROP_TEXTITALIQUE:
+			case EPROPRIETE.PropPoliceItalique:
 				return GARRIRO.Public.Core.Types.WDObjet.Create(m_stStyleRepos.bItalique);
-			case EPROPRIETE.PROP_TEXTSOULIGNE:
+			case EPROPRIETE.PropPoliceSouligne:
 				return GARRIRO.Public.Core.Types.WDObjet.Create(m_stStyleRepos.bSouligne);
-			case EPROPRIETE.PROP_COULEURPRIMAIRE:
+			case EPROPRIETE.PropCouleur:
 				return GARRIRO.Public.Core.Types.WDObjet.Create(m_stStyleRepos.nCouleur);
-			case EPROPRIETE.PROP_COULEURSECONDAIRE:
+			case EPROPRIETE.PropCouleurFond:
 				return GARRIRO.Public.Core.Types.WDObjet.Create(m_stStyleRepos.nCouleurFond);
 			default:
 				return base.GetPropriete(eProp);
@@ -96,28 +96,28 @@ namespace GARRIRO.Public.IHM.ChampBouton
 		{
 			switch(eProp)
 			{
-			case EPROPRIETE.PROP_NOMPOLICENORMAL:
+			case EPROPRIETE.PropPoliceNom:
 				m_stStyleRepos.sNomPolice = newValue.GetString();
 				break;
-			case EPROPRIETE.PROP_TAILLEPOLICENORMAL:
+			case EPROPRIETE.PropPoliceTaille:
 				m_stStyleRepos.dTaille = newValue.GetDouble();
 				break;
-			case EPROPRIETE.PROP_TEXTGRAS:
+			case EPROPRIETE.PropPoliceGras:
 				m_stStyleRepos.bGras = newValue.GetBool();
 				break;
-			case EPROPRIETE.PROP_TEXTITALIQUE:
+			case EPROPRIETE.PropPoliceItalique:
 				m_stStyleRepos.bItalique = newValue.GetBool();
 				break;
-			case EPROPRIETE.PROP_TEXTSOULIGNE:
+			case EPROPRIETE.PropPoliceSouligne:
 				m_stStyleRepos.bSouligne = newValue.GetBool();
 				break;
-			case EPROPRIETE.PROP_COULEURPRIMAIRE:
+			case EPROPRIETE.PropCouleur:
 				// The colour is read as a signed int and reinterpreted as uint. The
 				// automatic-colour value 0xFF000001 comes back as a negative int, and this cast
 				// restores it.
 				m_stStyleRepos.nCouleur = (uint)newValue.GetInt();
 				break;
-			case EPROPRIETE.PROP_COULEURSECONDAIRE:
+			case EPROPRIETE.PropCouleurFond:
 				m_stStyleRepos.nCouleurFond = (uint)newValue.GetInt();
 				break;
 			default:
@@ -133,7 +133,7 @@ namespace GARRIRO.Public.IHM.ChampBouton
 			{
 			// Only the field click event is routed to GEN_vPCODE_Clic. Every other event type goes
 			// to the base class.
-			case GARRIRO.Interne.Constantes.TypePCODE.pcCODERVENTCLICCHAMP:
+			case GARRIRO.Interne.Constantes.TypePCODE.TRT_CLIC:
 				return GEN_vPCODE_Clic(PCode);
 			}
 			
@@ -209,12 +209,12 @@ namespace GARRIRO.Public.IHM.ChampBouton
 			// pressed style.
 			switch(eEtat)
 			{
-				case IHMCoreConst.eEtatVisuel.eEtatsurvol:
+				case IHMCoreConst.eEtatVisuel.Survol:
 					return m_stStyleSurvol;
-				case IHMCoreConst.eEtatVisuel.eEtatFocalise:
+				case IHMCoreConst.eEtatVisuel.Enfonce:
 					return m_stStyleEnfonce;
-				case IHMCoreConst.eEtatVisuel.eEtatInit:
-				case IHMCoreConst.eEtatVisuel.eEtatDisabled:
+				case IHMCoreConst.eEtatVisuel.Normal:
+				case IHMCoreConst.eEtatVisuel.Grise:
 				default:
 					return m_stStyleRepos;
 			}

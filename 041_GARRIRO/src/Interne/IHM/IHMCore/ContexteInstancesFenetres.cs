@@ -14,7 +14,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
         /// </summary>
         public override GARRIRO.Interne.Core.Contexte.TypeContexte Type
         {
-            get { return Interne.Core.Contexte.TypeContexte.FENETRE_INSTANCE_LISTE; }
+            get { return Interne.Core.Contexte.TypeContexte.CTX_INSTANCESFENETRES; }
         }
 
         /// <summary>
@@ -38,11 +38,11 @@ namespace GARRIRO.Interne.IHM.IHMCore
 
         /// <summary>
         /// This runs the first time the type is used, so reading Instance registers the type for
-        /// FENETRE_INSTANCE_LISTE before GetContexte is called.
+        /// CTX_INSTANCESFENETRES before GetContexte is called.
         /// </summary>
         static ContexteInstancesFenetres()
         {
-            GARRIRO.Interne.Core.Contexte.ContexteManager.s_DeclareContexte(GARRIRO.Interne.Core.Contexte.TypeContexte.FENETRE_INSTANCE_LISTE, typeof(ContexteInstancesFenetres));
+            GARRIRO.Interne.Core.Contexte.ContexteManager.s_DeclareContexte(GARRIRO.Interne.Core.Contexte.TypeContexte.CTX_INSTANCESFENETRES, typeof(ContexteInstancesFenetres));
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
         public static ContexteInstancesFenetres Instance
         {
             // Returns null when the current context holds no object of this type.
-            get { return Interne.Core.Contexte.ContexteManager.Current.GetContexte(Interne.Core.Contexte.TypeContexte.FENETRE_INSTANCE_LISTE) as ContexteInstancesFenetres; }
+            get { return Interne.Core.Contexte.ContexteManager.Current.GetContexte(Interne.Core.Contexte.TypeContexte.CTX_INSTANCESFENETRES) as ContexteInstancesFenetres; }
         }
 
         // -------------------------------------------------------------------

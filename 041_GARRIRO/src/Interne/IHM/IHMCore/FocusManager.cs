@@ -16,7 +16,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
         /// </summary>
         public override GARRIRO.Interne.Core.Contexte.TypeContexte Type
         {
-            get { return Interne.Core.Contexte.TypeContexte.FOCUS_MANAGER; }
+            get { return Interne.Core.Contexte.TypeContexte.CTX_FOCUSMANAGER; }
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 
         static FocusManager()
         {
-            GARRIRO.Interne.Core.Contexte.ContexteManager.s_DeclareContexte(GARRIRO.Interne.Core.Contexte.TypeContexte.FOCUS_MANAGER, typeof(FocusManager));
+            GARRIRO.Interne.Core.Contexte.ContexteManager.s_DeclareContexte(GARRIRO.Interne.Core.Contexte.TypeContexte.CTX_FOCUSMANAGER, typeof(FocusManager));
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
         /// </summary>
         public static FocusManager Instance
         {
-            get { return Interne.Core.Contexte.ContexteManager.Current.GetContexte(Interne.Core.Contexte.TypeContexte.FOCUS_MANAGER) as FocusManager; }
+            get { return Interne.Core.Contexte.ContexteManager.Current.GetContexte(Interne.Core.Contexte.TypeContexte.CTX_FOCUSMANAGER) as FocusManager; }
         }
 
         /// <see cref="GARRIRO.Interne.Core.Contexte.IWDContexte.Dispose()"/>

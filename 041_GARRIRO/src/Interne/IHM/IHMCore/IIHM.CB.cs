@@ -6,7 +6,6 @@ using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.IHM.IHMCore;
 using GARRIRO.Interne.Core;
 using System.Windows.Threading;
-using GARRIRO.Interne.Core.IHM.IHMCore;
 using Microsoft.Phone.Controls;
 using Microsoft.Phone.Shell;
 using GARRIRO.Interne.Util;

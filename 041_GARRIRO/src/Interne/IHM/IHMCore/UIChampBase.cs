@@ -4,8 +4,8 @@ using System.Windows.Input;
 
 using GARRIRO.Interne.Core;
 using GARRIRO.Interne.Constantes;
+using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Interne.Core.Attributs;
 using System;
 
 namespace GARRIRO.Interne.IHM.IHMCore
@@ -49,9 +49,9 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			// Only a move into or out of the greyed state changes the visual state; other state
 			// changes leave it as it is.
-			if ( eAncienEtat != ChampEtat.eEtatGrisee && eNouvelEtat == ChampEtat.eEtatGrisee )
+			if ( eAncienEtat != ChampEtat.Grisé && eNouvelEtat == ChampEtat.Grisé )
 				this.__ChangeEtatVisuel( IHMCoreConst.eEtatVisuel.Grise );
-			else if ( eAncienEtat == ChampEtat.eEtatGrisee && eNouvelEtat != ChampEtat.eEtatGrisee )
+			else if ( eAncienEtat == ChampEtat.Grisé && eNouvelEtat != ChampEtat.Grisé )
 				this.__ChangeEtatVisuel( IHMCoreConst.eEtatVisuel.Normal );
 		}
 
@@ -184,12 +184,12 @@ namespace GARRIRO.Interne.IHM.IHMCore
 
 		void UIChampBase_GotFocus( object sender, RoutedEventArgs e )
 		{
-			ChampWD.Execute( (GARRIRO.Interne.Constantes.TypePCODE)TypeEvenement.eEvenementChampPrend_Focus );
+			ChampWD.Execute( TypePCODE.TRT_PRISE_FOCUS );
 		}
 
 		void UIChampBase_LostFocus( object sender, RoutedEventArgs e )
 		{
-			ChampWD.Execute( (GARRIRO.Interne.Constantes.TypePCODE)TypeEvenement.eEvenementChampPerd_Focus );
+			ChampWD.Execute( TypePCODE.TRT_PERTE_FOCUS );
 		}
 
 		/// <summary>
@@ -268,19 +268,19 @@ namespace GARRIRO.Interne.IHM.IHMCore
 			// Only a sender that is a UIChampBase runs code; the code runs for the sender's own
 			// field, which may differ from this one.
 			if ( sender is UIChampBase )
-				( (UIChampBase)sender ).ChampWD.Execute( (GARRIRO.Interne.Constantes.TypePCODE) PCODESTANDARD.ePcodeClicSouris );
+				( (UIChampBase)sender ).ChampWD.Execute( TypePCODE.TRT_BOUTON_GAUCHE_RELACHE );
 		}
 
 		void _ZoneDeClic_MouseLeftButtonDown_USER( object sender, MouseButtonEventArgs e )
 		{
 			if ( sender is UIChampBase )
-				( (UIChampBase)sender ).ChampWD.Execute( (GARRIRO.Interne.Constantes.TypePCODE) PCODESTANDARD.ePcodeSourisEnfonce );
+				( (UIChampBase)sender ).ChampWD.Execute( TypePCODE.TRT_BOUTON_GAUCHE_ENFONCE );
 		}
 
 		void _ZoneDeClic_MouseMove_USER( object sender, MouseEventArgs e )
 		{
 			if ( sender is UIChampBase )
-				( (UIChampBase)sender ).ChampWD.Execute( (GARRIRO.Interne.Constantes.TypePCODE) PCODESTANDARD.ePcodeSourisSurvol );
+				( (UIChampBase)sender ).ChampWD.Execute( TypePCODE.TRT_SURVOL_SOURIS );
 		}
 
 		protected virtual UIChampBase _ZoneDeClic { get { return this; } }
@@ -360,7 +360,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 	
 			// Si le controle a l'état visuelle ChampEtat.eEtatInterditCliquer on empeche tout traitement, 
 			// le bouton d'agenda traite par exemple cet état pour eviter de n'appliquer de filtre evenementiel par ctrl->WD
-			if ( this._UIPropManager.Etat != ChampEtat.eEtatNormal )
+			if ( this._UIPropManager.Etat != ChampEtat.Actif )
 			{
 				// Le handled est necessaire pour eviter que le clic ne soit capté par le parent (souvent la fenetre)
 				e.Handled = true;
@@ -382,6 +382,14 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			__OnMouseEvent( sender, e );
 
+			// As for the press, a field that is not active runs no release code and no click
+			// (a greyed button must not run its click code).
+			if ( this._UIPropManager.Etat != ChampEtat.Actif )
+			{
+				e.Handled = true;
+				return;
+			}
+
 			_vOnMouseLeftButtonUp( e );
 
 			// Emission de l'event non handled
@@ -396,8 +404,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 				e.Handled = true;
 			}
 
-			// Set even if the press was blocked; __ChangeEtatVisuel still forces the greyed look
-			// when the field is greyed.
+			// Only an active field gets here, so the release always shows the selected look.
 			__ChangeEtatVisuel( IHMCoreConst.eEtatVisuel.Selectionne );
 		}
 
@@ -432,7 +439,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		void __ChangeEtatVisuel( IHMCoreConst.eEtatVisuel eNouvelEtat )
 		{
 			// A greyed field always shows the greyed look, whatever state was asked for.
-			if ( _UIPropManager.Etat == ChampEtat.eEtatGrisee )
+			if ( _UIPropManager.Etat == ChampEtat.Grisé )
 				eNouvelEtat = IHMCoreConst.eEtatVisuel.Grise;
 
 			// Listeners are told only of a real change, and get the old and new state.

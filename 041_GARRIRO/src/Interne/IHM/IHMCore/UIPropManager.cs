@@ -38,41 +38,41 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			switch( eProp )
 			{
-				case WDObjet.EPROPRIETE.PROP_COORD_POSX:
+				case WDObjet.EPROPRIETE.PropX:
 					// X and Y positions are stored as the left and top margin of the outermost
 					// control.
 					outValue = new WDEntier( m_UIElement.TopMostControl.Margin.Left );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_COORD_POSY:
+				case WDObjet.EPROPRIETE.PropY:
 					outValue = new WDEntier( m_UIElement.TopMostControl.Margin.Top );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_COORD_LARGEUR:
+				case WDObjet.EPROPRIETE.PropLargeur:
 					outValue = new WDEntier( m_UIElement.TopMostControl.LargeurManipulable );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_COORD_HAUTEUR:
+				case WDObjet.EPROPRIETE.PropHauteur:
 					outValue = new WDEntier( m_UIElement.TopMostControl.HauteurManipulable );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_visible:
+				case WDObjet.EPROPRIETE.PropVisible:
 					outValue = new WDBooleen( m_UIElement.TopMostControl.Visibility == System.Windows.Visibility.Visible );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_VISU_ETAT:
+				case WDObjet.EPROPRIETE.PropEtat:
 					outValue = new WDEntier( (int) Etat );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_CADRAGE_HORIZONTAL:
+				case WDObjet.EPROPRIETE.PropCadrageHorizontal:
 					outValue = new WDEntier( _vnGetCadrageHorizontal() );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_CADRAGE_VERTICAL:
+				case WDObjet.EPROPRIETE.PropCadrageVertical:
 					outValue = new WDEntier( _vnGetCadrageVertical() );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_COULEUR_FOND:
+				case WDObjet.EPROPRIETE.PropCouleurFond:
 				{
 					var backgroundCtrl = m_UIElement.BackgroundControl;
 					// Only a solid brush has one colour that can be turned into RGB; gradients,
@@ -87,7 +87,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					return false;
 				}
 
-				case WDObjet.EPROPRIETE.PROP_Z_ORDRE:
+				case WDObjet.EPROPRIETE.PropAltitude:
 				{
 					outValue = WDObjet.Create( System.Windows.Controls.Canvas.GetZIndex( this.m_UIElement.TopMostControl ) );
 					return true;
@@ -102,7 +102,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			switch( eProp )
 			{
-				case WDObjet.EPROPRIETE.PROP_COORD_POSX:
+				case WDObjet.EPROPRIETE.PropX:
 				{
 					// Margin is a value type, so it is copied, changed and assigned back; changing
 					// it in place would not reach the control.
@@ -110,21 +110,21 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					return true;
 				}
 
-				case WDObjet.EPROPRIETE.PROP_COORD_POSY:
+				case WDObjet.EPROPRIETE.PropY:
 				{
 					var margin = m_UIElement.TopMostControl.Margin; margin.Top = newValue.GetDouble(); m_UIElement.TopMostControl.Margin = margin;
 					return true;
 				}
 
-				case WDObjet.EPROPRIETE.PROP_COORD_LARGEUR:
+				case WDObjet.EPROPRIETE.PropLargeur:
 					m_UIElement.TopMostControl.LargeurManipulable = newValue.GetDouble();
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_COORD_HAUTEUR:
+				case WDObjet.EPROPRIETE.PropHauteur:
 					m_UIElement.TopMostControl.HauteurManipulable = newValue.GetDouble();
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_VISU_ETAT:
+				case WDObjet.EPROPRIETE.PropEtat:
 					{
 						var eNouvelEtat = (ChampEtat) newValue.GetInt();
 						// Etat is set and then _vOnChangeEtat is called again here, so on a real
@@ -137,26 +137,26 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					}
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_CADRAGE_HORIZONTAL:
+				case WDObjet.EPROPRIETE.PropCadrageHorizontal:
 					_vSetCadrageHorizontal( newValue.GetInt() );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_CADRAGE_VERTICAL:
+				case WDObjet.EPROPRIETE.PropCadrageVertical:
 					_vSetCadrageVertical( newValue.GetInt() );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_COULEUR_FOND:
+				case WDObjet.EPROPRIETE.PropCouleurFond:
 					// The value is read as an int and reinterpreted as uint so that IDs with the
 					// high bit set, such as the auto colour, keep their bits.
 					m_UIElement.BackgroundControl.Background = _GetBrushFromID( (uint) newValue.GetInt(), eProp );
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_visible:
+				case WDObjet.EPROPRIETE.PropVisible:
 					// Hiding uses Collapsed, so a hidden control also gives up its layout space.
 					m_UIElement.TopMostControl.Visibility = newValue.GetBool() ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_Z_ORDRE:
+				case WDObjet.EPROPRIETE.PropAltitude:
 				{
 					System.Windows.Controls.Canvas.SetZIndex( this.m_UIElement.TopMostControl, newValue.GetInt() );
 					return true;
@@ -210,7 +210,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 
 				// Any value other than 0 to 3 is a fatal error and leaves the alignment unchanged.
 				default:
-					Erreur.ThrowFatal( ErreurCore.VALEUR_PROPRIETE_INVALIDE, nCadrageHorizontal, WL.CadrageHorizontal );
+					Erreur.ThrowFatal( ErreurCore.VALEUR_PROPRIETE_INVALIDE, nCadrageHorizontal, MSG.WL.CadrageHorizontal );
 					return;
 			}
 		}
@@ -249,7 +249,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					break;
 
 				default:
-					Erreur.ThrowFatal( ErreurCore.VALEUR_PROPRIETE_INVALIDE, nCadrageVertical, WL.CadrageVertical );
+					Erreur.ThrowFatal( ErreurCore.VALEUR_PROPRIETE_INVALIDE, nCadrageVertical, MSG.WL.CadrageVertical );
 					return;
 			}
 		}
@@ -259,12 +259,11 @@ namespace GARRIRO.Interne.IHM.IHMCore
 			// Only the enabled flag follows the state; other states leave the control as it is.
 			switch (Etat)
 			{
-				case ChampEtat.Saisissable:
-				case ChampEtat.Visite:
+				case ChampEtat.Actif:
 					UtilIHMCore.SetEnabled( m_UIElement.TopMostControl, true );
 					break;
 
-				case ChampEtat.NonSaisissable:
+				case ChampEtat.Inactif:
 					UtilIHMCore.SetEnabled( m_UIElement.TopMostControl, false );
 					break;
 			}

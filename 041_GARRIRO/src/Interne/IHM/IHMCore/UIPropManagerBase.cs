@@ -147,10 +147,10 @@ namespace GARRIRO.Interne.IHM.IHMCore
 			// Only background and font colour have an auto brush; any other property returns null.
 			switch( eProp )
 			{
-				case GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COULEUR_FOND:
+				case GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond:
 					return Util.Couleur.UtilCouleur.SystemBrush.PhoneBackgroundBrush;
 
-				case GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_COULEUR:
+				case GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur:
 					return Util.Couleur.UtilCouleur.SystemBrush.PhoneForegroundBrush;
 			}
 			return null;

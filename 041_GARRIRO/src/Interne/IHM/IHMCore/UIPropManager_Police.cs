@@ -39,7 +39,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			switch( eProp )
 			{
-				case WDObjet.EPROPRIETE.PROP_POLICE:
+				case WDObjet.EPROPRIETE.PropPoliceNom:
 					if( _bProprietePoliceDispo )
 					{
 						outValue = new WDChaine( m_UIElement.FontControl.FontFamily.Source );
@@ -48,7 +48,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					outValue = null;
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_TAILLE:
+				case WDObjet.EPROPRIETE.PropPoliceTaille:
 					if( _bProprietePoliceDispo )
 					{
 						// The size is stored in pixels and returned in logical units, the inverse
@@ -59,7 +59,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					outValue = null;
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_COULEUR:
+				case WDObjet.EPROPRIETE.PropCouleur:
 					if( _bProprietePoliceDispo )
 					{
 						if( m_UIElement.FontControl.Foreground is System.Windows.Media.SolidColorBrush )
@@ -74,7 +74,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					outValue = null;
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_GRAS:
+				case WDObjet.EPROPRIETE.PropPoliceGras:
 					if( _bProprietePoliceDispo )
 					{
 						outValue = new WDBooleen( m_UIElement.FontControl.FontWeight == System.Windows.FontWeights.Bold );
@@ -83,7 +83,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					outValue = null;
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_ITALIQUE:
+				case WDObjet.EPROPRIETE.PropPoliceItalique:
 					if( _bProprietePoliceDispo )
 					{
 						outValue = new WDBooleen( m_UIElement.FontControl.FontStyle == System.Windows.FontStyles.Italic );
@@ -93,7 +93,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_SOULIGNE:
+				case WDObjet.EPROPRIETE.PropPoliceSouligne:
 					// Underline also needs the extended font properties, because not every font
 					// control supports text decorations.
 					if( _bProprietePoliceDispo && m_UIElement.FontControl.bProprieteEtenduesDispo )
@@ -114,7 +114,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			switch( eProp )
 			{
-				case WDObjet.EPROPRIETE.PROP_POLICE:
+				case WDObjet.EPROPRIETE.PropPoliceNom:
 					if( _bProprietePoliceDispo )
 					{
 						m_UIElement.FontControl.FontFamily = new System.Windows.Media.FontFamily( newValue.GetString() );
@@ -122,7 +122,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					}
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_TAILLE:
+				case WDObjet.EPROPRIETE.PropPoliceTaille:
 					if( _bProprietePoliceDispo )
 					{
 						// Incoming sizes are in logical units and are converted to pixels for the
@@ -132,7 +132,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					}
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_COULEUR:
+				case WDObjet.EPROPRIETE.PropCouleur:
 					if( _bProprietePoliceDispo )
 					{
 						m_UIElement.FontControl.Foreground = _GetBrushFromID( (uint) newValue.GetInt(), eProp );
@@ -140,7 +140,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					}
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_GRAS:
+				case WDObjet.EPROPRIETE.PropPoliceGras:
 					if( _bProprietePoliceDispo )
 					{
 						m_UIElement.FontControl.FontWeight = newValue.GetBool() ?
@@ -149,7 +149,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					}
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_ITALIQUE:
+				case WDObjet.EPROPRIETE.PropPoliceItalique:
 					if( _bProprietePoliceDispo )
 					{
 						m_UIElement.FontControl.FontStyle = newValue.GetBool() ?
@@ -158,7 +158,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 					}
 					return false;
 
-				case WDObjet.EPROPRIETE.PROP_POLICE_SOULIGNE:
+				case WDObjet.EPROPRIETE.PropPoliceSouligne:
 					if( _bProprietePoliceDispo && m_UIElement.FontControl.bProprieteEtenduesDispo )
 					{
 						// Turning underline off clears all decorations (null), not only the

@@ -35,10 +35,10 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			switch( eProp )
 			{
-				case WDObjet.EPROPRIETE.PROP_COULEUR_FOND:
+				case WDObjet.EPROPRIETE.PropCouleurFond:
 				// Both colour properties paint the same background rectangle; the font colour does
 				// not change any text.
-				case WDObjet.EPROPRIETE.PROP_POLICE_COULEUR:
+				case WDObjet.EPROPRIETE.PropCouleur:
 				{
 					// The rectangle is made once, on the first colour change, and reused
 					// afterwards.

@@ -8,7 +8,6 @@ using GARRIRO.Public.Core;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.Core;
 using System.Windows.Data;
-using GARRIRO.Interne.Core.IHM.IHMCore;
 using GARRIRO.Interne.Util;
 using Microsoft.Phone.Controls;
 using GARRIRO.Public.IHM.IHMCore;
@@ -94,7 +93,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 			if (source is WDChaine)
 			{
 				string sNomChamp = source.GetString(); // attention c'est un nom (à traduire en instance de champ)
-				return WDProjet.Instance.GetElementParIndirection(sNomChamp, TypeElementRecherche.Champ);
+				return WDProjet.Instance.GetElementParIndirection(sNomChamp, TypeElementRecherche.IND_CHAMP);
 			}
 			return null;
 		}
@@ -111,7 +110,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 			{
 				string sNomChamp = source.Valeur.GetString(); // attention c'est un nom (à traduire en instance de champ)
 				WDObjet objetChampRetrouve = null;
-				if (WDProjet.Instance.bTryGetElementParIndirection(sNomChamp, TypeElementRecherche.Champ, out objetChampRetrouve))
+				if (WDProjet.Instance.bTryGetElementParIndirection(sNomChamp, TypeElementRecherche.IND_CHAMP, out objetChampRetrouve))
 				{
 					if (type.IsInstanceOfType(objetChampRetrouve))
 					{

@@ -33,52 +33,55 @@ namespace GARRIRO.Interne.IHM.IHMCore
 
 		public eResultatVisite VisiteProjet(WDProjet projet)
 		{
-			return eResultatVisite.eVisiteEnfants;
+			// The project takes no part in the name: the visit ends there, and its windows are
+			// not visited again.
+			return eResultatVisite.Termine;
 		}
 
 		public eResultatVisite VisiteFenetre(IWDFenetre fenetre)
 		{
 			__AddParent(fenetre.NomLogique);
-			// Stop stands for "this level is done, go on to the parent" and does not mean "end the
-			// whole visit"; WDChamp.GEN_vVisite climbs to the parent on this result.
-			return eResultatVisite.eStopVisite;
+			// Parent stands for "this level is done, go on to the parent" and does not mean "end the
+			// whole visit"; WDChamp.GEN_vVisite climbs to the parent on this result, and a window
+			// hands it to the project.
+			return eResultatVisite.Parent;
 		}
 
 		public eResultatVisite VisiteChamp(IWDChamp champ)
 		{
 			__AddParent(champ.NomLogique);
-			return eResultatVisite.eStopVisite;
+			return eResultatVisite.Parent;
 		}
 
 		public eResultatVisite VisiteMenu(IWDMenuPrincipal menu)
 		{
 			__AddParent(menu.NomLogique);
-			return eResultatVisite.eStopVisite;
+			return eResultatVisite.Parent;
 		}
 
 		public eResultatVisite VisiteOptionMenu(IWDOptionMenu OptionMenu)
 		{
 			__AddParent(OptionMenu.NomLogique);
-			return eResultatVisite.eStopVisite;
+			return eResultatVisite.Parent;
 		}
 
 		/// <summary>
 		/// Variables, collections and procedures take no part in the name, so these return
-		/// eAucuneVisite.
+		/// Termine.
 		/// </summary>
 		public eResultatVisite VisiteVariableGlobale(string sNom, WDObjet variable)
 		{
-			return eResultatVisite.eAucuneVisite;
+			return eResultatVisite.Termine;
 		}
 
 		public eResultatVisite VisiteCollection(WDCollectionProcedure collection)
 		{
-			return eResultatVisite.eAucuneVisite;
+			return eResultatVisite.Termine;
 		}
 
 		public eResultatVisite VisiteProcedure(string sNomLogique, string sNomGenere, Type typeObjet, object instance)
 		{
-			return eResultatVisite.eAucuneVisite;
+			return eResultatVisite.Termine;
 		}
 
 		public bool bVisiteFenetres() { return true; }

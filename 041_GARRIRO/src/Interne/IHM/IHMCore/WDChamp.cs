@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using GARRIRO.Interne.Constantes;
 using GARRIRO.Interne.Core;
 using GARRIRO.Interne.Core.Exception;
+using GARRIRO.Interne.Core.ObjetAPCode;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core;
@@ -45,11 +46,11 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			get
 			{
-				return GetPropriete(WDObjet.EPROPRIETE.EPROP_CONTENU);
+				return GetPropriete(WDObjet.EPROPRIETE.PropValeur);
 			}
 			set
 			{
-				SetPropriete(WDObjet.EPROPRIETE.EPROP_CONTENU, value);
+				SetPropriete(WDObjet.EPROPRIETE.PropValeur, value);
 			}
 		}
 
@@ -61,20 +62,20 @@ namespace GARRIRO.Interne.IHM.IHMCore
 			WDObjet propRetour;
 			switch (eProp)
 			{
-				case WDObjet.EPROPRIETE.EPROP_VALEURINITIALE:
+				case WDObjet.EPROPRIETE.PropValeurInitiale:
 					return GEN_ValeurInitiale;
-				case WDObjet.EPROPRIETE.EPROP_POSX:
+				case WDObjet.EPROPRIETE.PropXInitial:
 					// A dimension that was never set reads as -1.
 					return new WDEntier(m_stPosTailleInitiale.X ?? (double)-1);
-				case WDObjet.EPROPRIETE.EPROP_POSY:
+				case WDObjet.EPROPRIETE.PropYInitial:
 					return new WDEntier(m_stPosTailleInitiale.Y ?? (double)-1);
-				case WDObjet.EPROPRIETE.EPROP_HAUTEUR:
+				case WDObjet.EPROPRIETE.PropHauteurInitial:
 					return new WDEntier(m_stPosTailleInitiale.Hauteur ?? (double)-1);
-				case WDObjet.EPROPRIETE.EPROP_LARGEUR:
+				case WDObjet.EPROPRIETE.PropLargeurInitial:
 					return new WDEntier(m_stPosTailleInitiale.Largeur ?? (double)-1);
-				case WDObjet.EPROPRIETE.EPROP_VISIBLEINITIAL:
+				case WDObjet.EPROPRIETE.PropVisibleInitial:
 					return new WDBooleen(GEN_VisibleInitial);
-				case WDObjet.EPROPRIETE.EPROP_ETATINITIAL:
+				case WDObjet.EPROPRIETE.PropEtatInitial:
 					return new WDEntier(GEN_EtatInitial);
 				default:
 					// Properties the native control rejects with ProprieteInterditeException are
@@ -111,14 +112,14 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			switch (PCode.Type)
 			{
-				case TypePCODE.ptINITIALISATION:
+				case TypePCODE.TRT_INIT:
 					return GEN_vPCODE_Initialisation(PCode);
 
-				case TypePCODE.ptCUSTOM_SOURISDOWN_GAUCHE:
+				case TypePCODE.TRT_BOUTON_GAUCHE_ENFONCE:
 					return GEN_vPCODE_BoutonGaucheEnfonce(PCode);
-				case TypePCODE.ptCUSTOM_SOURISUP_GAUCHE:
+				case TypePCODE.TRT_BOUTON_GAUCHE_RELACHE:
 					return GEN_vPCODE_BoutonGaucheRelache(PCode);
-				case TypePCODE.ptCUSTOM_SOURISROLL_HORIZ:
+				case TypePCODE.TRT_SURVOL_SOURIS:
 					return GEN_vPCODE_SurvolSouris(PCode);
 
 				default:
@@ -227,8 +228,8 @@ namespace GARRIRO.Interne.IHM.IHMCore
 			}
 			// State and visibility go straight to UIControl and do not pass through SetPropriete,
 			// so no fallback to the base class happens.
-			UIControl.SetPropriete(WDObjet.EPROPRIETE.EPROP_ETAT, new WDEntier(GEN_EtatInitial));
-			UIControl.SetPropriete(WDObjet.EPROPRIETE.EPROP_VISIBLE, new WDBooleen(GEN_VisibleInitial));
+			UIControl.SetPropriete(WDObjet.EPROPRIETE.PropEtat, new WDEntier(GEN_EtatInitial));
+			UIControl.SetPropriete(WDObjet.EPROPRIETE.PropVisible, new WDBooleen(GEN_VisibleInitial));
 		}
 
 		protected void GEN_SetPositionInitiale(int x, int y)
@@ -246,19 +247,19 @@ namespace GARRIRO.Interne.IHM.IHMCore
 
 		protected override eResultatVisite GEN_vVisite(IVisiteur visiteur)
 		{
-			// On eStopVisite the visit continues in the parent, which is how VisiteurNomComplet
+			// On Parent the visit continues in the parent, which is how VisiteurNomComplet
 			// collects the names of the enclosing elements. A field without a parent ends with
-			// eVisiteEnfants.
+			// Termine.
 			eResultatVisite nRes = visiteur.VisiteChamp(this);
-			if (nRes == eResultatVisite.eAucuneVisite)
+			if (nRes == eResultatVisite.Termine)
 				return nRes;
 
-			if (nRes == eResultatVisite.eStopVisite)
+			if (nRes == eResultatVisite.Parent)
 			{
 				CObjetAPCode parent = GEN_Parent;
 				if (parent != null)
 					return parent.Visite(visiteur);
-				return eResultatVisite.eVisiteEnfants;
+				return eResultatVisite.Termine;
 			}
 
 			return nRes;

@@ -76,7 +76,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			switch (eProp)
 			{
-				case WDObjet.EPROPRIETE.EPROP_NOMCOMPLET:
+				case WDObjet.EPROPRIETE.PropNomComplet:
 					{
 						// Calcul le nom complet de l'element IHM:
 						// visitera le parent avec un Visiteur permettant de créer le nom 
@@ -85,17 +85,17 @@ namespace GARRIRO.Interne.IHM.IHMCore
 						this.Visite(visiteur);
 						return new WDChaine(visiteur.NomComplet);
 					}
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_Y:
+				case WDObjet.EPROPRIETE.PropTauxAncrageBas:
 					// The scaling is reversed here to give integer thousandths back, and the cast
 					// truncates. A stored value of 0.5 returns 500.
 					return new WDEntier((int)(m_stAncrage.dY * 1000));
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_X:
+				case WDObjet.EPROPRIETE.PropTauxAncrageDroite:
 					return new WDEntier((int)(m_stAncrage.dX * 1000));
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_HAUTEUR:
+				case WDObjet.EPROPRIETE.PropTauxAncrageHauteur:
 					return new WDEntier((int)(m_stAncrage.dHauteur * 1000));
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_LARGEUR:
+				case WDObjet.EPROPRIETE.PropTauxAncrageLargeur:
 					return new WDEntier((int)(m_stAncrage.dLargeur * 1000));
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_ACTIF:
+				case WDObjet.EPROPRIETE.PropAncrage:
 					return new WDEntier(m_stAncrage.GetAncragesActifs());
 				default:
 					return base.GetPropriete(eProp);
@@ -106,22 +106,22 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			switch (eProp)
 			{
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_Y:
+				case WDObjet.EPROPRIETE.PropTauxAncrageBas:
 					// GetInt() / 1000.0 uses floating division. Integer division would round every
 					// value below 1000 down to 0.
 					m_stAncrage.dY = newValue.GetInt() / 1000.0;
 					break;
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_X:
+				case WDObjet.EPROPRIETE.PropTauxAncrageDroite:
 					m_stAncrage.dX = newValue.GetInt() / 1000.0;
 					break;
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_HAUTEUR:
+				case WDObjet.EPROPRIETE.PropTauxAncrageHauteur:
 					m_stAncrage.dHauteur = newValue.GetInt() / 1000.0;
 					break;
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_LARGEUR:
+				case WDObjet.EPROPRIETE.PropTauxAncrageLargeur:
 					m_stAncrage.dLargeur = newValue.GetInt() / 1000.0;
 					break;
 
-				case WDObjet.EPROPRIETE.EPROP_ANCRAGE_ACTIF:
+				case WDObjet.EPROPRIETE.PropAncrage:
 					m_stAncrage.SetAncragesActifs(newValue.GetInt());
 					break;
 				default:

@@ -3,7 +3,6 @@ using Microsoft.Phone.Shell;
 using GARRIRO.Interne.Constantes;
 using GARRIRO.Interne.Constantes.Core;
 using GARRIRO.Interne.Core;
-using GARRIRO.Interne.Core.Compatibilite.BestFit;
 using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Interne.Core.Exception;
 using GARRIRO.Interne.Core.Navigation;
@@ -307,7 +306,7 @@ namespace GARRIRO.Public.IHM.IHMCore
 
         private void UIFenetre_ModificationEvent(object sender, System.EventArgs e)
         {
-            m_WDFenetre.Execute(TypePCODE.codeAUTOModification);
+            m_WDFenetre.Execute(TypePCODE.TRT_MODIFICATION);
         }
 
         /// <summary>
@@ -324,33 +323,32 @@ namespace GARRIRO.Public.IHM.IHMCore
 
         void UIFenetre_MouseMove(object sender, MouseEventArgs e)
         {
-            m_WDFenetre.Execute(TypePCODE.codeAUTOMouvementSouris);
+            m_WDFenetre.Execute(TypePCODE.TRT_SURVOL_SOURIS);
         }
 
         void UIFenetre_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            m_WDFenetre.Execute(TypePCODE.codeAUTOClicSouris);
+            m_WDFenetre.Execute(TypePCODE.TRT_BOUTON_GAUCHE_RELACHE);
         }
 
         void UIFenetre_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            // A left button press is sent on as the double-click code.
-            m_WDFenetre.Execute(TypePCODE.codeAUTODoubleClicSouris);
+            m_WDFenetre.Execute(TypePCODE.TRT_BOUTON_GAUCHE_ENFONCE);
         }
 
         void UIFenetre_PriseFocus(object sender, RoutedEventArgs e)
         {
-            m_WDFenetre.Execute(TypePCODE.codeAUTOSurLeFocus);
+            m_WDFenetre.Execute(TypePCODE.TRT_PRISE_FOCUS);
         }
 
         void UIFenetre_PerteFocus(object sender, RoutedEventArgs e)
         {
-            m_WDFenetre.Execute(TypePCODE.codeAUTOSurLaPerteDeFocus);
+            m_WDFenetre.Execute(TypePCODE.TRT_PERTE_FOCUS);
         }
 
         void UIFenetre_PositionTaille(Double dOffsetX, Double dOffsetY)
         {
-            m_WDFenetre.Execute(TypePCODE.codeAUTOSurLaTaille);
+            m_WDFenetre.Execute(TypePCODE.TRT_REDIMENSIONNEMENT);
         }
 
         #region Initialisation Navigation Work
@@ -478,7 +476,7 @@ namespace GARRIRO.Public.IHM.IHMCore
                 
                 if (m_WDFenetre != null)
                 {
-                    WDObjet valeurRenvoyee = m_WDFenetre.Execute(TypePCODE.codeAUTODemandeFermeFenetre);
+                    WDObjet valeurRenvoyee = m_WDFenetre.Execute(TypePCODE.TRT_FERMETURE);
 
                     // WDVoid means the close code returned nothing, and ValeurRenvoyee is left
                     // unchanged. A null result clears it; any other value is stored as the

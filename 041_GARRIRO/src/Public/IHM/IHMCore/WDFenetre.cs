@@ -6,7 +6,6 @@ using GARRIRO.Public.Core.Contexte;
 using GARRIRO.MSG;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.Core;
-using GARRIRO.Interne.Core.IHM.IHMCore;
 using GARRIRO.Interne.Constantes.Core;
 using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core;
@@ -113,11 +112,11 @@ namespace GARRIRO.Public.IHM.IHMCore
 
 		private void __InitPropriete()
 		{
-			m_DicoProprieteUI.Add(WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(0xFF000001));
+			m_DicoProprieteUI.Add(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(0xFF000001));
 		}
 
 		/// <summary>
-		/// PROP_COULEUR is an alias of PROP_COULEUR_FOND; only keys already present in the UI
+		/// PropCouleur is an alias of PropCouleurFond; only keys already present in the UI
 		/// dictionary are served from it, all others fall back to the base class.
 		/// </summary>
 		public override WDObjet GetPropriete(WDObjet.EPROPRIETE eProp)
@@ -125,9 +124,9 @@ namespace GARRIRO.Public.IHM.IHMCore
 			WDObjet ObjResult;
 			switch (eProp)
 			{
-				case WDObjet.EPROPRIETE.PROP_COULEUR:
-					return GetPropriete(WDObjet.EPROPRIETE.PROP_COULEUR_FOND);
-				case WDObjet.EPROPRIETE.PROP_VALEUR_RENVOYEE:
+				case WDObjet.EPROPRIETE.PropCouleur:
+					return GetPropriete(WDObjet.EPROPRIETE.PropCouleurFond);
+				case WDObjet.EPROPRIETE.PropValeurRenvoyee:
 					return m_ValeurRenvoyee;
 				default:
 					if (m_DicoProprieteUI.TryGetValue(eProp, out ObjResult))
@@ -141,10 +140,10 @@ namespace GARRIRO.Public.IHM.IHMCore
 		{
 			switch (eProp)
 			{
-				case WDObjet.EPROPRIETE.PROP_COULEUR:
-					SetPropriete(WDObjet.EPROPRIETE.PROP_COULEUR_FOND, newValue);
+				case WDObjet.EPROPRIETE.PropCouleur:
+					SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, newValue);
 					break;
-				case WDObjet.EPROPRIETE.PROP_VALEUR_RENVOYEE:
+				case WDObjet.EPROPRIETE.PropValeurRenvoyee:
 					// The returned value is cloned so later changes to the caller's object do not
 					// alter it.
 					ValeurRenvoyee = newValue.Clone();
@@ -168,8 +167,8 @@ namespace GARRIRO.Public.IHM.IHMCore
 		}
 
 		/// <summary>
-		/// The visitor sees the screen first; Suite walks its variables, fields, main menu and
-		/// procedures in that order, and any Stop ends the walk at once.
+		/// The visitor sees the screen first; SousElement walks its variables, fields, main menu
+		/// and procedures in that order, and any Abandon ends the walk at once.
 		/// </summary>
 		protected override eResultatVisite GEN_vVisite(IVisiteur visiteur)
 		{
@@ -180,7 +179,7 @@ namespace GARRIRO.Public.IHM.IHMCore
 
 			eResultat = visiteur.VisiteFenetre(this);
 
-			if (eResultat == eResultatVisite.Suite)
+			if (eResultat == eResultatVisite.SousElement)
 			{
 				if (visiteur.bVisiteVariables())
 				{
@@ -190,7 +189,7 @@ namespace GARRIRO.Public.IHM.IHMCore
 						Objet = kvp.Value;
 
 						eResultat = visiteur.VisiteVariableGlobale(sKey, Objet);
-						if (eResultat == eResultatVisite.Stop)
+						if (eResultat == eResultatVisite.Abandon)
 							return eResultat;
 					}
 				}
@@ -199,9 +198,9 @@ namespace GARRIRO.Public.IHM.IHMCore
 				{
 					foreach (KeyValuePair<string, WDChamp> kvp in m_ChampsWD)
 					{
-						WDObjet valeur = kvp.Value;
+						WDChamp valeur = kvp.Value;
 						eResultat = valeur.Visite(visiteur);
-						if (eResultat == eResultatVisite.Stop)
+						if (eResultat == eResultatVisite.Abandon)
 							return eResultat;
 					}
 				}
@@ -212,7 +211,7 @@ namespace GARRIRO.Public.IHM.IHMCore
 					if (null != m_WDMenuPrincipal)
 					{
 						eResultat = m_WDMenuPrincipal.Visite(visiteur);
-						if (eResultat == eResultatVisite.Stop)
+						if (eResultat == eResultatVisite.Abandon)
 							return eResultat;
 					}
 				}
@@ -234,18 +233,18 @@ namespace GARRIRO.Public.IHM.IHMCore
 						sValue = mp.Value;
 
 						eResultat = visiteur.VisiteProcedure(sKey, sValue, this.GetType(), this);
-						if (eResultat == eResultatVisite.Stop)
-							return eResultatVisite.Stop;
+						if (eResultat == eResultatVisite.Abandon)
+							return eResultatVisite.Abandon;
 					}
 				}
 
-				// A completed walk reports Fin, not Suite, so the caller learns the screen's parts
-				// were all visited.
-				return eResultatVisite.Fin;
+				// A completed walk reports Termine, not SousElement, so the caller learns the
+				// screen's parts were all visited.
+				return eResultatVisite.Termine;
 			}
 
-			// Ignorer skips this screen's parts and hands the same visitor to the project instead.
-			if (eResultat == eResultatVisite.Ignorer)
+			// Parent skips this screen's parts and hands the same visitor to the project instead.
+			if (eResultat == eResultatVisite.Parent)
 			{
 				return WDProjet.Instance.Visite(visiteur);
 			}
@@ -295,39 +294,38 @@ namespace GARRIRO.Public.IHM.IHMCore
 		{
 			switch (PCode.Type)
 			{
-				case TypePCODE.typeProc_Ouverture:
-				case TypePCODE.typeProc_InitialisationFenetre:
+				case TypePCODE.TRT_INIT:
 					WDObjet ObjInit = GEN_vPCODE_Initialisation(PCode);
 					FenInitialisee = true;
 					return ObjInit;
 
-				case TypePCODE.typeProc_Fermeture:
+				case TypePCODE.TRT_FERMETURE:
 					WDObjet ObjRes = GEN_vPCODE_Fermeture(PCode);
 					FenInitialisee = false;
 					return ObjRes;
 
-				case TypePCODE.typeProc_PriseFocus:
+				case TypePCODE.TRT_PRISE_FOCUS:
 					return GEN_vPCODE_PriseFocus(PCode);
 
-				case TypePCODE.typeProc_PerteFocus:
+				case TypePCODE.TRT_PERTE_FOCUS:
 					return GEN_vPCODE_PerteFocus(PCode);
 
-				case TypePCODE.typeProc_Redimensionnement:
+				case TypePCODE.TRT_REDIMENSIONNEMENT:
 					return GEN_vPCODE_Redimensionnement(PCode);
 
-				case TypePCODE.typeProc_SurvolSouris:
+				case TypePCODE.TRT_SURVOL_SOURIS:
 					return GEN_vPCODE_SurvolSouris(PCode);
 
-				case TypePCODE.typeProc_BoutonGaucheEnfonce:
+				case TypePCODE.TRT_BOUTON_GAUCHE_ENFONCE:
 					return GEN_vPCODE_BoutonGaucheEnfonce(PCode);
 
-				case TypePCODE.typeProc_BoutonGaucheRelache:
+				case TypePCODE.TRT_BOUTON_GAUCHE_RELACHE:
 					return GEN_vPCODE_BoutonGaucheRelache(PCode);
 
-				case TypePCODE.typeProc_Change:
+				case TypePCODE.TRT_MODIFICATION:
 					return GEN_vPCODE_Modification(PCode);
 
-				case TypePCODE.typeProc_DeclarationGlobales:
+				case TypePCODE.TRT_DECLARATION_GLOBALE:
 					return GEN_vPCODE_DeclarationGlobales(PCode, args);
 
 				default:
@@ -341,15 +339,15 @@ namespace GARRIRO.Public.IHM.IHMCore
 		public WDObjet ExecuteInitialisationChampsEtFenetre()
 		{
 			if (null != m_WDMenuPrincipal)
-				m_WDMenuPrincipal.ExecuteTraitementMenu(TypePCODE.typeProc_Ouverture);
+				m_WDMenuPrincipal.ExecuteTraitementMenu(TypePCODE.TRT_INIT);
 
 			foreach (KeyValuePair<string, WDChamp> entry in m_ChampsWD)
 			{
 				WDChamp basWDChamp = entry.Value;
-				basWDChamp.Execute(TypePCODE.typeProc_Ouverture);
+				basWDChamp.Execute(TypePCODE.TRT_INIT);
 			}
 
-			WDObjet ObjRes = Execute(TypePCODE.typeProc_Ouverture);
+			WDObjet ObjRes = Execute(TypePCODE.TRT_INIT);
 			return ObjRes;
 		}
 
@@ -396,7 +394,7 @@ namespace GARRIRO.Public.IHM.IHMCore
 
 		public virtual void vInitialise(params WDObjet[] args)
 		{
-			Execute(TypePCODE.typeProc_DeclarationGlobales, args);
+			Execute(TypePCODE.TRT_DECLARATION_GLOBALE, args);
 		}
 
 		/// <summary>

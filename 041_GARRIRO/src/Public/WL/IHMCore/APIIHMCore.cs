@@ -352,7 +352,7 @@ namespace GARRIRO.Public.WL.IHMCore
                 WDObjet unUsed;
                 // The element found is discarded: only whether a field resolves by indirection
                 // from this name matters.
-                return new WDBooleen(WDProjet.Instance.bTryGetElementParIndirection(sNomLogiqueChamp, TypeElementRecherche.Champ, out unUsed));
+                return new WDBooleen(WDProjet.Instance.bTryGetElementParIndirection(sNomLogiqueChamp, TypeElementRecherche.IND_CHAMP, out unUsed));
             }
         }
 

@@ -13,6 +13,7 @@ using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Util.DiskFile;
 using GARRIRO.Public.Core;
 using GARRIRO.Public.Core.Types;
+using Microsoft.Phone.Controls;
 
 namespace GARRIRO.Interne.IHM.ChampImage
 {
@@ -71,16 +72,16 @@ namespace GARRIRO.Interne.IHM.ChampImage
 		{
 			switch (eFamille)
 			{
-				case IHMCore.FAMILLEEVENT.GENERAL:
+				case IHMCore.FAMILLEEVENT.EvtClic:
 					{
 						TiltEffect.SetIsTiltEnabled(this, true);
-						// The GENERAL family turns on both the tilt feedback and the click, which
-						// runs the field's pcClick code.
+						// The EvtClic family turns on both the tilt feedback and the click, which
+						// runs the field's click code (TRT_CLIC).
 						this.EmuleClicEvent += this.UIImage_OnClic;
 						break;
 					}
 
-				case IHMCore.FAMILLEEVENT.MOUSE:
+				case IHMCore.FAMILLEEVENT.EvtSouris:
 					// Activation des évènements souris
 					this._ActiveEvenementSouris();
 					break;
@@ -101,7 +102,7 @@ namespace GARRIRO.Interne.IHM.ChampImage
 
 		private void UIImage_OnClic(object sender, MouseButtonEventArgs e)
 		{
-			this.ChampWD.Execute(TypePCODE.pcClick);
+			this.ChampWD.Execute(TypePCODE.TRT_CLIC);
 		}
 
 		public override FrameworkElement MainControl
@@ -182,8 +183,8 @@ namespace GARRIRO.Interne.IHM.ChampImage
 							// file in use elsewhere can still be shown.
 							using (var fichierImage = new DiskFile())
 							{
-								fichierImage.Ouvre(sFichierImage, DiskFile.eModeAcces.LectureSeule,
-								                   DiskFile.eModePartage.LectureEcritureAutorisees);
+								fichierImage.Ouvre(sFichierImage, DiskFile.eModeAcces.READ,
+								                   DiskFile.eModePartage.DENYNONE);
 
 								_bmp = new BitmapImage();
 								try

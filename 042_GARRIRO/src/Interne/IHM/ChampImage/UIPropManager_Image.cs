@@ -41,11 +41,11 @@ namespace GARRIRO.Interne.IHM.ChampImage
 		{
 			switch (eProp)
 			{
-				case WDObjet.EPROPRIETE.VALEUR:
+				case WDObjet.EPROPRIETE.PropValeur:
 					outValue = this.m_UIImage.ValeurChampImage;
 					return true;
 
-				case WDObjet.EPROPRIETE.IMAGEMODE:
+				case WDObjet.EPROPRIETE.PropImageMode:
 					outValue = new WDEntier(__nGetImageMode());
 					return true;
 			}
@@ -62,12 +62,12 @@ namespace GARRIRO.Interne.IHM.ChampImage
 		{
 			switch (eProp)
 			{
-				case WDObjet.EPROPRIETE.VALEUR:
+				case WDObjet.EPROPRIETE.PropValeur:
 					// Stores the underlying value of the argument rather than the wrapper itself.
 					this.m_UIImage.ValeurChampImage = newValue.GetValeur();
 					return true;
 
-				case WDObjet.EPROPRIETE.IMAGEMODE:
+				case WDObjet.EPROPRIETE.PropImageMode:
 					this.__SetImageMode(newValue.GetInt());
 					return true;
 			}
@@ -110,11 +110,11 @@ namespace GARRIRO.Interne.IHM.ChampImage
 				default:
 					// An unknown mode raises a fatal error and the stored mode stays unchanged.
 					Erreur.ThrowFatal(ErreurCore.VALEUR_PROPRIETE_INVALIDE, nMode,
-									  WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.IMAGEMODE));
+									  WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropImageMode));
 					return;
 			}
 
-			// The full value, flag bits included, is kept, so reading IMAGEMODE returns what was
+			// The full value, flag bits included, is kept, so reading PropImageMode returns what was
 			// set.
 			m_nImageMode = nMode;
 
@@ -132,6 +132,10 @@ namespace GARRIRO.Interne.IHM.ChampImage
 			m_UIImage.ImageControl.RenderTransformOrigin = new System.Windows.Point(0, 0);
 
 			ChampImageConst.ImageMode _modeImage = (ChampImageConst.ImageMode) (m_nImageMode & (int) ChampImageConst.ImageMode.imgMasqueMode);
+			// The centred variant keeps its alignment bits above the mask (0x50009), so it is
+			// matched on the whole value; masked, it would run as imgAdapte.
+			if (m_nImageMode == (int) ChampImageConst.ImageMode.imgHomothetiqueSansAgrandissementCentre)
+				_modeImage = ChampImageConst.ImageMode.imgHomothetiqueSansAgrandissementCentre;
 			switch (_modeImage)
 			{
 				case ChampImageConst.ImageMode.imgNormal:

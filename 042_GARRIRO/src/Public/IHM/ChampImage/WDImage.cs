@@ -3,7 +3,6 @@ using System.Windows.Controls;
 
 using GARRIRO.Interne.Core.ObjetAPCode;
 using GARRIRO.Interne.Constantes;
-using GARRIRO.Interne.Core.ModeleLogique;
 using GARRIRO.Interne.IHM.ChampImage;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.Core.Types;
@@ -23,7 +22,7 @@ namespace GARRIRO.Public.IHM.ChampImage
 		{
 			UIImage uiImage = new UIImage();
 			this.UIControl = uiImage;
-			// The back link lets the UI run this field's pcClick code when tapped.
+			// The back link lets the UI run this field's click code when tapped.
 			this.UIControl.ChampWD = this;
 			this.m_UIClientImage = uiImage.UIClientImage;
 		}
@@ -39,7 +38,7 @@ namespace GARRIRO.Public.IHM.ChampImage
 		{
 			switch (PCode.Type)
 			{
-				case TypePCODE.pcClick:
+				case TypePCODE.TRT_CLIC:
 					// Clicks get their own virtual handler; every other code goes to the base
 					// class.
 					return GEN_vPCODE_Clic(PCode);

@@ -2,7 +2,7 @@ using System.Windows;
 using GARRIRO.Interne.Core;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Util.Couleur;
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.Core.Types;
 
 namespace GARRIRO.Public.WL.Couleur

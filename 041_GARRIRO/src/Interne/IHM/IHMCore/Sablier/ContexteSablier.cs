@@ -27,7 +27,7 @@ namespace GARRIRO.Interne.IHM.IHMCore.Sablier
 
 		public override TypeContexte Type
 		{
-			get { return TypeContexte.Sablier; }
+			get { return TypeContexte.CTX_SABLIER; }
 		}
 
 		public override bool Global
@@ -50,7 +50,7 @@ namespace GARRIRO.Interne.IHM.IHMCore.Sablier
 		{
 			// Registering the type in the static constructor lets the context manager create this
 			// context on demand.
-			ContexteManager.s_DeclareContexte( TypeContexte.Sablier, typeof( ContexteSablier ) );
+			ContexteManager.s_DeclareContexte( TypeContexte.CTX_SABLIER, typeof( ContexteSablier ) );
 		}
 
 		/// <summary>
@@ -61,7 +61,7 @@ namespace GARRIRO.Interne.IHM.IHMCore.Sablier
 			get
 			{
 				// L'instance est locale au contexte d'execution courant
-				return ( ContexteManager.Current.GetContexte( TypeContexte.Sablier ) as ContexteSablier );
+				return ( ContexteManager.Current.GetContexte( TypeContexte.CTX_SABLIER ) as ContexteSablier );
 			}
 		}
 
