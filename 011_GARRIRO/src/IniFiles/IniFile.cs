@@ -3,11 +3,9 @@
 using System ;
 using System.Collections.Generic ;
 using System.IO ;
-using global::T.U.T.T;
-using GARRIRO.T;
-using GARRIRO.U;
 using System.Text;
-using GARRIRO.U.U;
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.Util.DiskFile;
 using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 
 #endregion
@@ -56,11 +54,11 @@ namespace GARRIRO.IniFiles
                 return sNonTrouve ;
             }
             IniFile oINI = new IniFile() ;
-            using ( IniStorage oDiskFile = new IniStorage() )
+            using ( DiskFile oDiskFile = new DiskFile() )
             {
 			    try
 			    {
-                    oDiskFile.V( sNomFichier , IniStorage.StorageMode.READ , IniStorage.StorageAccess.OPEN , IniStorage.StorageShare.READ ) ;
+                    oDiskFile.Ouvre( sNomFichier , DiskFile.eModeAcces.READ , DiskFile.eModePartage.DENYWRITE , DiskFile.eModeOuverture.OPEN ) ;
                     // Load logs and swallows its own errors, so an unreadable file yields an empty
                     // INI rather than the fallback.
                     oINI.Load( oDiskFile ) ;
@@ -124,13 +122,13 @@ namespace GARRIRO.IniFiles
                 return false ;
             }
             IniFile oINI = new IniFile() ;
-            using ( IniStorage oDiskFile = new IniStorage() )
+            using ( DiskFile oDiskFile = new DiskFile() )
             {
                 try
                 {
-                    // The file is opened READ_WRITE because it is loaded and then rewritten
-                    // through the same storage object.
-                    oDiskFile.V( sNomFichier , IniStorage.StorageMode.READ_WRITE , IniStorage.StorageAccess.OPEN , IniStorage.StorageShare.WRITE ) ;
+                    // The file is opened READWRITE because it is loaded and then rewritten
+                    // through the same storage object; it is created if it does not exist yet.
+                    oDiskFile.Ouvre( sNomFichier , DiskFile.eModeAcces.READWRITE , DiskFile.eModePartage.DENYREAD , DiskFile.eModeOuverture.OPENCREATE ) ;
                     // The file must be loaded first, since Save rewrites every section in memory;
                     // skipping the load would erase all other settings.
                     oINI.Load( oDiskFile ) ;   // Au préalable il faut lire le fichier
@@ -176,7 +174,7 @@ namespace GARRIRO.IniFiles
                 }
                 catch ( GARRIRO.Public.Core.WDException e )
                 {
-                    ErrorLogger.T( e ) ;
+                    Erreur.NotifieNonFatal( e ) ;
                     return false ;
                 }
 			    finally
@@ -185,7 +183,7 @@ namespace GARRIRO.IniFiles
 				    {
 					    // Runs after Save, so the storage is released only once the rewrite has
 					    // finished.
-					    oDiskFile.W() ;
+					    oDiskFile.Ferme() ;
 				    }
 			    }
             }
@@ -298,17 +296,17 @@ namespace GARRIRO.IniFiles
             return oStringBuilder.ToString() ;
         }
 
-        public void Save( IniStorage oDiskFile , Encoding eEncoding )
+        public void Save( DiskFile oDiskFile , Encoding eEncoding )
 		{
             StreamWriter oWriter = null ;
 			
 			try
 			{
                 // Sauvegarder le fichier de configuration, section par section
-                oDiskFile.V( 0L ) ;
+                oDiskFile.SetTaille( 0L ) ;
                 // The writer is never disposed, so the underlying stream stays open for the caller
                 // to close.
-                oWriter = new StreamWriter( oDiskFile.a() , eEncoding ) ;
+                oWriter = new StreamWriter( oDiskFile.FileStream , eEncoding ) ;
                 foreach ( IniSection oSection in sections.Values )
 				{
 					// Sauvegarder le nom de la section
@@ -322,7 +320,7 @@ namespace GARRIRO.IniFiles
 			{
                 // Errors are logged and not rethrown, so WriteValue still returns true after a
                 // failed save.
-                ErrorLogger.T( ErrorLogSource.f() , new object[] { e , oDiskFile.b() } ) ;
+                Erreur.NotifieNonFatalAvecErreurSysteme( ErreurDiskFile.XFILE_WRITE , e , oDiskFile.NomFichier ) ;
 			}
 				
 			finally
@@ -331,7 +329,7 @@ namespace GARRIRO.IniFiles
 			}
 		}
         
-        public void Load( IniStorage oDiskFile )
+        public void Load( DiskFile oDiskFile )
         {
             String sFichierLigne = null ;
             
@@ -342,7 +340,7 @@ namespace GARRIRO.IniFiles
 			{
                 // A byte order mark selects the encoding. Without one, the reader's default of
                 // UTF-8 applies.
-                oReader = new StreamReader ( oDiskFile.a() , true ) ; // Détecte automatiquement l'encodage grâce à la BOM
+                oReader = new StreamReader ( oDiskFile.FileStream , true ) ; // Détecte automatiquement l'encodage grâce à la BOM
             
                 IniSection oSectionEnCours = null;
 
@@ -382,7 +380,7 @@ namespace GARRIRO.IniFiles
 			}
 			catch (System.Exception e)
 			{
-                ErrorLogger.T( ErrorLogSource.e() , new object[] { e , oDiskFile.b() } ) ;
+                Erreur.NotifieNonFatalAvecErreurSysteme( ErreurDiskFile.XFILE_READ , e , oDiskFile.NomFichier ) ;
 			}
 			finally
 			{

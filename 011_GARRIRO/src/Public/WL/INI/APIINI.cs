@@ -1,6 +1,5 @@
 using System.Security.Permissions;
 using System.Text;
-using System.Windows.Forms;
 using System.Security;
 
 namespace GARRIRO.Public.WL.INI
@@ -14,7 +13,7 @@ namespace GARRIRO.Public.WL.INI
 		//Lire une valeur dans le ini
 		public static GARRIRO.Public.Core.Types.WDChaine GEN_INILit( string  sNomSection, string  sNomMotCle = "", string  sNonTrouve = "", string  sNomFichier="" )
 		{
-			using ( GARRIRO.Public.Core.Contexte.ContexteExecution.AutoNotifieFonctionWL cidE = new GARRIRO.Public.Core.Contexte.ContexteExecution.AutoNotifieFonctionWL(GARRIRO.T.V.AAq(), false) )
+			using ( GARRIRO.Public.Core.Contexte.ContexteExecution.AutoNotifieFonctionWL cidE = new GARRIRO.Public.Core.Contexte.ContexteExecution.AutoNotifieFonctionWL(GARRIRO.MSG.WL.IniLit, false) )
 			{
 				if ( string.IsNullOrEmpty(sNomFichier) )
 				{
@@ -37,7 +36,7 @@ namespace GARRIRO.Public.WL.INI
 		//Ecrire une valeur dans le ini
 		public static GARRIRO.Public.Core.Types.WDBooleen GEN_INIEcrit( string  sNomSection, GARRIRO.Public.Core.Types.WDObjet  NomMotCle = null, GARRIRO.Public.Core.Types.WDObjet  Valeur = null, string  sNomFichier="")
 		{
-			using ( GARRIRO.Public.Core.Contexte.ContexteExecution.AutoNotifieFonctionWL cidE = new GARRIRO.Public.Core.Contexte.ContexteExecution.AutoNotifieFonctionWL(GARRIRO.T.V.AAp(), false) )
+			using ( GARRIRO.Public.Core.Contexte.ContexteExecution.AutoNotifieFonctionWL cidE = new GARRIRO.Public.Core.Contexte.ContexteExecution.AutoNotifieFonctionWL(GARRIRO.MSG.WL.IniEcrit, false) )
 			{
 				if ( string.IsNullOrEmpty(sNomFichier) )
 				{

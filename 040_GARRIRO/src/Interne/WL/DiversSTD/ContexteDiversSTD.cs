@@ -31,7 +31,7 @@ namespace GARRIRO.Interne.WL.DiversSTD
 
 		public override TypeContexte Type
 		{
-			get { return TypeContexte.DiversSTD; }
+			get { return TypeContexte.CTX_DIVERSSTD; }
 		}
 
 		public override bool Global
@@ -45,14 +45,14 @@ namespace GARRIRO.Interne.WL.DiversSTD
 		/// </summary>
 		static ContexteDiversSTD()
 		{
-			ContexteManager.s_DeclareContexte(TypeContexte.DiversSTD, typeof(ContexteDiversSTD));
+			ContexteManager.s_DeclareContexte(TypeContexte.CTX_DIVERSSTD, typeof(ContexteDiversSTD));
 
 			__s_InitCouleursSympa();
 		}
 
 		public static ContexteDiversSTD Instance
 		{
-			get { return ContexteManager.Current.GetContexte(TypeContexte.DiversSTD) as ContexteDiversSTD; }
+			get { return ContexteManager.Current.GetContexte(TypeContexte.CTX_DIVERSSTD) as ContexteDiversSTD; }
 		}
 
 		public override void Dispose()

@@ -2,18 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using GARRIRO.Public.Core;
-using GARRIRO.Public.WLName;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.WL.DiversSTD;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Core.Contexte;
 using System.IO.IsolatedStorage;
-using GARRIRO.Interne.AppliWL;
 using System.Globalization;
 using GARRIRO.Interne.Core.Types;
 using GARRIRO.Interne.Core;
-using GARRIRO.Interne.WLNative;
 
 namespace GARRIRO.Public.WL.DiversSTD
 {
@@ -129,10 +126,9 @@ namespace GARRIRO.Public.WL.DiversSTD
 		{
 			using (new ContexteExecution.AutoNotifieFonctionWL(GARRIRO.MSG.WL.DonneCouleur, false))
 			{
-				// Zero or a negative index advances the shared automatic sequence; nSerie is not
-				// passed on here, so that sequence always uses the default set.
+				// Zero or a negative index advances the shared automatic sequence, in the set asked.
 				if (nIndice <= 0)
-					return new WDEntier(ContexteDiversSTD.Instance.nGetNextCouleurSympa());
+					return new WDEntier(ContexteDiversSTD.Instance.nGetNextCouleurSympa(nSerie));
 				// The language index is 1-based, so it is converted to the 0-based index the
 				// context expects before the lookup.
 				return new WDEntier(ContexteDiversSTD.Instance.nGetCouleurSympa(UtilCore.s_nToIndiceC(nIndice), nSerie));
