@@ -169,6 +169,32 @@ namespace System.Windows.Media.Imaging
 
 		public void Invalidate() { }
 	}
+
+	public static class Extensions
+	{
+		/// <summary>Encodes the bitmap as a JPEG of the given size and quality (the orientation is not used, as on the phone).</summary>
+		public static void SaveJpeg(this WriteableBitmap bitmap, Stream targetStream, int targetWidth, int targetHeight, int orientation, int quality)
+		{
+			using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(bitmap.m_Largeur, bitmap.m_Hauteur, System.Drawing.Imaging.PixelFormat.Format32bppPArgb))
+			{
+				System.Drawing.Imaging.BitmapData data = bmp.LockBits(new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height),
+					System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format32bppPArgb);
+				for (int y = 0; y < bmp.Height; y++)
+					Marshal.Copy(bitmap.m_Pixels, y * bmp.Width, data.Scan0 + y * data.Stride, bmp.Width);
+				bmp.UnlockBits(data);
+				using (System.Drawing.Bitmap cible = new System.Drawing.Bitmap(bmp, targetWidth, targetHeight))
+				{
+					System.Drawing.Imaging.ImageCodecInfo codec = null;
+					foreach (System.Drawing.Imaging.ImageCodecInfo c in System.Drawing.Imaging.ImageCodecInfo.GetImageEncoders())
+						if (c.FormatID == System.Drawing.Imaging.ImageFormat.Jpeg.Guid)
+							codec = c;
+					System.Drawing.Imaging.EncoderParameters parametres = new System.Drawing.Imaging.EncoderParameters(1);
+					parametres.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+					cible.Save(targetStream, codec, parametres);
+				}
+			}
+		}
+	}
 }
 
 namespace System.Windows.Shapes

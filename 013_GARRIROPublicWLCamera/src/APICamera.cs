@@ -2,16 +2,13 @@ using System;
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
 using System.Windows.Shapes;
 using Microsoft.Phone.Tasks;
 using System.Windows.Media.Imaging;
 using GARRIRO.Interne.Core;
-using GARRIRO.Interne.Core.Debug;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Util.DiskFile;
 using GARRIRO.Interne.Util.Img;
-using GARRIRO.MSG;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.Core.Types;
 namespace GARRIRO.Public.WL.Camera
@@ -148,6 +145,7 @@ namespace GARRIRO.Public.WL.Camera
 						break;
 					case ExifOrientation.RightBottom:
 						nRotation = 270;
+						bSymetrieAxeVertical = true;
 						break;
 					case ExifOrientation.LeftBottom:
 						nRotation = 270;
