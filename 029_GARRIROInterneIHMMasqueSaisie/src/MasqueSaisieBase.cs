@@ -1,6 +1,5 @@
 using System.Windows.Input;
 using GARRIRO.Interne.Util;
-using GARRIRO.Public.Platform.IO.Clavier;
 using GARRIRO.Public.Core.Types;
 
 namespace GARRIRO.Interne.IHM.MasqueSaisie
@@ -37,7 +36,7 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
 
 		public virtual ACTIONSAISIE veCaractereValide( char c, int nPosition )
 		{
-			return ACTIONSAISIE.ValeurCompatible;
+			return ACTIONSAISIE.Valide | ACTIONSAISIE.UpdateValeurInterne;
 		}
 
         /// <summary>

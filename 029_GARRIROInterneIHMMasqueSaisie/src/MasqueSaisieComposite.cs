@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Input;
 using GARRIRO.Interne.Util;
-using GARRIRO.Public.Platform.IO.Clavier;
-using GARRIRO.Public.Core.Interface.OGL;
 
 namespace GARRIRO.Interne.IHM.MasqueSaisie
 {
@@ -134,12 +132,12 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
 		{
 			foreach (IMasqueSaisie masque in m_ListeMasque)
 			{
-				// Tested as a flag so that results combining ValeurCompatible with other flags
+				// Tested as a flag so that results combining Valide with other flags
 				// still count as accepted.
-				if (Option.bIsTrue((int)masque.veCaractereValide(c, nPosition), (int)ACTIONSAISIE.ValeurCompatible))
-					return ACTIONSAISIE.ValeurCompatible;
+				if (Option.bIsTrue((int)masque.veCaractereValide(c, nPosition), (int)ACTIONSAISIE.Valide))
+					return ACTIONSAISIE.Valide | ACTIONSAISIE.UpdateValeurInterne;
 			}
-			return ACTIONSAISIE.ValeurIncompatible;
+			return ACTIONSAISIE.AnnuleSaisie | ACTIONSAISIE.RestaureSelection;
 		}
 	}
 
@@ -157,6 +155,12 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
         public MasqueSaisieComposite_ET(params MasqueSaisieBase[] MasqueComposes)
             : base(null, MasqueComposes)
         {
+        }
+
+        public MasqueSaisieComposite_ET(Type ClassMasque, MasqueSaisieBase Masque)
+            : base(null, ClassMasque)
+        {
+            _AjouteMasque(Masque);
         }
 
 		/// <summary>
@@ -178,11 +182,11 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
 			bool bValidee = true;
 			foreach (IMasqueSaisie masque in m_ListeMasque)
 			{
-				bValidee &= Option.bIsTrue((int)masque.veCaractereValide(c, nPosition), (int)ACTIONSAISIE.ValeurCompatible);
+				bValidee &= Option.bIsTrue((int)masque.veCaractereValide(c, nPosition), (int)ACTIONSAISIE.Valide);
 			}
 			if (!bValidee)
-				return ACTIONSAISIE.ValeurIncompatible;
-			return ACTIONSAISIE.ValeurCompatible;
+				return ACTIONSAISIE.AnnuleSaisie | ACTIONSAISIE.RestaureSelection;
+			return ACTIONSAISIE.Valide | ACTIONSAISIE.UpdateValeurInterne;
 		}
 
 	}
@@ -222,11 +226,11 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
 			bool bValide = false;
 			foreach (IMasqueSaisie masque in m_ListeMasque)
 			{
-				bValide |= Option.bIsTrue((int)masque.veCaractereValide(c, nPosition), (int)ACTIONSAISIE.ValeurCompatible);
+				bValide |= Option.bIsTrue((int)masque.veCaractereValide(c, nPosition), (int)ACTIONSAISIE.Valide);
 			}
 			if (!bValide)
-				return ACTIONSAISIE.ValeurIncompatible;
-			return ACTIONSAISIE.ValeurCompatible;
+				return ACTIONSAISIE.AnnuleSaisie | ACTIONSAISIE.RestaureSelection;
+			return ACTIONSAISIE.Valide | ACTIONSAISIE.UpdateValeurInterne;
 		}
 	}
 }

@@ -144,7 +144,7 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
 		{
 			ZoneSaisieDate zone = __GetZoneByPosition(nPosition);
 			if (zone == null)
-				return ACTIONSAISIE.ValeurIncompatible;
+				return ACTIONSAISIE.AnnuleSaisie | ACTIONSAISIE.RestaureSelection;
 
 			// A zone may fill several characters at once or refuse a digit, so the next position
 			// it returns sets how the caret moves.
@@ -154,7 +154,7 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
 				zone.vSetCaractere(c, nPosition - zone.Position, out nNextPosition);
 				// S'il n'y a pas de progression (par exemple lors de la saisie de '0', pour l'année ou le jour),
 				// on restaure tout simplement la sélection
-				if (nPosition == nNextPosition)
+				if (nPosition - zone.Position == nNextPosition)
 				{
 					__Zones2ValeurAffichee();
 					return ACTIONSAISIE.RestaureSelection;
@@ -177,7 +177,7 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
 					}
 				}
 				__Zones2ValeurAffichee();
-				return ACTIONSAISIE.ValeurCompatible;
+				return ACTIONSAISIE.Valide | ACTIONSAISIE.UpdateValeurInterne;
 			}
 			switch (c)
 			{
@@ -743,8 +743,9 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
 				nOutNextPositionDansZone = 2;
 				return;
 			}
-			// A second digit of 3 or more is refused and the caret stays put.
-			if (nPositionDansZone == 1 && c != '_' && c >= '3')
+			// After a leading 1, a second digit of 3 or more is refused so months stop at 12, and the
+			// caret stays put.
+			if (nPositionDansZone == 1 && this.Valeur[0] == '1' && c != '_' && c >= '3')
 			{
 				nOutNextPositionDansZone = 1;
 				return;

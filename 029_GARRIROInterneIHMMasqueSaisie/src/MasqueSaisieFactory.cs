@@ -270,11 +270,6 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
             return new MasqueSaisieComposite_OU(ClassMasques);
         }
 
-        private static MasqueSaisieBase __OU(Type Class, MasqueSaisieBase mask)
-        {
-            return new MasqueSaisieComposite_OU(Class, mask);
-        }
-
 
         // classe pour encapsuler les informations de paramétrage du masque de saisie
         public class STParamSaisie

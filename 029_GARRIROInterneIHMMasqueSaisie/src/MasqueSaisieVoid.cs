@@ -1,4 +1,3 @@
-using GARRIRO.Public.Core.Bindings;
 using GARRIRO.Public.Core.Types;
 
 namespace GARRIRO.Interne.IHM.MasqueSaisie

@@ -254,7 +254,7 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
                 dPartieDecimale = (decimal)nPartieDecimale / (decimal)Math.Pow(10, nPuissance);
 
                 // On tronque les valeur en trops
-                if (nPartieDecimale > ValMaxPartieDecimale)
+                if (nPuissance > NombreChiffrePartieDecimale)
                 {
                     if (NombreChiffrePartieDecimale != null)
                         dPartieDecimale = Math.Round(dPartieDecimale, NombreChiffrePartieDecimale.Value);

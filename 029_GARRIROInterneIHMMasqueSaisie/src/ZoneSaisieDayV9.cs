@@ -10,7 +10,7 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
         
         public override int Taille
         {
-            get { return 1; }
+            get { return 2; }
         }
 
         public override void vValeur2DateHeure( WDDate date, WDHeure heure)

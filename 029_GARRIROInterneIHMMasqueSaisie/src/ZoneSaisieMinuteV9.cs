@@ -167,9 +167,7 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
         
         public override int Taille
         {
-            // Taille reports 2 while the displayed value and the blank placeholder use three
-            // characters.
-            get { return 2; }
+            get { return 3; }
         }
 
         public override void vValeur2DateHeure(WDDate date, WDHeure heure)

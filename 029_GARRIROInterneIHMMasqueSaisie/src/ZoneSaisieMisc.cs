@@ -83,6 +83,9 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
             if(Valeur == "PM" && heure.Heure < 12)
                 // Attention, pas sur le même heure, (passé en param, nouvelle val), car heure "référence à l'originale"
                 heure.Heure = heure.Heure + 12;
+            // 12 AM is midnight.
+            else if(Valeur == "AM" && heure.Heure == 12)
+                heure.Heure = 0;
         }
 
         public override void vDateHeure2Valeur(WDDate date, WDHeure heure)
@@ -93,7 +96,7 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
             if(heure.EstValide())
             {
                 // Affichage à 12h00 et pas à 0 après calcul
-                if(heure.Heure > 12)
+                if(heure.Heure >= 12)
                     ValeurFormatee = @"PM";
                 else
                     ValeurFormatee = @"AM";

@@ -7,7 +7,6 @@ using GARRIRO.Interne.Constantes;
 using GARRIRO.Interne.Core;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.IHM.MasqueSaisie;
-using GARRIRO.Interne.Util.Convert;
 using GARRIRO.Interne.Util.Couleur;
 
 using GARRIRO.Public.Core.Types;
@@ -85,7 +84,7 @@ namespace GARRIRO.Interne.IHM.ChampLibelle {
 			m_ValeurMasque = new WDEntier ( 0 );
 			// The mask is built with a default text input type and a WDEntier(0) value, so
 			// m_MasqueSaisie is never null when ValeurInterne is set.
-			m_TypeSaisie = MasqueSaisieFactory.TYPESAISIE.SAISIETEXTE;
+			m_TypeSaisie = MasqueSaisieFactory.TYPESAISIE.Texte;
 			//
 			m_MasqueSaisie = MasqueSaisieFactory.CreateMasque( m_TypeSaisie, m_ValeurMasque, this );
 			//
@@ -99,9 +98,9 @@ namespace GARRIRO.Interne.IHM.ChampLibelle {
 		/// </summary>
 		/// <param name="eFamille">Événement à capter</param>
 		public override void ActiveFamilleEvenement( FAMILLEEVENT eFamille ) {
-			// Only AUXCLICS turns on mouse events; every other family is ignored by this label.
+			// Only EvtSouris turns on mouse events; every other family is ignored by this label.
 			switch ( eFamille ) {
-				case FAMILLEEVENT.AUXCLICS:
+				case FAMILLEEVENT.EvtSouris:
 					// Evenements de souris
 					_ActiveEvenementSouris();
 					break;

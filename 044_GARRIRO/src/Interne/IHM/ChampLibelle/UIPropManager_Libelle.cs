@@ -41,12 +41,11 @@ namespace GARRIRO.Interne.IHM.ChampLibelle {
 		/// <returns>True si la propriété existe, False sinon</returns>
 		protected override bool _vbTryGetPropriete( WDObjet.EPROPRIETE eProp, out WDObjet outValue ) {
 			switch ( eProp ) {
-				case WDObjet.EPROPRIETE.PROP_VALINTERNE:
-				case WDObjet.EPROPRIETE.PROP_VALCALC:
+				case WDObjet.EPROPRIETE.PropValeur:
 					outValue = new WDChaine(m_UILibelle.ValeurInterne);
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_VALEURMASQUE:
+				case WDObjet.EPROPRIETE.PropMasqueSaisie:
 					// A clone is returned so the caller cannot change the label's mask value in
 					// place.
 					outValue = m_UILibelle.ValeurMasque.Clone();
@@ -64,23 +63,22 @@ namespace GARRIRO.Interne.IHM.ChampLibelle {
 		/// <returns>True si la propriété existe, False sinon</returns>
 		protected override bool _vbTrySetPropriete( WDObjet.EPROPRIETE eProp, WDObjet newValue ) {
 			switch ( eProp ) {
-				case WDObjet.EPROPRIETE.PROP_VALINTERNE:
-				case WDObjet.EPROPRIETE.PROP_VALCALC:
+				case WDObjet.EPROPRIETE.PropValeur:
 					m_UILibelle.ValeurInterne = newValue.GetString();
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_VALEURMASQUE:
+				case WDObjet.EPROPRIETE.PropMasqueSaisie:
 					// The value is cloned before it is stored so later changes to the caller's
 					// object do not reach the label.
 					m_UILibelle.ValeurMasque = newValue.Clone();
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_COULEURTEXTE:
-					// The brush is always cached, because leaving the inactive state restores the
+				case WDObjet.EPROPRIETE.PropCouleur:
+					// The brush is always cached, because leaving the greyed state restores the
 					// text colour from this cache.
 					__CacheCouleurTexteLibelle = _GetBrushFromID( (uint) newValue.GetInt(), eProp );
-					return (Etat == ChampEtat.INACTIF) ?
-						// Rien à faire si INACTIF : la couleur sera appliquée au retour à l'état actif
+					return (Etat == ChampEtat.Grisé) ?
+						// Rien à faire si grisé : la couleur sera appliquée au retour à l'état actif
 						true : base._vbTrySetPropriete( eProp, newValue );
 
 				default:
@@ -120,20 +118,20 @@ namespace GARRIRO.Interne.IHM.ChampLibelle {
 			//
 			if ( __CacheCouleurTexteLibelle == null ) {
 				// When no colour has been set, the current foreground is captured once, before any
-				// disabled brush is applied, so ACTIF can restore it.
+				// disabled brush is applied, so Actif can restore it.
 				__CacheCouleurTexteLibelle = m_UILibelle.FontControl.Foreground;
 			}
 			//
 			switch ( Etat ) {
-				// COMMENT shows the same colour as ACTIF; any state not listed here leaves the
+				// Inactif shows the same colour as Actif; any state not listed here leaves the
 				// foreground unchanged.
-				case ChampEtat.COMMENT:
-				case ChampEtat.ACTIF:
+				case ChampEtat.Inactif:
+				case ChampEtat.Actif:
 					// Couleur du texte
 					m_UILibelle.FontControl.Foreground = __CacheCouleurTexteLibelle;
 					break;
 
-				case ChampEtat.INACTIF:
+				case ChampEtat.Grisé:
 					// Couleur du texte
 					m_UILibelle.FontControl.Foreground = UtilCouleur.SystemBrush.PhoneDisabledBrush;
 					break;

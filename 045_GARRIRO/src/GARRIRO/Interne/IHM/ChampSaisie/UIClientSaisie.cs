@@ -69,7 +69,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 			//*******************************
 			// Type et masque de saisie
 
-			m_eTypeSaisie = MasqueSaisieFactory.TYPESAISIE.SAISIE_REEL;
+			m_eTypeSaisie = MasqueSaisieFactory.TYPESAISIE.Numerique;
 			m_ValeurMasqueSaisie = new WDEntier( 0 );
 			m_MasqueSaisie = MasqueSaisieFactory.CreateMasque(m_eTypeSaisie, m_ValeurMasqueSaisie, this );
 
@@ -120,16 +120,16 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 		{
 			switch ( eFamille )
 			{
-				case FAMILLEEVENT.MODIF_SAISIE:
+				case FAMILLEEVENT.EvtModification:
 					// Event code handlers are added on top of the internal ones; vRelease removes
 					// both sets.
 					m_CtrlSaisie.TextChangedUnique += UISaisie_TextChanged;
 					break;
-				case FAMILLEEVENT.ENTREESORTIE_CHAMP:
+				case FAMILLEEVENT.EvtFocus:
 					m_CtrlSaisie.GotFocus += UISaisie_GotFocus;
 					m_CtrlSaisie.LostFocus += UISaisie_LostFocus;
 					break;
-				case FAMILLEEVENT.SOURIS:
+				case FAMILLEEVENT.EvtSouris:
 					_ActiveEvenementSouris();
 					break;
 				default:
@@ -190,7 +190,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 				{
 					// When no caret was recorded (-1, as after focus loss), the text is kept
 					// unchecked.
-					var eBonCaractere = ACTIONSAISIE.UTILISER;
+					var eBonCaractere = ACTIONSAISIE.Valide | ACTIONSAISIE.UpdateValeurInterne;
 				
 					// On s'assure qu'il n'y a pas eu de modif par copier/coller
 					if ( m_nOldPositionCaret >= 0 )
@@ -202,24 +202,24 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 						eBonCaractere = m_MasqueSaisie.veCaractereValide(cValeur, m_nOldPositionCaret);
 					}
 
-					// Reset de la valeur interne si les caractères ne respectent pas le contexte de saisie
-					if (Option.bIsTrue((int)eBonCaractere, (int)ACTIONSAISIE.ANNULERVALEURINTERNE))
+					// Mise à jour de la valeur interne si le caractère est accepté
+					if (Option.bIsTrue((int)eBonCaractere, (int)ACTIONSAISIE.UpdateValeurInterne))
 					{
-						// The result is a set of flags tested one by one, so one result can reset
-						// the internal value, remove the character and move the caret back
-						// together.
+						// The result is a set of flags tested one by one: an accepted character
+						// updates the internal value, a refused one is removed and the caret moved
+						// back.
 						m_MasqueSaisie.vToValeurInterne();
 					}
 
 					// Les caractères sont-ils valides ?
 					// Si non, la valeur ID_VALEURINTERNE de la classe de masque de saisie a été modifiée
 					// on push la valeur interne -> valeur affiché
-					if (Option.bIsFalse((int)eBonCaractere, (int)ACTIONSAISIE.ANNULER))
+					if (Option.bIsFalse((int)eBonCaractere, (int)ACTIONSAISIE.Valide))
 					{
 						// Le caractère est à laisser ?
 						// Si non, la valeur de la zone de saisie a été modifiée
 						// Restore la dernière valeur affichée
-						if (Option.bIsTrue((int)eBonCaractere, (int)ACTIONSAISIE.RESTAURER))
+						if (Option.bIsTrue((int)eBonCaractere, (int)ACTIONSAISIE.AnnuleSaisie))
 						{
 							// Remove le caractère non validé
 							ValeurAffichée = m_CtrlSaisie.Text.Remove(m_nOldPositionCaret, 1);
@@ -228,7 +228,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 						// Le caractère est à laisser faire ?
 						// Si non, la position du caret a été modifiée
 						// Restore la dernière position du caret
-						if (Option.bIsTrue((int)eBonCaractere, (int)ACTIONSAISIE.RESTAURERCARET))
+						if (Option.bIsTrue((int)eBonCaractere, (int)ACTIONSAISIE.RestaureSelection))
 						{
 							// Puts the caret and selection back where they were before the
 							// rejected character.
@@ -289,9 +289,9 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 			m_nOldTailleSelection = m_CtrlSaisie.SelectionLength;
 
 		    // On ne peut pas écrire si on est en lecture seule
-			if ( _UIPropManager.Etat != ChampEtat.Normal )
+			if ( _UIPropManager.Etat != ChampEtat.Actif )
 			{
-				// Any state other than Normal blocks every key, so the text cannot be edited by
+				// Any state other than Actif blocks every key, so the text cannot be edited by
 				// typing.
 				e.Handled = true;
 				return;
@@ -312,7 +312,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 		// args e			argument de l'événement
         private void UISaisie_GotFocus(object sender, RoutedEventArgs e)
 		{
-			ChampWD.Execute( TypePCODE.EntreePCODE );
+			ChampWD.Execute( TypePCODE.TRT_ENTREE );
 		}
 
 		//-------------------------------------------------------------------------------
@@ -322,7 +322,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 		// args e			argument de l'événement
         private void UISaisie_LostFocus(object sender, RoutedEventArgs e)
 		{
-			ChampWD.Execute( TypePCODE.SortiePCODE );
+			ChampWD.Execute( TypePCODE.TRT_SORTIE );
 		}
 
 		//-------------------------------------------------------------------------------
@@ -334,7 +334,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
             {
                 // Set while a text event is being processed, so text set by the mask does not run
                 // the change event code or mark the window as modified.
-                ChampWD.Execute(TypePCODE.ModifValeurPCODE);
+                ChampWD.Execute(TypePCODE.TRT_MODIFICATION);
                 base._NotifieModificationPourFenetre();
             }
 		}
@@ -521,7 +521,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 		{
 			// This color value chooses the phone theme foreground brush instead of a fixed RGB
 			// color.
-			var brush = ( nCouleur == 0xFF000001 ) ? Couleur.UtilCouleur.SystemBrush.PhoneTextBoxForegroundBrush : Couleur.UtilCouleur.s_RGB2Brush( nCouleur );
+			var brush = ( nCouleur == 0xFF000001 ) ? Util.Couleur.UtilCouleur.SystemBrush.PhoneTextBoxForegroundBrush : Util.Couleur.UtilCouleur.s_RGB2Brush( nCouleur );
 			UtilStyle.SetStyleLibelle( m_CtrlSaisie,
 					sNomPolice, dTaille, brush, bGras, bItalique, ePosition );
 		}

@@ -32,7 +32,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
             {
                 // With a mask, the mask turns the formatted return string into a typed object;
                 // without one, the value is returned as a plain string.
-                case WDObjet.EPROPRIETE.PROP_VALEUR: // P_VALEUR
+                case WDObjet.EPROPRIETE.PropValeur: // P_VALEUR
                     if (m_UISaisie.MasqueSaisie != null)
                     {
                         string sValeur = __sGetValeurRetour();
@@ -42,23 +42,23 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
                         outValue = new WDChaine(__sGetValeurRetour());
                     return true;
 
-                case WDObjet.EPROPRIETE.PROP_COULFOND: // P_COULFOND
+                case WDObjet.EPROPRIETE.PropCouleurFond: // P_COULFOND
                     // The cast assumes the background is a SolidColorBrush; any other brush type
                     // throws an InvalidCastException here.
                     outValue = new WDEntier((int)UtilCouleur.s_Color2RGB(((SolidColorBrush)m_UISaisie.CtrlSaisie.Background).Color));
                     return true;
 
-                case WDObjet.EPROPRIETE.PROP_MASQUESAISIE: // P_MASQUESAISIE
+                case WDObjet.EPROPRIETE.PropMasqueSaisie: // P_MASQUESAISIE
                     // A clone is returned so the caller cannot change the stored mask value
                     // through the returned object.
                     outValue = m_UISaisie.ValeurMasqueSaisie.Clone();
                     return true;
 
-                case WDObjet.EPROPRIETE.PROP_CONTROLE: // P_CONTROLE
+                case WDObjet.EPROPRIETE.PropValeurAffichee: // P_CONTROLE
                     outValue = new WDChaine(m_UISaisie.ValeurAffichée);
                     return true;
 
-                case WDObjet.EPROPRIETE.PROP_GERE_ENTREE: // P_GERE_ENTREE
+                case WDObjet.EPROPRIETE.PropMultiligne: // P_GERE_ENTREE
                     outValue = new WDBooleen(m_UISaisie.CtrlSaisie.AcceptsReturn);
                     return true;
             }
@@ -70,15 +70,15 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
             switch (eProp)
             {
                 // The internal value is set first so that OnChangePropValeur sees the new value.
-                case WDObjet.EPROPRIETE.PROP_VALEUR: // P_VALEUR
+                case WDObjet.EPROPRIETE.PropValeur: // P_VALEUR
                     m_UISaisie.ValeurInterne = newValue.GetString();
                     m_UISaisie.OnChangePropValeur();
                     return true;
 
                 // The field is resized only if the base class accepted the font change; a rejected
                 // change leaves the size alone and returns false.
-                case WDObjet.EPROPRIETE.PROP_POLICE: // P_POLICE
-                case WDObjet.EPROPRIETE.PROP_POLICETAILLE: // P_POLICETAILLE
+                case WDObjet.EPROPRIETE.PropPoliceNom: // P_POLICE
+                case WDObjet.EPROPRIETE.PropPoliceTaille: // P_POLICETAILLE
                     if (base._vbTrySetPropriete(eProp, newValue))
                     {
                         m_UISaisie.OnChangeTailleChampSaisie();
@@ -86,17 +86,17 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
                     }
                     return false;
 
-                case WDObjet.EPROPRIETE.PROP_COULFOND: // P_COULFOND
+                case WDObjet.EPROPRIETE.PropCouleurFond: // P_COULFOND
                     m_UISaisie.CtrlSaisie.Background = _GetBrushFromID((UInt32)newValue.GetInt(), eProp);
                     return true;
 
-                case WDObjet.EPROPRIETE.PROP_MASQUESAISIE: // P_MASQUESAISIE
+                case WDObjet.EPROPRIETE.PropMasqueSaisie: // P_MASQUESAISIE
                     // The incoming value is cloned so later changes to the caller's object do not
                     // reach the stored mask.
                     m_UISaisie.ValeurMasqueSaisie = newValue.Clone();
                     return true;
 
-                case WDObjet.EPROPRIETE.PROP_GERE_ENTREE: // P_GERE_ENTREE
+                case WDObjet.EPROPRIETE.PropMultiligne: // P_GERE_ENTREE
                     m_UISaisie.CtrlSaisie.AcceptsReturn = newValue.GetBool();
                     return true;
             }
@@ -109,7 +109,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 
             // Outside edit mode the control ignores taps, so it cannot take focus or be edited by
             // touch.
-            m_UISaisie.CtrlSaisie.IsHitTestVisible = (Etat == Constantes.ChampEtat.EDITION);
+            m_UISaisie.CtrlSaisie.IsHitTestVisible = (Etat == Constantes.ChampEtat.Actif);
         }
 
         /// <summary>
@@ -178,14 +178,14 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
             string sFormat = __sGetFormatValeurRetour();
 
             // Saisie de date
-            if (m_UISaisie.TypeSaisie == MasqueSaisieFactory.TYPESAISIE.TYPE_DATE)
+            if (m_UISaisie.TypeSaisie == MasqueSaisieFactory.TYPESAISIE.Date)
             {
                 WDDateHeure DateSaisie = new WDDateHeure(m_UISaisie.ValeurInterne);
                 return DateTimeUtils.s_WDDateHeureVersChaineFormatee(DateSaisie, sFormat);
             }
 
             // Saisie d'heure
-            if (m_UISaisie.TypeSaisie == MasqueSaisieFactory.TYPESAISIE.TYPE_HEURE)
+            if (m_UISaisie.TypeSaisie == MasqueSaisieFactory.TYPESAISIE.Heure)
             {
                 WDHeure HeureSaisie = new WDHeure(m_UISaisie.ValeurInterne);
                 return GARRIRO.Interne.Core.Types.WDConvertisseur.s_WDHeureVersChaineFormatee(HeureSaisie, sFormat);
@@ -229,10 +229,10 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
         {
             switch (eProp)
             {
-                case WDObjet.EPROPRIETE.PROP_COULFOND: // P_COULFOND
+                case WDObjet.EPROPRIETE.PropCouleurFond: // P_COULFOND
                     return UtilCouleur.SystemBrush.PhoneTextBoxBrush;
 
-                case WDObjet.EPROPRIETE.PROP_COULTEXTE: // P_COULTEXTE
+                case WDObjet.EPROPRIETE.PropCouleur: // P_COULTEXTE
                     return UtilCouleur.SystemBrush.PhoneTextBoxForegroundBrush;
             }
             return base._vGetBrushAuto(eProp);

@@ -31,7 +31,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
         protected override void OnKeyDown(KeyEventArgs e)
         {
             // En fonction de l'état du champ, on va autoriser la frappe
-            if (m_UIPropManager.Etat!=Constantes.ChampEtat.EDITION)
+            if (m_UIPropManager.Etat!=Constantes.ChampEtat.Actif)
             {
                 // The key is marked handled and the base handler is skipped, so no character is
                 // entered.

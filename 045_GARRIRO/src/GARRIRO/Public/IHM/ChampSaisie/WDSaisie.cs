@@ -59,9 +59,9 @@ namespace GARRIRO.Public.IHM.ChampSaisie
         {
             switch (PCode.Type)
             {
-                case Constantes.TypePCODE.PcodeEventInit: return GEN_vPCODE_Entree(PCode);
-                case Constantes.TypePCODE.PcodeEventTini: return GEN_vPCODE_Sortie(PCode);
-                case Constantes.TypePCODE.PcodeEventTchg: return GEN_vPCODE_Modification(PCode);
+                case Interne.Constantes.TypePCODE.TRT_ENTREE: return GEN_vPCODE_Entree(PCode);
+                case Interne.Constantes.TypePCODE.TRT_SORTIE: return GEN_vPCODE_Sortie(PCode);
+                case Interne.Constantes.TypePCODE.TRT_MODIFICATION: return GEN_vPCODE_Modification(PCode);
 
                 default: return base._vDoExecute(PCode, parametres);
             }
@@ -81,18 +81,18 @@ namespace GARRIRO.Public.IHM.ChampSaisie
             {
                 // For a left or undefined label, only Y is moved up by the margin; X stays where
                 // it is.
-                case POSITIONLIBELLE.NON_DEFINIE:
-                case POSITIONLIBELLE.A_GAUCHE:
+                case POSITIONLIBELLE.Inconnu:
+                case POSITIONLIBELLE.AGauche:
+                case POSITIONLIBELLE.AGaucheCentre:
 
                 // Ici le point d'origine doit être décalé
                 UtilIHMCore.SetPosition(UIControl, m_stPosTailleInitiale.X, m_stPosTailleInitiale.Y - IHMSaisie.UIZoneSaisie.s_nTAILLE_MARGE);
                 break;
 
                 // On a besoin d'un décalage du point d'origine pour les positions internes principalement
-                case POSITIONLIBELLE.EN_TETE_NON_CADRE:
-                case POSITIONLIBELLE.EN_TETE_CADRE_A_GAUCHE:
-                case POSITIONLIBELLE.EN_TETE_CADRE_A_DROITE:
-                case POSITIONLIBELLE.EN_TETE_CENTRE:
+                case POSITIONLIBELLE.Externe:
+                case POSITIONLIBELLE.ACheval:
+                case POSITIONLIBELLE.Interne:
                 UtilIHMCore.SetPosition(UIControl, m_stPosTailleInitiale.X - IHMSaisie.UIZoneSaisie.s_nTAILLE_MARGE, m_stPosTailleInitiale.Y - IHMSaisie.UIZoneSaisie.s_nTAILLE_MARGE);
                 break;
 
@@ -126,9 +126,9 @@ namespace GARRIRO.Public.IHM.ChampSaisie
         /// </summary>
         protected int GEN_PositionZoneSaisie
         {
-            // Converts execution-DPI units back to editing DPI. The margin removed by the setter
-            // is not added back here.
-            get { return Interne.Util.DPI.s_n2DPIEdition(m_UIClientSaisie.PositionZoneSaisie); }
+            // Converts execution-DPI units back to editing DPI, after adding back the margin that the
+            // setter removes.
+            get { return Interne.Util.DPI.s_n2DPIEdition(m_UIClientSaisie.PositionZoneSaisie + IHMSaisie.UIZoneSaisie.s_nTAILLE_MARGE); }
             // The margin is taken off after the DPI conversion, so it is applied in execution
             // pixels.
             set { m_UIClientSaisie.PositionZoneSaisie = Interne.Util.DPI.s_d2DPIExec(value) - IHMSaisie.UIZoneSaisie.s_nTAILLE_MARGE; }
@@ -139,16 +139,16 @@ namespace GARRIRO.Public.IHM.ChampSaisie
         /// </summary>
         protected int GEN_LargeurZoneSaisie
         {
-            get { return Interne.Util.DPI.s_n2DPIEdition(m_UIClientSaisie.LargeurZoneSaisie); }
+            get { return Interne.Util.DPI.s_n2DPIEdition(m_UIClientSaisie.LargeurZoneSaisie - IHMSaisie.UIZoneSaisie.s_nTAILLE_MARGE * 2); }
             // Both margins are added after the DPI conversion, to match the enlarged control size.
             set { m_UIClientSaisie.LargeurZoneSaisie = Interne.Util.DPI.s_d2DPIExec(value) + IHMSaisie.UIZoneSaisie.s_nTAILLE_MARGE * 2; }
         }
 
         protected void GEN_SetStyleSaisie(string sNomPolice, double dTaille, uint nCouleur, bool bGras, bool bItalique)
         {
-            // The label position is passed as INDETERMINE because this style applies only to the
+            // The label position is passed as Inconnu because this style applies only to the
             // entry text.
-            m_UIClientSaisie.SetStyleSaisie(sNomPolice, dTaille, nCouleur, bGras, bItalique, POSITIONLIBELLE.INDETERMINE);
+            m_UIClientSaisie.SetStyleSaisie(sNomPolice, dTaille, nCouleur, bGras, bItalique, POSITIONLIBELLE.Inconnu);
         }
 
         protected int GEN_ValeurRetournee
