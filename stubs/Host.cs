@@ -70,6 +70,9 @@ namespace Phone
 		/// <summary>The longest wait for the application to become idle.</summary>
 		public static TimeSpan Timeout = TimeSpan.FromSeconds(60);
 
+		/// <summary>The marketplace's answer to the trial check: a trial (unpaid) unless a test sets it.</summary>
+		public static bool Trial = true;
+
 		/// <summary>Raised (on the UI thread) when the application has ended.</summary>
 		public static event Action Ended;
 

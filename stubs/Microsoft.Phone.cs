@@ -1,4 +1,5 @@
-// Stand-in for the phone platform: Microsoft.Phone.Controls, Microsoft.Phone.Shell and Microsoft.Phone.Tasks.
+// Stand-in for the phone platform: Microsoft.Phone.Controls, Microsoft.Phone.Shell, Microsoft.Phone.Tasks and
+// Microsoft.Phone.Marketplace.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -197,6 +198,18 @@ namespace Microsoft.Phone.Tasks
 		public void Show()
 		{
 			global::Phone.Host.Affiche("Email: to=" + To + " subject=" + Subject + Environment.NewLine + Body);
+		}
+	}
+}
+
+namespace Microsoft.Phone.Marketplace
+{
+	/// <summary>The application's licence: a trial (unpaid) unless a test sets Host.Trial.</summary>
+	public sealed class LicenseInformation
+	{
+		public bool IsTrial()
+		{
+			return global::Phone.Host.Trial;
 		}
 	}
 }

@@ -2,7 +2,7 @@ using System.Windows.Media;
 
 #pragma warning disable
 
-namespace Canvas.Effects
+namespace GARRIRO.Imaging.Effects
 {
     #region Classes
 

@@ -2,7 +2,7 @@ using System.Windows.Media;
 
 #pragma warning disable
 
-namespace Canvas.Effects
+namespace GARRIRO.Imaging.Effects
 {
     #region Classes
 
@@ -12,6 +12,7 @@ namespace Canvas.Effects
         internal int StrokeWidth;
         internal CapStyle cap;
         internal JoinStyle join;
+        internal LineStyle style;
 
         /// <summary>
         /// Cap defaults to None and join to Miter, the same as the parameterless constructor.
@@ -58,14 +59,21 @@ namespace Canvas.Effects
             set { join = value; }
         }
 
+        public LineStyle Style
+        {
+            get { return style; }
+            set { style = value; }
+        }
+
         /// <summary>
-        /// Copies color, width, cap and join, so changes to the copy never touch this pen.
+        /// Copies color, width, cap, join and style, so changes to the copy never touch this pen.
         /// </summary>
         public Pen Clone()
         {
             Pen copy = new Pen(StrokeColor, StrokeWidth);
             copy.cap = cap;
             copy.join = join;
+            copy.style = style;
             return copy;
         }
 
@@ -87,6 +95,16 @@ namespace Canvas.Effects
             RoundJoin = 1,
             Bevel = 2,
             Clip = 3,
+        }
+
+        public enum LineStyle
+        {
+            Solid = 0,
+            Dash = 1,
+            Dot = 2,
+            DashDot = 3,
+            DashDotDot = 4,
+            None = 5,
         }
 
         #endregion

@@ -1,12 +1,13 @@
 using System;
 using System.Windows;
-using System.Windows.Shapes;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
+using GARRIRO.Interne.Util;
+using GARRIRO.Interne.Util.Couleur;
 
 #pragma warning disable
 
-namespace Canvas.Effects
+namespace GARRIRO.Imaging.Effects
 {
     #region Classes
 
@@ -37,16 +38,14 @@ namespace Canvas.Effects
         public BitmapSource Source => Bitmap;
 
         /// <summary>
-        /// Runs on the UI thread and returns only after the delegate has set the result. If
-        /// rendering the element throws, a ManagedVisual falls back to a blank bitmap sized from
-        /// its hosted control's Width and Height. Returns false when both attempts fail, and Bitmap
-        /// keeps its previous value.
+        /// Runs on the UI thread and returns only after the delegate has set the result. Returns
+        /// false when rendering the element fails, and Bitmap keeps its previous value.
         /// </summary>
         public Boolean CaptureElement(UIElement eltSrc)
         {
             Boolean resultat = false;
 
-            UiDispatcher.DispatcherInvoke(() => {
+            SmartDispatch.s_DansThreadUI(() => {
                 try
                 {
                     this.Bitmap = new WriteableBitmap(element: eltSrc, transform: new MatrixTransform());
@@ -54,22 +53,6 @@ namespace Canvas.Effects
                 }
                 catch (Exception)
                 {
-
-                    if (eltSrc != null)
-                    {
-                        try
-                        {
-                            if (eltSrc is ManagedVisual)
-                            {
-                                var control = ((VisualHost)((ManagedVisual)eltSrc).GetHost()).GetVisual();
-                                // Width and Height are cast to int, so NaN or fractional sizes are
-                                // not kept exactly.
-                                this.Bitmap = new WriteableBitmap((int)((FrameworkElement)control).Width, (int)((FrameworkElement)control).Height);
-                                resultat = true;
-                            }
-                        }
-                        catch (Exception) { }
-                    }
                 }
             });
             return resultat;
@@ -88,32 +71,32 @@ namespace Canvas.Effects
             };
 
             if (Bitmap != null)
-                UiDispatcher.DispatcherInvoke(action);
+                SmartDispatch.s_DansThreadUI(action);
         }
 
         /// <summary>
-        /// The rectangle is rendered at its offset; fill and p must be non-null when the action
-        /// runs.
+        /// Covers x to x + width - 1 and y to y + height - 1: the border, p.Width pixels wide, is
+        /// drawn inside these bounds and fill covers the rest. A transparent fill or pen, or the
+        /// None style, leaves that part untouched.
         /// </summary>
         public void DrawRectangle(int x, int y, int width, int height, SolidColor fill, Pen p)
         {
             Action action = () =>
             {
-                var rect = new Rectangle
-                {
-                    Width = width,
-                    Height = height
-                };
-                SetColor(rect, fill);
-                ApplyPen(p, rect);
-                var positionTransform = new TranslateTransform { X = x, Y = y };
-                // Render only queues drawing into the bitmap; Invalidate is what makes it visible.
-                Bitmap.Render(rect, positionTransform);
+                int nTrait = (p.Style == Pen.LineStyle.None || p.Color.A == 0) ? 0 : p.Width;
+                for (int j = y; j < y + height; j++)
+                    for (int i = x; i < x + width; i++)
+                    {
+                        if (i < x + nTrait || i >= x + width - nTrait || j < y + nTrait || j >= y + height - nTrait)
+                            SetPixelValue(i, j, p.Color);
+                        else if (fill.Color.A != 0)
+                            SetPixelValue(i, j, fill.Color);
+                    }
                 Bitmap.Invalidate();
             };
 
             if (Bitmap != null)
-                UiDispatcher.DispatcherInvoke(action);
+                SmartDispatch.s_DansThreadUI(action);
 
         }
 
@@ -122,41 +105,71 @@ namespace Canvas.Effects
             // Pixels is row-major, so on a 100-pixel-wide bitmap (3, 2) is index 3 + 2 * 100 =
             // 203.
             if (x >= 0 && x < Bitmap.PixelWidth && y >= 0 && y < Bitmap.PixelHeight)
-                Bitmap.Pixels[x + y * Bitmap.PixelWidth] = ColorConverter.ToArgb(c);
+                Bitmap.Pixels[x + y * Bitmap.PixelWidth] = UtilCouleur.s_Color2ARGB(c);
         }
 
-        private void SetColor(Shape applyer, SolidColor p)
+        /// <summary>
+        /// Dash patterns counted in pen widths, drawn then skipped in turn; Solid draws every unit.
+        /// </summary>
+        private static bool __bTrace(Pen.LineStyle style, int nUnite)
         {
-            applyer.Fill = new SolidColorBrush(p.Color);
+            int[] motif;
+            switch (style)
+            {
+                case Pen.LineStyle.Dash: motif = new[] { 3, 1 }; break;
+                case Pen.LineStyle.Dot: motif = new[] { 1, 1 }; break;
+                case Pen.LineStyle.DashDot: motif = new[] { 3, 1, 1, 1 }; break;
+                case Pen.LineStyle.DashDotDot: motif = new[] { 3, 1, 1, 1, 1, 1 }; break;
+                default: return true;
+            }
+            int nTotal = 0;
+            foreach (int n in motif)
+                nTotal += n;
+            int nPosition = nUnite % nTotal;
+            for (int i = 0; i < motif.Length; i++)
+            {
+                if (nPosition < motif[i])
+                    return i % 2 == 0;
+                nPosition -= motif[i];
+            }
+            return true;
         }
 
 
 
         #region DrawLine
         /// <summary>
-        /// Endpoints are absolute bitmap coordinates, so an identity transform is used rather than
-        /// a translation.
+        /// Endpoints are absolute bitmap coordinates and both are drawn. Each step along the
+        /// longer axis stamps a round dot as wide as the pen; a transparent pen or the None style
+        /// draws nothing.
         /// </summary>
         public void DrawLine(int X1, int Y1, int X2, int Y2, Pen p)
         {
 
             Action action = () =>
             {
+                if (p.Style == Pen.LineStyle.None || p.Color.A == 0)
+                    return;
 
-                System.Windows.Shapes.Line line = new System.Windows.Shapes.Line();
-                line.X1 = X1;
-                line.Y1 = Y1;
-                line.X2 = X2;
-                line.Y2 = Y2;
-
-                this.ApplyPen(p, line);
-
-                Bitmap.Render(line, new MatrixTransform());
+                int nPas = Math.Max(Math.Abs(X2 - X1), Math.Abs(Y2 - Y1));
+                double dRayon = Math.Max(p.Width, 1) / 2.0;
+                int nRayon = (int)dRayon;
+                for (int n = 0; n <= nPas; n++)
+                {
+                    if (!__bTrace(p.Style, n / Math.Max(p.Width, 1)))
+                        continue;
+                    int x = nPas == 0 ? X1 : X1 + (int)Math.Round((double)(X2 - X1) * n / nPas);
+                    int y = nPas == 0 ? Y1 : Y1 + (int)Math.Round((double)(Y2 - Y1) * n / nPas);
+                    for (int dy = -nRayon; dy <= nRayon; dy++)
+                        for (int dx = -nRayon; dx <= nRayon; dx++)
+                            if (dx * dx + dy * dy <= dRayon * dRayon)
+                                SetPixelValue(x + dx, y + dy, p.Color);
+                }
                 Bitmap.Invalidate();
             };
 
             if (Bitmap != null)
-                UiDispatcher.DispatcherInvoke(action);
+                SmartDispatch.s_DansThreadUI(action);
         }
         #endregion
 
@@ -175,33 +188,32 @@ namespace Canvas.Effects
                                     {
                                         for (Int32 pixelIndex = 0, lenght = Bitmap.Pixels.Length; pixelIndex < lenght; pixelIndex++)
                                         {
-                                            var hsl = ColorConverter.FromInt(Bitmap.Pixels[pixelIndex]);
+                                            int nPixel = Bitmap.Pixels[pixelIndex];
+                                            var hsl = UtilCouleur.HslColor.FromArgb((byte)(nPixel >> 24), (byte)(nPixel >> 16), (byte)(nPixel >> 8), (byte)nPixel);
 
+                                            // The hue wraps into 0-360 for a shift of either sign.
                                             if (N_Nuance != 0)
-                                                hsl.H = (hsl.H + N_Nuance) % 360.0;
+                                                hsl.H = ((hsl.H + N_Nuance) % 360.0 + 360.0) % 360.0;
 
                                             if (N_Gamma > 0) 
 												hsl.S = Math.Min(hsl.S + N_Gamma / 100.0, 1.0);
                                             else if (N_Gamma < 0)
-                                                hsl.S = Math.Max(hsl.S + N_Gamma / 100.0, -1.0);
+                                                hsl.S = Math.Max(hsl.S + N_Gamma / 100.0, 0.0);
 
                                             if (N_Vibrance > 0)
                                                 hsl.L = Math.Min(hsl.L + N_Vibrance / 100.0, 1.0);
                                             else if (N_Vibrance < 0)
-                                                hsl.L = Math.Max(hsl.L + N_Vibrance / 100.0, -1.0);
+                                                hsl.L = Math.Max(hsl.L + N_Vibrance / 100.0, 0.0);
 
-                                            // The four bytes are passed to ToInt in the order
-                                            // ToArray returns them.
-                                            byte[] rgbSave = hsl.ToArray();
-
-                                            Bitmap.Pixels[pixelIndex] = ColorConverter.ToInt((int) rgbSave[0], (int) rgbSave[1], (int) rgbSave[2], (int) rgbSave[3]);
+                                            // Pixels hold A, R, G, B from the high byte down.
+                                            Bitmap.Pixels[pixelIndex] = UtilCouleur.s_Color2ARGB(hsl.ToColor());
                                         }
 
                                         Bitmap.Invalidate();
                                     };
 
             if (Bitmap != null)
-                UiDispatcher.DispatcherInvoke(action);
+                SmartDispatch.s_DansThreadUI(action);
         }
 
     #endregion

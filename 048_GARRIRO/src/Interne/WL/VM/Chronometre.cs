@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using GARRIRO.Interne.Core;
-using GARRIRO.Interne.Core.Type;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Interne.Core.Collection;
-using System.Windows.Threading;
-using GARRIRO.Interne.Core.Variable;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Core.Contexte;
 
@@ -29,7 +25,7 @@ namespace GARRIRO.Interne.WL.VM
         {
             get
             {
-                return TypeContexte.CHRONOMETRE;
+                return TypeContexte.CTX_CHRONOMETRE;
             }
         }
 
@@ -47,12 +43,12 @@ namespace GARRIRO.Interne.WL.VM
         /// </summary>
         static ContexteChronometre()
         {
-            ContexteManager.s_DeclareContexte(TypeContexte.CHRONOMETRE, typeof(ContexteChronometre));
+            ContexteManager.s_DeclareContexte(TypeContexte.CTX_CHRONOMETRE, typeof(ContexteChronometre));
         }
 
         public static ContexteChronometre Instance
         {
-            get { return ContexteManager.Current.GetContexte(TypeContexte.CHRONOMETRE) as ContexteChronometre; }
+            get { return ContexteManager.Current.GetContexte(TypeContexte.CTX_CHRONOMETRE) as ContexteChronometre; }
         }
 
         private Dictionary<int, Chronometre> m_TableChronometre = new Dictionary<int, Chronometre>();

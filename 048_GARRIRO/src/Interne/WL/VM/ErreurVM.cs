@@ -1,9 +1,5 @@
 using GARRIRO.Interne.Core;
-using GARRIRO.Interne.Core.Type;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Interne.Core.Collection;
-using System.Windows.Threading;
-using GARRIRO.Interne.Core.Variable;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Core.Contexte;
 

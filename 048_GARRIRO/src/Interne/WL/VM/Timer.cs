@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using GARRIRO.Interne.Core;
-using GARRIRO.Interne.Core.Type;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Interne.Core.Collection;
 using System.Windows.Threading;
-using GARRIRO.Interne.Core.Variable;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Core.Contexte;
 
@@ -85,7 +82,7 @@ namespace GARRIRO.Interne.WL.VM
         {
             get
             {
-                return TypeContexte.TIMER;
+                return TypeContexte.CTX_TIMER;
             }
         }
 
@@ -99,12 +96,12 @@ namespace GARRIRO.Interne.WL.VM
 
         static ContexteTimer()
         {
-            ContexteManager.s_DeclareContexte(TypeContexte.TIMER, typeof(ContexteTimer));
+            ContexteManager.s_DeclareContexte(TypeContexte.CTX_TIMER, typeof(ContexteTimer));
         }
 
         public static ContexteTimer Instance
         {
-            get { return ContexteManager.Current.GetContexte(TypeContexte.TIMER) as ContexteTimer; }
+            get { return ContexteManager.Current.GetContexte(TypeContexte.CTX_TIMER) as ContexteTimer; }
         }
 
         private Dictionary<int, Timer> m_TableTimer = new Dictionary<int, Timer>();
@@ -167,15 +164,14 @@ namespace GARRIRO.Interne.WL.VM
         }
 
         /// <summary>
-        /// Creation is allowed here, so an unknown number creates a timer just to stop it, and true
-        /// is returned.
+        /// No timer is created here: an unknown number (or -1 outside a timer) returns false.
         /// </summary>
         public static bool FinTimer(int nTimer)
         {
             ContexteTimer contexte = ContexteTimer.Instance;
             Throw.IfNull(contexte);
 
-            Timer Timer = contexte.__GetTimer(nTimer, true);
+            Timer Timer = contexte.__GetTimer(nTimer, false);
             if (Timer == null)
                 return false;
             Timer.Desactive();

@@ -277,8 +277,9 @@ namespace GARRIRO.Public.WL.VM
             }
 
             // Checked before IsAlive because a suspended thread is also alive; the reverse order
-            // would report it as running.
-            if (Option.bIsTrue((int)WDthread.ThreadSysteme.ThreadState, (int)System.Threading.ThreadState.Suspended))
+            // would report it as running. A thread waiting on its signal (or pausing) is in
+            // WaitSleepJoin.
+            if (Option.bIsTrue((int)WDthread.ThreadSysteme.ThreadState, (int)System.Threading.ThreadState.WaitSleepJoin))
             {
                 return new WDEntier(THREAD_SUSPENDU);
             }

@@ -96,8 +96,8 @@ namespace GARRIRO.Public.WL.VM
         {
             using (new AutoNotifieFonctionWL(WL.FinTimerSys, false))
             {
-                // The result comes from ContexteTimer, so it is false when that number matches no
-                // running timer.
+                // The result comes from ContexteTimer, so it is false when no timer has that
+                // number.
                 return new WDBooleen(ContexteTimer.FinTimer(nNumero));
             }
         }
@@ -232,7 +232,7 @@ namespace GARRIRO.Public.WL.VM
                     WDObjet param = args[args.Length - 1];
 
                     //cas où j'ai un booleen
-                    if (param.GetTypeVar() == WDObjet.WLTYPE.WLTYPEBOOL)
+                    if (param.GetTypeVar() == WDObjet.WLTYPE.WLT_BOOL)
                     {
                         exceptionOnTermination = param.GetBool();
                     }
@@ -311,7 +311,7 @@ namespace GARRIRO.Public.WL.VM
                     {
                         // Procedure type makes __s_DoExecuteTraitement resolve element by its
                         // name.
-                        result = __s_DoExecuteTraitement(element, (int)TypePCODE.typePCODE_Procedure /*sera interpreté comme TraitementIndirect*/, parametres);
+                        result = __s_DoExecuteTraitement(element, (int)TypePCODE.TRT_PROCEDURE /*sera interpreté comme TraitementIndirect*/, parametres);
                     }
                     catch (WDException ex)
                     {
@@ -342,7 +342,7 @@ namespace GARRIRO.Public.WL.VM
             {
                 // For procedures and functions, element is a procedure name and is read before the
                 // null check below; the other treatment types need an interface element.
-                if (nTraitement == (int)TypePCODE.typePCODE_Procedure || nTraitement == (int)TypePCODE.typePCODE_Fonction)
+                if (nTraitement == (int)TypePCODE.TRT_PROCEDURE || nTraitement == (int)TypePCODE.TRT_PROCEDURE_PROJET)
                 {
                     string nNomProcedure = element.ToString();
 
@@ -514,6 +514,15 @@ namespace GARRIRO.Public.WL.VM
 
                 variable.RazVariable();
             }
+        }
+
+        /// <summary>
+        /// Codes des informations projet
+        /// </summary>
+        private enum ProjectInfoType
+        {
+            PI_PROJET = 0,
+            PI_CONFIG = 1
         }
 
         /// <summary>

@@ -1,8 +1,10 @@
 using System;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Core.Contexte.ContexteExecution;
+using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.IHM.ChampImage;
 using GARRIRO.Imaging.Effects;
+using GARRIRO.Interne.IHM.IHMCore;
+using GARRIRO.Interne.Util;
 namespace GARRIRO.Public.WL.Dessin;
 
 /// <summary>
@@ -15,18 +17,18 @@ public static class APIDessin
     {
         // The notification is disposed in the finally block, so it closes even when the drawing
         // call throws.
-        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.T.V.AT(), false);
+        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.MSG.WL.dDebutDessin, false);
         try
         {
             // A control that does not resolve to an image makes the call return False without
             // touching the surface.
-            WDImage wDImage = GARRIRO.U.T.T.u.V(champ, typeof(WDImage)) as WDImage;
+            WDImage wDImage = UtilIHMCore.s_WDObjet2Champ(champ, typeof(WDImage)) as WDImage;
             if (wDImage == null)
             {
                 return WDBooleen.False;
             }
             DrawingSurface surface = DrawingSurface.GetInstance();
-            GARRIRO.U.V.b.T(surface);
+            Throw.IfNull(surface);
             surface.DrawImage(wDImage, nOptions);
             return WDBooleen.True;
         }
@@ -44,19 +46,19 @@ public static class APIDessin
     /// </summary>
     public static void GEN_DFinDessin(WDObjet champ = null)
     {
-        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.T.V.AV(), false);
+        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.MSG.WL.dFinDessin, false);
         try
         {
-            WDImage wDImage = champ != null ? GARRIRO.U.T.T.u.V(champ, typeof(WDImage)) as WDImage : null;
+            WDImage wDImage = champ != null ? UtilIHMCore.s_WDObjet2Champ(champ, typeof(WDImage)) as WDImage : null;
             DrawingSurface surface = DrawingSurface.GetInstance();
-            GARRIRO.U.V.b.T(surface);
+            Throw.IfNull(surface);
             if (wDImage != null)
             {
                 surface.RemoveImage(wDImage);
             }
             else
             {
-                surface.Y();
+                surface.RemoveAllImages();
             }
         }
         finally
@@ -78,13 +80,13 @@ public static class APIDessin
       int couleur = -72498978,
       int opacite = 255)
     {
-        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.T.V.AZ(), false);
+        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.MSG.WL.dPoint, false);
         try
         {
             DrawingSurface surface = DrawingSurface.GetInstance();
-            GARRIRO.U.V.b.T(surface);
+            Throw.IfNull(surface);
             // The int colour is reinterpreted as uint, so negative values keep their bit pattern.
-            surface.V(nX, nY, (uint)couleur, opacite);
+            surface.DrawPoint(nX, nY, (uint)couleur, opacite);
         }
         finally
         {
@@ -103,12 +105,12 @@ public static class APIDessin
       int couleur = -72498978,
       int nEpaisseur = 1)
     {
-        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.T.V.AW(), false);
+        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.MSG.WL.dLigne, false);
         try
         {
             DrawingSurface surface = DrawingSurface.GetInstance();
-            GARRIRO.U.V.b.T(surface);
-            surface.V(nX1, nY1, nX2, nY2, (uint)couleur, nEpaisseur);
+            Throw.IfNull(surface);
+            surface.DrawLine(nX1, nY1, nX2, nY2, (uint)couleur, nEpaisseur);
         }
         finally
         {
@@ -127,18 +129,18 @@ public static class APIDessin
       int nCouleurFond = -72498978,
       int nCouleurTrait = -72498978)
     {
-        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.T.V.Aa(), false);
+        AutoNotifieFonctionWL notification = new AutoNotifieFonctionWL(GARRIRO.MSG.WL.dRectangle, false);
         try
         {
             DrawingSurface surface = DrawingSurface.GetInstance();
-            GARRIRO.U.V.b.T(surface);
+            Throw.IfNull(surface);
             // Corners may come in any order; e.g. (10,40)-(30,5) becomes origin (10,5), width 20,
             // height 35.
             int nX3 = Math.Min(nX1, nX2);
             int nY3 = Math.Min(nY1, nY2);
             int nWidth = Math.Abs(nX1 - nX2);
             int nHeight = Math.Abs(nY1 - nY2);
-            surface.V(nX3, nY3, nWidth, nHeight, (uint)nCouleurFond, (uint)nCouleurTrait);
+            surface.DrawRectangle(nX3, nY3, nWidth, nHeight, (uint)nCouleurFond, (uint)nCouleurTrait);
         }
         finally
         {
@@ -159,7 +161,7 @@ public static class APIDessin
       int nOpacite = 255)
     {
         DrawingSurface surface = DrawingSurface.GetInstance();
-        GARRIRO.U.V.b.T(surface);
+        Throw.IfNull(surface);
         surface.SetStyle((uint)nCouleur, nStyleTrait, nLargeurTrait, nOpacite);
     }
 
@@ -174,7 +176,7 @@ public static class APIDessin
       int variationL,
       WDObjet imageDestination = null)
     {
-        WDImage source = GARRIRO.U.T.T.u.V(imageOrigine, typeof(WDImage)) as WDImage;
+        WDImage source = UtilIHMCore.s_WDObjet2Champ(imageOrigine, typeof(WDImage)) as WDImage;
         if (source == null)
         {
             return;
@@ -182,15 +184,15 @@ public static class APIDessin
         WDImage destination = null;
         if (imageDestination != null)
         {
-            destination = GARRIRO.U.T.T.u.V(imageDestination, typeof(WDImage)) as WDImage;
+            destination = UtilIHMCore.s_WDObjet2Champ(imageDestination, typeof(WDImage)) as WDImage;
             if (destination == null)
             {
                 return;
             }
         }
         DrawingSurface surface = DrawingSurface.GetInstance();
-        GARRIRO.U.V.b.T(surface);
-        surface.V(source, variationT, variationS, variationL, destination);
+        Throw.IfNull(surface);
+        surface.AdjustHsl(source, variationT, variationS, variationL, destination);
     }
 
     public static void GEN_DModifieTSL(
@@ -202,13 +204,13 @@ public static class APIDessin
     {
         // Runs directly when the check passes, otherwise marshals the same call through the
         // delegate with boxed arguments.
-        if (GARRIRO.U.V.e.T())
+        if (UtilCore.bDansThreadUI())
         {
             AdjustImage(ImageOrigine, nVariationT, nVariationS, nVariationL, ImageDestination);
         }
         else
         {
-            GARRIRO.U.V.g.W(new ImageAdjustDelegate(AdjustImage), new object[] { ImageOrigine, nVariationT, nVariationS, nVariationL, ImageDestination });
+            SmartDispatch.s_ExecuteDansThreadUI(new ImageAdjustDelegate(AdjustImage), new object[] { ImageOrigine, nVariationT, nVariationS, nVariationL, ImageDestination });
         }
     }
 
@@ -217,14 +219,14 @@ public static class APIDessin
       int nVariationT,
       WDObjet ImageDestination = null)
     {
-        if (GARRIRO.U.V.e.T())
+        if (UtilCore.bDansThreadUI())
         {
             // Zero is passed for the channels this variant leaves unchanged.
             AdjustImage(ImageOrigine, nVariationT, 0, 0, ImageDestination);
         }
         else
         {
-            GARRIRO.U.V.g.W(new ImageAdjustDelegate(AdjustImage), new object[] { ImageOrigine, nVariationT, 0, 0, ImageDestination });
+            SmartDispatch.s_ExecuteDansThreadUI(new ImageAdjustDelegate(AdjustImage), new object[] { ImageOrigine, nVariationT, 0, 0, ImageDestination });
         }
     }
 
@@ -233,13 +235,13 @@ public static class APIDessin
       int nVariationS,
       WDObjet ImageDestination = null)
     {
-        if (GARRIRO.U.V.e.T())
+        if (UtilCore.bDansThreadUI())
         {
             AdjustImage(ImageOrigine, 0, nVariationS, 0, ImageDestination);
         }
         else
         {
-            GARRIRO.U.V.g.W(new ImageAdjustDelegate(AdjustImage), new object[] { ImageOrigine, 0, nVariationS, 0, ImageDestination });
+            SmartDispatch.s_ExecuteDansThreadUI(new ImageAdjustDelegate(AdjustImage), new object[] { ImageOrigine, 0, nVariationS, 0, ImageDestination });
         }
     }
 
@@ -248,13 +250,13 @@ public static class APIDessin
       int nVariationL,
       WDObjet ImageDestination = null)
     {
-        if (GARRIRO.U.V.e.T())
+        if (UtilCore.bDansThreadUI())
         {
             AdjustImage(ImageOrigine, 0, 0, nVariationL, ImageDestination);
         }
         else
         {
-            GARRIRO.U.V.g.W(new ImageAdjustDelegate(AdjustImage), new object[] { ImageOrigine, 0, 0, nVariationL, ImageDestination });
+            SmartDispatch.s_ExecuteDansThreadUI(new ImageAdjustDelegate(AdjustImage), new object[] { ImageOrigine, 0, 0, nVariationL, ImageDestination });
         }
     }
 
