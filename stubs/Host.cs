@@ -61,6 +61,7 @@ namespace Phone
 		static bool s_bEncore, s_bDansPasse;
 		static readonly Dictionary<string, Type> s_Pages = new Dictionary<string, Type>();
 		static readonly List<string> s_Messages = new List<string>();
+		static readonly List<object> s_Applications = new List<object>();
 
 		static Dispatcher D { get { return Deployment.s_Dispatcher; } }
 
@@ -134,7 +135,9 @@ namespace Phone
 			{
 				try
 				{
-					Activator.CreateInstance(type);
+					// The phone ran one application per process and kept it to the end: the objects of the applications
+					// started here stay alive, so that none is finalized while a later one runs.
+					s_Applications.Add(Activator.CreateInstance(type));
 				}
 				catch (TargetInvocationException ex)
 				{
