@@ -9,10 +9,9 @@ using GARRIRO.Interne.IHM;
 using GARRIRO.Interne.IHM.ChampALibelle;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.Util;
-using GARRIRO.Public.Core.Exceptions;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.IHM.ChampZR;
-using GARRIRO.Public.Util;
+using Microsoft.Phone.Controls;
 
 
 namespace GARRIRO.Interne.IHM.ChampZR
@@ -77,13 +76,13 @@ namespace GARRIRO.Interne.IHM.ChampZR
 
 		public override void ActiveFamilleEvenement(FAMILLEEVENT eFamille) {
 			switch (eFamille) {
-				case FAMILLEEVENT.Focus:
+				case FAMILLEEVENT.EvtFocus:
 					_ActiveEvenementFocus();
 					break;
-				case FAMILLEEVENT.Souris:
+				case FAMILLEEVENT.EvtSouris:
 					_ActiveEvenementSouris();
 					break;
-				case FAMILLEEVENT.Liste:
+				case FAMILLEEVENT.EvtSelection:
 					TiltEffect.SetIsTiltEnabled(this, true);
 					// Each call adds another subscription, so the selection code would run once
 					// per subscription.
@@ -115,7 +114,7 @@ namespace GARRIRO.Interne.IHM.ChampZR
 
 		//On doit forwarder l'événement pour traduire le SelectedIndex en un argument C WLangage
 		private void UIZoneRepetee_OnSelection_Utilisateur(object sender, SelectionChangedEventArgs e) {
-			((CObjetAPCode)ChampWD).Execute(TypePCODE.codePresSelection);
+			((CObjetAPCode)ChampWD).Execute(TypePCODE.TRT_SELECTION);
 		}
 
 		public override FrameworkElement MainControl {
@@ -190,7 +189,7 @@ namespace GARRIRO.Interne.IHM.ChampZR
 				double marginBottom = y - ActualHeight;
 				double marginLeft = x - ActualWidth;
 				//On maintient la condition vérifiée sur marginBottom puis marginLeft, pour vérifier le comportement en diagonale
-				for (int nIndiceWL = UtilCore.s_nToIndiceWL(IndexWLPremierVisible); marginBottom < 0 && marginLeft < 0 && nIndiceWL <= nNbItems; nIndiceWL++) {
+				for (int nIndiceWL = IndexWLPremierVisible; marginBottom < 0 && marginLeft < 0 && nIndiceWL <= nNbItems; nIndiceWL++) {
 					UIItemZR item = (UIItemZR)m_ListeBox.Items[UtilCore.s_nToIndiceC(nIndiceWL)];
 					// A row matches when y is above its bottom edge and x is left of its right
 					// edge. For example, Margin.Top 100, Height 50 and y 120 give -30, so the row
@@ -205,8 +204,8 @@ namespace GARRIRO.Interne.IHM.ChampZR
 						 * Utiliser une marge entière permettrait d'uniformiser le calcul de coordonnées et d'être toujours cohérent. 
 						 * Avec le Portal UI, la marge est dépendante du DPI et renvoie des marges flottantes...*/
 
-						double AbsX = item.UIGetPropriete(WDObjet.EPROPRIETE.PropUIAbsX).GetInt();
-						double AbsY = item.UIGetPropriete(WDObjet.EPROPRIETE.PropUIAbsY).GetInt();
+						double AbsX = item.GetPropriete(WDObjet.EPROPRIETE.PropX).GetInt();
+						double AbsY = item.GetPropriete(WDObjet.EPROPRIETE.PropY).GetInt();
 						double itemMarginLeft = x - (AbsX + item.Width);
 
 						if(itemMarginLeft < 0 ||
@@ -233,7 +232,7 @@ namespace GARRIRO.Interne.IHM.ChampZR
 				Point p = new Point(x, y);
 				if (!bCoordonneesAbsolues) {
 					try {
-						p = p.TransformePointRelatif2Absolu_NODPI(this);
+						p = UtilIHMCore.TransformePointRelatif2Absolu_NODPI(p, this);
 					}
 					catch (ArgumentException) {
 						ChampTrouve = null;

@@ -2,8 +2,6 @@ using System.Windows;
 using GARRIRO.Interne.IHM.ChampConteneur;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.Util;
-using GARRIRO.Interne.Util.Trace;
-using GARRIRO.Public.Util;
 using GARRIRO.Public.IHM.ChampZR;
 using System.Windows.Markup;
 using System.Windows.Input;

@@ -3,9 +3,7 @@ using System.Windows;
 using GARRIRO.Interne.IHM;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.IHM.ChampZR;
-using GARRIRO.Interne.Util.Vues.Jeu_de_vues;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Interne.IHM.ChampPlanningSemaine;
 using GARRIRO.Public.IHM.ChampZR;
 
 namespace GARRIRO.Interne.IHM.ChampZR
@@ -28,11 +26,11 @@ namespace GARRIRO.Interne.IHM.ChampZR
 		/// </summary>
 		protected override bool _vbTryGetPropriete(WDObjet.EPROPRIETE eProp, out WDObjet outValue) {
 			switch (eProp) {
-				case WDObjet.EPROPRIETE.PropUIPosition:
+				case WDObjet.EPROPRIETE.PropValeur:
 					WDZoneRepetee repetee = (WDZoneRepetee)m_UIZR.ChampWD;
 					outValue = new WDEntier(repetee.IndiceWLSelection); 
 					return true;
-				case WDObjet.EPROPRIETE.PropUINumOccurrenceMax:
+				case WDObjet.EPROPRIETE.PropOccurrence:
 					outValue = new WDEntier(m_UIZR.Items.Count);
 					return true;
 			}
@@ -41,7 +39,7 @@ namespace GARRIRO.Interne.IHM.ChampZR
 
 		protected override bool _vbTrySetPropriete(WDObjet.EPROPRIETE eProp, WDObjet newValue) {
 			switch (eProp) {
-				case WDObjet.EPROPRIETE.PropUIPosition:
+				case WDObjet.EPROPRIETE.PropValeur:
 					// The script index goes through SetSelection, which converts it to a list
 					// index; all other properties fall to the base manager.
 					m_UIZR.SetSelection(newValue.GetInt());

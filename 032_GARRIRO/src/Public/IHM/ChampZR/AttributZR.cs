@@ -2,13 +2,9 @@ using System.Text;
 using GARRIRO.Interne.Core;
 using GARRIRO.Interne.Core.ObjetAPCode;
 using GARRIRO.Interne.Util;
-using GARRIRO.Interne.Interfaces;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.IHM.ChampConteneur;
-using GARRIRO.Interne.Unite;
-using GARRIRO.Interne.IHM.Menus;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Interne.IHM.ChampTable;
 using GARRIRO.MSG;
 using GARRIRO.Interne.IHM.ChampZR;
 using ChampZR_Message = GARRIRO.MSG.ChampZR;
@@ -61,6 +57,17 @@ namespace GARRIRO.Public.IHM.ChampZR
                 return ZoneRepetee.Selection;
             }
             return null;
+        }
+
+        /// <summary>
+        /// The attribute only gives access to a row's value, so its copy is a copy of that value
+        /// (null with no target row). A row that stored the attribute itself would follow the
+        /// selection, and read itself back once selected.
+        /// </summary>
+        public override WDObjet Clone()
+        {
+            WDObjet valeur = Valeur;
+            return valeur != null ? valeur.Clone() : null;
         }
         #endregion
         #region Nom
@@ -174,12 +181,12 @@ namespace GARRIRO.Public.IHM.ChampZR
         /// </summary>
         protected override eResultatVisite GEN_vVisite(IVisiteur visiteur)
         {
-            if (visiteur.VisiteChamp(this) == eResultatVisite.INTERROMPT)
+            if (visiteur.VisiteChamp(this) == eResultatVisite.Abandon)
             {
-                return eResultatVisite.INTERROMPT;
+                return eResultatVisite.Abandon;
             }
 
-            return eResultatVisite.CONTINUE;
+            return eResultatVisite.Termine;
         } 
 
 

@@ -8,12 +8,8 @@ using GARRIRO.Interne.IHM.ChampConteneur;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.IHM.ChampZR;
 using GARRIRO.Interne.Util;
-using GARRIRO.Interne.Interfaces;
-using GARRIRO.Interne.Lexique.Html;
 using GARRIRO.Interne.Core;
 using GARRIRO.MSG;
-using GARRIRO.Interne.IHM.Menus;
-using GARRIRO.Interne.Unite;
 using ChampZR_Message = GARRIRO.MSG.ChampZR;
 
 namespace GARRIRO.Public.IHM.ChampZR
@@ -48,10 +44,10 @@ namespace GARRIRO.Public.IHM.ChampZR
 
         public override WDObjet GetPropriete(WDObjet.EPROPRIETE eProp)
         {
-            // TRANSCO joins every attribute value in the zone's attribute order with tabs; an
+            // The value joins every attribute value in the zone's attribute order with tabs; an
             // attribute with no stored value gives an empty slot, e.g. three attributes with only
             // the second set give "\tB\t".
-            if (eProp == WDObjet.EPROPRIETE.TRANSCO)
+            if (eProp == WDObjet.EPROPRIETE.PropValeur)
             {
                 StringBuilder sb = new StringBuilder();
                 bool bPremier = true;
@@ -102,7 +98,7 @@ namespace GARRIRO.Public.IHM.ChampZR
         {
             base.GEN_vInitialiserObjet();
             // A new row takes the zone's width and the zone's line height.
-            GEN_SetTailleInitiale(m_ZoneRepetee.GetPropriete(WDObjet.EPROPRIETE.LARGEUR).GetInt(), m_ZoneRepetee.GEN_HauteurLigne);
+            GEN_SetTailleInitiale(m_ZoneRepetee.GetPropriete(WDObjet.EPROPRIETE.PropLargeur).GetInt(), m_ZoneRepetee.GEN_HauteurLigne);
         }
 
         protected override void _vPostInitialiserObjet()
@@ -110,8 +106,8 @@ namespace GARRIRO.Public.IHM.ChampZR
             base._vPostInitialiserObjet();
             // If the row width still differs from the zone's, anchoring applies the difference,
             // e.g. zone 300 and row 280 gives a width change of 20.
-            int nLargeurActuelle = GetPropriete(WDObjet.EPROPRIETE.WLARGEUR).GetInt();
-            int nLargeurCible = m_ZoneRepetee.GetPropriete(WDObjet.EPROPRIETE.LARGEUR).GetInt();
+            int nLargeurActuelle = GetPropriete(WDObjet.EPROPRIETE.PropLargeur).GetInt();
+            int nLargeurCible = m_ZoneRepetee.GetPropriete(WDObjet.EPROPRIETE.PropLargeur).GetInt();
             if (nLargeurActuelle != nLargeurCible)
             {
                 vAppliqueAncrage(nLargeurCible - nLargeurActuelle, 0);

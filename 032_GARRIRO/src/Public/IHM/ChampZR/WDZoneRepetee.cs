@@ -3,20 +3,12 @@ using System.Collections.Generic;
 using System.Windows;
 using GARRIRO.Interne.Core;
 using GARRIRO.Interne.Core.ObjetAPCode;
-using GARRIRO.Interne.Core.Parcourts.Descriptions;
-using GARRIRO.Interne.Core.Params;
-using GARRIRO.Interne.Core.Traduction;
-using GARRIRO.Interne.Core.Triggers;
 using GARRIRO.Interne.IHM.ChampALibelle;
 using GARRIRO.Interne.IHM.ChampZR;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core.Contexte;
-using GARRIRO.Public.Core.Enumeration;
-using GARRIRO.Public.Core.Service.Params;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.IHM.ChampPrimitif;
-using GARRIRO.Public.IHM.ChampZR.Descriptions;
 namespace GARRIRO.Public.IHM.ChampZR
 {
 	/// <summary>
@@ -78,16 +70,15 @@ namespace GARRIRO.Public.IHM.ChampZR
 		{
 			switch(PCode.Type)
 			{
-				// The trigger mapping crosses names: post-initialisation runs the entry trigger,
-				// pre-initialisation the exit trigger, and pre-modification the selection trigger.
+				// Entry, exit and selection each run their own trigger.
 				// GEN_vPCODE_Modification is not reached from this switch.
-				case GARRIRO.Interne.Constantes.TypePCODE.pcGEN_ZR_POSTINITIALISATIONZONEREPETEE:
+				case GARRIRO.Interne.Constantes.TypePCODE.TRT_ENTREE:
 					return GEN_vPCODE_Entree(PCode);
 				
-				case GARRIRO.Interne.Constantes.TypePCODE.pcGEN_ZR_PREINITIALISATIONZONEREPETEE:
+				case GARRIRO.Interne.Constantes.TypePCODE.TRT_SORTIE:
 					return GEN_vPCODE_Sortie(PCode);
 					
-                case GARRIRO.Interne.Constantes.TypePCODE.pcGEN_ZR_PREMODIFICATIONZONEREPETEE:
+                case GARRIRO.Interne.Constantes.TypePCODE.TRT_SELECTION:
                     return GEN_vPCODE_Selection(PCode);
 				default:
 					return base._vDoExecute(PCode, parametres);
@@ -132,7 +123,7 @@ namespace GARRIRO.Public.IHM.ChampZR
 		{
 			switch(eProp)
 			{
-				case WDObjet.EPROPRIETE.pHauteurLigne :
+				case WDObjet.EPROPRIETE.PropHauteurLigne :
 					return new WDEntier(GEN_HauteurLigne);
 
 				default :
@@ -145,7 +136,7 @@ namespace GARRIRO.Public.IHM.ChampZR
 		{
 			switch(eProp)
 			{
-				case WDObjet.EPROPRIETE.pHauteurLigne :
+				case WDObjet.EPROPRIETE.PropHauteurLigne :
 					GEN_HauteurLigne = newValue.GetInt();
 					break;
 				
@@ -207,7 +198,7 @@ namespace GARRIRO.Public.IHM.ChampZR
             int nRetour = __nAddItem(nIndiceInsertionWL, item);
 
             // exécution des triggers éventuels des champs de l'item
-            item.ExecuteTousFils(GARRIRO.Interne.Constantes.TypePCODE.pcGEN_POSTBINDING , new WDObjet[0]);
+            item.ExecuteTousFils(GARRIRO.Interne.Constantes.TypePCODE.TRT_INIT , new WDObjet[0]);
 
             return nRetour;
         }
@@ -745,35 +736,35 @@ namespace GARRIRO.Public.IHM.ChampZR
 		#region méthodes implémentée de l'interface IDescriptionComposant
 		
         // Visitor pattern :
-        // renvoie ParcoursTermine + continue
+        // renvoie Abandon + Termine
 		protected override GARRIRO.Interne.Util.eResultatVisite GEN_vVisite(GARRIRO.Interne.Util.IVisiteur visiteur)
 		{
 			GARRIRO.Interne.Util.eResultatVisite eRetour = base.GEN_vVisite(visiteur);
 
-			// On Descend the attributes are visited, then the selected item; any ParcoursTermine
+			// On SousElement the attributes are visited, then the selected item; any Abandon
 			// stops at once, otherwise the visit continues.
-			if(eRetour == GARRIRO.Interne.Util.eResultatVisite.Descend)
+			if(eRetour == GARRIRO.Interne.Util.eResultatVisite.SousElement)
 			{
 				foreach(AttributZR attr in m_ListeAttributs)
 				{
 					eRetour = attr.Visite(visiteur);
-					if(eRetour == GARRIRO.Interne.Util.eResultatVisite.ParcoursTermine)
+					if(eRetour == GARRIRO.Interne.Util.eResultatVisite.Abandon)
 						return eRetour;
 				}
                 // Descend dans la visite de la sélection
                 if(SelectionValide)
                 {
                     eRetour = this.Selection.VisiteSousElement(visiteur);
-                    if(eRetour == GARRIRO.Interne.Util.eResultatVisite.ParcoursTermine)
+                    if(eRetour == GARRIRO.Interne.Util.eResultatVisite.Abandon)
                         return eRetour;
                 }
 
 
-                return GARRIRO.Interne.Util.eResultatVisite.Continue;
+                return GARRIRO.Interne.Util.eResultatVisite.Termine;
             }
 			
-			// Remonte hands the visit to the parent; with no parent the visit simply continues.
-			if(eRetour == GARRIRO.Interne.Util.eResultatVisite.Remonte)
+			// Parent hands the visit to the parent; with no parent the visit ends (Termine).
+			if(eRetour == GARRIRO.Interne.Util.eResultatVisite.Parent)
 			{
 				GARRIRO.Interne.Core.ObjetAPCode.CObjetAPCode Parent = GEN_Parent;
 
@@ -781,7 +772,7 @@ namespace GARRIRO.Public.IHM.ChampZR
 				if(Parent != null)
 					return Parent.Visite(visiteur);
 
-				return GARRIRO.Interne.Util.eResultatVisite.Continue;
+				return GARRIRO.Interne.Util.eResultatVisite.Termine;
 			}
 
 			return eRetour;

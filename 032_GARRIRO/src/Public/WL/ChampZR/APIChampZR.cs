@@ -11,8 +11,6 @@ using GARRIRO.Interne.IHM.ChampZR;
 using GARRIRO.Interne.Core;
 using GARRIRO.Public.Core;
 using GARRIRO.Interne.Util;
-using GARRIRO.Public.Core.Diagnostic;
-using GARRIRO.Interne.Util.File;
 
 
 
@@ -342,7 +340,7 @@ namespace GARRIRO.Public.WL.ChampZR
                     return WDBooleen.False;
                 }
                 var sNom = infoTri.NomAttributPrincipal;
-                var wdAttrZR = WDProjet.Instance.GetElementParIndirection(sNom, TypeElementRecherche.RECHERCHE_ELEMENT_ATTRIBUT) as AttributZR;
+                var wdAttrZR = WDProjet.Instance.GetElementParIndirection(sNom, TypeElementRecherche.IND_CHAMP) as AttributZR;
                 if (wdAttrZR == null)
                 {
                     Erreur.ThrowFatal(ErreurChampZR.ELEMENT_NON_ATTRIBUT_ZR, sNom);
@@ -545,7 +543,7 @@ namespace GARRIRO.Public.WL.ChampZR
             }
             else
             {
-                var wdElement = WDProjet.Instance.GetElementParIndirection(ZROuAttribut.Valeur.GetString(), TypeElementRecherche.RECHERCHE_ELEMENT_ATTRIBUT);
+                var wdElement = WDProjet.Instance.GetElementParIndirection(ZROuAttribut.Valeur.GetString(), TypeElementRecherche.IND_CHAMP);
                 if (wdElement is WDZoneRepetee)
                 {
                     wdZR = (WDZoneRepetee)wdElement;
@@ -607,7 +605,7 @@ namespace GARRIRO.Public.WL.ChampZR
                 // The boolean chooses between exact match (true, the default) and contains match
                 // (false). The search starts at nIndiceWLDebut, 1 by default, meaning the first
                 // row.
-                return new WDEntier(wdZR.nCherche(wdAttrZR, sValeurRecherchee, bRechercheALIdentique ? RechercheZR.TypeRecherche.TYPE_RECHERCHE_EXACT : RechercheZR.TypeRecherche.TYPE_RECHERCHE_CONTIENT, nIndiceWLDebut));
+                return new WDEntier(wdZR.nCherche(wdAttrZR, sValeurRecherchee, bRechercheALIdentique ? RechercheZR.TypeRecherche.Identique : RechercheZR.TypeRecherche.CommencePar, nIndiceWLDebut));
             }
         }
         /// <summary>
@@ -670,7 +668,7 @@ namespace GARRIRO.Public.WL.ChampZR
                         var nIndexWLItem = wdZR.nGetIndexWLItemXY(x, y, bLimiteXY);
                         return new WDEntier(nIndexWLItem);
                     case 4:
-                        var champ = wdZR.GetChampXY(x, y, bLimiteXY);
+                        var champ = wdZR.GetChampXY(x, y, false);
                         return new WDChaine((champ != null) ? champ.NomLogique : "");
                 }
                 Erreur.ThrowFatal(ErreurCore.PARAM_INVALIDE, 2);
