@@ -20,6 +20,7 @@ namespace GARRIRO.Champ.Client
             if (!IsInitialized)
             {
                 X();
+                IsInitialized = true;
             }
         }
     }

@@ -18,6 +18,12 @@ namespace GARRIRO.Champ.Client
             private set { browserControl = value; }
         }
 
+        public HtmlChampClient()
+        {
+            Browser = new WebBrowser();
+            Controller = new ChampController(this);
+        }
+
         public override void HandleEvent(ChampEvent eFamille)
         {
             switch (eFamille)

@@ -6,13 +6,12 @@ using System.Diagnostics;
 using System.Globalization;
 using System.Resources;
 using System.Threading;
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.Core.Contexte;
+using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.T;
-using GARRIRO.T.T.T;
 using GARRIRO.U.T.T;
-using GARRIRO.U.U;
-using GARRIRO.U.U.T;
-using GARRIRO.U.V;
 
 namespace GARRIRO.Public.WL.Geo
 {
@@ -28,7 +27,7 @@ namespace GARRIRO.Public.WL.Geo
             WDGeoPosition wDGeoPosition = (WDGeoPosition)value.vCheckType(typeof(WDGeoPosition));
             if (wDGeoPosition != null)
                 return wDGeoPosition;
-            ErrorDescriptor.T(ErrorCatalog.z(), new object[3]
+            Erreur.ThrowFatal(ErreurCore.CONVERSION_PARAM_INVALIDE, new object[3]
             {
         (object) value.GetNomType(),
         (object) Messages.TypeName,
@@ -41,7 +40,7 @@ namespace GARRIRO.Public.WL.Geo
     /**
 	 * @brief Position absolue dans l'espace.
 	 */
-    public class WDGeoPosition : WDGeoBase
+    public class WDGeoPosition : WDTypeComplexe
     {
         internal WDReel LatitudeValue = new WDReel();
         internal WDReel LongitudeValue = new WDReel();
@@ -72,7 +71,7 @@ namespace GARRIRO.Public.WL.Geo
                 WDGeoPosition wdGeoPosition = value.vCheckType(typeof(WDGeoPosition)) as WDGeoPosition;
                 if (wdGeoPosition == null)
                 {
-                    ErrorDescriptor.T(ErrorCatalog.v(), new object[0]);
+                    Erreur.ThrowFatal(ErreurCore.AFFECTATION_INTERDITE_EXEC, new object[0]);
                 }
                 else
                 {
@@ -104,7 +103,7 @@ namespace GARRIRO.Public.WL.Geo
                 double num = this.LatitudeValue.GetDouble();
                 if (num < -90.0 || num > 90.0)
                 {
-                    ErrorDescriptor.T(GeoErrors.InvalidLatitude, new object[0]);
+                    Erreur.ThrowFatal(GeoErrors.InvalidLatitude, new object[0]);
                 }
             }
             get
@@ -122,7 +121,7 @@ namespace GARRIRO.Public.WL.Geo
                 double num = this.LongitudeValue.GetDouble();
                 if (num < -180.0 || num > 180.0)
                 {
-                    ErrorDescriptor.T(GeoErrors.InvalidLongitude, new object[0]);
+                    Erreur.ThrowFatal(GeoErrors.InvalidLongitude, new object[0]);
                 }
             }
             get
@@ -287,29 +286,34 @@ namespace GARRIRO.Public.WL.Geo
             return Messages.TypeName;
         }
 
+        public override WLTYPE GetTypeVar()
+        {
+            return WLTYPE.WLT_OBJ;
+        }
+
         public override void SetPropriete(EPROPRIETE eProp, WDObjet newValue)
         {
             switch (eProp)
             {
-                case EPROPRIETE.wdEPROP_LATITUDE:
+                case EPROPRIETE.PropLatitude:
                     this.Latitude = newValue;
                     break;
-                case EPROPRIETE.wdEPROP_LONGITUDE:
+                case EPROPRIETE.PropLongitude:
                     this.Longitude = newValue;
                     break;
-                case EPROPRIETE.wdEPROP_ALTITUDE:
+                case EPROPRIETE.PropAltitude:
                     this.Altitude = newValue;
                     break;
-                case EPROPRIETE.wdEPROP_BEARING:
+                case EPROPRIETE.PropDirection:
                     this.Course = newValue;
                     break;
-                case EPROPRIETE.wdEPROP_HORIZONTALACCURACY:
+                case EPROPRIETE.PropPrecision:
                     this.Accuracy = newValue;
                     break;
-                case EPROPRIETE.wdEPROP_SPEED:
+                case EPROPRIETE.PropVitesse:
                     this.Speed = newValue;
                     break;
-                case EPROPRIETE.wdEPROP_TIMESTAMP:
+                case EPROPRIETE.PropDateMesure:
                     this.Timestamp = newValue;
                     break;
                 default:
@@ -456,7 +460,7 @@ namespace GARRIRO.T
         {
             get
             {
-                return Messages.ResourceManager.GetString("wdgeoposition", Messages.ResourceCulture);
+                return Messages.ResourceManager.GetString("geo_latitude_invalide", Messages.ResourceCulture);
             }
         }
 
@@ -464,7 +468,7 @@ namespace GARRIRO.T
         {
             get
             {
-                return Messages.ResourceManager.GetString("wdboolean", Messages.ResourceCulture);
+                return Messages.ResourceManager.GetString("geo_longitude_invalide", Messages.ResourceCulture);
             }
         }
 
@@ -472,7 +476,7 @@ namespace GARRIRO.T
         {
             get
             {
-                return Messages.ResourceManager.GetString("wdreal", Messages.ResourceCulture);
+                return Messages.ResourceManager.GetString("geo_acces_refuse", Messages.ResourceCulture);
             }
         }
 
@@ -480,7 +484,7 @@ namespace GARRIRO.T
         {
             get
             {
-                return Messages.ResourceManager.GetString("wddatetime", Messages.ResourceCulture);
+                return Messages.ResourceManager.GetString("wdgeoposition", Messages.ResourceCulture);
             }
         }
 
@@ -501,7 +505,7 @@ namespace GARRIRO.U.T.T
      * @ingroup Runtime
      * @brief Géolocalisation.
      */
-    public class GeoLocationProvider : GeoProviderBase
+    public class GeoLocationProvider : IWDContexte
     {
         /**
          * @brief Obtient l'instance globale du fournisseur de géolocalisation.
@@ -511,29 +515,29 @@ namespace GARRIRO.U.T.T
         {
             get
             {
-                return ProviderRegistry.b().V(ProviderKind.wdASPECT_GEO) as GeoLocationProvider;
+                return ContexteManager.Current.GetContexte(TypeContexte.CTX_GEO) as GeoLocationProvider;
             }
         }
 
-        public override ProviderKind Kind
+        public override TypeContexte Type
         {
             get
             {
-                return ProviderKind.wdASPECT_GEO;
+                return TypeContexte.CTX_GEO;
             }
         }
 
         internal const double KilometersToMiles = 0.621371192;
         internal GeoCoordinateWatcher watcher;
-        internal ResultCallback statusCallback;
-        internal ResultCallback positionCallback;
+        internal WDCallback statusCallback;
+        internal WDCallback positionCallback;
 
         static GeoLocationProvider()
         {
-            ProviderRegistry.V(ProviderKind.wdASPECT_GEO, typeof(GeoLocationProvider));
+            ContexteManager.s_DeclareContexte(TypeContexte.CTX_GEO, typeof(GeoLocationProvider));
         }
 
-        public override bool IsAvailable
+        public override bool Global
         {
             get
             {
@@ -568,8 +572,8 @@ namespace GARRIRO.U.T.T
                     return GeoLocationProvider.GeoStatus.wdGEOSTATUS_Active;
                 case GeoPositionStatus.Disabled:
                     if (geoCoordinateWatcher.Permission == GeoPositionPermission.Denied)
-                        return GeoLocationProvider.GeoStatus.wdGEOSTATUS_Active;
-                    return GeoLocationProvider.GeoStatus.wdGEOSTATUS_Ready;
+                        return GeoLocationProvider.GeoStatus.wdGEOSTATUS_DeniedByUser;
+                    return GeoLocationProvider.GeoStatus.wdGEOSTATUS_DeniedByPolicy;
                 default:
                     return GeoLocationProvider.GeoStatus.wdGEOSTATUS_Initial;
             }
@@ -582,7 +586,7 @@ namespace GARRIRO.U.T.T
         {
             if (this.statusCallback != null)
             {
-                this.statusCallback = (ResultCallback)null;
+                this.statusCallback = (WDCallback)null;
                 GeoCoordinateWatcher geoCoordinateWatcher = this.GetWatcher(false);
                 geoCoordinateWatcher.StatusChanged -= new EventHandler<GeoPositionStatusChangedEventArgs>(this.OnStatusChanged);
             }
@@ -592,7 +596,7 @@ namespace GARRIRO.U.T.T
          * @brief Démarre de notifier les changements d'état.
          * @param callback Callback, à chaque notification, on recevra en paramètre un entier, la valeur sera de type \link GARRIRO::U::T::T::GeoLocationProvider::GeoStatus GeoStatus \endlink.
          */
-        public void StartStatusNotification(ResultCallback callback)
+        public void StartStatusNotification(WDCallback callback)
         {
             bool flag = this.statusCallback == null;
             this.statusCallback = callback;
@@ -609,7 +613,7 @@ namespace GARRIRO.U.T.T
         {
             if (this.positionCallback != null)
             {
-                this.positionCallback = (ResultCallback)null;
+                this.positionCallback = (WDCallback)null;
                 GeoCoordinateWatcher geoCoordinateWatcher = this.GetWatcher(false);
                 geoCoordinateWatcher.PositionChanged -= new EventHandler<GeoPositionChangedEventArgs<GeoCoordinate>>(this.OnPositionChanged);
             }
@@ -621,7 +625,7 @@ namespace GARRIRO.U.T.T
          * @param quality Précision de localisation, une des constantes \link GARRIRO::U::T::T::GeoLocationProvider::GeoQuality GeoQuality \endlink.
          * @param minDistance Distance minimum parcourue en mètre avant de notifier le changement.
          */
-        public void StartPositionNotification(ResultCallback callback, int quality, double minDistance)
+        public void StartPositionNotification(WDCallback callback, int quality, double minDistance)
         {
             bool flag = this.positionCallback == null;
             this.positionCallback = callback;
@@ -638,14 +642,14 @@ namespace GARRIRO.U.T.T
         }
 
         /**
-         * @brief Calcule la distance entre deux points (non encore supporté!).
+         * @brief Calcule la distance entre deux points (en mètres).
          * @param start Position de départ.
          * @param end Position d'arrivée.
          * @return Distance entre les points.
          */
         public double Distance(GARRIRO.Public.WL.Geo.WDGeoPosition start, GARRIRO.Public.WL.Geo.WDGeoPosition end)
         {
-            return 0.0;
+            return start.Coordinate.GetDistanceTo(end.Coordinate);
         }
 
         /**
@@ -659,24 +663,24 @@ namespace GARRIRO.U.T.T
 
         public GARRIRO.Public.WL.Geo.WDGeoPosition GetPosition(int timeout)
         {
-            ModuleRegistry.T(ApplicationInfo.AAc());
+            UtilCore.ThrowMethodeDansThreadUI(GARRIRO.MSG.WL.GPSRecuperePosition);
             GeoCoordinateWatcher geoCoordinateWatcher = this.GetWatcher(true);
-            EventWaiter eventWaiter = new EventWaiter(false, true);
+            Signal eventWaiter = new Signal(false, true);
             try
             {
                 bool cancelled = false;
                 Thread thread = new Thread(new ThreadStart(() =>
                 {
-                    while (!cancelled && geoCoordinateWatcher.Status != GeoPositionStatus.Initializing)
+                    while (!cancelled && geoCoordinateWatcher.Status == GeoPositionStatus.Initializing)
                         Thread.Sleep(250);
-                    eventWaiter.T();
+                    eventWaiter.bSignale();
                 }));
                 thread.IsBackground = true;
                 thread.Start();
-                if (eventWaiter.T(timeout * 10))
+                if (eventWaiter.bAttend(timeout * 10))
                     return new GARRIRO.Public.WL.Geo.WDGeoPosition(geoCoordinateWatcher.Position);
                 cancelled = true;
-                ErrorDescriptor.T(GeoErrors.Timeout, new object[0]);
+                Erreur.ThrowFatal(GeoErrors.Timeout, new object[0]);
                 return new GARRIRO.Public.WL.Geo.WDGeoPosition(null);
             }
             finally
@@ -707,7 +711,7 @@ namespace GARRIRO.U.T.T
             if (this.watcher.Permission == GeoPositionPermission.Denied || this.watcher.Status == GeoPositionStatus.Disabled)
             {
                 if (failIfDenied)
-                    ErrorDescriptor.T(GeoErrors.AccessDenied, new object[0]);
+                    Erreur.ThrowFatal(GeoErrors.AccessDenied, new object[0]);
                 else
                     return this.watcher;
             }
@@ -715,7 +719,7 @@ namespace GARRIRO.U.T.T
             if (this.watcher.Permission == GeoPositionPermission.Denied || this.watcher.Status == GeoPositionStatus.Disabled)
             {
                 if (failIfDenied)
-                    ErrorDescriptor.T(GeoErrors.AccessDenied, new object[0]);
+                    Erreur.ThrowFatal(GeoErrors.AccessDenied, new object[0]);
                 else
                     return this.watcher;
             }
@@ -738,18 +742,18 @@ namespace GARRIRO.U.T.T
                     status = GeoLocationProvider.GeoStatus.wdGEOSTATUS_Active;
                     break;
                 case GeoPositionStatus.Initializing:
-                    status = GeoLocationProvider.GeoStatus.wdGEOSTATUS_DeniedByUser;
+                    status = GeoLocationProvider.GeoStatus.wdGEOSTATUS_Ready;
                     break;
                 case GeoPositionStatus.NoData:
-                    status = GeoLocationProvider.GeoStatus.wdGEOSTATUS_DeniedByPolicy;
+                    status = GeoLocationProvider.GeoStatus.wdGEOSTATUS_Active;
                     break;
                 case GeoPositionStatus.Disabled:
-                    status = GeoLocationProvider.GeoStatus.wdGEOSTATUS_DeniedByPolicy;
+                    status = ((GeoCoordinateWatcher)sender).Permission == GeoPositionPermission.Denied ? GeoLocationProvider.GeoStatus.wdGEOSTATUS_DeniedByUser : GeoLocationProvider.GeoStatus.wdGEOSTATUS_DeniedByPolicy;
                     break;
             }
             if (status == GeoLocationProvider.GeoStatus.wdGEOSTATUS_Initial)
                 return;
-            this.statusCallback.V(new WDObjet[] { new WDEntier((int)status) });
+            this.statusCallback.AppelleMethode(new WDObjet[] { new WDEntier((int)status) });
         }
 
         private void OnPositionChanged(object sender, GeoPositionChangedEventArgs<GeoCoordinate> e)
@@ -757,7 +761,7 @@ namespace GARRIRO.U.T.T
             if (this.positionCallback == null)
                 return;
             GARRIRO.Public.WL.Geo.WDGeoPosition position = new GARRIRO.Public.WL.Geo.WDGeoPosition(e.Position);
-            this.positionCallback.V(new WDObjet[] { position });
+            this.positionCallback.AppelleMethode(new WDObjet[] { position });
         }
 
         /**
@@ -786,57 +790,57 @@ namespace GARRIRO.U.T.T
     internal static class GeoErrors
     {
         /// @cond Internal Zone
-        public static ErrorDescriptor Unspecified
+        public static Erreur Unspecified
         {
             get;
         }
         /// @endcond
 
-        public static ErrorDescriptor Error
+        public static Erreur Error
         {
             get
             {
-                return new ErrorDescriptor(Messages.ErrorMessage, (Type)null);
+                return new Erreur(Messages.ErrorMessage, (Type)null);
             }
         }
 
-        public static ErrorDescriptor DefaultError
+        public static Erreur DefaultError
         {
             get
             {
-                return new ErrorDescriptor(Messages.DefaultText, (Type)null);
+                return new Erreur(Messages.DefaultText, (Type)null);
             }
         }
 
-        public static ErrorDescriptor Timeout
+        public static Erreur Timeout
         {
             get
             {
-                return new ErrorDescriptor(Messages.WarningMessage, typeof(GeoLocationException));
+                return new Erreur(Messages.WarningMessage, typeof(GeoLocationException));
             }
         }
 
-        public static ErrorDescriptor AccessDenied
+        public static Erreur AccessDenied
         {
             get
             {
-                return new ErrorDescriptor(Messages.TitleMessage, typeof(GeoLocationException));
+                return new Erreur(Messages.TitleMessage, typeof(GeoLocationException));
             }
         }
 
-        public static ErrorDescriptor InvalidLatitude
+        public static Erreur InvalidLatitude
         {
             get
             {
-                return new ErrorDescriptor(Messages.InfoMessage, typeof(GeoLocationException));
+                return new Erreur(Messages.InfoMessage, typeof(GeoLocationException));
             }
         }
 
-        public static ErrorDescriptor InvalidLongitude
+        public static Erreur InvalidLongitude
         {
             get
             {
-                return new ErrorDescriptor(Messages.CaptionMessage, typeof(GeoLocationException));
+                return new Erreur(Messages.CaptionMessage, typeof(GeoLocationException));
             }
         }
     }
@@ -846,12 +850,12 @@ namespace GARRIRO.U.T.T
     /// </summary>
     public class GeoLocationException : GARRIRO.Public.Core.WDException
     {
-        public GeoLocationException(ErrorDescriptor e, params object[] args)
+        public GeoLocationException(Erreur e, params object[] args)
             : base(e, args)
         {
         }
 
-        public GeoLocationException(ErrorDescriptor e, Exception innerException, params object[] args)
+        public GeoLocationException(Erreur e, Exception innerException, params object[] args)
             : base(e, innerException, args)
         {
         }
