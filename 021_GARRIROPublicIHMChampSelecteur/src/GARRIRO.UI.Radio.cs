@@ -1,13 +1,15 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.IHM.ChampOption;
+using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core.Types;
-using T.T.T.T;
 
 namespace GARRIRO.Public.IHM.ChampSelecteur
 {
 
-	public class WDOptionSelecteur : SelectorOptionBase
+	public class WDOptionSelecteur : WDOption
 	{
 		GARRIRO.UI.Selector.OptionElement _calqueUI;
 
@@ -17,16 +19,24 @@ namespace GARRIRO.Public.IHM.ChampSelecteur
 		{
 			_calqueUI = new GARRIRO.UI.Selector.OptionElement();
 			// On défini le calque UI à utiliser dans la base du calque
-			base.V(_calqueUI);
-			base.W().V(this);
+			UIControl = _calqueUI;
+			UIControl.ChampWD = this;
 		}
 		#endregion
 
 		#region Propriétés
 
-		protected override ControlWrapper V
+		protected override UIOption GEN_UI
 		{
 			get { return _calqueUI; }
+		}
+		#endregion
+
+		#region Accès aux types
+
+		public override string GetNomType()
+		{
+			return GARRIRO.Resources.Strings.PrimaryText;
 		}
 		#endregion
 
@@ -34,7 +44,7 @@ namespace GARRIRO.Public.IHM.ChampSelecteur
 
 		public override void GEN_SetStyleOption(string sNomPolice, double dTaille, UInt32 nCouleur, bool bGras, bool bItalique, bool bSouligne)
 		{
-			_calqueUI.U(sNomPolice, dTaille, nCouleur, bGras, bItalique, bSouligne);
+			_calqueUI.SetStylePolice(sNomPolice, dTaille, nCouleur, bGras, bItalique, bSouligne);
 		}
 		#endregion
 
@@ -48,7 +58,7 @@ set { _calqueUI.GroupName = value; }
 
 namespace GARRIRO.Public.IHM.ChampSelecteur
 {
-	public class WDSelecteur : SelectorBase
+	public class WDSelecteur : WDChampAOptions
 	{
 		#region Constructeurs
 
@@ -56,9 +66,9 @@ namespace GARRIRO.Public.IHM.ChampSelecteur
 		{
 			var _calqueUI = new GARRIRO.UI.Selector.SelectorHost();
 			// On défini le calque UI à utiliser dans la base du calque
-			base.V(_calqueUI);
-			base.W().V(this);
-			this.T = _calqueUI.Selector;
+			UIControl = _calqueUI;
+			UIControl.ChampWD = this;
+			this.UICtrl = _calqueUI.Selector;
 		}
 
 		#endregion
@@ -83,13 +93,13 @@ namespace GARRIRO.Public.IHM.ChampSelecteur
 
 		#endregion
 
-		protected override void GEN_AjouteOption(SelectorOptionBase option)
+		protected override void GEN_AjouteOption(WDOption option)
 		{
 			WDOptionSelecteur _option = option as WDOptionSelecteur;
 			// Only WDOptionSelecteur instances can join this selector. Any other option is
 			// reported and never added, so it never gets the shared group name.
 			if (_option == null) {
-				GARRIRO.U.U.MessageInfo.T(GARRIRO.UI.Selector.SelectorFactory.DefaultInfo, new object[0]);
+				Erreur.ThrowFatal(GARRIRO.UI.Selector.SelectorFactory.DefaultInfo, new object[0]);
 				return;
 			}
 			base.GEN_AjouteOption(_option);
@@ -105,12 +115,12 @@ namespace GARRIRO.Public.IHM.ChampSelecteur
 			// Valid ranks run from 1 to the option count. A value of 0 or below, or above the
 			// count, reports a message with the requested rank, the lower bound 1 and the count,
 			// then returns null. For example, with 3 options, ranks 0 and 4 are both rejected.
-			if (p1 <= 0 || c().Count < p1) {
-				GARRIRO.U.U.MessageInfo.T(GARRIRO.U.U.MessageFactory.r(), new object[] { p1, 1, c().Count });
+			if (p1 <= 0 || GEN_GetOption().Count < p1) {
+				Erreur.ThrowFatal(ErreurCore.INDICE_INVALIDE, new object[] { p1, 1, GEN_GetOption().Count });
 				return null;
 			}
-			WDOptionSelecteur selection = c()[GARRIRO.U.V.IndexHelper.T(p1)] as WDOptionSelecteur;
-			GARRIRO.U.V.ObjectHelper.T(selection);
+			WDOptionSelecteur selection = GEN_GetOption()[UtilCore.s_nToIndiceC(p1)] as WDOptionSelecteur;
+			Throw.IfNull(selection);
 			return selection;
 		}
 
@@ -151,7 +161,7 @@ namespace GARRIRO.Resources {
             get {
                 // The manager is created on first access and then reused for every later lookup.
                 if (object.ReferenceEquals(ResourceManagerInstance, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("GARRIRO.T.U", typeof(Strings).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("GARRIRO.Resources.Strings", typeof(Strings).Assembly);
                     ResourceManagerInstance = temp;
                 }
                 return ResourceManagerInstance;
@@ -176,13 +186,13 @@ namespace GARRIRO.Resources {
             get {
                 // When CultureOverride is null, ResourceManager falls back to the current UI
                 // culture.
-                return ResourceManager.GetString("U", CultureOverride);
+                return ResourceManager.GetString("PrimaryText", CultureOverride);
             }
         }
         
         internal static string SecondaryText {
             get {
-                return ResourceManager.GetString("W", CultureOverride);
+                return ResourceManager.GetString("SecondaryText", CultureOverride);
             }
         }
     }
@@ -192,10 +202,10 @@ namespace GARRIRO.UI.Selector {
     
     internal static class SelectorFactory {
         
-        public static GARRIRO.U.U.MessageInfo DefaultInfo {
+        public static GARRIRO.Interne.Core.Erreur DefaultInfo {
             get {
-                // Each read builds a new MessageInfo from the current secondary text.
-                return new GARRIRO.U.U.MessageInfo(GARRIRO.Resources.Strings.SecondaryText, null);
+                // Each read builds a new Erreur from the current secondary text.
+                return new GARRIRO.Interne.Core.Erreur(GARRIRO.Resources.Strings.SecondaryText, null);
             }
         }
     }
@@ -203,87 +213,114 @@ namespace GARRIRO.UI.Selector {
 namespace GARRIRO.UI.Selector {
     
     
-    internal partial class SelectorControl : SelectorControlBase {
+    internal partial class SelectorControl : UIClientOptions {
         
         private event System.Windows.Controls.SelectionChangedEventHandler SelectionChanged;
+        
+        public SelectorControl() {
+            Owner = new SelectorPropertySetter(this);
+        }
+        
+        /// <summary>
+        /// A checked option becomes the selection; the change is reported once the field's
+        /// initialisation has ended (FIN_INIT subscribes OnSelectionChanged).
+        /// </summary>
+        private void OnOptionChecked(object sender, RoutedEventArgs e) {
+            this.SelectedOption = sender as OptionElement;
+            if (this.SelectionChanged != null) {
+                this.SelectionChanged(this, null);
+            }
+        }
+        
+        /// <summary>
+        /// Checks the option at the stored rank and clears the others; with no option at that rank
+        /// none is checked.
+        /// </summary>
+        private void ApplySelection() {
+            OptionElement selection = this.SelectedOption;
+            foreach (UIOption option in this.Options) {
+                option.Toggle.IsChecked = (option == selection);
+            }
+        }
         
         private OptionElement SelectedOption {
             get {
                 // The stored rank is checked against the children count before it is converted to
                 // an index. An out-of-range rank yields null instead of throwing.
-                if (!GARRIRO.U.V.IndexHelper.T(this.ab, this.AE().Children.Count)) {
+                if (!UtilCore.s_bIndiceWLValide(this.Index, this.LayoutRoot.Children.Count)) {
                     return null;
                 }
-                int i = GARRIRO.U.V.IndexHelper.T(this.ab);
+                int i = UtilCore.s_nToIndiceC(this.Index);
                 UIElement element;
-                element = this.AE().Children[i];
+                element = this.LayoutRoot.Children[i];
                 return (element as OptionElement);
             }
             set {
                 // IndexOf gives -1 when the value is not among the children, and that result is
                 // still converted and stored as the rank.
-                var selectRang = this.AE().Children.IndexOf(value);
-                ab = GARRIRO.U.V.IndexHelper.W(selectRang);
+                var selectRang = this.LayoutRoot.Children.IndexOf(value);
+                Index = UtilCore.s_nToIndiceWL(selectRang);
             }
         }
         
-        protected override void ApplyOptionStyle(ControlWrapper option) {
-            option.U(aa);
+        protected override void ConfigureOption(UIOption option) {
+            option.DefineMethodeHandlerHigh(new RoutedEventHandler(this.OnOptionChecked));
         }
         
-        protected override void ClearOptionStyle(ControlWrapper option) {
-            option.W(aa);
+        protected override void ConfigureEvents(UIOption option) {
+            option.DefineValueChangeMethodeHandler(new RoutedEventHandler(this.OnOptionChecked));
         }
         
         public int SelectedRank {
             get {
-                return this.ab;
+                return this.Index;
             }
             set {
-                // The rank is stored first and X runs afterwards, so X sees the new value. The
-                // getter returns the stored rank without checking it against the option count.
-                ab= value;
-                this.X();
+                // The rank is stored first and ApplySelection runs afterwards, so it sees the new
+                // value. The getter returns the stored rank without checking it against the option
+                // count.
+                Index= value;
+                this.ApplySelection();
             }
         }
         
         protected override void Refresh() {
             base.Refresh();
-            this.X();
+            this.ApplySelection();
         }
         
-        public override void HandleEventFamily(SelectorEventKind eFamille) {
+        public override void HandleFamily(FamilleOption eFamille) {
             switch (eFamille) {
-                case SelectorEventKind.TYPEOPERATION_SETFOCUS:
-                    this.g();
+                case FamilleOption.INIT:
+                    this.GererInit();
                     break;
-                case SelectorEventKind.TYPEOPERATION_CHGSEL:
+                case FamilleOption.FIN_INIT:
                     this.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.OnSelectionChanged);
                     break;
-                case SelectorEventKind.TYPEOPERATION_SETETAT:
-                    this.j();
+                case FamilleOption.SORTIE:
+                    this.GererSortie();
                     break;
             }
         }
         
         private void OnSelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e) {
-            ((GARRIRO.U.U.V.EventDispatcher)((IOptionElement)this).V()).W(GARRIRO.U.T.ActionCode.EVENT_VALIDATION, new WDObjet[0]);
-            // i() runs after the validation event has been dispatched.
-            this.i();
+            this.ChampWD.Execute(GARRIRO.Interne.Constantes.TypePCODE.TRT_MODIFICATION);
+            // The window is told after the modification code has run.
+            this._NotifieModificationPourFenetre();
         }
         
-        protected override void ApplyWrapping(UIElement option) {
+        protected override void ApplyTextWrapping(UIElement option) {
             OptionElement _option = (option as OptionElement);
             if ((_option == null)) {
                 return;
             }
             // Every option follows the control's wrapping setting. Elements that are not
             // OptionElement are left unchanged.
-            if (this.AH()) {
-                _option.U().TextWrapping = TextWrapping.Wrap;
+            if (this.ZoomRendPolices()) {
+                _option.Label.TextWrapping = TextWrapping.Wrap;
             }
             else {
-                _option.U().TextWrapping = TextWrapping.NoWrap;
+                _option.Label.TextWrapping = TextWrapping.NoWrap;
             }
         }
     }
@@ -291,14 +328,19 @@ namespace GARRIRO.UI.Selector {
 namespace GARRIRO.UI.Selector {
     
     
-    internal partial class OptionElement : ControlWrapper {
+    internal partial class OptionElement : UIOption {
+        
+        public OptionElement(): 
+                base(new RadioButton()) {
+            Presenter = new OptionPropertyReader(this);
+        }
         
         public String GroupName { 
             get {
-                return ac.GroupName;
+                return ((RadioButton)Toggle).GroupName;
             }
             set {
-                ac.GroupName = value;
+                ((RadioButton)Toggle).GroupName = value;
             }
         }
     }
@@ -306,67 +348,93 @@ namespace GARRIRO.UI.Selector {
 namespace GARRIRO.UI.Selector {
     
     
-    internal partial class SelectorPropertySetter : PropertySetterBase {
+    internal partial class SelectorPropertySetter : UIPropManager_Options {
+        
+        SelectorControl m_uiSelecteur;
         
         public SelectorPropertySetter(SelectorControl uiSelecteur): 
                 base(uiSelecteur) {
-            ad = uiSelecteur;
+            m_uiSelecteur = uiSelecteur;
         }
         
-        protected override bool TrySetProperty(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE eProp, GARRIRO.Public.Core.Types.WDObjet newValue) {
+        /// <summary>
+        /// The value of the selector is the rank of its selected option.
+        /// </summary>
+        protected override bool _vbTryGetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE eProp, out GARRIRO.Public.Core.Types.WDObjet outValue) {
             switch (eProp) {
-                case GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EPROP_SELECTION:
+                case GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropValeur:
+                    outValue = new WDEntier(m_uiSelecteur.SelectedRank);
+                    return true;
+            }
+            return base._vbTryGetPropriete(eProp, out outValue);
+        }
+        
+        protected override bool _vbTrySetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE eProp, GARRIRO.Public.Core.Types.WDObjet newValue) {
+            switch (eProp) {
+                case GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropValeur:
                     // A selection value written through the property system goes straight to
                     // SelectedRank as an integer. Returning true stops the base setter from also
                     // handling it.
-                    ad.SelectedRank = newValue.GetValeur().GetInt();
+                    m_uiSelecteur.SelectedRank = newValue.GetValeur().GetInt();
                     return true;
             }
-            return base.TrySetProperty(eProp, newValue);
+            return base._vbTrySetPropriete(eProp, newValue);
         }
     }
 }
 namespace GARRIRO.UI.Selector {
     
     
-    internal partial class OptionPropertyReader : PropertyReaderBase {
+    internal partial class OptionPropertyReader : UIPropManager_Option {
+        
+        OptionElement m_uiOption;
         
         public OptionPropertyReader(OptionElement uiElem): 
                 base(uiElem) {
-            ae = uiElem;
+            m_uiOption = uiElem;
         }
         
-        protected override bool TryGetProperty(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE eProp, out GARRIRO.Public.Core.Types.WDObjet outValue) {
+        protected override bool _vbTryGetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE eProp, out GARRIRO.Public.Core.Types.WDObjet outValue) {
             switch (eProp) {
-                case GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EPROP_SELECTION:
+                case GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropValeur:
                     // IsChecked is nullable. A checked or unchecked state comes back as a boolean,
                     // while the undetermined state comes back as the integer -1, so callers may
                     // receive either type.
-                    bool? isChecked = ae.X().IsChecked;
+                    bool? isChecked = m_uiOption.Toggle.IsChecked;
                     if (isChecked.HasValue) {
-                        outValue = new GARRIRO.Public.Core.Types.WDBooleen(ae.X().IsChecked.Value);
+                        outValue = new GARRIRO.Public.Core.Types.WDBooleen(m_uiOption.Toggle.IsChecked.Value);
                     }
                     else {
                         outValue = new WDEntier(-1);
                     }
                     return true;
             }
-            return base.TryGetProperty(eProp, out outValue);
+            return base._vbTryGetPropriete(eProp, out outValue);
         }
         
-        protected override bool TrySetProperty(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE eProp, GARRIRO.Public.Core.Types.WDObjet newValue) {
-            return base.TrySetProperty(eProp, newValue);
+        protected override bool _vbTrySetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE eProp, GARRIRO.Public.Core.Types.WDObjet newValue) {
+            return base._vbTrySetPropriete(eProp, newValue);
         }
     }
 }
 namespace GARRIRO.UI.Selector {
     
     
-    internal partial class SelectorHost : ControlWrapper {
+    internal partial class SelectorHost : GARRIRO.Interne.IHM.ChampALibelle.UIChampALibelle {
+        
+        SelectorControl m_Selector;
+        
+        /// <summary>
+        /// The selector is the client zone shown under the caption.
+        /// </summary>
+        public SelectorHost() {
+            m_Selector = new SelectorControl();
+            _SetZoneCliente(m_Selector);
+        }
         
         public SelectorControl Selector {
             get {
-                return af;
+                return m_Selector;
             }
         }
     }

@@ -30,7 +30,7 @@ namespace GARRIRO.Resources {
     internal static global::System.Resources.ResourceManager ResourceManager {
       get {
         if (object.ReferenceEquals(resourceManager, null)) {
-          global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("GARRIRO.T.U", typeof(ResourceStrings).Assembly);
+          global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("GARRIRO.Resources.ResourceStrings", typeof(ResourceStrings).Assembly);
           resourceManager = temp;
         }
         return resourceManager;
@@ -53,19 +53,19 @@ namespace GARRIRO.Resources {
 
     internal static string TypeName {
       get {
-        return ResourceManager.GetString("V", resourceCulture);
+        return ResourceManager.GetString("TypeName", resourceCulture);
       }
     }
 
     internal static string ElementErrorMessage {
       get {
-        return ResourceManager.GetString("W", resourceCulture);
+        return ResourceManager.GetString("ElementErrorMessage", resourceCulture);
       }
     }
 
     internal static string ElementMissingMessage {
       get {
-        return ResourceManager.GetString("X", resourceCulture);
+        return ResourceManager.GetString("ElementMissingMessage", resourceCulture);
       }
     }
   }

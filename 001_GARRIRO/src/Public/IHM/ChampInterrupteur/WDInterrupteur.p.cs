@@ -1,9 +1,10 @@
 using System;
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.IHM.ChampOption;
+using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core.Types;
+using GARRIRO.Resources;
 using GARRIRO.Ui.Interrupteur.Bridge;
-using GARRIRO.U.U;
-using GARRIRO.U.V;
-using T.T.T.T;
 
 namespace GARRIRO.Public.IHM.ChampInterrupteur
 {
@@ -11,17 +12,16 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 	/// A switch field whose sub-elements are switch options; the value is read from the first
 	/// option and the undetermined state from all of them.
 	/// </summary>
-	public class WDInterrupteur : InterrupteurBase
+	public class WDInterrupteur : WDChampAOptions
 	{
 		#region Constructeur
 		public WDInterrupteur()
 		{
-			// The holder must be initialised before the element's own Init_UI so that its Host
-			// exists when UICtrl is set.
+			// The holder creates its Host, so the Host exists when UICtrl is set.
 			InterruptorUiHolder uiHolder = new InterruptorUiHolder();
-			Init_UI( uiHolder );
+			UIControl = uiHolder;
 
-			GEN_GetUIElement().Init_UI( this );
+			UIControl.ChampWD = this;
 			this.UICtrl = uiHolder.Host;
 		}
 		#endregion
@@ -31,14 +31,14 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 		/// Only WDOptionInterrupteur instances are accepted; anything else raises the not-found
 		/// error and is not added.
 		/// </summary>
-		protected override void GEN_AjouteOption( OptionBase option )
+		protected override void GEN_AjouteOption( WDOption option )
 		{
 			// On fait une ref sur le type du synonyme existant
 			GARRIRO.Public.IHM.ChampInterrupteur.WDOptionInterrupteur optionInterrupteur = option as GARRIRO.Public.IHM.ChampInterrupteur.WDOptionInterrupteur;
 
 			if ( optionInterrupteur == null )
 			{
-				ErrorReport.Raise( InterruptorErrors.NotFoundError, new object[0] );
+				Erreur.ThrowFatal( InterruptorErrors.NotFoundError, new object[0] );
 				return;
 			}
 
@@ -51,23 +51,33 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 		/// <summary>
 		/// d'un inverrupteur, option est synonyme de champ.
 		/// </summary>
-		public new GARRIRO.Public.IHM.ChampInterrupteur.WDOptionInterrupteur Option( int nIndice )
+		public GARRIRO.Public.IHM.ChampInterrupteur.WDOptionInterrupteur Option( int nIndice )
 		{
 			// Vérification de l'indice
 			if ( nIndice <= 0 || GEN_GetOption().Count < nIndice )
 			{
 				// Indexes are 1-based: with 3 options, 1 to 3 are valid and 0 or 4 raise the error
 				// with the value and the 1..3 range.
-				ErrorReport.Raise( ErrorFactory.InvalidIndex(), new object[] { nIndice, 1, GEN_GetOption().Count } );
+				Erreur.ThrowFatal( ErreurCore.INDICE_INVALIDE, new object[] { nIndice, 1, GEN_GetOption().Count } );
 				return null;
 			}
 
-			// The 1-based index is converted before the list lookup; the result is null if that
-			// entry is not a switch option.
-			GARRIRO.Public.IHM.ChampInterrupteur.WDOptionInterrupteur optionFinale = GEN_GetOption()[IndexConverter.GEN_ModifieIndice( nIndice )] as GARRIRO.Public.IHM.ChampInterrupteur.WDOptionInterrupteur;
+			// The 1-based index is converted before the list lookup; GEN_AjouteOption lets only
+			// switch options in, so the entry is never null.
+			GARRIRO.Public.IHM.ChampInterrupteur.WDOptionInterrupteur optionFinale = GEN_GetOption()[UtilCore.s_nToIndiceC( nIndice )] as GARRIRO.Public.IHM.ChampInterrupteur.WDOptionInterrupteur;
 
-			ObjectReleaser.RetourneRefWDObjet( optionFinale );
+			Throw.IfNull( optionFinale );
 			return optionFinale;
+		}
+		#endregion
+
+		#region Type
+		/// <summary>
+		/// Renvoie le nom du type de l'objet.
+		/// </summary>
+		public override string GetNomType()
+		{
+			return ResourceStrings.TypeName;
 		}
 		#endregion
 
@@ -85,7 +95,7 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 			{
 				// Only the first option carries the field value; with no options the value reads
 				// as false.
-				case WDObjet.EPROPRIETE.PROP_VALEUR:
+				case WDObjet.EPROPRIETE.PropValeur:
 					// Regarde la valeur de la première option du radio
 					if ( GEN_GetOption().Count > 0 )
 					{
@@ -97,8 +107,8 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 
 				// True only when every option allows the undetermined state; an empty option list
 				// gives true.
-				case WDObjet.EPROPRIETE.PROP_INDETERMINE:
-					foreach ( OptionBase optionCourante in GEN_GetOption() )
+				case WDObjet.EPROPRIETE.PropTroisEtats:
+					foreach ( WDOption optionCourante in GEN_GetOption() )
 					{
 						// On lit la valeur de chaque option
 						if ( !((WDObjet)optionCourante).GetPropriete( eProp ).GetBool() )
@@ -123,7 +133,7 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 		{
 			switch ( eProp )
 			{
-				case WDObjet.EPROPRIETE.PROP_VALEUR:
+				case WDObjet.EPROPRIETE.PropValeur:
 					// With no options the new value is silently ignored.
 					if ( GEN_GetOption().Count > 0 )
 					{
@@ -132,10 +142,10 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 					}
 					return;
 
-				case WDObjet.EPROPRIETE.PROP_INDETERMINE:
+				case WDObjet.EPROPRIETE.PropTroisEtats:
 					// Undetermined mode is applied to every option so that reading it back through
 					// the all-options rule matches.
-					foreach ( OptionBase optionCourante in GEN_GetOption() )
+					foreach ( WDOption optionCourante in GEN_GetOption() )
 					{
 						// On applique la nouvelle valeur à toutes les options du radio
 						((WDObjet)optionCourante).SetPropriete( eProp, newValue );

@@ -1,26 +1,28 @@
+using GARRIRO.Interne.IHM.ChampOption;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Resources;
 using GARRIRO.Ui.Interrupteur.Bridge;
-using T.T.T.T;
 
 namespace GARRIRO.Public.IHM.ChampInterrupteur
 {
 	/// <summary>
 	/// Description of WDOptionInterrupteur.
 	/// </summary>
-	public partial class WDOptionInterrupteur : OptionBase
+	public partial class WDOptionInterrupteur : WDOption
 	{
+		InterrupteurOption m_uiOption;
+
 		#region Constructeur
 		/// <summary>
-		/// The UI option is created before Init_UI so that GEN_UI returns a non-null element from
-		/// then on.
+		/// The UI option is created before it becomes the field's UIControl, so that GEN_UI returns a
+		/// non-null element from then on.
 		/// </summary>
 		public WDOptionInterrupteur() : base()
 		{
 			m_uiOption = new InterrupteurOption();
 
-			Init_UI( m_uiOption );
-			GEN_GetUIElement().Init_UI( this );
+			UIControl = m_uiOption;
+			UIControl.ChampWD = this;
 		}
 		#endregion
 
@@ -29,7 +31,7 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 		/// Exposes the same UI option created in the constructor; GEN_SetStyleOption relies on it
 		/// too.
 		/// </summary>
-		protected override ElementWrapper GEN_UI
+		protected override UIOption GEN_UI
 		{
 			get
 			{

@@ -1,15 +1,16 @@
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.IHM.ChampOption;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.U.U;
-using GARRIRO.U.U.V;
-using T.T.T.T;
 
 namespace GARRIRO.Ui.Interrupteur.Bridge
 {
 	/// <summary>
 	/// Accès aux propriétés de la case à cocher d'une option de l'interrupteur.
 	/// </summary>
-	internal partial class CheckBoxPropertyBridge : CheckBoxBase
+	internal partial class CheckBoxPropertyBridge : UIPropManager_Option
 	{
+		InterrupteurOption m_uiElement;
+
 		public CheckBoxPropertyBridge( InterrupteurOption uiElem ) : base( uiElem )
 		{
 			m_uiElement = uiElem;
@@ -19,11 +20,11 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 		/// The value maps true or false to a boolean and the undetermined checkbox state to the
 		/// integer -1.
 		/// </summary>
-		protected override bool GetProperty( WDObjet.EPROPRIETE eProp, out WDObjet outValue )
+		protected override bool _vbTryGetPropriete( WDObjet.EPROPRIETE eProp, out WDObjet outValue )
 		{
 			switch ( eProp )
 			{
-				case WDObjet.EPROPRIETE.PROP_VALEUR:
+				case WDObjet.EPROPRIETE.PropValeur:
 					bool? etat = m_uiElement.GetCheckBox().IsChecked;
 					if ( etat.HasValue )
 					{
@@ -36,28 +37,28 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 					}
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_INDETERMINE:
+				case WDObjet.EPROPRIETE.PropTroisEtats:
 					outValue = new WDBooleen( m_uiElement.GetCheckBox().IsThreeState );
 					return true;
 
 				default:
-					return base.GetProperty( eProp, out outValue );
+					return base._vbTryGetPropriete( eProp, out outValue );
 			}
 		}
 
-		protected override bool SetProperty( WDObjet.EPROPRIETE eProp, WDObjet newValue )
+		protected override bool _vbTrySetPropriete( WDObjet.EPROPRIETE eProp, WDObjet newValue )
 		{
 			switch ( eProp )
 			{
 				// Any non-zero integer other than -1 means checked, 0 means unchecked, and -1
 				// means undetermined.
-				case WDObjet.EPROPRIETE.PROP_VALEUR:
+				case WDObjet.EPROPRIETE.PropValeur:
 					int nValeur = newValue.GetInt();
 					// -1 is rejected unless the checkbox is three-state, and the state is left
 					// unchanged.
 					if ( nValeur == -1 && !m_uiElement.GetCheckBox().IsThreeState )
 					{
-						ErrorReport.Raise( InterruptorErrors.NotOfTypeError, new object[] { ((ElementAccessor)((IInterrupteurOwner)m_uiElement).GetWDElement()).GEN_Nom } );
+						Erreur.ThrowFatal( InterruptorErrors.NotOfTypeError, new object[] { m_uiElement.ChampWD.GEN_Nom } );
 						return false;
 					}
 
@@ -71,13 +72,13 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 					}
 					return true;
 
-				case WDObjet.EPROPRIETE.PROP_INDETERMINE:
+				case WDObjet.EPROPRIETE.PropTroisEtats:
 					// Turning three-state off does not clear a state that is already undetermined.
 					m_uiElement.GetCheckBox().IsThreeState = newValue.GetBool();
 					return true;
 
 				default:
-					return base.SetProperty( eProp, newValue );
+					return base._vbTrySetPropriete( eProp, newValue );
 			}
 		}
 	}

@@ -1,6 +1,6 @@
 using System;
+using GARRIRO.Interne.Core;
 using GARRIRO.Resources;
-using GARRIRO.U.U;
 
 namespace GARRIRO.Ui.Interrupteur.Bridge
 {
@@ -13,22 +13,22 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 		/// Raised when a value of -1 (undetermined) is set on an option that is not three-state;
 		/// the caller supplies the field name as its argument.
 		/// </summary>
-		public static ErrorReport NotOfTypeError
+		public static Erreur NotOfTypeError
 		{
 			get
 			{
-				return new ErrorReport( ResourceStrings.ElementErrorMessage, (Type)null );
+				return new Erreur( ResourceStrings.ElementErrorMessage, (Type)null );
 			}
 		}
 
 		/// <summary>
 		/// Raised when an added option is not a switch option.
 		/// </summary>
-		public static ErrorReport NotFoundError
+		public static Erreur NotFoundError
 		{
 			get
 			{
-				return new ErrorReport( ResourceStrings.ElementMissingMessage, (Type)null );
+				return new Erreur( ResourceStrings.ElementMissingMessage, (Type)null );
 			}
 		}
 	}

@@ -1,13 +1,15 @@
+using GARRIRO.Interne.IHM.ChampOption;
 using GARRIRO.Public.Core.Types;
-using T.T.T.T;
 
 namespace GARRIRO.Ui.Interrupteur.Bridge
 {
 	/// <summary>
 	/// Accès aux propriétés du champ interrupteur.
 	/// </summary>
-	internal partial class InterruptorPropertyBridge : PropertyBridgeBase
+	internal partial class InterruptorPropertyBridge : UIPropManager_Options
 	{
+		InterruptorUiHost m_uiInterrupteur;
+
 		/// <summary>
 		/// The host is kept so that switch-specific properties can reach it; at present every
 		/// property goes to the base bridge.
@@ -20,14 +22,14 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 		/// <summary>
 		/// No switch-level property is handled here; all reads and writes fall through to the base.
 		/// </summary>
-		protected override bool GetProperty( WDObjet.EPROPRIETE eProp, out WDObjet outValue )
+		protected override bool _vbTryGetPropriete( WDObjet.EPROPRIETE eProp, out WDObjet outValue )
 		{
-			return base.GetProperty( eProp, out outValue );
+			return base._vbTryGetPropriete( eProp, out outValue );
 		}
 
-		protected override bool SetProperty( WDObjet.EPROPRIETE eProp, WDObjet newValue )
+		protected override bool _vbTrySetPropriete( WDObjet.EPROPRIETE eProp, WDObjet newValue )
 		{
-			return base.SetProperty( eProp, newValue );
+			return base._vbTrySetPropriete( eProp, newValue );
 		}
 	}
 }

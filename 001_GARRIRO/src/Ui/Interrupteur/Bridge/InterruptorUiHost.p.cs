@@ -1,22 +1,25 @@
 using System.Windows;
-using GARRIRO.Public.Core.Types;
-using GARRIRO.U.T;
-using GARRIRO.U.U.V;
-using T.T.T.T;
+using GARRIRO.Interne.Constantes;
+using GARRIRO.Interne.IHM.ChampOption;
 
 namespace GARRIRO.Ui.Interrupteur.Bridge
 {
 	/// <summary>
 	/// Classe métier de l'interrupteur.
 	/// </summary>
-	internal partial class InterruptorUiHost : OptionsHostBase
+	internal partial class InterruptorUiHost : UIClientOptions
 	{
+		public InterruptorUiHost()
+		{
+			Owner = new InterruptorPropertyBridge( this );
+		}
+
 		#region Init_UI
 
 		/// <summary>
 		/// Associe à une option de l'interrupteur les méthodes à déclencher.
 		/// </summary>
-		protected override void ConfigureOption( ElementWrapper option )
+		protected override void ConfigureOption( UIOption option )
 		{
 			// Associe à un UIOption la (les) méthode(s) à déclancher
 			option.DefineMethodeHandlerWDContent( new RoutedEventHandler( WDCheck ) );
@@ -28,7 +31,7 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 		#endregion
 
 		#region GEN_SetMethodeHandler
-		protected override void ConfigureEvents( ElementWrapper option )
+		protected override void ConfigureEvents( UIOption option )
 		{
 			option.DefineValueChangeMethodeHandler( new RoutedEventHandler( WDCheck ) );
 			option.DefineMethodeHandlerLow( new RoutedEventHandler( WDCheck ) );
@@ -46,10 +49,10 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 			// loading neither run the modification code nor notify listeners.
 			if ( enabled )
 			{
-				((ElementAccessor)((IInterrupteurOwner)this).GetWDElement()).ExecuteMethod( MethodCode.Modification, new WDObjet[0] );
+				ChampWD.Execute( TypePCODE.TRT_MODIFICATION );
 				// Listeners are told of the change only after the field's modification code has
 				// run.
-				NotifyValueChanged();
+				_NotifieModificationPourFenetre();
 			}
 		}
 		#endregion
@@ -59,20 +62,20 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
         /// Exécute les méthodes internes du champ.
         /// </summary>
         /// <param name="eFamille">Famille d'entrée-sortie</param>
-        public override void HandleFamily(InterrupteurFamily eFamille)
+        public override void HandleFamily(FamilleOption eFamille)
         {
             switch ( eFamille )
             {
                 // The input family needs no handling here.
-                case InterrupteurFamily.ENTREE:
+                case FamilleOption.ENTREE:
                     break;
-                case InterrupteurFamily.SORTIE:
+                case FamilleOption.SORTIE:
                     GererSortie( );
                     break;
-                case InterrupteurFamily.INIT:
+                case FamilleOption.INIT:
                     GererInit();
                     break;
-                case InterrupteurFamily.FIN_INIT:
+                case FamilleOption.FIN_INIT:
                     // From now on, toggles trigger the modification code.
                     enabled = true;
                     break;
@@ -90,8 +93,8 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 				return;
 			}
 
-			// Text wraps only when the font zoom is on, so larger text can still fit the option's
-			// width.
+			// Text wraps only when the option captions are multi-line (ZoomRendPolices), so longer
+			// text can still fit the option's width.
 			if ( ZoomRendPolices() == true )
 			{
 				optionFinale.GetTextBlock().TextWrapping = TextWrapping.Wrap;

@@ -1,8 +1,23 @@
-namespace App.Ui.Options
+namespace GARRIRO.Interne.IHM.ChampOption
 {
-    public abstract class FontStyleBase : GARRIRO.U.T.T.t
+    using GARRIRO.Interne.IHM.IHMCore;
+
+    /// <summary>
+    /// An option of a switch or a selector: a field whose UI is a UIOption, added to its field with
+    /// WDChampAOptions.GEN_AjouteOption.
+    /// </summary>
+    public abstract class WDOption : WDChamp
     {
-        protected FontStyleBase() {
+        protected WDOption() {
+        }
+
+        /// <summary>
+        /// The UI of the option, set by each subclass in its constructor.
+        /// </summary>
+        protected abstract UIOption GEN_UI { get; }
+
+        internal UIOption GetUIOption() {
+            return GEN_UI;
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-namespace App.Ui.Options
+namespace GARRIRO.Interne.IHM.ChampOption
 {
     using System.Windows;
     using System.Windows.Controls;
@@ -6,9 +6,15 @@ namespace App.Ui.Options
     using System.Windows.Data;
     using System.Windows.Media;
 
-    public class OptionButton : GARRIRO.U.T.T.k
+    using GARRIRO.Interne.IHM.IHMCore;
+    using GARRIRO.Interne.Util.Couleur;
+
+    /// <summary>
+    /// The UI of one option of a switch or a selector: a toggle button showing a caption.
+    /// </summary>
+    public class UIOption : UIChampBase
     {
-        protected CaptionedButtonProxy Presenter;
+        protected UIPropManager_Option Presenter;
         internal TextBlock LabelBlock;
         internal RoutedEventHandler CheckedHandler;
         internal RoutedEventHandler UncheckedHandler;
@@ -20,15 +26,15 @@ namespace App.Ui.Options
         /// The property is registered with a change callback, so every MultiLine change reaches the
         /// presenter.
         /// </summary>
-        static OptionButton() {
-            MultiLineProperty = DependencyProperty.Register("LibelleOptionMultilignes", typeof(bool), typeof(OptionButton), new PropertyMetadata(false, new PropertyChangedCallback(OnMultiLineChanged)));
+        static UIOption() {
+            MultiLineProperty = DependencyProperty.Register("LibelleOptionMultilignes", typeof(bool), typeof(UIOption), new PropertyMetadata(false, new PropertyChangedCallback(OnMultiLineChanged)));
         }
 
         /// <summary>
-        /// The toggle's content is the label TextBlock, so styling from SetLabelStyle shows inside
+        /// The toggle's content is the label TextBlock, so styling from SetStylePolice shows inside
         /// the button. The three handlers relay toggle events to this option's own events.
         /// </summary>
-        public OptionButton(ToggleButton CtrlBoutonOption) {
+        public UIOption(ToggleButton CtrlBoutonOption) {
             this.Toggle = CtrlBoutonOption;
             base.Content = CtrlBoutonOption;
             this.LabelBlock = new TextBlock();
@@ -49,15 +55,6 @@ namespace App.Ui.Options
 
         public event RoutedEventHandler OptionIndeterminate {
             add {
-                this.UncheckedHandler += value;
-            }
-            remove {
-                this.UncheckedHandler -= value;
-            }
-        }
-
-        public event RoutedEventHandler OptionUnchecked {
-            add {
                 this.IndeterminateHandler += value;
             }
             remove {
@@ -65,11 +62,49 @@ namespace App.Ui.Options
             }
         }
 
-        public void SetLabelStyle(string fontName, double size, uint color, bool bold, bool italic, bool underline) {
-            // One color value is treated specially and takes the brush from GARRIRO.U.T.T.U.W.X().
+        public event RoutedEventHandler OptionUnchecked {
+            add {
+                this.UncheckedHandler += value;
+            }
+            remove {
+                this.UncheckedHandler -= value;
+            }
+        }
+
+        public void SetStylePolice(string fontName, double size, uint color, bool bold, bool italic, bool underline) {
+            // One color value (0xFF000001, the automatic colour) takes the phone's foreground brush.
             // Every other value is converted directly.
-            Brush couleur = (color == 0xFF000001u) ? GARRIRO.U.T.T.U.W.X() : GARRIRO.U.T.T.U.X(color);
-            GARRIRO.U.T.T.p.V(this.LabelBlock, fontName, size, couleur, bold, italic, underline, GARRIRO.U.T.T.f.Undefined);
+            Brush couleur = (color == 0xFF000001u) ? UtilCouleur.SystemBrush.PhoneForegroundBrush : UtilCouleur.s_RGB2Brush(color);
+            UtilStyle.SetStyleLibelle(this.LabelBlock, fontName, size, couleur, bold, italic, underline, POSITIONLIBELLE.Inconnu);
+        }
+
+        /// <summary>
+        /// Each Define* sets (and replaces) the code run when the toggle changes to one state: checked
+        /// (High, ValueChange), unchecked (Low, WDContent) or undetermined (Shift, ContentChange). Two
+        /// calls for one state keep the last handler, so an option never runs its handler twice.
+        /// </summary>
+        public void DefineMethodeHandlerHigh(RoutedEventHandler handler) {
+            this.CheckedHandler = handler;
+        }
+
+        public void DefineValueChangeMethodeHandler(RoutedEventHandler handler) {
+            this.CheckedHandler = handler;
+        }
+
+        public void DefineMethodeHandlerLow(RoutedEventHandler handler) {
+            this.UncheckedHandler = handler;
+        }
+
+        public void DefineMethodeHandlerWDContent(RoutedEventHandler handler) {
+            this.UncheckedHandler = handler;
+        }
+
+        public void DefineMethodeHandlerShift(RoutedEventHandler handler) {
+            this.IndeterminateHandler = handler;
+        }
+
+        public void DefineHandlerContentChange(RoutedEventHandler handler) {
+            this.IndeterminateHandler = handler;
         }
 
         /// <summary>
@@ -77,18 +112,18 @@ namespace App.Ui.Options
         /// The constructor does not set it.
         /// </summary>
         private static void OnMultiLineChanged(DependencyObject d, DependencyPropertyChangedEventArgs e) {
-            OptionButton option = (OptionButton) d;
-            option.Presenter.U();
+            UIOption option = (UIOption) d;
+            option.Presenter.ActualiseLibelle();
         }
 
-        public override void ApplyStyle(GARRIRO.U.T.T.d eFamille) {
+        public override void ActiveFamilleEvenement(FAMILLEEVENT eFamille) {
         }
 
         /// <summary>
         /// OneWay means group changes flow to the option only. Setting MultiLine locally on the
         /// option replaces this binding.
         /// </summary>
-        internal void BindMultiLine(OptionGroupBase topLayoutBaseOption) {
+        internal void BindMultiLine(UIClientOptions topLayoutBaseOption) {
             Binding binding = new Binding("LibelleOptionMultilignes");
             binding.Mode = BindingMode.OneWay;
             binding.Source = topLayoutBaseOption;
@@ -96,7 +131,7 @@ namespace App.Ui.Options
         }
 
         /// <summary>
-        /// The sender is replaced with this option, so subscribers see the OptionButton rather than
+        /// The sender is replaced with this option, so subscribers see the UIOption rather than
         /// the inner ToggleButton. Nothing is raised when no one has subscribed.
         /// </summary>
         private void OnToggleChecked(object sender, RoutedEventArgs e) {
@@ -106,33 +141,33 @@ namespace App.Ui.Options
         }
 
         private void OnToggleIndeterminate(object sender, RoutedEventArgs e) {
-            if (this.UncheckedHandler != null) {
-                this.UncheckedHandler(this, e);
-            }
-        }
-
-        private void OnToggleUnchecked(object sender, RoutedEventArgs e) {
             if (this.IndeterminateHandler != null) {
                 this.IndeterminateHandler(this, e);
             }
         }
 
-        protected override GARRIRO.U.T.T.l Properties {
+        private void OnToggleUnchecked(object sender, RoutedEventArgs e) {
+            if (this.UncheckedHandler != null) {
+                this.UncheckedHandler(this, e);
+            }
+        }
+
+        protected override UIPropManagerBase _UIPropManager {
             get {
                 return this.Presenter;
             }
         }
 
-        public override FrameworkElement RootElement {
+        public override FrameworkElement MainControl {
             get {
                 return this;
             }
         }
 
         /// <summary>
-        /// Null means the option exposes no items panel.
+        /// Null means the option has no background panel of its own.
         /// </summary>
-        public override Panel ItemsPanel {
+        public override Panel BackgroundControl {
             get {
                 return null;
             }
@@ -141,13 +176,13 @@ namespace App.Ui.Options
         /// <summary>
         /// A new wrapper is built on every read, so callers should not compare instances.
         /// </summary>
-        public override GARRIRO.U.T.T.Z LabelStyle {
+        public override IFontControl FontControl {
             get {
-                return new GARRIRO.U.T.T.a(this.LabelBlock);
+                return new FontControlWrapperTextBlock(this.LabelBlock);
             }
         }
 
-        public override GARRIRO.U.T.T.k Element {
+        public override UIChampBase TopMostControl {
             get {
                 return this;
             }
