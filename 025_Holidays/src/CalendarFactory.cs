@@ -1,5 +1,4 @@
-using GARRIRO.Public.Core;
-using GARRIRO.Util.Helper;
+using GARRIRO.Interne.Core;
 
 namespace Holidays
 {
@@ -8,10 +7,10 @@ namespace Holidays
         /// <summary>
         /// Builds a new error manager on every access. The instance is not cached.
         /// </summary>
-        public static errorManager ErrorManager
+        public static Erreur ErrorManager
         {
             get => 
-                new errorManager(SystemData.AdvancedManagementFct(), null);
+                new Erreur(GARRIRO.MSG.UtilDateHeure.IDS_JOUR_FERIE_NON_DEFINI, null);
         }
     }
 }

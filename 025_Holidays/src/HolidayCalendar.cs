@@ -1,13 +1,16 @@
-using GARRIRO.Public.Core.Businessoutils;
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.Core.Contexte;
+using GARRIRO.Interne.Core.Types;
+using GARRIRO.Interne.Util.UtilDateHeure;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Util.Helper;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 
 namespace Holidays
 {
-    public partial class HolidayCalendar : Singleton
+    public partial class HolidayCalendar : IWDContexte
     {
         /// <summary>
         /// Pattern kind codes. Kinds 0 to 4 are the Easter-based tags, 5 is day/month, 6 is nth
@@ -40,18 +43,18 @@ namespace Holidays
             ThirdTag = "@3";
             SecondTag = "@2";
             FourthTag = "@4";
-            SingletonManager.RegisterSingleton(Singletons.JourFerie, typeof(HolidayCalendar));
+            ContexteManager.s_DeclareContexte(TypeContexte.CTX_JOURFERIE, typeof(HolidayCalendar));
         }
 
-        public override Singletons Singleton
+        public override TypeContexte Type
         {
             get
             {
-                return Singletons.JourFerie;
+                return TypeContexte.CTX_JOURFERIE;
             }
         }
 
-        public override bool HasBackup
+        public override bool Global
         {
             get
             {
@@ -63,7 +66,7 @@ namespace Holidays
         {
             get
             {
-                return SingletonManager.GetInstance().CurrentBySingleton(Singletons.JourFerie) as HolidayCalendar;
+                return ContexteManager.Current.GetContexte(TypeContexte.CTX_JOURFERIE) as HolidayCalendar;
             }
         }
 
@@ -79,15 +82,14 @@ namespace Holidays
 
         /// <summary>
         /// Skips the work when the year is unchanged. If the computation fails, dates becomes null
-        /// but cachedYear keeps its old value, so a later call with the previously cached year does
-        /// not rebuild the array.
+        /// and no year is cached.
         /// </summary>
         public void SetYear(int nAnnee)
         {
             if (nAnnee != this.cachedYear)
             {
                 DateTime date = default(DateTime);
-                if (dayHelper.CalculPaques(nAnnee, ref date))
+                if (UtilDateHeure.s_bGetJourDePaques(nAnnee, ref date))
                 {
                     if (this.dates == null)
                     {
@@ -114,6 +116,7 @@ namespace Holidays
                 else
                 {
                     this.dates = null;
+                    this.cachedYear = -1;
                 }
             }
         }
@@ -173,7 +176,7 @@ namespace Holidays
                 // makes the regex cover the whole string, so anything else with six characters is
                 // ignored.
                 case 6:
-                    if (RegexHelper.Test(sJourFerie, @"[0-9]{2}_[0-9]{1}_[0-9]{1}"))
+                    if (Regex.IsMatch(sJourFerie, @"[0-9]{2}_[0-9]{1}_[0-9]{1}"))
                     {
                         this.m_lstJoursFeries.Add(new HolidayPattern(sJourFerie, 6, this));
                     }
@@ -212,7 +215,7 @@ namespace Holidays
             {
                 if (bWarnOnNull)
                 {
-                    errorManager.throwException(CalendarFactory.ErrorManager, new object[0]);
+                    Erreur.ThrowFatal(CalendarFactory.ErrorManager, new object[0]);
                 }
                 return false;
             }
@@ -235,7 +238,7 @@ namespace Holidays
 
         /// <summary>
         /// Packs a date into one long. Bits 0-7 hold the day, 8-15 the month, 16-31 the year, 32-39
-        /// the weekday index and 40-47 the week of the month.
+        /// the weekday index (0 for Sunday) and 40-47 the week of the month.
         /// </summary>
         public class PackedDate : IComparable
         {
@@ -251,7 +254,7 @@ namespace Holidays
                 // Week of the month is ceil(day / 7). For example, day 15 gives 3 and day 29 gives
                 // 5.
                 int num = (byte) Math.Ceiling((double) (((double) date.Jour) / 7.0));
-                this.packedValue |= ((((long) dayHelper.GetIndexDayOfWeekEN(date)) & 0xffL) << 0x20) | ((((long) num) & 0xffL) << 40);
+                this.packedValue |= ((((long) WDConvertisseur.s_WDDateVersDateTime(date).DayOfWeek) & 0xffL) << 0x20) | ((((long) num) & 0xffL) << 40);
             }
 
             public byte Day()
@@ -396,19 +399,19 @@ namespace Holidays
 
             public bool MatchesDayMonth(PackedDate jf)
             {
-                return (jf.Month() == NumberHelper.ParseInt(this.pattern.Substring(0, 2))) && (jf.Day() == NumberHelper.ParseInt(this.pattern.Substring(2, 2)));
+                return (jf.Month() == int.Parse(this.pattern.Substring(0, 2))) && (jf.Day() == int.Parse(this.pattern.Substring(2, 2)));
             }
 
             public bool MatchesWeekday(PackedDate jf)
             {
                 // Character 3 is the week of the month and character 5 is the weekday index. Both
                 // are single digits, matching the regex used in AddPattern.
-                return (jf.Month() == NumberHelper.ParseInt(this.pattern.Substring(0, 2))) && (jf.WeekOfMonth() == NumberHelper.ParseInt(this.pattern.Substring(3, 1))) && (jf.DayOfWeek() == NumberHelper.ParseInt(this.pattern.Substring(5, 1)));
+                return (jf.Month() == int.Parse(this.pattern.Substring(0, 2))) && (jf.WeekOfMonth() == int.Parse(this.pattern.Substring(3, 1))) && (jf.DayOfWeek() == int.Parse(this.pattern.Substring(5, 1)));
             }
 
             public bool MatchesFullDate(PackedDate jf)
             {
-                return (jf.Year() == NumberHelper.ParseInt(this.pattern.Substring(0, 4))) && (jf.Month() == NumberHelper.ParseInt(this.pattern.Substring(4, 2))) && (jf.Day() == NumberHelper.ParseInt(this.pattern.Substring(6, 2)));
+                return (jf.Year() == int.Parse(this.pattern.Substring(0, 4))) && (jf.Month() == int.Parse(this.pattern.Substring(4, 2))) && (jf.Day() == int.Parse(this.pattern.Substring(6, 2)));
             }
         }
     }

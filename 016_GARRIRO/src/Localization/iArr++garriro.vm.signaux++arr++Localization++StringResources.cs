@@ -43,5 +43,13 @@ namespace Localization
                 CultureOverride = value;
             }
         }
+
+        internal static string DuplicateLockMessage
+        {
+            get
+            {
+                return ResourceManager.GetString("DuplicateLockMessage", CultureOverride);
+            }
+        }
     }
 }

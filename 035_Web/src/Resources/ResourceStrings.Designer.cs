@@ -44,12 +44,18 @@ namespace Resources
 
 		public static string PrimaryText
 		{
-			get;
+			get
+			{
+				return ResourceManager.GetString("PrimaryText", CultureOverride);
+			}
 		}
 
 		public static string SecondaryText
 		{
-			get;
+			get
+			{
+				return ResourceManager.GetString("SecondaryText", CultureOverride);
+			}
 		}
 	}
 }

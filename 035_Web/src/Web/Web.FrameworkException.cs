@@ -1,6 +1,6 @@
 using System;
+using GARRIRO.Interne.Core;
 using GARRIRO.Public.Core;
-using GARRIRO.U.U.T;
 
 
 namespace Web
@@ -10,11 +10,11 @@ namespace Web
 		/// <summary>
 		/// Message comes from the handle e, formatted with args.
 		/// </summary>
-		public FrameworkException(GARRIRO.U.U.c e, params object[] args) : base(e, args)
+		public FrameworkException(Erreur e, params object[] args) : base(e, args)
 		{
 		}
 
-		public FrameworkException(GARRIRO.U.U.c e, Exception innerException, params object[] args) : base(e, innerException, args)
+		public FrameworkException(Erreur e, Exception innerException, params object[] args) : base(e, innerException, args)
 		{
 		}
 	}

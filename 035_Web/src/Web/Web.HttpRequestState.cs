@@ -8,14 +8,11 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Security.Principal;
 using System.Timers;
-using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Tools;
-using GARRIRO.U.U.T.Internal;
-using GARRIRO.U.U.T;
-using GARRIRO.U.V;
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.Util;
 
 
 namespace Web
@@ -56,9 +53,63 @@ namespace Web
 			this.LastError = null;
 		}
 
+		/// <summary>
+		/// Sends the request (POST when there is post data, else GET) and waits for the answer, at most the session's
+		/// Timeout; the answer fills Buffer and Text (read as UTF-8). A failure raises FrameworkException (TextProvider).
+		/// The extra header holds "Name: value" lines.
+		/// </summary>
+		public void Send(string sURL, string sUserAgent, string sEnteteSupplementaire, WDObjet donneePost, string sContentType, string sUser, string sPassword)
+		{
+			this.Reset();
+			try
+			{
+				HttpWebRequest requete = (HttpWebRequest)WebRequest.Create(sURL);
+				requete.Timeout = HttpSession.GetInstance().Timeout;
+				requete.UserAgent = string.IsNullOrEmpty(sUserAgent) ? UserAgent : sUserAgent;
+				if (!string.IsNullOrEmpty(sEnteteSupplementaire))
+				{
+					foreach (string sLigne in sEnteteSupplementaire.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+					{
+						requete.Headers.Add(sLigne);
+					}
+				}
+				if (!string.IsNullOrEmpty(sUser))
+				{
+					requete.Credentials = new NetworkCredential(sUser, sPassword);
+				}
+				if (donneePost == null)
+				{
+					requete.Method = GetMethod;
+				}
+				else
+				{
+					byte[] donnees = donneePost is WDBuffer ? donneePost.GetDonneeBinaire() : System.Text.Encoding.UTF8.GetBytes(donneePost.GetString());
+					requete.Method = PostMethod;
+					requete.ContentType = string.IsNullOrEmpty(sContentType) ? FormContentType : sContentType;
+					using (System.IO.Stream flux = requete.GetRequestStream())
+					{
+						flux.Write(donnees, 0, donnees.Length);
+					}
+				}
+				using (WebResponse reponse = requete.GetResponse())
+				using (System.IO.Stream flux = reponse.GetResponseStream())
+				using (System.IO.MemoryStream contenu = new System.IO.MemoryStream())
+				{
+					flux.CopyTo(contenu);
+					this.ResponseBuffer.SetValeur(contenu.ToArray());
+					this.ResponseText.SetValeur(System.Text.Encoding.UTF8.GetString(contenu.ToArray()));
+				}
+			}
+			catch (Exception ex)
+			{
+				this.LastError = ex;
+				Erreur.ThrowFatal(ServiceHandles.TextProvider, sURL, ex.Message);
+			}
+		}
+
 		internal static readonly string UserAgent = "PC SOFT Framework";
 
-		private class PostRequest : GARRIRO.U.V.a
+		private class PostRequest : Signal
 		{
 			/// <summary>
 			/// Keeps the request and post bytes by reference, so changing the array afterwards
@@ -93,7 +144,7 @@ namespace Web
 		/// </summary>
 		private class AsyncRequest
 		{
-			public AsyncRequest(HttpWebRequest requeteHTTP, GARRIRO.U.V.a signalTerminee)
+			public AsyncRequest(HttpWebRequest requeteHTTP, Signal signalTerminee)
 			{
 				this.PendingHttpRequest = requeteHTTP;
 				this.CompletionSignal = signalTerminee;
@@ -107,8 +158,8 @@ namespace Web
 				}
 			}
 
-			internal GARRIRO.U.V.a CompletionSignal;
-			public GARRIRO.U.V.a Completion
+			internal Signal CompletionSignal;
+			public Signal Completion
 			{
 				get
 				{

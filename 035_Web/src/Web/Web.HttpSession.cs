@@ -3,25 +3,20 @@ using System.Drawing.Printing;
 using System.IO.Compression;
 using System.Runtime.CompilerServices;
 using System.Threading;
-using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Tools;
-using GARRIRO.U.U.T.Internal;
-using GARRIRO.U.U.T;
-using GARRIRO.U.V;
+using GARRIRO.Interne.Core.Contexte;
 
 
 namespace Web
 {
-	public class HttpSession : GARRIRO.U.U.T.U
+	public class HttpSession : IWDContexte
 	{
 		static HttpSession()
 		{
-			// Registers this type with the service registry under key b, so GetInstance can
-			// resolve it.
-			GARRIRO.U.U.T.Y.V(GARRIRO.U.U.T.a.b, typeof(HttpSession));
+			// Registers this type under CTX_HTTP, so GetInstance can resolve it.
+			ContexteManager.s_DeclareContexte(TypeContexte.CTX_HTTP, typeof(HttpSession));
 		}
 
 		public HttpSession()
@@ -58,18 +53,18 @@ namespace Web
 		/// </summary>
 		public static HttpSession GetInstance()
 		{
-			return GARRIRO.U.U.T.Y.b().V(GARRIRO.U.U.T.a.b) as HttpSession;
+			return ContexteManager.Current.GetContexte(TypeContexte.CTX_HTTP) as HttpSession;
 		}
 
-		public override GARRIRO.U.U.T.a ServiceType
+		public override TypeContexte Type
 		{
 			get
 			{
-				return GARRIRO.U.U.T.a.b;
+				return TypeContexte.CTX_HTTP;
 			}
 		}
 
-		public override bool IsAsynchronous
+		public override bool Global
 		{
 			get
 			{

@@ -1,30 +1,30 @@
-using GARRIRO.U.U.T;
+using GARRIRO.Interne.Core;
 
 
 namespace Web
 {
 	public static class ServiceHandles
 	{
-		public static GARRIRO.U.U.c DefaultHandler
+		public static Erreur DefaultHandler
 		{
 			get;
 		}
 
-		public static GARRIRO.U.U.c SessionFactory
+		public static Erreur SessionFactory
 		{
 			get
 			{
 				// Each read builds a new handle from SecondaryText that raises FrameworkException,
 				// so instances are never shared.
-				return new GARRIRO.U.U.c(global::Resources.ResourceStrings.SecondaryText, typeof(FrameworkException));
+				return new Erreur(global::Resources.ResourceStrings.SecondaryText, typeof(FrameworkException));
 			}
 		}
 
-		public static GARRIRO.U.U.c TextProvider
+		public static Erreur TextProvider
 		{
 			get
 			{
-				return new GARRIRO.U.U.c(global::Resources.ResourceStrings.PrimaryText, typeof(FrameworkException));
+				return new Erreur(global::Resources.ResourceStrings.PrimaryText, typeof(FrameworkException));
 			}
 		}
 	}

@@ -1,15 +1,18 @@
 namespace GARRIRO.Synchronization
 {
-    using GARRIRO.U.U;
+    using GARRIRO.Interne.Core;
 
     /// <summary>
     /// Register formats this template with the lock name when it finds a duplicate.
     /// </summary>
     public static class ErrorMessages
     {
-        public static MessageTemplate ErrorTemplate
+        public static Erreur ErrorTemplate
         {
-            get;
+            get
+            {
+                return new Erreur(global::Localization.StringResources.DuplicateLockMessage);
+            }
         }
     }
 }

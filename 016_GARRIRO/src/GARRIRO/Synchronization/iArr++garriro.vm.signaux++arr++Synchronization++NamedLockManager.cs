@@ -1,22 +1,22 @@
 namespace GARRIRO.Synchronization
 {
-    using GARRIRO.U.U;
-    using GARRIRO.U.U.T;
-    using GARRIRO.U.V;
+    using GARRIRO.Interne.Core;
+    using GARRIRO.Interne.Core.Contexte;
+    using GARRIRO.Interne.Util;
     using System.Collections.Generic;
     using System.Threading;
 
     /// <summary>
     /// This is a singleton registry of locks keyed by name. The static constructor registers the
-    /// type under ResourceKind.NamedLocks, which lets Instance resolve it.
+    /// type under TypeContexte.CTX_SIGNAUX, which lets Instance resolve it.
     /// </summary>
-    public class NamedLockManager : ResourceBase
+    public class NamedLockManager : IWDContexte
     {
-        internal Dictionary<string, LockEntry> Locks = new Dictionary<string, LockEntry>();
+        internal Dictionary<string, Signal> Locks = new Dictionary<string, Signal>();
 
         static NamedLockManager()
         {
-            ResourceRegistry.V(ResourceKind.NamedLocks, typeof(NamedLockManager));
+            ContexteManager.s_DeclareContexte(TypeContexte.CTX_SIGNAUX, typeof(NamedLockManager));
         }
 
         public NamedLockManager()
@@ -27,19 +27,19 @@ namespace GARRIRO.Synchronization
         {
             get
             {
-                return ResourceRegistry.b().V(ResourceKind.NamedLocks) as NamedLockManager;
+                return ContexteManager.Current.GetContexte(TypeContexte.CTX_SIGNAUX) as NamedLockManager;
             }
         }
 
-        public override ResourceKind Kind
+        public override TypeContexte Type
         {
             get
             {
-                return ResourceKind.NamedLocks;
+                return TypeContexte.CTX_SIGNAUX;
             }
         }
 
-        public override bool IsSingleton
+        public override bool Global
         {
             get
             {
@@ -51,11 +51,11 @@ namespace GARRIRO.Synchronization
         /// The lookup and insert happen under a monitor on the dictionary, so concurrent first use
         /// of one name yields a single entry. A new entry starts unowned with auto-reset on.
         /// </summary>
-        private LockEntry GetOrCreateLock(string name)
+        private Signal GetOrCreateLock(string name)
         {
-            LockEntry entry;
+            Signal entry;
             bool lockTaken = false;
-            Dictionary<string, LockEntry> dictionary = null;
+            Dictionary<string, Signal> dictionary = null;
             try
             {
                 // Because lockTaken is passed by ref, the finally block exits the monitor only if
@@ -63,7 +63,7 @@ namespace GARRIRO.Synchronization
                 Monitor.Enter((object) (dictionary = this.Locks), ref lockTaken);
                 if (!this.Locks.TryGetValue(name, out entry))
                 {
-                    entry = new LockEntry(false, true);
+                    entry = new Signal(false, true);
                     this.Locks.Add(name, entry);
                 }
             }
@@ -74,9 +74,7 @@ namespace GARRIRO.Synchronization
                     Monitor.Exit(dictionary);
                 }
             }
-            // This runs after the monitor is released, so tracking does not hold the dictionary
-            // lock.
-            LockTracker.T(entry);
+            Throw.IfNull(entry);
             return entry;
         }
 
@@ -85,21 +83,20 @@ namespace GARRIRO.Synchronization
         /// </summary>
         public bool TryAcquire(string name, int timeout = -1)
         {
-            LockEntry entry = this.GetOrCreateLock(name);
-            return entry.T(timeout);
+            Signal entry = this.GetOrCreateLock(name);
+            return entry.bAttend(timeout);
         }
 
         /// <summary>
-        /// This does not take the dictionary monitor. For a duplicate name, Add still throws
-        /// ArgumentException after the template call.
+        /// This does not take the dictionary monitor. A duplicate name is a fatal WL error.
         /// </summary>
         public void Register(string name, bool initiallyOwned, bool autoReset)
         {
             if (this.Locks.ContainsKey(name))
             {
-                MessageTemplate.T(ErrorMessages.ErrorTemplate, new object[] { name });
+                Erreur.ThrowFatal(ErrorMessages.ErrorTemplate, new object[] { name });
             }
-            this.Locks.Add(name, new LockEntry(initiallyOwned, autoReset));
+            this.Locks.Add(name, new Signal(initiallyOwned, autoReset));
         }
 
         /// <summary>
@@ -107,7 +104,7 @@ namespace GARRIRO.Synchronization
         /// </summary>
         public void Unregister(string name)
         {
-            LockEntry entry;
+            Signal entry;
             if (this.Locks.TryGetValue(name, out entry))
             {
                 entry.Dispose();
@@ -120,7 +117,7 @@ namespace GARRIRO.Synchronization
         /// </summary>
         public override void Dispose()
         {
-            foreach (LockEntry entry in this.Locks.Values)
+            foreach (Signal entry in this.Locks.Values)
             {
                 entry.Dispose();
             }
@@ -130,8 +127,8 @@ namespace GARRIRO.Synchronization
 
         public void Acquire(string name)
         {
-            LockEntry entry = this.GetOrCreateLock(name);
-            entry.T();
+            Signal entry = this.GetOrCreateLock(name);
+            entry.bAttend();
         }
 
         /// <summary>
@@ -139,14 +136,14 @@ namespace GARRIRO.Synchronization
         /// </summary>
         public void Release(string name)
         {
-            LockEntry entry = this.GetOrCreateLock(name);
-            entry.W();
+            Signal entry = this.GetOrCreateLock(name);
+            entry.bSignale();
         }
 
         public void Reset(string name)
         {
-            LockEntry entry = this.GetOrCreateLock(name);
-            entry.X();
+            Signal entry = this.GetOrCreateLock(name);
+            entry.bResetSignal();
         }
     }
 }

@@ -1,4 +1,4 @@
-using GARRIRO.U.U;
+using GARRIRO.Interne.Core;
 using Microsoft.Devices.Sensors;
 
 namespace GARRIRO.Interne.WL.Capteur
@@ -9,13 +9,13 @@ namespace GARRIRO.Interne.WL.Capteur
 	/// </summary>
 	internal abstract class MotionEventHandler<TReading> : IMotionEventHandler<TReading> where TReading : ISensorReading
 	{
-		protected ResultCallback m_Callback;
+		protected WDCallback m_Callback;
 		int m_nFrequence;
 		double? m_dSeuil = null;
 
 		protected abstract void _vExecuteCallback(SensorReadingEventArgs<TReading> e);
 
-		protected MotionEventHandler(ResultCallback callback, int nFrequence, double? dSeuil)
+		protected MotionEventHandler(WDCallback callback, int nFrequence, double? dSeuil)
 		{
 			m_Callback = callback;
 			m_nFrequence = nFrequence;

@@ -1,7 +1,7 @@
 using System;
-using GARRIRO.U.U;
-using GARRIRO.U.U.T;
-using GARRIRO.U.V;
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.Core.Contexte;
+using GARRIRO.Interne.Util;
 using GARRIRO.Resources;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.WL.Capteur;
@@ -26,7 +26,7 @@ namespace GARRIRO.U.T.T
 		}
 	}
 
-	public partial class MotionSensorService : SensorServiceBase
+	public partial class MotionSensorService : IWDContexte
 	{
 		internal AccelerometerWrapper Accelerometer;
 		internal MotionWrapper Motion;
@@ -38,21 +38,21 @@ namespace GARRIRO.U.T.T
 		
 		static MotionSensorService()
 		{
-			SensorRegistry.V(SensorType._eoCapteurAcceleration, typeof(MotionSensorService));
+			ContexteManager.s_DeclareContexte(TypeContexte.CTX_CAPTEUR, typeof(MotionSensorService));
 		}
 		public MotionSensorService()
 		{
 		}
 	
-		public override SensorType ObjectType 
+		public override TypeContexte Type 
 		{ 
 			get 
 			{ 
-				return SensorType._eoCapteurAcceleration; 
+				return TypeContexte.CTX_CAPTEUR; 
 			} 
 		}
 
-		public override Boolean Static
+		public override Boolean Global
 		{
 			get
 			{
@@ -65,7 +65,7 @@ namespace GARRIRO.U.T.T
 		{
 			get
 			{
-				return SensorRegistry.b().V(SensorType._eoCapteurAcceleration) as MotionSensorService;
+				return ContexteManager.Current.GetContexte(TypeContexte.CTX_CAPTEUR) as MotionSensorService;
 			}
 		}
 
@@ -177,13 +177,13 @@ namespace GARRIRO.U.T.T
 	}
 	internal static class CallbackRegistrations
 	{
-		public static CallbackRegistration Capteur
+		public static Erreur Capteur
 		{
 			get
 			{
 				// The resource lookup uses the cached culture, which is null unless set, so the
 				// current UI culture applies.
-				return new CallbackRegistration(Resources2.Text, (Type)null);
+				return new Erreur(Resources2.Text, (Type)null);
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace GARRIRO.U.T.T
 		internal int m_nAxeDeplacement;
 		internal Vector3 m_vectChangement = new Vector3(0f, 0f, 0f);
 		
-		public C_Capteur_DetectionChangementAcceleration(ResultCallback callback, int nAxeDeplacement, int nFrequence, double? dSeuil) : base(callback, nFrequence, dSeuil)
+		public C_Capteur_DetectionChangementAcceleration(WDCallback callback, int nAxeDeplacement, int nFrequence, double? dSeuil) : base(callback, nFrequence, dSeuil)
 		{
 			m_nAxeDeplacement = nAxeDeplacement;
 		}
@@ -249,15 +249,15 @@ namespace GARRIRO.U.T.T
 
 			if (Seuil != null)
 			{
-				if (AxisMath.T(m_nAxeDeplacement, AttitudeConverter.AxeZ) && vectAcceleration.Z - m_vectChangement.Z > Seuil)
+				if (Option.bIsTrue(m_nAxeDeplacement, AttitudeConverter.AxeZ) && vectAcceleration.Z - m_vectChangement.Z > Seuil)
 				{
 					bDeclencherCallback = true;
 				}
-				else if (AxisMath.T(m_nAxeDeplacement, AttitudeConverter.AxeY) && vectAcceleration.Y - m_vectChangement.Y > Seuil)
+				else if (Option.bIsTrue(m_nAxeDeplacement, AttitudeConverter.AxeY) && vectAcceleration.Y - m_vectChangement.Y > Seuil)
 				{
 					bDeclencherCallback = true;
 				}
-				else if (AxisMath.T(m_nAxeDeplacement, AttitudeConverter.AxeX) && vectAcceleration.X - m_vectChangement.X > Seuil)
+				else if (Option.bIsTrue(m_nAxeDeplacement, AttitudeConverter.AxeX) && vectAcceleration.X - m_vectChangement.X > Seuil)
 				{
 					bDeclencherCallback = true;
 				}
@@ -279,11 +279,11 @@ namespace GARRIRO.U.T.T
 		{
 			// Arguments go to the procedure in the order Z, Y, X. Z is sign-inverted, and
 			// unselected axes are sent as 0.
-			WDObjet wAxeZ = new WDReel(AxisMath.T(m_nAxeDeplacement, AttitudeConverter.AxeZ) ? -m_vectChangement.Z : 0f);
-			WDObjet wAxeY = new WDReel(AxisMath.T(m_nAxeDeplacement, AttitudeConverter.AxeY) ? m_vectChangement.Y : 0f);
-			WDObjet wAxeX = new WDReel(AxisMath.T(m_nAxeDeplacement, AttitudeConverter.AxeX) ? m_vectChangement.X : 0f);
+			WDObjet wAxeZ = new WDReel(Option.bIsTrue(m_nAxeDeplacement, AttitudeConverter.AxeZ) ? -m_vectChangement.Z : 0f);
+			WDObjet wAxeY = new WDReel(Option.bIsTrue(m_nAxeDeplacement, AttitudeConverter.AxeY) ? m_vectChangement.Y : 0f);
+			WDObjet wAxeX = new WDReel(Option.bIsTrue(m_nAxeDeplacement, AttitudeConverter.AxeX) ? m_vectChangement.X : 0f);
 
-			this.m_Callback.V(new WDObjet[] { wAxeZ, wAxeY, wAxeX });
+			this.m_Callback.AppelleMethode(new WDObjet[] { wAxeZ, wAxeY, wAxeX });
 		}
 		
 		private void MultiplieParDix(ref Vector3 vectAcceleration)
@@ -300,7 +300,7 @@ namespace GARRIRO.U.T.T
 		internal int m_nOrientation;
 		internal Vector3 m_Orientation = new Vector3(0f, 0f, 0f);
 
-		public C_Capteur_DetectionChangementOrientation(ResultCallback callback, int nAxeOrientation, int nFrequence, double? dSeuil) : base(callback, nFrequence, dSeuil)
+		public C_Capteur_DetectionChangementOrientation(WDCallback callback, int nAxeOrientation, int nFrequence, double? dSeuil) : base(callback, nFrequence, dSeuil)
 		{
 			m_nOrientation = nAxeOrientation;
 		}
@@ -314,15 +314,15 @@ namespace GARRIRO.U.T.T
 			Boolean bDeclencherCallback = false;
 			if (Seuil != null)
 			{
-				if (AxisMath.T(m_nOrientation, AttitudeConverter.OrientationZ) && vectAccelerationActuelle.Z - m_Orientation.Z > Seuil)
+				if (Option.bIsTrue(m_nOrientation, AttitudeConverter.OrientationZ) && vectAccelerationActuelle.Z - m_Orientation.Z > Seuil)
 				{
 					bDeclencherCallback = true;
 				}
-				else if (AxisMath.T(m_nOrientation, AttitudeConverter.OrientationX) && vectAccelerationActuelle.X - m_Orientation.X > Seuil)
+				else if (Option.bIsTrue(m_nOrientation, AttitudeConverter.OrientationX) && vectAccelerationActuelle.X - m_Orientation.X > Seuil)
 				{
 					bDeclencherCallback = true;
 				}
-				else if (AxisMath.T(m_nOrientation, AttitudeConverter.OrientationY) && vectAccelerationActuelle.Y - m_Orientation.Y > Seuil)
+				else if (Option.bIsTrue(m_nOrientation, AttitudeConverter.OrientationY) && vectAccelerationActuelle.Y - m_Orientation.Y > Seuil)
 				{
 					bDeclencherCallback = true;
 				}
@@ -342,11 +342,11 @@ namespace GARRIRO.U.T.T
 		{
 			// Arguments are sent as Z, X, Y, but the local names follow the Z, Y, X pattern of the
 			// acceleration handler.
-			WDObjet wAxeZ = new WDReel(AxisMath.T(m_nOrientation, AttitudeConverter.OrientationZ) ? m_Orientation.Z : 0f);
-			WDObjet wAxeY = new WDReel(AxisMath.T(m_nOrientation, AttitudeConverter.OrientationX) ? m_Orientation.X : 0f);
-			WDObjet wAxeX = new WDReel(AxisMath.T(m_nOrientation, AttitudeConverter.OrientationY) ? m_Orientation.Y : 0f);
+			WDObjet wAxeZ = new WDReel(Option.bIsTrue(m_nOrientation, AttitudeConverter.OrientationZ) ? m_Orientation.Z : 0f);
+			WDObjet wAxeY = new WDReel(Option.bIsTrue(m_nOrientation, AttitudeConverter.OrientationX) ? m_Orientation.X : 0f);
+			WDObjet wAxeX = new WDReel(Option.bIsTrue(m_nOrientation, AttitudeConverter.OrientationY) ? m_Orientation.Y : 0f);
 
-			this.m_Callback.V(new WDObjet[] { wAxeZ, wAxeY, wAxeX });
+			this.m_Callback.AppelleMethode(new WDObjet[] { wAxeZ, wAxeY, wAxeX });
 		}
 	}
 
@@ -358,16 +358,16 @@ namespace GARRIRO.U.T.T
 		internal DateTimeOffset m_dtDebut;
 		internal DateTimeOffset m_dtPrecedent;
 		internal DateTimeOffset m_dtFin;
-		internal ResultCallback m_Callback;
-		internal ResultCallback m_EndCallback;
+		internal WDCallback m_Callback;
+		internal WDCallback m_EndCallback;
 		internal int m_nTypeSecoue;
 
-		public ResultCallback Callback
+		public WDCallback Callback
 		{
 			get { return m_Callback; }
 			set { m_Callback = value; }
 		}
-		public ResultCallback EndCallback
+		public WDCallback EndCallback
 		{
 			get { return m_EndCallback; }
 			set { m_EndCallback = value; }
@@ -427,12 +427,11 @@ namespace GARRIRO.U.T.T
 		}
 
 		/// <summary>
-		/// Uses 10 000 ticks per millisecond, the .NET TimeSpan tick. The multiply is done in int,
-		/// so values above about 214 748 ms overflow before widening.
+		/// Uses 10 000 ticks per millisecond, the .NET TimeSpan tick.
 		/// </summary>
 		private long MsToTicks(int nMs)
 		{
-			return nMs * 10000;
+			return nMs * 10000L;
 		}
 
 		private int TicksToMs(long nTicks)

@@ -255,8 +255,7 @@ namespace GARRIRO.Public.Core.Navigation
             // ending the program.
             m_bTombstoningAutorise = true;
 
-            EmailComposeTask emailComposeTask1 = new EmailComposeTask  { Subject = m_Titre.Text.ToString(), Body = m_DetailErreur.Text.ToString() };
-            emailComposeTask1.Show();
+            GARRIRO.Public.COM.Email.APIEmail.GEN_EmailOuvreMessagerie("", m_Titre.Text.ToString(), m_DetailErreur.Text.ToString());
         }
 
 
