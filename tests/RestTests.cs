@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Public.COM.Email;
 using GARRIRO.Public.Core;
+using GARRIRO.Public.IHM.IHMCore;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.WL.Capteur;
 using GARRIRO.Synchronization;
@@ -25,9 +26,23 @@ namespace GARRIRO.Tests
 		protected override void GEN_vOnInit()
 		{
 			WDInfoProjet.GEN_Instance.GEN_NomProjet = "Reste";
-			// Les contextes globaux survivent à une application qui s'est terminée d'elle-même (sans première fenêtre).
-			if (ContexteCollections.Instance.GetCollectionByNom("COL_TestReste") == null)
-				GEN_DeclareCollection("COL_TestReste", typeof(COL_TestReste));
+			GEN_DeclareCollection("COL_TestReste", typeof(COL_TestReste));
+			GEN_DeclareFenetre("FEN_Reste", typeof(FEN_Reste));
+			WDInfoProjet.GEN_Instance.GEN_NomPremiereFenetre = "FEN_Reste";
+		}
+	}
+
+	/// <summary>Une fenêtre vide, pour que l'application reste ouverte pendant le test.</summary>
+	public class FEN_Reste : WDFenetre
+	{
+		protected override void GEN_vCreeChamp()
+		{
+		}
+
+		protected override void GEN_vInitialiserObjet()
+		{
+			GEN_Nom = "FEN_Reste";
+			GEN_SetTailleTotale(320, 533);
 		}
 	}
 

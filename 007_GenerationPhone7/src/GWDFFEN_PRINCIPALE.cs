@@ -3,23 +3,12 @@ using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.TypeComplexe.Tableau;
 
-using GARRIRO.Public.WX.WP7;
-using GARRIRO.Public.WL.Application;
 using GARRIRO.Public.WL.Chaine;
-using GARRIRO.Public.WL.Controle;
-using GARRIRO.Public.WL.Date;
-using GARRIRO.Public.WL.Fenetre;
 using GARRIRO.Public.WL.Fichier;
 using GARRIRO.Public.WL.Hasard;
 using GARRIRO.Public.WL.IHMCore;
 using GARRIRO.Public.WL.Mathematique;
-using GARRIRO.Public.WL.Programme;
-using GARRIRO.Public.WL.Requete;
-using GARRIRO.Public.WL.Systeme;
 using GARRIRO.Public.WL.VM;
-using GARRIRO.Public.WL.WMTypes;
-using GARRIRO.Public.WL.WDDiv;
-using GARRIRO.Public.WL.WDImprimante1;
 
 using GARRIRO.Public.IHM.IHMCore;
 using GARRIRO.Public.IHM.ChampImage;

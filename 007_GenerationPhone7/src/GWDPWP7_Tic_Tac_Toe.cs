@@ -7,11 +7,11 @@ namespace GenerationPhone7
 	    public static GWDPWP7_Tic_Tac_Toe ms_Project;
 
         /// <summary>
-        /// The "as" cast yields null rather than throwing if the name is not declared or was
-        /// declared with another type.
+        /// The "as" cast yields null if the name was declared with another type; a window that is
+        /// unknown or not open is a fatal error.
         /// </summary>
-        public GWDFFEN_CONFIRMATION GetGWDFFEN_CONFIRMATION() { return GEN_GetFenetre("FEN_CONFIRMATION") as GWDFFEN_CONFIRMATION; }
-        public GWDFFEN_PRINCIPALE GetGWDFFEN_PRINCIPALE() { return GEN_GetFenetre("FEN_PRINCIPALE") as GWDFFEN_PRINCIPALE; }
+        public GWDFFEN_CONFIRMATION GetGWDFFEN_CONFIRMATION() { return GEN_GetFenetre("FEN_CONFIRMATION", true) as GWDFFEN_CONFIRMATION; }
+        public GWDFFEN_PRINCIPALE GetGWDFFEN_PRINCIPALE() { return GEN_GetFenetre("FEN_PRINCIPALE", true) as GWDFFEN_PRINCIPALE; }
         public GWDCPpGestionCase GetGWDCPpGestionCase() { return GEN_GetCollection("pGestionCase") as GWDCPpGestionCase; }
 
 		#region Constructeur

@@ -1,8 +1,6 @@
-using GARRIRO.U.U;
 using GARRIRO.Public.Core;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.IHM.Drawable;
 using GARRIRO.Public.IHM.ChampImage;
 using GARRIRO.Public.IHM.ChampSaisie;
 using GARRIRO.Public.IHM.ChampBouton;
@@ -23,20 +21,20 @@ namespace GenerationPhone7 {
 				GEN_CheckSum="698252255";
 				GEN_Nom="IMG_Heure";
 				GEN_Type=30001;
-				SetPropriete(EPROPRIETE.PROP_VALEUR,new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROP_CODE,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote,new WDChaine(""));
 				GEN_EtatInitial=0;
 				GEN_VisibleInitial=true;
 				GEN_SetPositionInitiale(75,117);
 				GEN_SetTailleInitiale(170, 221);
-				SetPropriete(EPROPRIETE.PROP_COEFF_MULT_POLICE_PAYSAGE,new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropAltitude,new WDEntier(1));
 				GEN_SetAncrage(500,500,1000,1000,5);
-				SetPropriete(EPROPRIETE.PROP_LIBELLE,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropLibelle,new WDChaine(""));
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081u,false,false,false,-1,0,0);
 				// This image is the dial face; the hands are drawn over it.
 				GEN_ValeurInitiale=new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Chrono\\Chrono.png");
-				SetPropriete(EPROPRIETE.PROP_MODE_REDIMENSIONNEMENT,new WDEntier(2));
-				SetPropriete(EPROPRIETE.PROP_COULEUR_FOND,new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropImageMode,new WDEntier(2));
+				SetPropriete(EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 			protected  void _ActiveEcoute() {
@@ -51,27 +49,27 @@ namespace GenerationPhone7 {
 				GEN_CheckSum="698353488";
 				GEN_Nom="SAI_Durée";
 				GEN_Type=20001;
-				SetPropriete(EPROPRIETE.PROP_VALEUR,new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROP_CODE,new WDChaine("Durée communication"));
+				SetPropriete(EPROPRIETE.PropNote,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote,new WDChaine("Durée communication"));
 				GEN_EtatInitial=1;
 				GEN_VisibleInitial=true;
 				GEN_SetPositionInitiale(47,368);
 				GEN_SetTailleInitiale(226, 44);
-				SetPropriete(EPROPRIETE.PROP_COEFF_MULT_POLICE_PAYSAGE,new WDEntier(2));
+				SetPropriete(EPROPRIETE.PropAltitude,new WDEntier(2));
 				GEN_SetAncrage(1000,1000,1000,1000,9);
 				GEN_TypeSaisie=0;
-				SetPropriete(EPROPRIETE.PROP_LIBELLE,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropLibelle,new WDChaine(""));
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081u,false,false,false,4,0,1);
 				GEN_SetStyleSaisie("Segoe WP",-11,4278190081u,false,false);
 				GEN_PositionZoneSaisie=49;
 				GEN_LargeurZoneSaisie=224;
-				SetPropriete(EPROPRIETE.PROP_ALIGNEMENT,new WDEntier(1));
-				SetPropriete(EPROPRIETE.PROP_USE_TAB_CLAVIER,new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROP_PROTEGE,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal,new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropCadrageVertical,new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropMultiligne,new WDBooleen(false));
 				// The readout starts at zero, in the same HH:MM:SS format that Durée and Stop
 				// write.
 				GEN_ValeurInitiale=new WDChaine("00:00:00");
-				SetPropriete(EPROPRIETE.PROP_COULEUR_FOND,new WDEntier(12566463));
+				SetPropriete(EPROPRIETE.PropCouleurFond,new WDEntier(12566463));
 				_ActiveEcoute();
 			}
 			protected  void _ActiveEcoute() {
@@ -86,27 +84,27 @@ namespace GenerationPhone7 {
 				GEN_CheckSum="937292556";
 				GEN_Nom="BTN_Démarrer";
 				GEN_Type=4;
-				SetPropriete(EPROPRIETE.PROP_VALEUR,new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROP_CODE,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote,new WDChaine(""));
 				GEN_EtatInitial=0;
 				GEN_VisibleInitial=true;
 				GEN_SetPositionInitiale(4,2);
 				GEN_SetTailleInitiale(156,48);
-				SetPropriete(EPROPRIETE.PROP_COEFF_MULT_POLICE_PAYSAGE,new WDEntier(3));
+				SetPropriete(EPROPRIETE.PropAltitude,new WDEntier(3));
 				GEN_SetAncrage(1000,1000,1000,1000,0);
-				SetPropriete(EPROPRIETE.PROP_LIBELLE,new WDChaine("Démarrer"));
-				SetPropriete(EPROPRIETE.PROP_LIBELLE_SOURIS_DESSUS,new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROP_MODE_BOUTON_STD,new WDEntier(1));
-				SetPropriete(EPROPRIETE.PROP_IMAGE_BOUTON_ENFONCE,new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Chrono\\WinPhone 7_Btn_Std.png"));
-				SetPropriete(EPROPRIETE.PROP_MODE_DIMENSIONNEMENT,new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropLibelle,new WDChaine("Démarrer"));
+				SetPropriete(EPROPRIETE.PropImage,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropImageEtat,new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropImageFond,new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Chrono\\WinPhone 7_Btn_Std.png"));
+				SetPropriete(EPROPRIETE.PropImageFondEtat,new WDEntier(5));
 				GEN_NbEtapesAnimation=1;
 				GEN_PositionLibelle=4;
-				SetPropriete(EPROPRIETE.PROP_COULEUR_POLICE,new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.PROP_POLICE_POLICE,new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROP_TAILLE_POLICE,new WDEntier(-11));
-				SetPropriete(EPROPRIETE.PROP_GRAS_POLICE,new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROP_SOULIGNE_POLICE,new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROP_ITALIQUE_POLICE,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCouleur,new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom,new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille,new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne,new WDBooleen(false));
 				GEN_StyleSurvol_PositionLibelle=4;
 				GEN_StyleSurvol_Couleur=4278190081u;
 				GEN_StyleSurvol_NomPolice="Segoe WP";
@@ -121,7 +119,7 @@ namespace GenerationPhone7 {
 				GEN_StyleEnfonce_Gras=false;
 				GEN_StyleEnfonce_Souligne=false;
 				GEN_StyleEnfonce_Italique=false;
-				SetPropriete(EPROPRIETE.PROP_COULEUR_FOND,new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond,new WDEntier(0));
 				_ActiveEcoute();
 			}
 			protected override  WDObjet GEN_vPCODE_Clic(PCodeEnCours pcode) {
@@ -145,9 +143,9 @@ namespace GenerationPhone7 {
 				}
 				// Stop and Pause are enabled and Start is greyed, so Start cannot be clicked twice
 				// while timing.
-				Parent.mWD_BTN_Arreter.SetPropriete(EPROPRIETE.PROP_GRISE,new WDEntier(0));
-				Parent.mWD_BTN_Pause.SetPropriete(EPROPRIETE.PROP_GRISE,new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROP_GRISE,new WDEntier(4));
+				Parent.mWD_BTN_Arreter.SetPropriete(EPROPRIETE.PropEtat,new WDEntier(0));
+				Parent.mWD_BTN_Pause.SetPropriete(EPROPRIETE.PropEtat,new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropEtat,new WDEntier(4));
 				return new WDVoid("GEN_vPCODE_Clic");
 			}
 			protected  void _ActiveEcoute() {
@@ -163,27 +161,27 @@ namespace GenerationPhone7 {
 				GEN_CheckSum="938306077";
 				GEN_Nom="BTN_Pause";
 				GEN_Type=4;
-				SetPropriete(EPROPRIETE.PROP_VALEUR,new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROP_CODE,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote,new WDChaine(""));
 				GEN_EtatInitial=0;
 				GEN_VisibleInitial=true;
 				GEN_SetPositionInitiale(160,2);
 				GEN_SetTailleInitiale(156,48);
-				SetPropriete(EPROPRIETE.PROP_COEFF_MULT_POLICE_PAYSAGE,new WDEntier(4));
+				SetPropriete(EPROPRIETE.PropAltitude,new WDEntier(4));
 				GEN_SetAncrage(1000,1000,1000,1000,0);
-				SetPropriete(EPROPRIETE.PROP_LIBELLE,new WDChaine("Pause"));
-				SetPropriete(EPROPRIETE.PROP_LIBELLE_SOURIS_DESSUS,new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROP_MODE_BOUTON_STD,new WDEntier(1));
-				SetPropriete(EPROPRIETE.PROP_IMAGE_BOUTON_ENFONCE,new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Chrono\\WinPhone 7_Btn_Std.png"));
-				SetPropriete(EPROPRIETE.PROP_MODE_DIMENSIONNEMENT,new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropLibelle,new WDChaine("Pause"));
+				SetPropriete(EPROPRIETE.PropImage,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropImageEtat,new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropImageFond,new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Chrono\\WinPhone 7_Btn_Std.png"));
+				SetPropriete(EPROPRIETE.PropImageFondEtat,new WDEntier(5));
 				GEN_NbEtapesAnimation=1;
 				GEN_PositionLibelle=4;
-				SetPropriete(EPROPRIETE.PROP_COULEUR_POLICE,new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.PROP_POLICE_POLICE,new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROP_TAILLE_POLICE,new WDEntier(-11));
-				SetPropriete(EPROPRIETE.PROP_GRAS_POLICE,new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROP_SOULIGNE_POLICE,new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROP_ITALIQUE_POLICE,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCouleur,new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom,new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille,new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne,new WDBooleen(false));
 				GEN_StyleSurvol_PositionLibelle=4;
 				GEN_StyleSurvol_Couleur=4278190081u;
 				GEN_StyleSurvol_NomPolice="Segoe WP";
@@ -198,7 +196,7 @@ namespace GenerationPhone7 {
 				GEN_StyleEnfonce_Gras=false;
 				GEN_StyleEnfonce_Souligne=false;
 				GEN_StyleEnfonce_Italique=false;
-				SetPropriete(EPROPRIETE.PROP_COULEUR_FOND,new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond,new WDEntier(0));
 				_ActiveEcoute();
 			}
 			protected override  WDObjet GEN_vPCODE_Clic(PCodeEnCours pcode) {
@@ -208,8 +206,8 @@ namespace GenerationPhone7 {
 				// once.
 				Parent.vWD_gbPause.SetValeur(true);
 				APIVM.GEN_ChronoDebut(2);
-				SetPropriete(EPROPRIETE.PROP_GRISE,new WDEntier(4));
-				Parent.mWD_BTN_Demarrer.SetPropriete(EPROPRIETE.PROP_GRISE,new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropEtat,new WDEntier(4));
+				Parent.mWD_BTN_Demarrer.SetPropriete(EPROPRIETE.PropEtat,new WDEntier(0));
 				return new WDVoid("GEN_vPCODE_Clic");
 			}
 			protected  void _ActiveEcoute() {
@@ -225,27 +223,27 @@ namespace GenerationPhone7 {
 				GEN_CheckSum="939175972";
 				GEN_Nom="BTN_Arrêter";
 				GEN_Type=4;
-				SetPropriete(EPROPRIETE.PROP_VALEUR,new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROP_CODE,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote,new WDChaine(""));
 				GEN_EtatInitial=0;
 				GEN_VisibleInitial=true;
 				GEN_SetPositionInitiale(82,461);
 				GEN_SetTailleInitiale(156,48);
-				SetPropriete(EPROPRIETE.PROP_COEFF_MULT_POLICE_PAYSAGE,new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropAltitude,new WDEntier(5));
 				GEN_SetAncrage(500,1000,1000,1000,5);
-				SetPropriete(EPROPRIETE.PROP_LIBELLE,new WDChaine("Arrêter"));
-				SetPropriete(EPROPRIETE.PROP_LIBELLE_SOURIS_DESSUS,new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROP_MODE_BOUTON_STD,new WDEntier(1));
-				SetPropriete(EPROPRIETE.PROP_IMAGE_BOUTON_ENFONCE,new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Chrono\\WinPhone 7_Btn_Std.png"));
-				SetPropriete(EPROPRIETE.PROP_MODE_DIMENSIONNEMENT,new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropLibelle,new WDChaine("Arrêter"));
+				SetPropriete(EPROPRIETE.PropImage,new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropImageEtat,new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropImageFond,new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Chrono\\WinPhone 7_Btn_Std.png"));
+				SetPropriete(EPROPRIETE.PropImageFondEtat,new WDEntier(5));
 				GEN_NbEtapesAnimation=1;
 				GEN_PositionLibelle=4;
-				SetPropriete(EPROPRIETE.PROP_COULEUR_POLICE,new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.PROP_POLICE_POLICE,new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROP_TAILLE_POLICE,new WDEntier(-11));
-				SetPropriete(EPROPRIETE.PROP_GRAS_POLICE,new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROP_SOULIGNE_POLICE,new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROP_ITALIQUE_POLICE,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCouleur,new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom,new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille,new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique,new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne,new WDBooleen(false));
 				GEN_StyleSurvol_PositionLibelle=4;
 				GEN_StyleSurvol_Couleur=4278190081u;
 				GEN_StyleSurvol_NomPolice="Segoe WP";
@@ -260,7 +258,7 @@ namespace GenerationPhone7 {
 				GEN_StyleEnfonce_Gras=false;
 				GEN_StyleEnfonce_Souligne=false;
 				GEN_StyleEnfonce_Italique=false;
-				SetPropriete(EPROPRIETE.PROP_COULEUR_FOND,new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond,new WDEntier(0));
 				_ActiveEcoute();
 			}
 			protected override  WDObjet GEN_vPCODE_Clic(PCodeEnCours pcode) {
@@ -282,10 +280,10 @@ namespace GenerationPhone7 {
 				Parent.mWD_SAI_Duree.SetValeur("00:00:00");
 				// Redraws the hands at zero to match the "00:00:00" readout.
 				Racine.fWD_initialiseAiguilles();
-				SetPropriete(EPROPRIETE.PROP_GRISE,new WDEntier(4));
+				SetPropriete(EPROPRIETE.PropEtat,new WDEntier(4));
 				// After Stop, only Start stays enabled.
-				Parent.mWD_BTN_Pause.SetPropriete(EPROPRIETE.PROP_GRISE,new WDEntier(4));
-				Parent.mWD_BTN_Demarrer.SetPropriete(EPROPRIETE.PROP_GRISE,new WDEntier(0));
+				Parent.mWD_BTN_Pause.SetPropriete(EPROPRIETE.PropEtat,new WDEntier(4));
+				Parent.mWD_BTN_Demarrer.SetPropriete(EPROPRIETE.PropEtat,new WDEntier(0));
 				return new WDVoid("GEN_vPCODE_Clic");
 			}
 			protected  void _ActiveEcoute() {
@@ -314,7 +312,7 @@ namespace GenerationPhone7 {
 				WDObjet WD_chaineVisu=new WDChaine();
 				WDObjet WD_diametreAnalog=new WDEntier();
 				WDObjet WD_unDuree=new WDDuree();
-				WD_chaineVisu.SetValeur(Racine.mWD_IMG_Heure.GetPropriete(EPROPRIETE.PROP_NOM));
+				WD_chaineVisu.SetValeur(Racine.mWD_IMG_Heure.GetPropriete(EPROPRIETE.PropNom));
 				// While paused, the timer still fires but the drawing is skipped, so the hands and
 				// the readout stay frozen.
 				if(Parent.vWD_gbPause.GetBool()) {
@@ -323,15 +321,15 @@ namespace GenerationPhone7 {
 					// The three values are named dureeFinale, tempsRest and diametreAnalog, but
 					// they hold the dial centre X, the dial centre Y and the minute-hand length.
 					// The drawing procedures take them as the centre and length arguments.
-					WD_dureeFinale.SetValeur((WDObjet)(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PROP_LARGEUR).OpDiv(2)));
-					WD_tempsRest.SetValeur((WDObjet)(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PROP_HAUTEUR).OpDiv(2)));
+					WD_dureeFinale.SetValeur((WDObjet)(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PropLargeur).OpDiv(2)));
+					WD_tempsRest.SetValeur((WDObjet)(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PropHauteur).OpDiv(2)));
 					// The minute-hand length is the smaller half-side minus 30, which keeps the
 					// hand inside the dial. Example: a 170x221 image gives min(85, 110) - 30 = 55
 					// pixels.
-					WD_diametreAnalog.SetValeur((WDObjet)(APIDiversSTD.GEN_Min((WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PROP_LARGEUR).OpDiv(2)),(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PROP_HAUTEUR).OpDiv(2)))).OpMoins(30));
+					WD_diametreAnalog.SetValeur((WDObjet)(APIDiversSTD.GEN_Min((WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PropLargeur).OpDiv(2)),(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PropHauteur).OpDiv(2)))).OpMoins(30));
 					// Drawing starts on the dial image in pixel coordinates, so every drawing call
 					// below targets that image.
-					APIDessin.GEN_DDebutDessin(WD_chaineVisu,EDistanceCoordonnees.DC_PIXEL);
+					APIDessin.GEN_DDebutDessin(WD_chaineVisu,0);
 					WD_unDuree.SetValeur((WDObjet)APIVM.GEN_ChronoValeur(1));
 					// Total pause time is subtracted from chrono 1's value, so paused time is left
 					// out of both the hands and the readout. Chrono 1 keeps running through a
@@ -347,13 +345,12 @@ namespace GenerationPhone7 {
 		public void fWD_dessineHeures(WDObjet vWD_duDuree,WDObjet vWD_nLongueurAiguilleMinutes,WDObjet vWD_nXCentre,WDObjet vWD_nYCentre) {
 			using(ContexteExecution.GEN_AutoNotifieProcedure WD_AutoNotif=new ContexteExecution.GEN_AutoNotifieProcedure("DessineHeures", this)) {
 				WDObjet WD_angle=new WDReel();
-				WDObjet WD_epaisseurTrait=new WDEntier(128);
 				WDObjet WD_longueurAiguille=new WDEntier();
 				WDObjet WD_coordALongueurCentre=new WDReel();
 				WDObjet WD_coordBLongueurCentre=new WDReel();
 				// Hour hand: hours wrap at 12, so 30 degrees per hour plus 90 to start at the top
 				// of the dial. Example: 3 h gives 3*360/12+90 = 180 degrees.
-				WD_angle.SetValeur((WDObjet)(((WDObjet)(((WDObjet)(((WDObjet)(vWD_duDuree.GetPropriete(EPROPRIETE.PROP_HEURE)).OpModulo(12))).OpMult(360))).OpDiv(12))).OpPlus(90));
+				WD_angle.SetValeur((WDObjet)(((WDObjet)(((WDObjet)(((WDObjet)(vWD_duDuree.GetPropriete(EPROPRIETE.PropHeure)).OpModulo(12))).OpMult(360))).OpDiv(12))).OpPlus(90));
 				// The hour hand is 20 pixels shorter than the minute hand.
 				WD_longueurAiguille.SetValeur((WDObjet)(vWD_nLongueurAiguilleMinutes.OpMoins(20)));
 				// The angle is in degrees, and the runtime sine and cosine take it that way. The
@@ -361,35 +358,36 @@ namespace GenerationPhone7 {
 				// hand clockwise as the angle grows.
 				WD_coordALongueurCentre.SetValeur((WDObjet)(WD_longueurAiguille.OpMult((WDObjet)(APIMath.GEN_Cosinus(WD_angle.GetDouble())))));
 				WD_coordBLongueurCentre.SetValeur((WDObjet)(WD_longueurAiguille.OpMult((WDObjet)(APIMath.GEN_Sinus(WD_angle.GetDouble())))));
-				APIDessin.GEN_DLigne(vWD_nXCentre.GetInt(),vWD_nYCentre.GetInt(),(vWD_nXCentre.OpMoins(WD_coordALongueurCentre)).GetInt(),(vWD_nYCentre.OpMoins(WD_coordBLongueurCentre)).GetInt(),WD_epaisseurTrait.GetInt(),EApparenceStylo.ASP_FINE_NOIR);
+				// dLigne takes the colour, then the width in pixels: a fine black hand.
+				APIDessin.GEN_DLigne(vWD_nXCentre.GetInt(),vWD_nYCentre.GetInt(),(vWD_nXCentre.OpMoins(WD_coordALongueurCentre)).GetInt(),(vWD_nYCentre.OpMoins(WD_coordBLongueurCentre)).GetInt(),0,1);
 			}
 		}
 		public void fWD_dessineMinutes(WDObjet vWD_duDuree,WDObjet vWD_nLongueurAiguilleMinutes,WDObjet vWD_nXCentre,WDObjet vWD_nYCentre) {
 			using(ContexteExecution.GEN_AutoNotifieProcedure WD_AutoNotif=new ContexteExecution.GEN_AutoNotifieProcedure("DessineMinutes", this)) {
 				WDObjet WD_angle=new WDReel();
-				WDObjet WD_epaisseurTrait=new WDEntier(128);
 				WDObjet WD_longueurAiguille=new WDReel();
 				WDObjet WD_coordALongueurCentre=new WDReel();
 				// Minute hand: 6 degrees per minute. Example: 15 min gives 15*360/60+90 = 180
 				// degrees, which draws the hand pointing right.
-				WD_angle.SetValeur((WDObjet)(((WDObjet)(((WDObjet)(vWD_duDuree.GetPropriete(EPROPRIETE.PROP_MINUTE)).OpMult(360))).OpDiv(60))).OpPlus(90));
+				WD_angle.SetValeur((WDObjet)(((WDObjet)(((WDObjet)(vWD_duDuree.GetPropriete(EPROPRIETE.PropMinute)).OpMult(360))).OpDiv(60))).OpPlus(90));
 				WD_coordALongueurCentre.SetValeur((WDObjet)(vWD_nLongueurAiguilleMinutes.OpMult((WDObjet)(APIMath.GEN_Cosinus(WD_angle.GetDouble())))));
 				WD_longueurAiguille.SetValeur((WDObjet)(vWD_nLongueurAiguilleMinutes.OpMult((WDObjet)(APIMath.GEN_Sinus(WD_angle.GetDouble())))));
-				APIDessin.GEN_DLigne(vWD_nXCentre.GetInt(),vWD_nYCentre.GetInt(),(vWD_nXCentre.OpMoins(WD_coordALongueurCentre)).GetInt(),(vWD_nYCentre.OpMoins(WD_longueurAiguille)).GetInt(),WD_epaisseurTrait.GetInt(),EApparenceStylo.ASP_STD_NOIR);
+				// A standard black hand, 2 pixels wide.
+				APIDessin.GEN_DLigne(vWD_nXCentre.GetInt(),vWD_nYCentre.GetInt(),(vWD_nXCentre.OpMoins(WD_coordALongueurCentre)).GetInt(),(vWD_nYCentre.OpMoins(WD_longueurAiguille)).GetInt(),0,2);
 			}
 		}
 		public void fWD_dessineSecondes(WDObjet vWD_duDuree,WDObjet vWD_nLongueurAiguilleMinutes,WDObjet vWD_nXCentre,WDObjet vWD_nYCentre) {
 			using(ContexteExecution.GEN_AutoNotifieProcedure WD_AutoNotif=new ContexteExecution.GEN_AutoNotifieProcedure("DessineSecondes", this)) {
 				WDObjet WD_angle=new WDReel();
-				WDObjet WD_epaisseurTrait=new WDEntier(128);
 				WDObjet WD_longueurAiguille=new WDReel();
 				WDObjet WD_coordALongueurCentre=new WDReel();
 				// The second hand uses the same scale as minutes but is drawn grey, so the two
 				// hands are told apart by colour.
-				WD_angle.SetValeur((WDObjet)(((WDObjet)(((WDObjet)(vWD_duDuree.GetPropriete(EPROPRIETE.PROP_SECONDE)).OpMult(360))).OpDiv(60))).OpPlus(90));
+				WD_angle.SetValeur((WDObjet)(((WDObjet)(((WDObjet)(vWD_duDuree.GetPropriete(EPROPRIETE.PropSeconde)).OpMult(360))).OpDiv(60))).OpPlus(90));
 				WD_coordALongueurCentre.SetValeur((WDObjet)(vWD_nLongueurAiguilleMinutes.OpMult((WDObjet)(APIMath.GEN_Cosinus(WD_angle.GetDouble())))));
 				WD_longueurAiguille.SetValeur((WDObjet)(vWD_nLongueurAiguilleMinutes.OpMult((WDObjet)(APIMath.GEN_Sinus(WD_angle.GetDouble())))));
-				APIDessin.GEN_DLigne(vWD_nXCentre.GetInt(),vWD_nYCentre.GetInt(),(vWD_nXCentre.OpMoins(WD_coordALongueurCentre)).GetInt(),(vWD_nYCentre.OpMoins(WD_longueurAiguille)).GetInt(),WD_epaisseurTrait.GetInt(),EApparenceStylo.ASP_GRIS);
+				// A grey hand (RGB 128,128,128), 1 pixel wide.
+				APIDessin.GEN_DLigne(vWD_nXCentre.GetInt(),vWD_nYCentre.GetInt(),(vWD_nXCentre.OpMoins(WD_coordALongueurCentre)).GetInt(),(vWD_nYCentre.OpMoins(WD_longueurAiguille)).GetInt(),8421504,1);
 			}
 		}
 		/// <summary>
@@ -403,13 +401,13 @@ namespace GenerationPhone7 {
 				WDObjet WD_chaineVisu=new WDChaine();
 				WDObjet WD_postEffaceTout=new WDEntier();
 				WDObjet WD_unDuree=new WDDuree();
-				WD_chaineVisu.SetValeur(Racine.mWD_IMG_Heure.GetPropriete(EPROPRIETE.PROP_NOM));
+				WD_chaineVisu.SetValeur(Racine.mWD_IMG_Heure.GetPropriete(EPROPRIETE.PropNom));
 				// postEffaceTout and tempsRest hold the dial centre X and Y, taken as half the
 				// image width and height.
-				WD_postEffaceTout.SetValeur((WDObjet)(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PROP_LARGEUR).OpDiv(2)));
-				WD_tempsRest.SetValeur((WDObjet)(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PROP_HAUTEUR).OpDiv(2)));
-				WD_diametreAnalog.SetValeur((WDObjet)(APIDiversSTD.GEN_Min((WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PROP_LARGEUR).OpDiv(2)),(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PROP_HAUTEUR).OpDiv(2)))).OpMoins(30));
-				APIDessin.GEN_DDebutDessin(WD_chaineVisu,EDistanceCoordonnees.DC_PIXEL);
+				WD_postEffaceTout.SetValeur((WDObjet)(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PropLargeur).OpDiv(2)));
+				WD_tempsRest.SetValeur((WDObjet)(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PropHauteur).OpDiv(2)));
+				WD_diametreAnalog.SetValeur((WDObjet)(APIDiversSTD.GEN_Min((WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PropLargeur).OpDiv(2)),(WDIndirection.GEN_Get(WD_chaineVisu.GetString(),4).GetPropriete(EPROPRIETE.PropHauteur).OpDiv(2)))).OpMoins(30));
+				APIDessin.GEN_DDebutDessin(WD_chaineVisu,0);
 				Racine.fWD_dessineHeures(WD_unDuree,WD_diametreAnalog,WD_postEffaceTout,WD_tempsRest);
 				Racine.fWD_dessineMinutes(WD_unDuree,WD_diametreAnalog,WD_postEffaceTout,WD_tempsRest);
 				Racine.fWD_dessineSecondes(WD_unDuree,WD_diametreAnalog,WD_postEffaceTout,WD_tempsRest);
@@ -466,8 +464,8 @@ namespace GenerationPhone7 {
 			GEN_CheckSum="703472008";
 			GEN_Nom="FEN_Chrono";
 			GEN_Type=1;
-			SetPropriete(EPROPRIETE.PROP_VALEUR,new WDChaine(""));
-			SetPropriete(EPROPRIETE.PROP_CODE,new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropNote,new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropTitreNote,new WDChaine(""));
 			GEN_OrientationSupportee=0;
 			GEN_AscenseursAuto=false;
 			GEN_SetModeOuverture(2);

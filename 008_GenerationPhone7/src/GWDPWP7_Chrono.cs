@@ -2,13 +2,6 @@ namespace GenerationPhone7
 {
     using GARRIRO.Public.Core;
 
-    using GARRIRO.Std.Misc;
-    using GARRIRO.VM.Exécution;
-    using GARRIRO.VM.Résultat;
-    using GARRIRO.VM;
-    using GARRIRO.Std.Math;
-    using GARRIRO.Std.DateTime;
-
     public class GWDPWP7_Chrono : WDProjet
     {
         // Projet

@@ -1,8 +1,6 @@
 using System.Text;
 using GARRIRO.Public.WL.Fichier;
-using GARRIRO.Public.Core.Popup;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Core.Conversion;
 using GARRIRO.Public.Core;
 using GARRIRO.Public.TypeComplexe.POO;
 using GARRIRO.Public.TypeComplexe.Tableau;
@@ -244,7 +242,7 @@ public void fWD_initCartes()
 /// </summary>
 public void fWD_poseCarte(WDObjet vWD__NumCarte, WDObjet vWD__NumChamp)
         {
-    WDIndirection.GEN_Get(((WDObjet)((WDObjet)((WDObjet)mWD_NomFenetre.OpPlus(".")).OpPlus(mWD_NomChamp)).OpPlus(vWD__NumChamp)).GetString(), typeIndGCH.GCH).SetValeur((WDObjet)((WDObjet)mWD_RepCartes.OpPlus("\\")).OpPlus(mWD_tabCartes.GetSousElement(vWD__NumCarte).GetSousElement("sNom")));
+    WDIndirection.GEN_Get(((WDObjet)((WDObjet)((WDObjet)mWD_NomFenetre.OpPlus(".")).OpPlus(mWD_NomChamp)).OpPlus(vWD__NumChamp)).GetString(), 4).SetValeur((WDObjet)((WDObjet)mWD_RepCartes.OpPlus("\\")).OpPlus(mWD_tabCartes.GetSousElement(vWD__NumCarte).GetSousElement("sNom")));
         }
 /// <summary>
 /// Without a field number it targets field 0, i.e. the base field name followed by "0".
@@ -286,14 +284,14 @@ public void fWD_redonne(WDObjet vWD__Numero)
     if (mWD_tabJeu.GetSousElement(vWD__Numero).GetSousElement("sNom").OpEgal("")) 
     {
     mWD_tabJeu.GetSousElement(vWD__Numero).GetSousElement("sNom").SetValeur(mWD_tabBase.GetSousElement(vWD__Numero).GetSousElement("sNom"));
-    WDIndirection.GEN_Get(((WDObjet)((WDObjet)((WDObjet)mWD_NomFenetre.OpPlus(".")).OpPlus(mWD_NomChamp)).OpPlus(vWD__Numero)).GetString(), typeIndGCH.GCH).SetValeur((WDObjet)((WDObjet)mWD_RepCartes.OpPlus("\\")).OpPlus(mWD_tabJeu.GetSousElement(vWD__Numero).GetSousElement("sNom")));
+    WDIndirection.GEN_Get(((WDObjet)((WDObjet)((WDObjet)mWD_NomFenetre.OpPlus(".")).OpPlus(mWD_NomChamp)).OpPlus(vWD__Numero)).GetString(), 4).SetValeur((WDObjet)((WDObjet)mWD_RepCartes.OpPlus("\\")).OpPlus(mWD_tabJeu.GetSousElement(vWD__Numero).GetSousElement("sNom")));
     }
     else
     {
     // Clearing the name marks the card for replacement in change while the field shows the back
     // picture.
     mWD_tabJeu.GetSousElement(vWD__Numero).GetSousElement("sNom").SetValeur("");
-    WDIndirection.GEN_Get(((WDObjet)((WDObjet)((WDObjet)mWD_NomFenetre.OpPlus(".")).OpPlus(mWD_NomChamp)).OpPlus(vWD__Numero)).GetString(), typeIndGCH.GCH).SetValeur((WDObjet)mWD_RepCartes.OpPlus("\\Dos.png"));
+    WDIndirection.GEN_Get(((WDObjet)((WDObjet)((WDObjet)mWD_NomFenetre.OpPlus(".")).OpPlus(mWD_NomChamp)).OpPlus(vWD__Numero)).GetString(), 4).SetValeur((WDObjet)mWD_RepCartes.OpPlus("\\Dos.png"));
     }
     }
         }

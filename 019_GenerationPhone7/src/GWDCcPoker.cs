@@ -1,6 +1,5 @@
 using GARRIRO.Public.Core;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Core.Document;
 namespace GenerationPhone7
 {
 	//----------------------------------------------------------------------------

@@ -145,8 +145,8 @@ namespace GenerationPhone7
             GEN_CheckSum = "842884131";
           GEN_Nom = "FEN_Principale";
           GEN_Type = 1;
-          this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-          this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+          this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+          this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 					GEN_OrientationSupportee=2;
 					GEN_AscenseursAuto=true;
 					GEN_SetModeOuverture(2);
@@ -234,19 +234,19 @@ namespace GenerationPhone7
                 GEN_CheckSum = "838053306";
             	GEN_Nom = "IMG_NavBar";
             	GEN_Type = 30001;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(0, 0);
               GEN_SetTailleInitiale(320, 44);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(1));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
               GEN_SetStyleLibelle("Segoe WP", -11.000000, 4278190081, false, false, false, -1, 0, 0);
               GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\Top-Bar.png");
-            	this.SetPropriete(EPROPRIETE.style, new WDEntier(2097155));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(-16777216));
+            	this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(2097155));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 				_ActiveEcoute();
             }
@@ -279,26 +279,26 @@ namespace GenerationPhone7
                 GEN_CheckSum = "841665827";
             	GEN_Nom = "LIB_TITRE";
             	GEN_Type = 3;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(37, 5);
               GEN_SetTailleInitiale(246, 29);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(2));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
               GEN_SetAncrage(500, 1000, 1000, 1000, 4);
             	this.Valeur = (new WDChaine("Windows Phone 7 Poker"));
-            	this.SetPropriete(EPROPRIETE.champAlignement, new WDEntier(0));
-            	this.SetPropriete(EPROPRIETE.positionLibelle, new WDEntier(0));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(-16777216));
+            	this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
               GEN_TypeSaisie = 0 ; //Texte
-            	this.SetPropriete(EPROPRIETE.modelesaisie, new WDEntier(0));
-            	this.SetPropriete(EPROPRIETE.police, new WDEntier(-16777215));
-            	this.SetPropriete(EPROPRIETE.fonte, new WDChaine("Segoe WP"));
-            	this.SetPropriete(EPROPRIETE.taille, new WDEntier(-11));
-            	this.SetPropriete(EPROPRIETE.gras, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.italique, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.souligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+            	this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+            	this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+            	this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 
 				_ActiveEcoute();
             }
@@ -331,26 +331,26 @@ namespace GenerationPhone7
                 GEN_CheckSum = "846016860";
             	GEN_Nom = "LIB_EXPLICATION";
             	GEN_Type = 3;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(2, 48);
               GEN_SetTailleInitiale(316, 61);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(3));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
             	this.Valeur = (new WDChaine("Cliquez sur mise 1 ou 10 pour démarrer"));
-            	this.SetPropriete(EPROPRIETE.champAlignement, new WDEntier(1));
-            	this.SetPropriete(EPROPRIETE.positionLibelle, new WDEntier(0));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(-16777216));
+            	this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(1));
+            	this.SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
               GEN_TypeSaisie = 0 ; //Texte
-            	this.SetPropriete(EPROPRIETE.modelesaisie, new WDEntier(0));
-            	this.SetPropriete(EPROPRIETE.police, new WDEntier(-16777215));
-            	this.SetPropriete(EPROPRIETE.fonte, new WDChaine("Segoe WP"));
-            	this.SetPropriete(EPROPRIETE.taille, new WDEntier(-11));
-            	this.SetPropriete(EPROPRIETE.gras, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.italique, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.souligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+            	this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+            	this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+            	this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 
 				_ActiveEcoute();
             }
@@ -383,19 +383,19 @@ namespace GenerationPhone7
                 GEN_CheckSum = "852859657";
             	GEN_Nom = "IMG_Image1";
             	GEN_Type = 30001;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(-2, 121);
               GEN_SetTailleInitiale(63, 92);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(4));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(4));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
               GEN_SetStyleLibelle("Segoe WP", -11.000000, 4278190081, false, false, false, -1, 0, 0);
               GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\Exe\\Dos.png");
-            	this.SetPropriete(EPROPRIETE.style, new WDEntier(2097162));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(-16777216));
+            	this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(2097162));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 				_ActiveEcoute();
             }
@@ -439,19 +439,19 @@ namespace GenerationPhone7
                 GEN_CheckSum = "854278435";
             	GEN_Nom = "IMG_Image2";
             	GEN_Type = 30001;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(63, 121);
               GEN_SetTailleInitiale(63, 92);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(5));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(5));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
               GEN_SetStyleLibelle("Segoe WP", -11.000000, 4278190081, false, false, false, -1, 0, 0);
               GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\Exe\\Dos.png");
-            	this.SetPropriete(EPROPRIETE.style, new WDEntier(2097162));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(-16777216));
+            	this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(2097162));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 				_ActiveEcoute();
             }
@@ -494,19 +494,19 @@ namespace GenerationPhone7
                 GEN_CheckSum = "854672868";
             	GEN_Nom = "IMG_Image3";
             	GEN_Type = 30001;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(128, 121);
               GEN_SetTailleInitiale(63, 92);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(6));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(6));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
               GEN_SetStyleLibelle("Segoe WP", -11.000000, 4278190081, false, false, false, -1, 0, 0);
               GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\Exe\\Dos.png");
-            	this.SetPropriete(EPROPRIETE.style, new WDEntier(2097162));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(-16777216));
+            	this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(2097162));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 				_ActiveEcoute();
             }
@@ -549,19 +549,19 @@ namespace GenerationPhone7
                 GEN_CheckSum = "855070457";
             	GEN_Nom = "IMG_Image4";
             	GEN_Type = 30001;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(193, 121);
               GEN_SetTailleInitiale(63, 92);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(7));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(7));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
               GEN_SetStyleLibelle("Segoe WP", -11.000000, 4278190081, false, false, false, -1, 0, 0);
               GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\Exe\\Dos.png");
-            	this.SetPropriete(EPROPRIETE.style, new WDEntier(2097162));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(-16777216));
+            	this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(2097162));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 				_ActiveEcoute();
             }
@@ -604,19 +604,19 @@ namespace GenerationPhone7
                 GEN_CheckSum = "855427682";
             	GEN_Nom = "IMG_Image5";
             	GEN_Type = 30001;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(258, 121);
               GEN_SetTailleInitiale(63, 92);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(8));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(8));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
               GEN_SetStyleLibelle("Segoe WP", -11.000000, 4278190081, false, false, false, -1, 0, 0);
               GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\Exe\\Dos.png");
-            	this.SetPropriete(EPROPRIETE.style, new WDEntier(2097162));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(-16777216));
+            	this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(2097162));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 				_ActiveEcoute();
             }
@@ -659,27 +659,27 @@ namespace GenerationPhone7
                 GEN_CheckSum = "858655064";
             	GEN_Nom = "BTN_MISE1";
             	GEN_Type = 4;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(2, 238);
               GEN_SetTailleInitiale(45, 40);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(9));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(9));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine("1"));
-            	this.SetPropriete(EPROPRIETE.infoBulle, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.gereEtatBouton, new WDEntier(1));
-            	this.SetPropriete(EPROPRIETE.imageMasque, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
-            	this.SetPropriete(EPROPRIETE.imagesFond, new WDEntier(5));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("1"));
+            	this.SetPropriete(EPROPRIETE.PropImage, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropImageEtat, new WDEntier(1));
+            	this.SetPropriete(EPROPRIETE.PropImageFond, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
+            	this.SetPropriete(EPROPRIETE.PropImageFondEtat, new WDEntier(5));
               GEN_NbEtapesAnimation = 1;
               GEN_PositionLibelle = 4 ; //En bas
-            	this.SetPropriete(EPROPRIETE.police, new WDEntier(-16777215));
-            	this.SetPropriete(EPROPRIETE.fonte, new WDChaine("Segoe WP"));
-            	this.SetPropriete(EPROPRIETE.taille, new WDEntier(-11));
-            	this.SetPropriete(EPROPRIETE.gras, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.italique, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.souligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+            	this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+            	this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+            	this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
               GEN_StyleSurvol_PositionLibelle = 4 ; //En bas
               GEN_StyleSurvol_Couleur = 4278190081;
               GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -694,7 +694,7 @@ namespace GenerationPhone7
               GEN_StyleEnfonce_Gras = false;
               GEN_StyleEnfonce_Souligne = false;
               GEN_StyleEnfonce_Italique = false;
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0));
 
 				_ActiveEcoute();
 
@@ -707,7 +707,7 @@ namespace GenerationPhone7
                 // The stake is placed before play is shown. If credits are short, fWD_miseJeu
                 // leaves the bet unchanged, yet play is still shown.
                 Racine.fWD_miseJeu(new WDEntier(1));
-                Parent.mWD_BTN_JOUER.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
+                Parent.mWD_BTN_JOUER.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
               return new WDVoid("GEN_vPCODE_Clic");
             }
             protected void _ActiveEcoute()
@@ -739,27 +739,27 @@ namespace GenerationPhone7
                 GEN_CheckSum = "859059399";
             	GEN_Nom = "BTN_MISE10";
             	GEN_Type = 4;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(45, 238);
               GEN_SetTailleInitiale(48, 40);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(10));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(10));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine("10"));
-            	this.SetPropriete(EPROPRIETE.infoBulle, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.gereEtatBouton, new WDEntier(1));
-            	this.SetPropriete(EPROPRIETE.imageMasque, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
-            	this.SetPropriete(EPROPRIETE.imagesFond, new WDEntier(5));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("10"));
+            	this.SetPropriete(EPROPRIETE.PropImage, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropImageEtat, new WDEntier(1));
+            	this.SetPropriete(EPROPRIETE.PropImageFond, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
+            	this.SetPropriete(EPROPRIETE.PropImageFondEtat, new WDEntier(5));
               GEN_NbEtapesAnimation = 1;
               GEN_PositionLibelle = 4 ; //En bas
-            	this.SetPropriete(EPROPRIETE.police, new WDEntier(-16777215));
-            	this.SetPropriete(EPROPRIETE.fonte, new WDChaine("Segoe WP"));
-            	this.SetPropriete(EPROPRIETE.taille, new WDEntier(-11));
-            	this.SetPropriete(EPROPRIETE.gras, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.italique, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.souligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+            	this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+            	this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+            	this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
               GEN_StyleSurvol_PositionLibelle = 4 ; //En bas
               GEN_StyleSurvol_Couleur = 4278190081;
               GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -774,7 +774,7 @@ namespace GenerationPhone7
               GEN_StyleEnfonce_Gras = false;
               GEN_StyleEnfonce_Souligne = false;
               GEN_StyleEnfonce_Italique = false;
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0));
 
 				_ActiveEcoute();
 
@@ -786,7 +786,7 @@ namespace GenerationPhone7
                 base.GEN_vPCODE_Clic(pcode);
                 // Same as the 1-credit button, with a stake of 10.
                 Racine.fWD_miseJeu(new WDEntier(10));
-                Parent.mWD_BTN_JOUER.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
+                Parent.mWD_BTN_JOUER.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
               return new WDVoid("GEN_vPCODE_Clic");
             }
             protected void _ActiveEcoute()
@@ -818,27 +818,27 @@ namespace GenerationPhone7
                 GEN_CheckSum = "859322386";
             	GEN_Nom = "BTN_MISE50";
             	GEN_Type = 4;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 0 ; //GEN_PasInitialise
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(88, 238);
               GEN_SetTailleInitiale(50, 40);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(11));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(11));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine("50"));
-            	this.SetPropriete(EPROPRIETE.infoBulle, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.gereEtatBouton, new WDEntier(1));
-            	this.SetPropriete(EPROPRIETE.imageMasque, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
-            	this.SetPropriete(EPROPRIETE.imagesFond, new WDEntier(5));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("50"));
+            	this.SetPropriete(EPROPRIETE.PropImage, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropImageEtat, new WDEntier(1));
+            	this.SetPropriete(EPROPRIETE.PropImageFond, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
+            	this.SetPropriete(EPROPRIETE.PropImageFondEtat, new WDEntier(5));
               GEN_NbEtapesAnimation = 1;
               GEN_PositionLibelle = 4 ; //En bas
-            	this.SetPropriete(EPROPRIETE.police, new WDEntier(-16777215));
-            	this.SetPropriete(EPROPRIETE.fonte, new WDChaine("Segoe WP"));
-            	this.SetPropriete(EPROPRIETE.taille, new WDEntier(-11));
-            	this.SetPropriete(EPROPRIETE.gras, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.italique, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.souligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+            	this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+            	this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+            	this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
               GEN_StyleSurvol_PositionLibelle = 4 ; //En bas
               GEN_StyleSurvol_Couleur = 4278190081;
               GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -853,7 +853,7 @@ namespace GenerationPhone7
               GEN_StyleEnfonce_Gras = false;
               GEN_StyleEnfonce_Souligne = false;
               GEN_StyleEnfonce_Italique = false;
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0));
 
 				_ActiveEcoute();
 
@@ -865,7 +865,7 @@ namespace GenerationPhone7
                 base.GEN_vPCODE_Clic(pcode);
                 // Same as the 1-credit button, with a stake of 50.
                 Racine.fWD_miseJeu(new WDEntier(50));
-                Parent.mWD_BTN_JOUER.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
+                Parent.mWD_BTN_JOUER.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
               return new WDVoid("GEN_vPCODE_Clic");
             }
             protected void _ActiveEcoute()
@@ -897,28 +897,28 @@ namespace GenerationPhone7
                 GEN_CheckSum = "867542603";
             	GEN_Nom = "BTN_JOUER";
             	GEN_Type = 4;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               // Play is hidden until a bet has been placed.
               GEN_EtatInitial = 4 ; //GEN_Invisible
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(2, 297);
               GEN_SetTailleInitiale(127, 50);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(12));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(12));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine("Jouer"));
-            	this.SetPropriete(EPROPRIETE.infoBulle, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.gereEtatBouton, new WDEntier(1));
-            	this.SetPropriete(EPROPRIETE.imageMasque, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
-            	this.SetPropriete(EPROPRIETE.imagesFond, new WDEntier(5));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Jouer"));
+            	this.SetPropriete(EPROPRIETE.PropImage, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropImageEtat, new WDEntier(1));
+            	this.SetPropriete(EPROPRIETE.PropImageFond, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
+            	this.SetPropriete(EPROPRIETE.PropImageFondEtat, new WDEntier(5));
               GEN_NbEtapesAnimation = 1;
               GEN_PositionLibelle = 4 ; //En bas
-            	this.SetPropriete(EPROPRIETE.police, new WDEntier(-16777215));
-            	this.SetPropriete(EPROPRIETE.fonte, new WDChaine("Segoe WP"));
-            	this.SetPropriete(EPROPRIETE.taille, new WDEntier(-11));
-            	this.SetPropriete(EPROPRIETE.gras, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.italique, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.souligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+            	this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+            	this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+            	this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
               GEN_StyleSurvol_PositionLibelle = 4 ; //En bas
               GEN_StyleSurvol_Couleur = 4278190081;
               GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -933,7 +933,7 @@ namespace GenerationPhone7
               GEN_StyleEnfonce_Gras = false;
               GEN_StyleEnfonce_Souligne = false;
               GEN_StyleEnfonce_Italique = false;
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0));
 
 				_ActiveEcoute();
 
@@ -962,13 +962,13 @@ namespace GenerationPhone7
             }
             // Once dealt, the play and bet buttons take the state 4, so the bet is fixed for this
             // hand. The two redraw buttons take 0.
-            ContexteExecution.GEN_MoiMeme.SetPropriete(EPROPRIETE.activer, new WDEntier(4));
-            Parent.mWD_BTN_MISE1.SetPropriete(EPROPRIETE.activer, new WDEntier(4));
-            Parent.mWD_BTN_MISE10.SetPropriete(EPROPRIETE.activer, new WDEntier(4));
-            Parent.mWD_BTN_MISE50.SetPropriete(EPROPRIETE.activer, new WDEntier(4));
-            Parent.mWD_BTN_CHANGE.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
-            Parent.mWD_BTN_TOUTCHANGER.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
-            Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("Choisissez les cartes à changer"));
+            ContexteExecution.GEN_MoiMeme.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(4));
+            Parent.mWD_BTN_MISE1.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(4));
+            Parent.mWD_BTN_MISE10.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(4));
+            Parent.mWD_BTN_MISE50.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(4));
+            Parent.mWD_BTN_CHANGE.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
+            Parent.mWD_BTN_TOUTCHANGER.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
+            Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("Choisissez les cartes à changer"));
               return new WDVoid("GEN_vPCODE_Clic");
             }
             protected void _ActiveEcoute()
@@ -1000,28 +1000,28 @@ namespace GenerationPhone7
                 GEN_CheckSum = "870586789";
             	GEN_Nom = "BTN_CHANGE";
             	GEN_Type = 4;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               // Redraw stays hidden until a hand has been dealt.
               GEN_EtatInitial = 4 ; //GEN_Invisible
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(2, 340);
               GEN_SetTailleInitiale(127, 51);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(13));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(13));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine("Change"));
-            	this.SetPropriete(EPROPRIETE.infoBulle, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.gereEtatBouton, new WDEntier(1));
-            	this.SetPropriete(EPROPRIETE.imageMasque, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
-            	this.SetPropriete(EPROPRIETE.imagesFond, new WDEntier(5));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Change"));
+            	this.SetPropriete(EPROPRIETE.PropImage, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropImageEtat, new WDEntier(1));
+            	this.SetPropriete(EPROPRIETE.PropImageFond, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
+            	this.SetPropriete(EPROPRIETE.PropImageFondEtat, new WDEntier(5));
               GEN_NbEtapesAnimation = 1;
               GEN_PositionLibelle = 4 ; //En bas
-            	this.SetPropriete(EPROPRIETE.police, new WDEntier(-16777215));
-            	this.SetPropriete(EPROPRIETE.fonte, new WDChaine("Segoe WP"));
-            	this.SetPropriete(EPROPRIETE.taille, new WDEntier(-11));
-            	this.SetPropriete(EPROPRIETE.gras, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.italique, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.souligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+            	this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+            	this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+            	this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
               GEN_StyleSurvol_PositionLibelle = 4 ; //En bas
               GEN_StyleSurvol_Couleur = 4278190081;
               GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -1036,7 +1036,7 @@ namespace GenerationPhone7
               GEN_StyleEnfonce_Gras = false;
               GEN_StyleEnfonce_Souligne = false;
               GEN_StyleEnfonce_Italique = false;
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0));
 
 				_ActiveEcoute();
 
@@ -1059,11 +1059,11 @@ namespace GenerationPhone7
             // After the redraw, this button and "redraw all" take the state 4, the code the
             // initial state marks as invisible. The bet buttons take 0 again, so a new bet can be
             // placed.
-            ContexteExecution.GEN_MoiMeme.SetPropriete(EPROPRIETE.activer, new WDEntier(4));
-            Parent.mWD_BTN_TOUTCHANGER.SetPropriete(EPROPRIETE.activer, new WDEntier(4));
-            Parent.mWD_BTN_MISE1.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
-            Parent.mWD_BTN_MISE10.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
-            Parent.mWD_BTN_MISE50.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
+            ContexteExecution.GEN_MoiMeme.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(4));
+            Parent.mWD_BTN_TOUTCHANGER.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(4));
+            Parent.mWD_BTN_MISE1.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
+            Parent.mWD_BTN_MISE10.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
+            Parent.mWD_BTN_MISE50.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
             GWDCcPoker vWDLocal4 = (GWDCcPoker)Parent.vWD_gclPoker.GetValeur();
             // The rank code chooses both the label and the multiplier. Only 0 to 8 and 10 have a
             // label. For any other code the label keeps its previous text, but the payout below
@@ -1072,43 +1072,43 @@ namespace GenerationPhone7
             WDObjet vWDLocal5 = vWD_pos;
             if((vWDLocal5.OpEgal(0)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("Perdu"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("Perdu"));
             }
             else if((vWDLocal5.OpEgal(1)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("1 Paire de têtes ( X1 )"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("1 Paire de têtes ( X1 )"));
             }
             else if((vWDLocal5.OpEgal(2)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("2 Paire ( X2 )"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("2 Paire ( X2 )"));
             }
             else if((vWDLocal5.OpEgal(3)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("Brelan (X3)"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("Brelan (X3)"));
             }
             else if((vWDLocal5.OpEgal(4)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("Suite (X4)"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("Suite (X4)"));
             }
             else if((vWDLocal5.OpEgal(5)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("Couleur ( X5 )"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("Couleur ( X5 )"));
             }
             else if((vWDLocal5.OpEgal(6)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("Full ( X6 )"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("Full ( X6 )"));
             }
             else if((vWDLocal5.OpEgal(7)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("Carré ( X7 )"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("Carré ( X7 )"));
             }
             else if((vWDLocal5.OpEgal(8)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("Quinte Flush  ( X8 )"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("Quinte Flush  ( X8 )"));
             }
             else if((vWDLocal5.OpEgal(10)))
             {
-              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, new WDChaine("Quinte Flush Royale ( X10 )"));
+              Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, new WDChaine("Quinte Flush Royale ( X10 )"));
             }
             // The winnings are the bet times the rank code from fWD_analyse, so each code doubles
             // as its multiplier. Example: a bet of 10 with three of a kind (code 3) wins 30. A
@@ -1125,7 +1125,7 @@ namespace GenerationPhone7
             // This appends to the label already set by the rank branch above, so that branch must
             // run first. The %1 is filled with the winnings, giving for example "Brelan (X3) Gain
             // : 30 €".
-            Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.libelle, (WDObjet)WL.Chaine.APIChaine.GEN_ChaineConstruit((Parent.mWD_LIB_EXPLICATION.GetPropriete(EPROPRIETE.libelle).OpPlus(" Gain : %1 €")).GetString(), new object[] { vWD_gain }));
+            Parent.mWD_LIB_EXPLICATION.SetPropriete(EPROPRIETE.PropValeur, (WDObjet)WL.Chaine.APIChaine.GEN_ChaineConstruit((Parent.mWD_LIB_EXPLICATION.GetPropriete(EPROPRIETE.PropValeur).OpPlus(" Gain : %1 €")).GetString(), new object[] { vWD_gain }));
             // When credits remain, the next hand starts automatically with a bet of 1 and the play
             // button shown. At 0 credits nothing is staked and play stays hidden.
             if((!(Parent.mWD_SAI_RESTE.OpEgal(0))))
@@ -1133,7 +1133,7 @@ namespace GenerationPhone7
               // This automatic stake goes through fWD_miseJeu, so it takes 1 credit from the
               // remaining credits like a tap on the 1-credit button.
               Racine.fWD_miseJeu(new WDEntier(1));
-              Parent.mWD_BTN_JOUER.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
+              Parent.mWD_BTN_JOUER.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
             }
               return new WDVoid("GEN_vPCODE_Clic");
             }
@@ -1166,28 +1166,28 @@ namespace GenerationPhone7
                 GEN_CheckSum = "870849964";
             	GEN_Nom = "BTN_TOUTCHANGER";
             	GEN_Type = 4;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               // "Redraw all" stays hidden until a hand has been dealt.
               GEN_EtatInitial = 4 ; //GEN_Invisible
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(2, 385);
               GEN_SetTailleInitiale(127, 50);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(14));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(14));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine("Tout"));
-            	this.SetPropriete(EPROPRIETE.infoBulle, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.gereEtatBouton, new WDEntier(1));
-            	this.SetPropriete(EPROPRIETE.imageMasque, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
-            	this.SetPropriete(EPROPRIETE.imagesFond, new WDEntier(5));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Tout"));
+            	this.SetPropriete(EPROPRIETE.PropImage, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropImageEtat, new WDEntier(1));
+            	this.SetPropriete(EPROPRIETE.PropImageFond, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 Poker\\WinPhone 7_Btn_Std.png"));
+            	this.SetPropriete(EPROPRIETE.PropImageFondEtat, new WDEntier(5));
               GEN_NbEtapesAnimation = 1;
               GEN_PositionLibelle = 4 ; //En bas
-            	this.SetPropriete(EPROPRIETE.police, new WDEntier(-16777215));
-            	this.SetPropriete(EPROPRIETE.fonte, new WDChaine("Segoe WP"));
-            	this.SetPropriete(EPROPRIETE.taille, new WDEntier(-11));
-            	this.SetPropriete(EPROPRIETE.gras, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.italique, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.souligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+            	this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+            	this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+            	this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
               GEN_StyleSurvol_PositionLibelle = 4 ; //En bas
               GEN_StyleSurvol_Couleur = 4278190081;
               GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -1202,7 +1202,7 @@ namespace GenerationPhone7
               GEN_StyleEnfonce_Gras = false;
               GEN_StyleEnfonce_Souligne = false;
               GEN_StyleEnfonce_Italique = false;
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(0));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0));
 
 				_ActiveEcoute();
 
@@ -1219,11 +1219,11 @@ namespace GenerationPhone7
             WDObjet vWD_i = new WDEntier();
             // Both redraw buttons are taken out of play first, so the same hand cannot be redrawn
             // twice.
-            ContexteExecution.GEN_MoiMeme.SetPropriete(EPROPRIETE.activer, new WDEntier(4));
-            Parent.mWD_BTN_CHANGE.SetPropriete(EPROPRIETE.activer, new WDEntier(4));
-            Parent.mWD_BTN_MISE1.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
-            Parent.mWD_BTN_MISE10.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
-            Parent.mWD_BTN_MISE50.SetPropriete(EPROPRIETE.activer, new WDEntier(0));
+            ContexteExecution.GEN_MoiMeme.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(4));
+            Parent.mWD_BTN_CHANGE.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(4));
+            Parent.mWD_BTN_MISE1.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
+            Parent.mWD_BTN_MISE10.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
+            Parent.mWD_BTN_MISE50.SetPropriete(EPROPRIETE.PropEtat, new WDEntier(0));
             vWD_i.SetValeur(1);
             // Each card image is addressed by the name "IMG_Image" plus its index 1 to 5. These
             // names must stay equal to the GEN_Nom of the five images.
@@ -1268,24 +1268,24 @@ namespace GenerationPhone7
                 GEN_CheckSum = "873526541";
             	GEN_Nom = "SAI_RESTE";
             	GEN_Type = 20005;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 1 ; //Activé
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(131, 305);
               GEN_SetTailleInitiale(187, 42);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(15));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(15));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
               GEN_TypeSaisie = 4 ; //Numérique
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine("Reste"));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Reste"));
               GEN_SetStyleLibelle("Segoe WP", -11.000000, 4278190081, false, false, false, 4, 0, 1);
               GEN_SetStyleSaisie("Segoe WP", -11.000000, 4278190081, false, false);
               GEN_PositionZoneSaisie = 216;
               GEN_LargeurZoneSaisie = 102;
-            	this.SetPropriete(EPROPRIETE.champAlignement, new WDEntier(2));
-            	this.SetPropriete(EPROPRIETE.modelesaisie, new WDChaine("MoneySystemMask$"));
-            	this.SetPropriete(EPROPRIETE.valeurMinMax, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(12566463));
+            	this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(2));
+            	this.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDChaine("MoneySystemMask$"));
+            	this.SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(12566463));
 
 				_ActiveEcoute();
             }
@@ -1326,24 +1326,24 @@ namespace GenerationPhone7
                 GEN_CheckSum = "876273481";
             	GEN_Nom = "SAI_MISE";
             	GEN_Type = 20005;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 1 ; //Activé
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(131, 349);
               GEN_SetTailleInitiale(187, 42);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(16));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(16));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
               GEN_TypeSaisie = 4 ; //Numérique
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine("Mise"));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Mise"));
               GEN_SetStyleLibelle("Segoe WP", -11.000000, 4278190081, false, false, false, 4, 0, 1);
               GEN_SetStyleSaisie("Segoe WP", -11.000000, 4278190081, false, false);
               GEN_PositionZoneSaisie = 216;
               GEN_LargeurZoneSaisie = 102;
-            	this.SetPropriete(EPROPRIETE.champAlignement, new WDEntier(2));
-            	this.SetPropriete(EPROPRIETE.modelesaisie, new WDChaine("MoneySystemMask$"));
-            	this.SetPropriete(EPROPRIETE.valeurMinMax, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(12566463));
+            	this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(2));
+            	this.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDChaine("MoneySystemMask$"));
+            	this.SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(12566463));
 
 				_ActiveEcoute();
             }
@@ -1376,24 +1376,24 @@ namespace GenerationPhone7
                 GEN_CheckSum = "876537109";
             	GEN_Nom = "SAI_GAIN";
             	GEN_Type = 20005;
-            	this.SetPropriete(EPROPRIETE.champInitialDonnees, new WDChaine(""));
-            	this.SetPropriete(EPROPRIETE.champInitialLibelle, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+            	this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
               GEN_EtatInitial = 1 ; //Activé
               GEN_VisibleInitial = true;
               GEN_SetPositionInitiale(131, 393);
               GEN_SetTailleInitiale(187, 42);
-            	this.SetPropriete(EPROPRIETE.imageFond, new WDEntier(17));
+            	this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(17));
               GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
               GEN_TypeSaisie = 4 ; //Numérique
-            	this.SetPropriete(EPROPRIETE.libelle, new WDChaine("Gain"));
+            	this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Gain"));
               GEN_SetStyleLibelle("Segoe WP", -11.000000, 4278190081, false, false, false, 4, 0, 1);
               GEN_SetStyleSaisie("Segoe WP", -11.000000, 4278190081, false, false);
               GEN_PositionZoneSaisie = 216;
               GEN_LargeurZoneSaisie = 102;
-            	this.SetPropriete(EPROPRIETE.champAlignement, new WDEntier(2));
-            	this.SetPropriete(EPROPRIETE.modelesaisie, new WDChaine("MoneySystemMask$"));
-            	this.SetPropriete(EPROPRIETE.valeurMinMax, new WDBooleen(false));
-            	this.SetPropriete(EPROPRIETE.permutationRVB, new WDEntier(12566463));
+            	this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(2));
+            	this.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDChaine("MoneySystemMask$"));
+            	this.SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
+            	this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(12566463));
 
 				_ActiveEcoute();
             }

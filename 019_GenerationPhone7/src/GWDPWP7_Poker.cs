@@ -1,16 +1,8 @@
 using GARRIRO;
 using GARRIRO.Public;
 using GARRIRO.Public.Core;
-using GARRIRO.Runtime;
-using GARRIRO.Runtime.Internal;
-using GARRIRO.Runtime.Internal.Modification;
-using GARRIRO.Runtime.Lectio;
-using GARRIRO.Runtime.OOP;
-using WX = GARRIRO.Runtime.WX;
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
 using System.Windows;
-using GARRIRO.RuntimeWP;
 
 namespace GenerationPhone7
 {

@@ -286,6 +286,8 @@ public partial class WDProjet : Application, IVisitable
 		if(bExecuteCodeFermeture)
 			__PCODE_FermetureProjet();
 		ContexteCollections.Instance.TerminaisonCollections();
+		// The application ends: its contexts are released now, as when the project object goes away.
+		ContexteManager.s_LibereTousContextes();
 	}
 
 	///<summary>
