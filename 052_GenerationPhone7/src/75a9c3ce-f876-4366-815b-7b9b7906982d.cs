@@ -27,7 +27,7 @@ wd_l.SetValeur(0);
 // Rows are numbered from 1. The zone's value is taken as the selected row only when it has rows.
 // It is kept in wd_l so the same position can be restored after the rows are rebuilt. A value of 0
 // means there is nothing to restore.
-if (Racine.mWD_ZR_Vehicule.GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_nbrepetition).OpSup(0)) {
+if (Racine.mWD_ZR_Vehicule.GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropOccurrence).OpSup(0)) {
 	wd_l.SetValeur(Racine.mWD_ZR_Vehicule);
 }
 // All rows are removed first, so row i always matches element i of vWD_gtabVoitures. The selection
@@ -38,7 +38,7 @@ wd_i = new GARRIRO.Public.Core.Types.WDEntier();
 // The car count is read once, before the loop. Elements added to the array while the loop runs are
 // not shown until the next refill. With an empty array the loop does not run and the zone stays
 // empty.
-wd_j = new GARRIRO.Public.Core.Types.WDEntier(GWDCPCOL_RetourAuto.vWD_gtabVoitures.GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_nbrepetition));
+wd_j = new GARRIRO.Public.Core.Types.WDEntier(GWDCPCOL_RetourAuto.vWD_gtabVoitures.GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropOccurrence));
 wd_i.SetValeur(1);
 while (wd_i.OpInfEgal(wd_j)) {
 	// A fresh GWDCCVoiture wrapper is made for every row, so no row's data carries over into the
@@ -108,13 +108,13 @@ if (wd_l.OpSup(0)) {
 			GEN_CheckSum = "631813969";
 			GEN_Nom = "FEN_Choix_du_véhicule";
 			GEN_Type = 1;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policeproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 			GEN_OrientationSupportee = 2;
 			GEN_AscenseursAuto = true;
 			GEN_SetModeOuverture(3);
 			GEN_SetTailleTotale(320, 533);
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfond, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier(0));
 			_ActiveEcoute();
 			// Each control receives Racine and Parent before it is passed to GEN_AjouteChamp. Its
 			// GEN_vInitialiserObjet copies Racine into GEN_Fenetre, so the reference has to be in
@@ -150,18 +150,18 @@ if (wd_l.OpSup(0)) {
 			GEN_CheckSum = "626243176";
 			GEN_Nom = "ZR_Vehicule";
 			GEN_Type = 30;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policeproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 			GEN_EtatInitial = 0;
 			GEN_VisibleInitial = true;
 			GEN_SetPositionInitiale(10, 40);
 			GEN_SetTailleInitiale(300, 442);
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_dimensions, new GARRIRO.Public.Core.Types.WDEntier(1));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier(1));
 			GEN_SetAncrage(1000, 1000, 1000, 1000, 10);
 			GEN_HauteurLigne = 64;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_message, new GARRIRO.Public.Core.Types.WDChaine("Zone répétée"));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine("Zone répétée"));
 			GEN_SetStyleLibelle("Segoe WP", - 11, 16777215, false, false, false, -1, 0, 0);
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
 			_ActiveEcoute();
 		}
 		protected override GARRIRO.Public.Core.Types.WDObjet GEN_vPCODE_Selection(GARRIRO.Public.Core.Contexte.PCodeEnCours pcode)
@@ -232,27 +232,27 @@ if (wd_l.OpSup(0)) {
 			GEN_CheckSum = "626957351";
 			GEN_Nom = "LIB_Vehicule";
 			GEN_Type = 3;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policeproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 			GEN_EtatInitial = 0;
 			GEN_VisibleInitial = true;
 			GEN_SetPositionInitiale(114, -1);
 			GEN_SetTailleInitiale(185, 30);
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_dimensions, new GARRIRO.Public.Core.Types.WDEntier(1));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier(1));
 			GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 			// This text only holds until fWD_remplirZR writes the real vehicle name into each row.
 			Valeur = new GARRIRO.Public.Core.Types.WDChaine("Jaguar XJF");
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_valeurautoautorisee, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_valeurautoobligatoire, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageVertical, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
 			GEN_TypeSaisie = 0;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_typesourceimage, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfondzonesaisie, new GARRIRO.Public.Core.Types.WDEntier(16777215));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policezonedesaisie, new GARRIRO.Public.Core.Types.WDChaine("Segoe WP"));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_taillepolicezonedesaisie, new GARRIRO.Public.Core.Types.WDEntier(-11));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_soussaisie, new GARRIRO.Public.Core.Types.WDBooleen(false));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_soulignezonedesaisie, new GARRIRO.Public.Core.Types.WDBooleen(false));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_texteclignote, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new GARRIRO.Public.Core.Types.WDEntier(16777215));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new GARRIRO.Public.Core.Types.WDChaine("Segoe WP"));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new GARRIRO.Public.Core.Types.WDEntier(-11));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen(false));
 			_ActiveEcoute();
 		}
 		protected void _ActiveEcoute()
@@ -273,19 +273,19 @@ if (wd_l.OpSup(0)) {
 			GEN_CheckSum = "626364216";
 			GEN_Nom = "IMG_VOiture";
 			GEN_Type = 30001;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policeproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 			GEN_EtatInitial = 0;
 			GEN_VisibleInitial = true;
 			GEN_SetPositionInitiale(-1, -1);
 			GEN_SetTailleInitiale(110, 63);
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_dimensions, new GARRIRO.Public.Core.Types.WDEntier(2));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier(2));
 			GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_message, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine(""));
 			GEN_SetStyleLibelle("Segoe WP", - 11, 16777215, false, false, false, -1, 0, 0);
 			GEN_ValeurInitiale = new GARRIRO.Public.Core.Types.WDChaine("D:\\source.applicatif\\Tortoise\\FENVALINTech\\18.0\\WP Retour Auto FENVALIN18\\imgvoiture.png");
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_vconfchamp, new GARRIRO.Public.Core.Types.WDEntier(6));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageMode, new GARRIRO.Public.Core.Types.WDEntier(6));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
 			_ActiveEcoute();
 		}
 		protected void _ActiveEcoute()
@@ -306,27 +306,27 @@ if (wd_l.OpSup(0)) {
 			GEN_CheckSum = "628031131";
 			GEN_Nom = "LIB_DateSortie";
 			GEN_Type = 3;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policeproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 			GEN_EtatInitial = 0;
 			GEN_VisibleInitial = true;
 			GEN_SetPositionInitiale(114, 34);
 			GEN_SetTailleInitiale(185, 30);
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_dimensions, new GARRIRO.Public.Core.Types.WDEntier(3));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier(3));
 			GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 			// This date only holds until fWD_remplirZR writes each row's status into it.
 			Valeur = new GARRIRO.Public.Core.Types.WDChaine("01/01/2000");
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_valeurautoautorisee, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_valeurautoobligatoire, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageVertical, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
 			GEN_TypeSaisie = 0;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_typesourceimage, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfondzonesaisie, new GARRIRO.Public.Core.Types.WDEntier(16777215));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policezonedesaisie, new GARRIRO.Public.Core.Types.WDChaine("Segoe WP"));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_taillepolicezonedesaisie, new GARRIRO.Public.Core.Types.WDEntier(-11));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_soussaisie, new GARRIRO.Public.Core.Types.WDBooleen(false));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_soulignezonedesaisie, new GARRIRO.Public.Core.Types.WDBooleen(false));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_texteclignote, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new GARRIRO.Public.Core.Types.WDEntier(16777215));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new GARRIRO.Public.Core.Types.WDChaine("Segoe WP"));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new GARRIRO.Public.Core.Types.WDEntier(-11));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen(false));
 			_ActiveEcoute();
 		}
 		protected void _ActiveEcoute()
@@ -349,26 +349,26 @@ if (wd_l.OpSup(0)) {
 			GEN_CheckSum = "626296400";
 			GEN_Nom = "LIB_Sélectionnez_le_véhicule";
 			GEN_Type = 3;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policeproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 			GEN_EtatInitial = 0;
 			GEN_VisibleInitial = true;
 			GEN_SetPositionInitiale(5, 5);
 			GEN_SetTailleInitiale(330, 30);
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_dimensions, new GARRIRO.Public.Core.Types.WDEntier(2));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier(2));
 			GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 			Valeur = new GARRIRO.Public.Core.Types.WDChaine("Sélectionnez le véhicule");
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_valeurautoautorisee, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_valeurautoobligatoire, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageVertical, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier(-16777216));
 			GEN_TypeSaisie = 0;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_typesourceimage, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfondzonesaisie, new GARRIRO.Public.Core.Types.WDEntier(16777215));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policezonedesaisie, new GARRIRO.Public.Core.Types.WDChaine("Segoe WP"));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_taillepolicezonedesaisie, new GARRIRO.Public.Core.Types.WDEntier(-11));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_soussaisie, new GARRIRO.Public.Core.Types.WDBooleen(false));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_soulignezonedesaisie, new GARRIRO.Public.Core.Types.WDBooleen(false));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_texteclignote, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new GARRIRO.Public.Core.Types.WDEntier(16777215));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new GARRIRO.Public.Core.Types.WDChaine("Segoe WP"));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new GARRIRO.Public.Core.Types.WDEntier(-11));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen(false));
 			_ActiveEcoute();
 		}
 		protected void _ActiveEcoute()
@@ -392,24 +392,24 @@ if (wd_l.OpSup(0)) {
 			// The placeholder string is stored in this property. The entry, exit and modification
 			// handlers all compare against it, so changing it here changes every one of those
 			// checks.
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire, new GARRIRO.Public.Core.Types.WDChaine("<Rechercher>"));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_policeproprietaire, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine("<Rechercher>"));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 			GEN_EtatInitial = 0;
 			GEN_VisibleInitial = true;
 			GEN_SetPositionInitiale(10, 487);
 			GEN_SetTailleInitiale(300, 44);
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_dimensions, new GARRIRO.Public.Core.Types.WDEntier(3));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier(3));
 			GEN_SetAncrage(1000, 1000, 1000, 1000, 9);
 			GEN_TypeSaisie = 0;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_message, new GARRIRO.Public.Core.Types.WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine(""));
 			GEN_SetStyleLibelle("Segoe WP", - 11, 16777215, false, false, false, 4, 0, 1);
 			GEN_SetStyleSaisie("Segoe WP", - 11, 0, false, false);
 			GEN_PositionZoneSaisie = 10;
 			GEN_LargeurZoneSaisie = 300;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_valeurautoautorisee, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_typesourceimage, new GARRIRO.Public.Core.Types.WDEntier(0));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_selectiononglet, new GARRIRO.Public.Core.Types.WDBooleen(false));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_couleurfond, new GARRIRO.Public.Core.Types.WDEntier(12566463));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDEntier(0));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMultiligne, new GARRIRO.Public.Core.Types.WDBooleen(false));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier(12566463));
 			_ActiveEcoute();
 		}
 		protected override GARRIRO.Public.Core.Types.WDObjet GEN_vPCODE_Initialisation(GARRIRO.Public.Core.Contexte.PCodeEnCours pcode)
@@ -418,17 +418,17 @@ if (wd_l.OpSup(0)) {
 			base.GEN_vPCODE_Initialisation(pcode);
 			// The field starts out showing its placeholder. The entry, exit and modification
 			// handlers all test against this value.
-			SetValeur(GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire));
+			SetValeur(GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote));
 			return new GARRIRO.Public.Core.Types.WDVoid("GEN_vPCODE_Initialisation");
 		}
 		protected override GARRIRO.Public.Core.Types.WDObjet GEN_vPCODE_Entree(GARRIRO.Public.Core.Contexte.PCodeEnCours pcode)
 		{
 			pcode.GEN_Libelle = "Entrée dans SAI_Filtre";
 			base.GEN_vPCODE_Entree(pcode);
-			// The placeholder text is stored in ep_sousfenetreproprietaire. When the user enters
+			// The placeholder text is stored in PropNote (the field's note). When the user enters
 			// the field and it still shows the placeholder, the field is cleared so typing does
 			// not append to it. Real text the user typed earlier is left as it is.
-			if (base.OpEgal(GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire))) {
+			if (base.OpEgal(GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote))) {
 				SetValeur("");
 			}
 			return new GARRIRO.Public.Core.Types.WDVoid("GEN_vPCODE_Entree");
@@ -441,7 +441,7 @@ if (wd_l.OpSup(0)) {
 			// three handlers consistent: the field shows either the placeholder or real search
 			// text.
 			if (base.OpEgal("")) {
-				base.SetValeur(GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire));
+				base.SetValeur(GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote));
 			}
 			return new GARRIRO.Public.Core.Types.WDVoid("GEN_vPCODE_Sortie");
 		}
@@ -454,14 +454,14 @@ GARRIRO.Public.Core.Types.WDObjet wd_j;
 wd_i = new GARRIRO.Public.Core.Types.WDEntier();
 // The row count is read once for each change event. This handler only toggles visibility and never
 // adds or removes rows.
-wd_j = new GARRIRO.Public.Core.Types.WDEntier(Parent.mWD_ZR_Vehicule.GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_nbrepetition));
+wd_j = new GARRIRO.Public.Core.Types.WDEntier(Parent.mWD_ZR_Vehicule.GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropOccurrence));
 wd_i.SetValeur(1);
 while (wd_i.OpInfEgal(wd_j)) {
 	// A row stays visible when its vehicle name contains the typed text, searching from position
 	// 1. A row is also visible when the field holds the placeholder, so the initial placeholder
 	// does not hide every vehicle. Hidden rows keep their index, which the selection handler
 	// relies on.
-	Parent.mWD_ZR_Vehicule.GetSousElement(wd_i).SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_visible, new GARRIRO.Public.Core.Types.WDBooleen(GARRIRO.Public.WL.Chaine.APIChaine.GEN_Position(Parent.mWD_ZR_Vehicule.GetSousElement(wd_i).GetSousElement("LIB_Vehicule"), this, 1, 4).OpSup(0) || base.OpEgal(GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.ep_sousfenetreproprietaire))));
+	Parent.mWD_ZR_Vehicule.GetSousElement(wd_i).SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropVisible, new GARRIRO.Public.Core.Types.WDBooleen(GARRIRO.Public.WL.Chaine.APIChaine.GEN_Position(Parent.mWD_ZR_Vehicule.GetSousElement(wd_i).GetSousElement("LIB_Vehicule"), this, 1, 4).OpSup(0) || base.OpEgal(GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote))));
 	wd_i.vOpInc();
 }
 			return new GARRIRO.Public.Core.Types.WDVoid("GEN_vPCODE_Modification");

@@ -62,7 +62,7 @@ namespace GenerationPhone7
 					((GWDCCVoiture) vWD_oVoiture.GetValeur()).mWD_m_sNomVoiture.SetValeur((WDObjet)(new WDChaine("Voiture ")).OpPlus(vWD_i));
 					((GWDCCVoiture) vWD_oVoiture.GetValeur()).mWD_m_sPhotoVoiture.SetValeur("imgvoiture.png");
 					((GWDCCVoiture) vWD_oVoiture.GetValeur()).mWD_m_dhDateSortie.SetValeur(APIDateHeure.GEN_DateDuJour());
-					((GWDCCVoiture) vWD_oVoiture.GetValeur()).mWD_m_dhDateSortie.vOpDecPropriete(WDObjet.EPROPRIETE.PROP_DATEHEURE__ADD_DAY, APIHasard.GEN_Hasard(1, 7));
+					((GWDCCVoiture) vWD_oVoiture.GetValeur()).mWD_m_dhDateSortie.vOpDecPropriete(WDObjet.EPROPRIETE.PropJour, APIHasard.GEN_Hasard(1, 7));
 					((GWDCCVoiture) vWD_oVoiture.GetValeur()).mWD_m_bSortie.SetValeur(true);
 					APITableau.GEN_Ajoute(vWD_gtabVoitures, vWD_oVoiture);
 					vWD_i.vOpInc();
@@ -78,7 +78,7 @@ namespace GenerationPhone7
 			using (var _x = new ContexteExecution.GEN_AutoNotifieProcedure("AjouteReserve", typeof(GWDCPCOL_RetourAuto)))
 			{
 				APITableau.GEN_Ajoute(vWD_gtabReserve, vWD_clReserve);
-				((GWDCCVoiture) vWD_gtabVoitures.GetSousElement(vWD_nVoiture).GetValeur()).fWD_ajouteReserve(vWD_gtabReserve.GetPropriete(WDObjet.EPROPRIETE.PROP_NB_OCCURRENCES));
+				((GWDCCVoiture) vWD_gtabVoitures.GetSousElement(vWD_nVoiture).GetValeur()).fWD_ajouteReserve(vWD_gtabReserve.GetPropriete(WDObjet.EPROPRIETE.PropOccurrence));
 			}
 		}
 		/// <summary>
@@ -102,8 +102,8 @@ namespace GenerationPhone7
 				vWD_nFic.SetValeur(APIFichier.GEN_FCree("voitures.txt", 0));
 				// Layout: car count, each car block, record count, each record block. Loading
 				// reads it back in this same order.
-				APIFichier.GEN_FEcritLigne(vWD_nFic.GetInt(), vWD_gtabVoitures.GetPropriete(WDObjet.EPROPRIETE.PROP_NB_OCCURRENCES));
-				WDObjet vWD_nNb = new WDEntier(vWD_gtabVoitures.GetPropriete(WDObjet.EPROPRIETE.PROP_NB_OCCURRENCES));
+				APIFichier.GEN_FEcritLigne(vWD_nFic.GetInt(), vWD_gtabVoitures.GetPropriete(WDObjet.EPROPRIETE.PropOccurrence));
+				WDObjet vWD_nNb = new WDEntier(vWD_gtabVoitures.GetPropriete(WDObjet.EPROPRIETE.PropOccurrence));
 				WDObjet vWD_i = new WDEntier(1);
 
 				while (vWD_i.OpInfEgal(vWD_nNb))
@@ -112,8 +112,8 @@ namespace GenerationPhone7
 					vWD_i.vOpInc();
 				}
 
-				APIFichier.GEN_FEcritLigne(vWD_nFic.GetInt(), vWD_gtabReserve.GetPropriete(WDObjet.EPROPRIETE.PROP_NB_OCCURRENCES));
-				WDObjet vWD_nNbReserve = new WDEntier(vWD_gtabReserve.GetPropriete(WDObjet.EPROPRIETE.PROP_NB_OCCURRENCES));
+				APIFichier.GEN_FEcritLigne(vWD_nFic.GetInt(), vWD_gtabReserve.GetPropriete(WDObjet.EPROPRIETE.PropOccurrence));
+				WDObjet vWD_nNbReserve = new WDEntier(vWD_gtabReserve.GetPropriete(WDObjet.EPROPRIETE.PropOccurrence));
 				WDObjet vWD_j = new WDEntier(1);
 
 				while (vWD_j.OpInfEgal(vWD_nNbReserve))
@@ -146,11 +146,12 @@ namespace GenerationPhone7
 				// under that name.
 				APIFichier.GEN_FEcritLigne(vWD_nFic.GetInt(), APIFichier.GEN_FExtraitChemin(vWD_sCheminImage.GetString(), 12));
 				WDObjet vWD_sHexa = new WDChaine();
-				// The image is converted to hex with line breaks inserted; the number of breaks
-				// counted next is the number of lines written.
+				// The image is converted to hex with line breaks between its lines (none after the
+				// last one): the lines written are the breaks plus one, none for an empty image.
 				vWD_sHexa.SetValeur(APIDiversSTD.GEN_BufferVersHexa(vWD_bBuffer, 1, 256));
 				WDObjet vWD_nNbLignes = new WDEntier();
 				vWD_nNbLignes.SetValeur(APIChaine.GEN_ChaineOccurence(vWD_sHexa, new WDChaine("\r\n"), 0));
+				if (vWD_sHexa.OpDiff("")) vWD_nNbLignes.vOpInc();
 				APIFichier.GEN_FEcritLigne(vWD_nFic.GetInt(), vWD_nNbLignes);
 				WDObjet vWD_nNb = new WDEntier(vWD_nNbLignes);
 				WDObjet vWD_i = new WDEntier(1);

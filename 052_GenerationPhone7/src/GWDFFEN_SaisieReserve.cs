@@ -146,13 +146,13 @@ namespace GenerationPhone7
 			GEN_CheckSum = "717711783";
 			GEN_Nom = "FEN_SaisieReserve";
 			GEN_Type = 1;
-			SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-			SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+			SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+			SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 			GEN_OrientationSupportee = 0x2;
 			GEN_AscenseursAuto = true;
 			GEN_SetModeOuverture( 0x3 );
 			GEN_SetTailleTotale( 320, 533 );
-			SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( 0 ) );
+			SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( 0 ) );
 
 			// Every child control gets Racine and Parent before it is added, because its own
 			// initialisation sets GEN_Fenetre from Racine, and its handlers dereference Parent.
@@ -212,26 +212,26 @@ namespace GenerationPhone7
 				GEN_CheckSum = "715254233";
 				GEN_Nom = "LIB_Saisie_d_une_réserve";
 				GEN_Type = 3;
-				SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-				SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale( 0, 0 );
 				GEN_SetTailleInitiale( 335, 30 );
-				SetPropriete( EPROPRIETE.PROP_ANCRAGE, (WDObjet)new WDEntier( 0x1 ) );
+				SetPropriete( EPROPRIETE.PropAltitude, (WDObjet)new WDEntier( 0x1 ) );
 				GEN_SetAncrage( 1000, 1000, 1000, 1000, 0 );
 				Valeur = ( new WDChaine( "Saisie d'une réserve")  );
-				SetPropriete( EPROPRIETE.PROP_BORDURE, (WDObjet)new WDEntier( 0 ) );
-				SetPropriete( EPROPRIETE.PROP_BORDUREPOSITION, (WDObjet)new WDEntier( 0 ) );
-				SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( -0x1000000 ) );
+				SetPropriete( EPROPRIETE.PropCadrageHorizontal, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropCadrageVertical, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( -0x1000000 ) );
 				GEN_TypeSaisie = 0;
-				SetPropriete( EPROPRIETE.PROP_CARACTERE, (WDObjet)new WDEntier( 0 ) );
-				SetPropriete( EPROPRIETE.PROP_COULEURLIBELLE, (WDObjet)new WDEntier( 0xffffff ) );
-				SetPropriete( EPROPRIETE.PROP_NOMPOLICE, (WDObjet)( new WDChaine( "Segoe WP")  ) );
-				SetPropriete( EPROPRIETE.PROP_TAILLEPOLICE, (WDObjet)new WDEntier( -11 ) );
-				SetPropriete( EPROPRIETE.PROP_GRAS, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_SOULIGNE, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_ITALIQUE, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropMasqueSaisie, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropCouleur, (WDObjet)new WDEntier( 0xffffff ) );
+				SetPropriete( EPROPRIETE.PropPoliceNom, (WDObjet)( new WDChaine( "Segoe WP")  ) );
+				SetPropriete( EPROPRIETE.PropPoliceTaille, (WDObjet)new WDEntier( -11 ) );
+				SetPropriete( EPROPRIETE.PropPoliceGras, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceItalique, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceSouligne, (WDObjet)new WDBooleen( false ) );
 
 				_ActiveEcoute();
 			}
@@ -260,26 +260,26 @@ namespace GenerationPhone7
 				GEN_CheckSum = "715658568";
 				GEN_Nom = "LIB_Indiquez_sur_le_schéma";
 				GEN_Type = 3;
-				SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-				SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale( 0, 35 );
 				GEN_SetTailleInitiale( 318, 60 );
-				SetPropriete( EPROPRIETE.PROP_ANCRAGE, (WDObjet)new WDEntier( 0x2 ) );
+				SetPropriete( EPROPRIETE.PropAltitude, (WDObjet)new WDEntier( 0x2 ) );
 				GEN_SetAncrage( 1000, 1000, 1000, 1000, 8 );
 				Valeur = ( new WDChaine( "Indiquez sur le schéma l'emplacement du problème et saisissez une description. Vous pouvez également ajouter une photo.")  );
-				SetPropriete( EPROPRIETE.PROP_BORDURE, (WDObjet)new WDEntier( 0 ) );
-				SetPropriete( EPROPRIETE.PROP_BORDUREPOSITION, (WDObjet)new WDEntier( 0 ) );
-				SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( -0x1000000 ) );
+				SetPropriete( EPROPRIETE.PropCadrageHorizontal, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropCadrageVertical, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( -0x1000000 ) );
 				GEN_TypeSaisie = 0;
-				SetPropriete( EPROPRIETE.PROP_CARACTERE, (WDObjet)new WDEntier( 0 ) );
-				SetPropriete( EPROPRIETE.PROP_COULEURLIBELLE, (WDObjet)new WDEntier( 0xffffff ) );
-				SetPropriete( EPROPRIETE.PROP_NOMPOLICE, (WDObjet)( new WDChaine( "Segoe WP")  ) );
-				SetPropriete( EPROPRIETE.PROP_TAILLEPOLICE, (WDObjet)new WDEntier( -7 ) );
-				SetPropriete( EPROPRIETE.PROP_GRAS, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_SOULIGNE, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_ITALIQUE, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropMasqueSaisie, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropCouleur, (WDObjet)new WDEntier( 0xffffff ) );
+				SetPropriete( EPROPRIETE.PropPoliceNom, (WDObjet)( new WDChaine( "Segoe WP")  ) );
+				SetPropriete( EPROPRIETE.PropPoliceTaille, (WDObjet)new WDEntier( -7 ) );
+				SetPropriete( EPROPRIETE.PropPoliceGras, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceItalique, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceSouligne, (WDObjet)new WDBooleen( false ) );
 
 				_ActiveEcoute();
 			}
@@ -308,19 +308,19 @@ namespace GenerationPhone7
 				GEN_CheckSum = "717081687";
 				GEN_Nom = "IMG_Voiture";
 				GEN_Type = 30001;
-				SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-				SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale( 5, 95 );
 				GEN_SetTailleInitiale( 310, 210 );
-				SetPropriete( EPROPRIETE.PROP_ANCRAGE, (WDObjet)new WDEntier( 0x3 ) );
+				SetPropriete( EPROPRIETE.PropAltitude, (WDObjet)new WDEntier( 0x3 ) );
 				GEN_SetAncrage( 1000, 1000, 1000, 1000, 0 );
-				SetPropriete( EPROPRIETE.PROP_TEXTE, (WDObjet)( new WDChaine( "")  ) );
+				SetPropriete( EPROPRIETE.PropLibelle, (WDObjet)( new WDChaine( "")  ) );
 				GEN_SetStyleLibelle( "Segoe WP", -11, 0xffffff, false, false, false, -1, 0x0, 0x0 );
 				GEN_ValeurInitiale = ( new WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\stock-photo-sports-car-top-view-original-car-design-62244202.jpg")  );
-				SetPropriete( EPROPRIETE.PROP_MODE_RESIZE, (WDObjet)new WDEntier( 0x6 ) );
-				SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( -0x1000000 ) );
+				SetPropriete( EPROPRIETE.PropImageMode, (WDObjet)new WDEntier( 0x6 ) );
+				SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( -0x1000000 ) );
 
 				_ActiveEcoute();
 			}
@@ -343,10 +343,10 @@ namespace GenerationPhone7
 				// window coordinates by adding this image's left, minus half the cross width. With
 				// the car image at left 5, a tap at X 100 and a cross 24 wide, the cross goes to 5
 				// + 100 - 12 = 93.
-				Parent.mWD_IMG_Croix.SetPropriete( EPROPRIETE.PROP_POSITION_GAUCHE, ( APISouris.GEN_SourisPosX().OpPlus( GetPropriete( EPROPRIETE.PROP_POSITION_GAUCHE ) ) ).OpMoins( Parent.mWD_IMG_Croix.GetPropriete( EPROPRIETE.PROP_LARGEUR ).OpDiv( 2 ) ) );
+				Parent.mWD_IMG_Croix.SetPropriete( EPROPRIETE.PropX, ( APISouris.GEN_SourisPosX().OpPlus( GetPropriete( EPROPRIETE.PropX ) ) ).OpMoins( Parent.mWD_IMG_Croix.GetPropriete( EPROPRIETE.PropLargeur ).OpDiv( 2 ) ) );
 				// The same centring on the vertical axis. With the car image at top 95, a tap at Y
 				// 50 and a cross 24 high, the cross goes to 95 + 50 - 12 = 133.
-				Parent.mWD_IMG_Croix.SetPropriete( EPROPRIETE.PROP_POSITION_HAUT, ( APISouris.GEN_SourisPosY().OpPlus( GetPropriete( EPROPRIETE.PROP_POSITION_HAUT ) ) ).OpMoins( Parent.mWD_IMG_Croix.GetPropriete( EPROPRIETE.PROP_HAUTEUR ).OpDiv( 2 ) ) );
+				Parent.mWD_IMG_Croix.SetPropriete( EPROPRIETE.PropY, ( APISouris.GEN_SourisPosY().OpPlus( GetPropriete( EPROPRIETE.PropY ) ) ).OpMoins( Parent.mWD_IMG_Croix.GetPropriete( EPROPRIETE.PropHauteur ).OpDiv( 2 ) ) );
 				return new WDVoid( "GEN_vPCODE_Clic" );
 			}
 		}
@@ -367,8 +367,8 @@ namespace GenerationPhone7
 				GEN_CheckSum = "720181277";
 				GEN_Nom = "IMG_Croix";
 				GEN_Type = 30001;
-				SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-				SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// The cross starts at left 365, which is beyond the 320-wide window, so it stays
@@ -376,13 +376,13 @@ namespace GenerationPhone7
 				// tapping, the stored position is that off-diagram starting point.
 				GEN_SetPositionInitiale( 365, 20 );
 				GEN_SetTailleInitiale( 24, 24 );
-				SetPropriete( EPROPRIETE.PROP_ANCRAGE, (WDObjet)new WDEntier( 0x4 ) );
+				SetPropriete( EPROPRIETE.PropAltitude, (WDObjet)new WDEntier( 0x4 ) );
 				GEN_SetAncrage( 1000, 1000, 1000, 1000, 0 );
-				SetPropriete( EPROPRIETE.PROP_TEXTE, (WDObjet)( new WDChaine( "")  ) );
+				SetPropriete( EPROPRIETE.PropLibelle, (WDObjet)( new WDChaine( "")  ) );
 				GEN_SetStyleLibelle( "Segoe WP", -11, 0xffffff, false, false, false, -1, 0x0, 0x0 );
 				GEN_ValeurInitiale = ( new WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\croix.png")  );
-				SetPropriete( EPROPRIETE.PROP_MODE_RESIZE, (WDObjet)new WDEntier( 0x6 ) );
-				SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( -0x1000000 ) );
+				SetPropriete( EPROPRIETE.PropImageMode, (WDObjet)new WDEntier( 0x6 ) );
+				SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( -0x1000000 ) );
 
 				_ActiveEcoute();
 			}
@@ -411,24 +411,24 @@ namespace GenerationPhone7
 				GEN_CheckSum = "721888276";
 				GEN_Nom = "SAI_Détails";
 				GEN_Type = 20001;
-				SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-				SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale( 0, 315 );
 				GEN_SetTailleInitiale( 316, 99 );
-				SetPropriete( EPROPRIETE.PROP_ANCRAGE, (WDObjet)new WDEntier( 0x5 ) );
+				SetPropriete( EPROPRIETE.PropAltitude, (WDObjet)new WDEntier( 0x5 ) );
 				GEN_SetAncrage( 1000, 1000, 1000, 1000, 10 );
 				GEN_TypeSaisie = 0;
-				SetPropriete( EPROPRIETE.PROP_TEXTE, (WDObjet)( new WDChaine( "Détails :")  ) );
+				SetPropriete( EPROPRIETE.PropLibelle, (WDObjet)( new WDChaine( "Détails :")  ) );
 				GEN_SetStyleLibelle( "Segoe WP", -11, 0xffffff, false, false, false, 0x3, 0x0, 0x0 );
 				GEN_SetStyleSaisie( "Segoe WP", -11, 0x0, false, false );
 				GEN_PositionZoneSaisie = 0;
 				GEN_LargeurZoneSaisie = 316;
-				SetPropriete( EPROPRIETE.PROP_BORDURE, (WDObjet)new WDEntier( 0 ) );
-				SetPropriete( EPROPRIETE.PROP_CARACTERE, (WDObjet)new WDEntier( 0 ) );
-				SetPropriete( EPROPRIETE.PROP_MULTILIGNE, (WDObjet)new WDBooleen( true ) );
-				SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( 0xbfbfbf ) );
+				SetPropriete( EPROPRIETE.PropCadrageHorizontal, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropMasqueSaisie, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropMultiligne, (WDObjet)new WDBooleen( true ) );
+				SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( 0xbfbfbf ) );
 
 				_ActiveEcoute();
 			}
@@ -457,27 +457,27 @@ namespace GenerationPhone7
 				GEN_CheckSum = "722295268";
 				GEN_Nom = "BTN_Valider";
 				GEN_Type = 4;
-				SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-				SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale( 0, 485 );
 				GEN_SetTailleInitiale( 160, 48 );
-				SetPropriete( EPROPRIETE.PROP_ANCRAGE, (WDObjet)new WDEntier( 0x6 ) );
+				SetPropriete( EPROPRIETE.PropAltitude, (WDObjet)new WDEntier( 0x6 ) );
 				GEN_SetAncrage( 1000, 1000, 1000, 1000, 1 );
-				SetPropriete( EPROPRIETE.PROP_TEXTE, (WDObjet)( new WDChaine( "Valider")  ) );
-				SetPropriete( EPROPRIETE.PROP_CHEMINIMPORT, (WDObjet)( new WDChaine( "")  ) );
-				SetPropriete( EPROPRIETE.PROP_POSITION_ICONE, (WDObjet)new WDEntier( 0x1 ) );
-				SetPropriete( EPROPRIETE.PROP_ICONE, (WDObjet)( new WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png")  ) );
-				SetPropriete( EPROPRIETE.PROP_EPOIGNES, (WDObjet)new WDEntier( 0x5 ) );
+				SetPropriete( EPROPRIETE.PropLibelle, (WDObjet)( new WDChaine( "Valider")  ) );
+				SetPropriete( EPROPRIETE.PropImage, (WDObjet)( new WDChaine( "")  ) );
+				SetPropriete( EPROPRIETE.PropImageEtat, (WDObjet)new WDEntier( 0x1 ) );
+				SetPropriete( EPROPRIETE.PropImageFond, (WDObjet)( new WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png")  ) );
+				SetPropriete( EPROPRIETE.PropImageFondEtat, (WDObjet)new WDEntier( 0x5 ) );
 				GEN_NbEtapesAnimation = 1;
 				GEN_PositionLibelle = 4;
-				SetPropriete( EPROPRIETE.PROP_COULEURLIBELLE, (WDObjet)new WDEntier( 0xffffff ) );
-				SetPropriete( EPROPRIETE.PROP_NOMPOLICE, (WDObjet)( new WDChaine( "Segoe WP")  ) );
-				SetPropriete( EPROPRIETE.PROP_TAILLEPOLICE, (WDObjet)new WDEntier( -11 ) );
-				SetPropriete( EPROPRIETE.PROP_GRAS, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_SOULIGNE, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_ITALIQUE, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropCouleur, (WDObjet)new WDEntier( 0xffffff ) );
+				SetPropriete( EPROPRIETE.PropPoliceNom, (WDObjet)( new WDChaine( "Segoe WP")  ) );
+				SetPropriete( EPROPRIETE.PropPoliceTaille, (WDObjet)new WDEntier( -11 ) );
+				SetPropriete( EPROPRIETE.PropPoliceGras, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceItalique, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceSouligne, (WDObjet)new WDBooleen( false ) );
 				GEN_StyleSurvol_PositionLibelle = 4;
 				GEN_StyleSurvol_Couleur = 0xffffff;
 				GEN_StyleSurvol_CouleurFond = 0x0;
@@ -494,7 +494,7 @@ namespace GenerationPhone7
 				GEN_StyleEnfonce_Gras = false;
 				GEN_StyleEnfonce_Souligne = false;
 				GEN_StyleEnfonce_Italique = false;
-				SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( 0 ) );
 
 				_ActiveEcoute();
 			}
@@ -515,8 +515,8 @@ namespace GenerationPhone7
 			{
 				pcode.GEN_Libelle = "Clic sur BTN_Valider";
 				base.GEN_vPCODE_Clic( pcode );
-				( (GWDCCReserve)Parent.vWD_gclReserve.GetValeur() ).mWD_m_nPosX.SetValeur( ( Parent.mWD_IMG_Croix.GetPropriete( EPROPRIETE.PROP_POSITION_GAUCHE ) ).OpMoins( Parent.mWD_IMG_Voiture.GetPropriete( EPROPRIETE.PROP_POSITION_GAUCHE ) ) );
-				( (GWDCCReserve)Parent.vWD_gclReserve.GetValeur() ).mWD_m_nPosY.SetValeur( ( Parent.mWD_IMG_Croix.GetPropriete( EPROPRIETE.PROP_POSITION_HAUT ) ).OpMoins( Parent.mWD_IMG_Voiture.GetPropriete( EPROPRIETE.PROP_POSITION_HAUT ) ) );
+				( (GWDCCReserve)Parent.vWD_gclReserve.GetValeur() ).mWD_m_nPosX.SetValeur( ( Parent.mWD_IMG_Croix.GetPropriete( EPROPRIETE.PropX ) ).OpMoins( Parent.mWD_IMG_Voiture.GetPropriete( EPROPRIETE.PropX ) ) );
+				( (GWDCCReserve)Parent.vWD_gclReserve.GetValeur() ).mWD_m_nPosY.SetValeur( ( Parent.mWD_IMG_Croix.GetPropriete( EPROPRIETE.PropY ) ).OpMoins( Parent.mWD_IMG_Voiture.GetPropriete( EPROPRIETE.PropY ) ) );
 				( (GWDCCReserve)Parent.vWD_gclReserve.GetValeur() ).mWD_m_sDescription.SetValeur( Parent.mWD_SAI_Details );
 				// The damage is saved under the vehicle identifier this window received as its
 				// first parameter. The position and description are written to gclReserve before
@@ -550,27 +550,27 @@ namespace GenerationPhone7
 				GEN_CheckSum = "722426340";
 				GEN_Nom = "BTN_Annuler";
 				GEN_Type = 4;
-				SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-				SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale( 165, 485 );
 				GEN_SetTailleInitiale( 153, 48 );
-				SetPropriete( EPROPRIETE.PROP_ANCRAGE, (WDObjet)new WDEntier( 0x7 ) );
+				SetPropriete( EPROPRIETE.PropAltitude, (WDObjet)new WDEntier( 0x7 ) );
 				GEN_SetAncrage( 1000, 1000, 1000, 1000, 1 );
-				SetPropriete( EPROPRIETE.PROP_TEXTE, (WDObjet)( new WDChaine( "Annuler")  ) );
-				SetPropriete( EPROPRIETE.PROP_CHEMINIMPORT, (WDObjet)( new WDChaine( "")  ) );
-				SetPropriete( EPROPRIETE.PROP_POSITION_ICONE, (WDObjet)new WDEntier( 0x1 ) );
-				SetPropriete( EPROPRIETE.PROP_ICONE, (WDObjet)( new WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png")  ) );
-				SetPropriete( EPROPRIETE.PROP_EPOIGNES, (WDObjet)new WDEntier( 0x5 ) );
+				SetPropriete( EPROPRIETE.PropLibelle, (WDObjet)( new WDChaine( "Annuler")  ) );
+				SetPropriete( EPROPRIETE.PropImage, (WDObjet)( new WDChaine( "")  ) );
+				SetPropriete( EPROPRIETE.PropImageEtat, (WDObjet)new WDEntier( 0x1 ) );
+				SetPropriete( EPROPRIETE.PropImageFond, (WDObjet)( new WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png")  ) );
+				SetPropriete( EPROPRIETE.PropImageFondEtat, (WDObjet)new WDEntier( 0x5 ) );
 				GEN_NbEtapesAnimation = 1;
 				GEN_PositionLibelle = 4;
-				SetPropriete( EPROPRIETE.PROP_COULEURLIBELLE, (WDObjet)new WDEntier( 0xffffff ) );
-				SetPropriete( EPROPRIETE.PROP_NOMPOLICE, (WDObjet)( new WDChaine( "Segoe WP")  ) );
-				SetPropriete( EPROPRIETE.PROP_TAILLEPOLICE, (WDObjet)new WDEntier( -11 ) );
-				SetPropriete( EPROPRIETE.PROP_GRAS, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_SOULIGNE, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_ITALIQUE, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropCouleur, (WDObjet)new WDEntier( 0xffffff ) );
+				SetPropriete( EPROPRIETE.PropPoliceNom, (WDObjet)( new WDChaine( "Segoe WP")  ) );
+				SetPropriete( EPROPRIETE.PropPoliceTaille, (WDObjet)new WDEntier( -11 ) );
+				SetPropriete( EPROPRIETE.PropPoliceGras, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceItalique, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceSouligne, (WDObjet)new WDBooleen( false ) );
 				GEN_StyleSurvol_PositionLibelle = 4;
 				GEN_StyleSurvol_Couleur = 0xffffff;
 				GEN_StyleSurvol_CouleurFond = 0x0;
@@ -587,7 +587,7 @@ namespace GenerationPhone7
 				GEN_StyleEnfonce_Gras = false;
 				GEN_StyleEnfonce_Souligne = false;
 				GEN_StyleEnfonce_Italique = false;
-				SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( 0 ) );
 
 				_ActiveEcoute();
 			}
@@ -629,27 +629,27 @@ namespace GenerationPhone7
 				GEN_CheckSum = "726892958";
 				GEN_Nom = "BTN_Photo";
 				GEN_Type = 4;
-				SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-				SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale( 163, 421 );
 				GEN_SetTailleInitiale( 160, 48 );
-				SetPropriete( EPROPRIETE.PROP_ANCRAGE, (WDObjet)new WDEntier( 0x8 ) );
+				SetPropriete( EPROPRIETE.PropAltitude, (WDObjet)new WDEntier( 0x8 ) );
 				GEN_SetAncrage( 1000, 1000, 1000, 1000, 1 );
-				SetPropriete( EPROPRIETE.PROP_TEXTE, (WDObjet)( new WDChaine( "Photo")  ) );
-				SetPropriete( EPROPRIETE.PROP_CHEMINIMPORT, (WDObjet)( new WDChaine( "")  ) );
-				SetPropriete( EPROPRIETE.PROP_POSITION_ICONE, (WDObjet)new WDEntier( 0x1 ) );
-				SetPropriete( EPROPRIETE.PROP_ICONE, (WDObjet)( new WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png")  ) );
-				SetPropriete( EPROPRIETE.PROP_EPOIGNES, (WDObjet)new WDEntier( 0x5 ) );
+				SetPropriete( EPROPRIETE.PropLibelle, (WDObjet)( new WDChaine( "Photo")  ) );
+				SetPropriete( EPROPRIETE.PropImage, (WDObjet)( new WDChaine( "")  ) );
+				SetPropriete( EPROPRIETE.PropImageEtat, (WDObjet)new WDEntier( 0x1 ) );
+				SetPropriete( EPROPRIETE.PropImageFond, (WDObjet)( new WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png")  ) );
+				SetPropriete( EPROPRIETE.PropImageFondEtat, (WDObjet)new WDEntier( 0x5 ) );
 				GEN_NbEtapesAnimation = 1;
 				GEN_PositionLibelle = 4;
-				SetPropriete( EPROPRIETE.PROP_COULEURLIBELLE, (WDObjet)new WDEntier( 0xffffff ) );
-				SetPropriete( EPROPRIETE.PROP_NOMPOLICE, (WDObjet)( new WDChaine( "Segoe WP")  ) );
-				SetPropriete( EPROPRIETE.PROP_TAILLEPOLICE, (WDObjet)new WDEntier( -11 ) );
-				SetPropriete( EPROPRIETE.PROP_GRAS, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_SOULIGNE, (WDObjet)new WDBooleen( false ) );
-				SetPropriete( EPROPRIETE.PROP_ITALIQUE, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropCouleur, (WDObjet)new WDEntier( 0xffffff ) );
+				SetPropriete( EPROPRIETE.PropPoliceNom, (WDObjet)( new WDChaine( "Segoe WP")  ) );
+				SetPropriete( EPROPRIETE.PropPoliceTaille, (WDObjet)new WDEntier( -11 ) );
+				SetPropriete( EPROPRIETE.PropPoliceGras, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceItalique, (WDObjet)new WDBooleen( false ) );
+				SetPropriete( EPROPRIETE.PropPoliceSouligne, (WDObjet)new WDBooleen( false ) );
 				GEN_StyleSurvol_PositionLibelle = 4;
 				GEN_StyleSurvol_Couleur = 0xffffff;
 				GEN_StyleSurvol_CouleurFond = 0x0;
@@ -666,7 +666,7 @@ namespace GenerationPhone7
 				GEN_StyleEnfonce_Gras = false;
 				GEN_StyleEnfonce_Souligne = false;
 				GEN_StyleEnfonce_Italique = false;
-				SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( 0 ) );
+				SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( 0 ) );
 
 				_ActiveEcoute();
 			}
@@ -708,18 +708,18 @@ namespace GenerationPhone7
 				GEN_CheckSum = "727623657";
 				GEN_Nom = "IMG_Reserve";
 				GEN_Type = 30001;
-				SetPropriete( EPROPRIETE.PROP_ZR_HAUT, (WDObjet)( new WDChaine( "" ) ) );
-				SetPropriete( EPROPRIETE.PROP_ZR_BAS, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropNote, (WDObjet)( new WDChaine( "" ) ) );
+				SetPropriete( EPROPRIETE.PropTitreNote, (WDObjet)( new WDChaine( "" ) ) );
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale( 5, 419 );
 				GEN_SetTailleInitiale( 155, 55 );
-				SetPropriete( EPROPRIETE.PROP_ANCRAGE, (WDObjet)new WDEntier( 0x9 ) );
+				SetPropriete( EPROPRIETE.PropAltitude, (WDObjet)new WDEntier( 0x9 ) );
 				GEN_SetAncrage( 1000, 1000, 1000, 1000, 1 );
-				SetPropriete( EPROPRIETE.PROP_TEXTE, (WDObjet)( new WDChaine( "")  ) );
+				SetPropriete( EPROPRIETE.PropLibelle, (WDObjet)( new WDChaine( "")  ) );
 				GEN_SetStyleLibelle( "Segoe WP", -11, 0xffffff, false, false, false, -1, 0x0, 0x0 );
-				SetPropriete( EPROPRIETE.PROP_MODE_RESIZE, (WDObjet)new WDEntier( 0x6 ) );
-				SetPropriete( EPROPRIETE.PROP_COULEURFOND, (WDObjet)new WDEntier( -0x1000000 ) );
+				SetPropriete( EPROPRIETE.PropImageMode, (WDObjet)new WDEntier( 0x6 ) );
+				SetPropriete( EPROPRIETE.PropCouleurFond, (WDObjet)new WDEntier( -0x1000000 ) );
 
 				_ActiveEcoute();
 			}

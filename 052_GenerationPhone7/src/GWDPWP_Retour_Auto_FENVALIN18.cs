@@ -1,19 +1,8 @@
 #pragma warning disable 109,114,219,429
 
 namespace GenerationPhone7 {
-	using global::GARRIRO.Public.Core.AideSysteme.AccesDonnees.Attributs;
-	using global::GARRIRO.Public.Core.AideSysteme.Donnees;
-	using global::GARRIRO.Public.Core.AideSysteme.Donnees.AccesBase;
-	using global::GARRIRO.Public.Core.AideSysteme.Donnees.Clauses;
-	using global::GARRIRO.Public.Core.AideSysteme.GenerationCode;
 	using global::GARRIRO.Public.Core.Contexte;
-	using global::GARRIRO.Public.Core.Controles;
-	using global::GARRIRO.Public.Core.Controles.Metier;
-	using global::GARRIRO.Public.Core.Exceptions;
-	using global::GARRIRO.Public.Core.Fonctions;
 	using global::GARRIRO.Public.Core.Types;
-	using global::GARRIRO.Public.Core.Types.Base;
-	using global::GARRIRO.Public.Core.Utilitaires;
 	/// <summary>
 	/// Project object for the app: names it, registers its images, data collection and screens, and
 	/// loads or saves the vehicle list at start and exit.

@@ -5,7 +5,6 @@
  using Microsoft.Phone.Shell;
  using System.Windows;
  using System.Windows.Controls;
- using System.Windows.Media.Animation;
  using GARRIRO.Public.Core;
  using GARRIRO.Public.Core.Types;
  using GARRIRO.Public.Core.Contexte;
@@ -14,32 +13,10 @@
  using GARRIRO.Public.WL;
  using GARRIRO.Interne.IHM;
  using GARRIRO.Interne.IHM.IHMCore;
- using GARRIRO.Interne.Core.ObjetAPCode.ExportSource3GL;
  using GARRIRO.Public.IHM.IHMCore;
- using GARRIRO.Public.IHM.Champ;
  using GARRIRO.Public.IHM.ChampBouton;
  using GARRIRO.Public.IHM.ChampLibelle;
- using GARRIRO.Public.IHM.ChampKPI;
- using GARRIRO.Public.IHM.ChampZoneRepetee;
- using GARRIRO.Public.IHM.ChampPhotoElectronique;
- using GARRIRO.Public.IHM.ChampCodeBarre;
- using GARRIRO.Public.IHM.ChampSelecteurImageVideo;
- using GARRIRO.Public.IHM.ChampCameraAvance;
- using GARRIRO.Public.IHM.ChampFImageAnimee;
- using GARRIRO.Public.IHM.ChampVolet;
- using GARRIRO.Public.IHM.ChampGroupe;
- using GARRIRO.Public.IHM.ChampBarreEtiquettesX;
- using GARRIRO.Public.IHM.ChampListeEvenements;
  using GARRIRO.Public.IHM.ChampSaisie;
- using GARRIRO.Public.IHM.ChampTableau;
- using GARRIRO.Public.IHM.ChampAffichageDonnees;
- using GARRIRO.Public.IHM.ChampSelecteurPhotos;
- using GARRIRO.Public.HTTP.HTTP;
- using GARRIRO.Public.Reflection.Reflection;
- using GARRIRO.Public.Annuaire.Annuaire;
- using GARRIRO.Public.Bluetooth.Bluetooth;
- using GARRIRO.Interne.Annuaire;
- using GARRIRO.Public.Core.Serialisation;
  using GenerationPhone7;
        
        
@@ -72,28 +49,28 @@
       			GEN_CheckSum = "647876663";
       			GEN_Nom = "BTN_Annuler";
       			GEN_Type = 4;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpScriptEditeur, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpProgrammeLibelle, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
       			GEN_EtatInitial = 0;
       			GEN_VisibleInitial = true;
       			GEN_SetPositionInitiale( 160, 480);
       			GEN_SetTailleInitiale( 160, 48);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpMetMAJSurResize, new GARRIRO.Public.Core.Types.WDEntier( 1));
-      			GEN_SetAncrage(1000, 1000, 1000, 1000, (int)AncrageObjet.AUCUN);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Annuler"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpDescription, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibre, new GARRIRO.Public.Core.Types.WDEntier( 1));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibreNormal, new GARRIRO.Public.Core.Types.WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibreNormalNineGrid, new GARRIRO.Public.Core.Types.WDEntier( 5));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier( 1));
+      			GEN_SetAncrage(1000, 1000, 1000, 1000, 1);
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Annuler"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImage, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageEtat, new GARRIRO.Public.Core.Types.WDEntier( 1));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageFond, new GARRIRO.Public.Core.Types.WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageFondEtat, new GARRIRO.Public.Core.Types.WDEntier( 5));
       			GEN_NbEtapesAnimation = 1;
-      			GEN_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurTexte, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpNomPolice, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTaillePolice, new GARRIRO.Public.Core.Types.WDEntier( -11));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePolice, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			GEN_StyleSurvol_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
+      			GEN_PositionLibelle = 4;
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new GARRIRO.Public.Core.Types.WDEntier( -11));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			GEN_StyleSurvol_PositionLibelle = 4;
       			GEN_StyleSurvol_Couleur = 16777215;
       			GEN_StyleSurvol_CouleurFond = 0;
       			GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -101,7 +78,7 @@
       			GEN_StyleSurvol_Gras = false;
       			GEN_StyleSurvol_Souligne = false;
       			GEN_StyleSurvol_Italique = false;
-      			GEN_StyleEnfonce_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
+      			GEN_StyleEnfonce_PositionLibelle = 4;
       			GEN_StyleEnfonce_Couleur = 0;
       			GEN_StyleEnfonce_CouleurFond = 0;
       			GEN_StyleEnfonce_NomPolice = "Segoe WP";
@@ -109,7 +86,7 @@
       			GEN_StyleEnfonce_Gras = false;
       			GEN_StyleEnfonce_Souligne = false;
       			GEN_StyleEnfonce_Italique = false;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
       // Events are enabled last, after every property is set, so a click is not handled on a
       // half-initialised button.
       _ActiveEcoute();
@@ -160,28 +137,28 @@
       			GEN_CheckSum = "648015590";
       			GEN_Nom = "BTN_Valider";
       			GEN_Type = 4;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpScriptEditeur, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpProgrammeLibelle, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
       			GEN_EtatInitial = 0;
       			GEN_VisibleInitial = true;
       			GEN_SetPositionInitiale( 0, 480);
       			GEN_SetTailleInitiale( 160, 48);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpMetMAJSurResize, new GARRIRO.Public.Core.Types.WDEntier( 2));
-      			GEN_SetAncrage(1000, 1000, 1000, 1000, (int)AncrageObjet.AUCUN);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Valider"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpDescription, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibre, new GARRIRO.Public.Core.Types.WDEntier( 1));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibreNormal, new GARRIRO.Public.Core.Types.WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibreNormalNineGrid, new GARRIRO.Public.Core.Types.WDEntier( 5));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier( 2));
+      			GEN_SetAncrage(1000, 1000, 1000, 1000, 1);
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Valider"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImage, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageEtat, new GARRIRO.Public.Core.Types.WDEntier( 1));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageFond, new GARRIRO.Public.Core.Types.WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageFondEtat, new GARRIRO.Public.Core.Types.WDEntier( 5));
       			GEN_NbEtapesAnimation = 1;
-      			GEN_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurTexte, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpNomPolice, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTaillePolice, new GARRIRO.Public.Core.Types.WDEntier( -11));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePolice, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			GEN_StyleSurvol_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
+      			GEN_PositionLibelle = 4;
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new GARRIRO.Public.Core.Types.WDEntier( -11));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			GEN_StyleSurvol_PositionLibelle = 4;
       			GEN_StyleSurvol_Couleur = 16777215;
       			GEN_StyleSurvol_CouleurFond = 0;
       			GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -189,7 +166,7 @@
       			GEN_StyleSurvol_Gras = false;
       			GEN_StyleSurvol_Souligne = false;
       			GEN_StyleSurvol_Italique = false;
-      			GEN_StyleEnfonce_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
+      			GEN_StyleEnfonce_PositionLibelle = 4;
       			GEN_StyleEnfonce_Couleur = 0;
       			GEN_StyleEnfonce_CouleurFond = 0;
       			GEN_StyleEnfonce_NomPolice = "Segoe WP";
@@ -197,7 +174,7 @@
       			GEN_StyleEnfonce_Gras = false;
       			GEN_StyleEnfonce_Souligne = false;
       			GEN_StyleEnfonce_Italique = false;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
       _ActiveEcoute();
       } 
       // Procédure de clic
@@ -249,26 +226,26 @@
       			GEN_CheckSum = "652906500";
       			GEN_Nom = "SAI_Retour_le";
       			GEN_Type = 20002;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpScriptEditeur, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpProgrammeLibelle, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
       			GEN_EtatInitial = 0;
       			GEN_VisibleInitial = true;
       			GEN_SetPositionInitiale( 5, 40);
       			GEN_SetTailleInitiale( 230, 44);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpMetMAJSurResize, new GARRIRO.Public.Core.Types.WDEntier( 3));
-      			GEN_SetAncrage(1000, 1000, 1000, 1000, (int)AncrageObjet.NORMAL);
-      			GEN_TypeSaisie = (int)SaisieChamp.PROPOSITION_PAR_DEFAUT;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Retour le :"));
-      			GEN_SetStyleLibelle( "Segoe WP", -11, 16777215, false, false, false, (int)TypePositionLibelleChamp.Centre, 0, 0);
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier( 3));
+      			GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
+      			GEN_TypeSaisie = 2;
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Retour le :"));
+      			GEN_SetStyleLibelle( "Segoe WP", -11, 16777215, false, false, false, 4, 0, 0);
       			GEN_SetStyleSaisie( "Segoe WP", -11, 0, false, false);
       			GEN_PositionZoneSaisie = 109;
       			GEN_LargeurZoneSaisie = 126;
       			// This mode differs from the observations field, which uses 0.
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpModeChamp, new GARRIRO.Public.Core.Types.WDEntier( 2));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new GARRIRO.Public.Core.Types.WDEntier( 2));
       			// The system mask is used for the date display.
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpComplementCorrection, new GARRIRO.Public.Core.Types.WDChaine( "UseSystemMask"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpPlusieursLignes, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 12566463));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDChaine( "UseSystemMask"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMultiligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 12566463));
       _ActiveEcoute();
       } 
       /// <summary>
@@ -296,28 +273,28 @@
       			GEN_CheckSum = "656568203";
       			GEN_Nom = "LIB_NomVoiture";
       			GEN_Type = 3;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpScriptEditeur, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpProgrammeLibelle, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
       			GEN_EtatInitial = 0;
       			GEN_VisibleInitial = true;
       			GEN_SetPositionInitiale( 5, 5);
       			GEN_SetTailleInitiale( 325, 30);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpMetMAJSurResize, new GARRIRO.Public.Core.Types.WDEntier( 4));
-      			GEN_SetAncrage(1000, 1000, 1000, 1000, (int)AncrageObjet.NORMAL);
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier( 4));
+      			GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
      			// This is placeholder text. The window's global declarations replace it with the
      			// car's name.
      			Valeur = new GARRIRO.Public.Core.Types.WDChaine( "NomVoiture");
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpModeChamp, new GARRIRO.Public.Core.Types.WDEntier( 0));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpFormat, new GARRIRO.Public.Core.Types.WDEntier( 0));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( -16777216));
-      			GEN_TypeSaisie = (int)SaisieChamp.STANDARD;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpComplementCorrection, new GARRIRO.Public.Core.Types.WDEntier( 0));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurTexte, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpNomPolice, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTaillePolice, new GARRIRO.Public.Core.Types.WDEntier( -11));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePolice, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageVertical, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( -16777216));
+      			GEN_TypeSaisie = 0;
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new GARRIRO.Public.Core.Types.WDEntier( -11));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
       _ActiveEcoute();
       } 
       /// <summary>
@@ -345,28 +322,28 @@
       			GEN_CheckSum = "689620348";
       			GEN_Nom = "LIB_Reserve";
       			GEN_Type = 3;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpScriptEditeur, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpProgrammeLibelle, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
       			GEN_EtatInitial = 0;
       			GEN_VisibleInitial = true;
       			GEN_SetPositionInitiale( 5, 385);
       			GEN_SetTailleInitiale( 190, 35);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpMetMAJSurResize, new GARRIRO.Public.Core.Types.WDEntier( 5));
-      			GEN_SetAncrage(1000, 1000, 1000, 1000, (int)AncrageObjet.AUCUN);
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier( 5));
+      			GEN_SetAncrage(1000, 1000, 1000, 1000, 1);
      			// This starting text stays until fWD_afficheNbReserve runs. That procedure uses
      			// different wording for zero.
      			Valeur = new GARRIRO.Public.Core.Types.WDChaine( "0 réserves");
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpModeChamp, new GARRIRO.Public.Core.Types.WDEntier( 0));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpFormat, new GARRIRO.Public.Core.Types.WDEntier( 0));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( -16777216));
-      			GEN_TypeSaisie = (int)SaisieChamp.STANDARD;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpComplementCorrection, new GARRIRO.Public.Core.Types.WDEntier( 0));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurTexte, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpNomPolice, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTaillePolice, new GARRIRO.Public.Core.Types.WDEntier( -11));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePolice, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageVertical, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( -16777216));
+      			GEN_TypeSaisie = 0;
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new GARRIRO.Public.Core.Types.WDEntier( -11));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
       _ActiveEcoute();
       } 
       /// <summary>
@@ -397,28 +374,28 @@
       			// label refers to.
       			GEN_Nom = "BTN_Réinit";
       			GEN_Type = 4;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpScriptEditeur, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpProgrammeLibelle, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
       			GEN_EtatInitial = 0;
       			GEN_VisibleInitial = true;
       			GEN_SetPositionInitiale( 210, 425);
       			GEN_SetTailleInitiale( 110, 48);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpMetMAJSurResize, new GARRIRO.Public.Core.Types.WDEntier( 6));
-      			GEN_SetAncrage(1000, 1000, 1000, 1000, (int)AncrageObjet.AUCUN);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Réinit."));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpDescription, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibre, new GARRIRO.Public.Core.Types.WDEntier( 1));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibreNormal, new GARRIRO.Public.Core.Types.WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibreNormalNineGrid, new GARRIRO.Public.Core.Types.WDEntier( 5));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier( 6));
+      			GEN_SetAncrage(1000, 1000, 1000, 1000, 1);
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Réinit."));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImage, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageEtat, new GARRIRO.Public.Core.Types.WDEntier( 1));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageFond, new GARRIRO.Public.Core.Types.WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageFondEtat, new GARRIRO.Public.Core.Types.WDEntier( 5));
       			GEN_NbEtapesAnimation = 1;
-      			GEN_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurTexte, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpNomPolice, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTaillePolice, new GARRIRO.Public.Core.Types.WDEntier( -11));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePolice, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			GEN_StyleSurvol_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
+      			GEN_PositionLibelle = 4;
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new GARRIRO.Public.Core.Types.WDEntier( -11));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			GEN_StyleSurvol_PositionLibelle = 4;
       			GEN_StyleSurvol_Couleur = 16777215;
       			GEN_StyleSurvol_CouleurFond = 0;
       			GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -426,7 +403,7 @@
       			GEN_StyleSurvol_Gras = false;
       			GEN_StyleSurvol_Souligne = false;
       			GEN_StyleSurvol_Italique = false;
-      			GEN_StyleEnfonce_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
+      			GEN_StyleEnfonce_PositionLibelle = 4;
       			GEN_StyleEnfonce_Couleur = 0;
       			GEN_StyleEnfonce_CouleurFond = 0;
       			GEN_StyleEnfonce_NomPolice = "Segoe WP";
@@ -434,7 +411,7 @@
       			GEN_StyleEnfonce_Gras = false;
       			GEN_StyleEnfonce_Souligne = false;
       			GEN_StyleEnfonce_Italique = false;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
       _ActiveEcoute();
       } 
       // Procédure de clic
@@ -482,26 +459,26 @@
       			GEN_CheckSum = "700368311";
       			GEN_Nom = "SAI_Observations";
       			GEN_Type = 20001;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpScriptEditeur, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpProgrammeLibelle, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
       			GEN_EtatInitial = 0;
       			GEN_VisibleInitial = true;
       			GEN_SetPositionInitiale( 5, 85);
       			GEN_SetTailleInitiale( 308, 285);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpMetMAJSurResize, new GARRIRO.Public.Core.Types.WDEntier( 7));
-      			// This is the only control anchored as EXTENSIBLE. The others use AUCUN or NORMAL.
-      			GEN_SetAncrage(1000, 1000, 1000, 1000, (int)AncrageObjet.EXTENSIBLE);
-      			GEN_TypeSaisie = (int)SaisieChamp.STANDARD;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Observations :"));
-     			GEN_SetStyleLibelle( "Segoe WP", -11, 16777215, false, false, false, (int)TypePositionLibelleChamp.Haut, 0, 0);
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier( 7));
+      			// This is the only control that grows in width and height (10). The others stay (0) or follow the bottom edge (1).
+      			GEN_SetAncrage(1000, 1000, 1000, 1000, 10);
+      			GEN_TypeSaisie = 0;
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Observations :"));
+     			GEN_SetStyleLibelle( "Segoe WP", -11, 16777215, false, false, false, 3, 0, 0);
       			GEN_SetStyleSaisie( "Segoe WP", -11, 0, false, false);
       			GEN_PositionZoneSaisie = 5;
       			GEN_LargeurZoneSaisie = 308;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpModeChamp, new GARRIRO.Public.Core.Types.WDEntier( 0));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpComplementCorrection, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDEntier( 0));
       			// Multiline input is turned on here. The return date field turns it off.
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpPlusieursLignes, new GARRIRO.Public.Core.Types.WDBooleen( true));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 12566463));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMultiligne, new GARRIRO.Public.Core.Types.WDBooleen( true));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 12566463));
       _ActiveEcoute();
       } 
       /// <summary>
@@ -530,28 +507,28 @@
       			GEN_CheckSum = "701813488";
       			GEN_Nom = "BTN_Ajouter";
       			GEN_Type = 4;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpScriptEditeur, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpProgrammeLibelle, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
       			GEN_EtatInitial = 0;
       			GEN_VisibleInitial = true;
       			GEN_SetPositionInitiale( 210, 380);
       			GEN_SetTailleInitiale( 110, 48);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpMetMAJSurResize, new GARRIRO.Public.Core.Types.WDEntier( 8));
-      			GEN_SetAncrage(1000, 1000, 1000, 1000, (int)AncrageObjet.AUCUN);
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Ajouter"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpDescription, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibre, new GARRIRO.Public.Core.Types.WDEntier( 1));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibreNormal, new GARRIRO.Public.Core.Types.WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpImageLibreNormalNineGrid, new GARRIRO.Public.Core.Types.WDEntier( 5));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier( 8));
+      			GEN_SetAncrage(1000, 1000, 1000, 1000, 1);
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine( "Ajouter"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImage, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageEtat, new GARRIRO.Public.Core.Types.WDEntier( 1));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageFond, new GARRIRO.Public.Core.Types.WDChaine( "D:\\source.applicatif\\Tortoise\\GartaTia\\18.0\\WP Retour Auto FENVALIN18\\WinPhone 7_Btn_Std.png"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageFondEtat, new GARRIRO.Public.Core.Types.WDEntier( 5));
       			GEN_NbEtapesAnimation = 1;
-      			GEN_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurTexte, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpNomPolice, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTaillePolice, new GARRIRO.Public.Core.Types.WDEntier( -11));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePolice, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpTypePoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
-      			GEN_StyleSurvol_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
+      			GEN_PositionLibelle = 4;
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new GARRIRO.Public.Core.Types.WDEntier( 16777215));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new GARRIRO.Public.Core.Types.WDChaine( "Segoe WP"));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new GARRIRO.Public.Core.Types.WDEntier( -11));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new GARRIRO.Public.Core.Types.WDBooleen( false));
+      			GEN_StyleSurvol_PositionLibelle = 4;
       			GEN_StyleSurvol_Couleur = 16777215;
       			GEN_StyleSurvol_CouleurFond = 0;
       			GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -559,7 +536,7 @@
       			GEN_StyleSurvol_Gras = false;
       			GEN_StyleSurvol_Souligne = false;
       			GEN_StyleSurvol_Italique = false;
-      			GEN_StyleEnfonce_PositionLibelle = (int)TypePositionLibelleChamp.Centre;
+      			GEN_StyleEnfonce_PositionLibelle = 4;
       			GEN_StyleEnfonce_Couleur = 0;
       			GEN_StyleEnfonce_CouleurFond = 0;
       			GEN_StyleEnfonce_NomPolice = "Segoe WP";
@@ -567,7 +544,7 @@
       			GEN_StyleEnfonce_Gras = false;
       			GEN_StyleEnfonce_Souligne = false;
       			GEN_StyleEnfonce_Italique = false;
-      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
       _ActiveEcoute();
       } 
       // Procédure de clic
@@ -722,19 +699,19 @@
       GEN_Nom = "FEN_Retour_Véhicule";
       // The window is fixed to portrait orientation.
       GEN_Type = 1;
-      SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpScriptEditeur, new GARRIRO.Public.Core.Types.WDChaine( ""));
-      SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpProgrammeLibelle, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
+      SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine( ""));
       // Only portrait orientation is declared, so the fixed positions below assume a 320-wide
       // layout.
-      GEN_OrientationSupportee = (int)WD_GEN_SO_Portrait.OrientationSupportee;
+      GEN_OrientationSupportee = 2;
       GEN_AscenseursAuto = true;
-      // OUVERTURE_CARD sets how this window is opened.
-      GEN_SetModeOuverture((int)ModeOuverture.OUVERTURE_CARD);
+      // Mode 3, as in the sibling windows: opened full page, without the system bar.
+      GEN_SetModeOuverture(3);
       // The total size is 320 by 533. The bottom buttons sit at y 480 with height 48, so they end
       // at 528, inside the 533 height. Valider spans x 0 to 160 and Annuler spans 160 to 320,
       // which together fill the width exactly.
       GEN_SetTailleTotale(320, 533);
-      SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.rpCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
+      SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new GARRIRO.Public.Core.Types.WDEntier( 0));
       // The window's own _ActiveEcoute is empty, so the window itself registers no events.
       _ActiveEcoute();
       // Racine and Parent are assigned before GEN_AjouteChamp. Each control's own initialisation
