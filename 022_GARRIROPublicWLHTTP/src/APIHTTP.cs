@@ -1,9 +1,9 @@
 using GARRIRO.Public.Core;
 using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.U.U;
-using GARRIRO.U.V;
-using System.Runtime.CompilerServices;
+using GARRIRO.Interne.Core;
+using GARRIRO.Interne.Util;
+using Web;
 
 namespace GARRIRO.Public.WL.HTTP
 {
@@ -13,26 +13,26 @@ namespace GARRIRO.Public.WL.HTTP
     /// </summary>
     public class APIHTTP
     {
-        internal const int ResultKindBody = 1;
-        internal const int ResultKindText = 2;
+        internal const int ResultKindText = 1;
+        internal const int ResultKindBody = 2;
         public static WDBooleen GEN_HTTPRequete(string sURL, string sUserAgent = null, string sEnteteSupplementaire = null, WDObjet DonneePost = null, string sContentType = null, string sUser = null, string sPassword = null)
         {
-            global::T.U.T.T.U session;
+            HttpSession session;
             WDBooleen result;
-            using (new AutoNotifieFonctionWL(GARRIRO.T.V.AAm(), false))
+            using (new AutoNotifieFonctionWL(MSG.WL.HTTPRequete, false))
             {
-                session = global::T.U.T.T.U.X();
-                GARRIRO.U.V.b.T(session);
+                session = HttpSession.GetInstance();
+                Throw.IfNull(session);
                 try
                 {
-                    session.Z().V(sURL, sUserAgent, sEnteteSupplementaire, DonneePost, sContentType, sUser, sPassword);
+                    session.State.Send(sURL, sUserAgent, sEnteteSupplementaire, DonneePost, sContentType, sUser, sPassword);
                     result = new WDBooleen(true);
                 }
-                catch (global::T.U.T.T.X ex)
+                catch (FrameworkException ex)
                 {
-                    // A failed request does not propagate: the exception is passed to c.T and the
+                    // A failed request does not propagate: the error becomes non-fatal and the
                     // function reports false instead.
-                    GARRIRO.U.U.c.T(ex);
+                    Erreur.NotifieNonFatal(ex);
                     result = new WDBooleen(false);
                 }
             }
@@ -40,30 +40,30 @@ namespace GARRIRO.Public.WL.HTTP
         }
 
         /// <summary>
-        /// nType defaults to 2, so callers get the text form unless they ask for kind 1.
+        /// nType defaults to 2, so callers get the response bytes (a buffer) unless they ask for the
+        /// text, kind 1.
         /// </summary>
         public static WDObjet GEN_HTTPDonneResultat(int nType = 2)
         {
-            global::T.U.T.T.U session;
+            HttpSession session;
             WDObjet result;
-            using (new AutoNotifieFonctionWL(GARRIRO.T.V.AAl(), false))
+            using (new AutoNotifieFonctionWL(MSG.WL.HTTPDonneResultat, false))
             {
-                session = global::T.U.T.T.U.X();
-                GARRIRO.U.V.b.T(session);
+                session = HttpSession.GetInstance();
+                Throw.IfNull(session);
                 switch (nType)
                 {
-                    case ResultKindBody:
-                        result = session.Z().Y();
+                    case ResultKindText:
+                        result = session.State.Text;
                         // Returning here still disposes the notification scope, because the return
                         // is inside the using block.
                         return result;
-                    case ResultKindText:
-                        result = session.Z().X();
+                    case ResultKindBody:
+                        result = session.State.Buffer;
                         return result;
                 }
-                // Any nType other than 1 or 2 is reported through c.T and yields WDVoid rather
-                // than throwing.
-                GARRIRO.U.U.c.T(global::T.U.T.T.V.Y(), new object[0]);
+                // Any nType other than 1 or 2 is a WL error: the WDVoid below is never returned.
+                Erreur.ThrowFatal(ServiceHandles.SessionFactory);
                 result = WDVoid.Instance;
             }
             return result;
@@ -71,13 +71,13 @@ namespace GARRIRO.Public.WL.HTTP
 
         public static WDEntier GEN_HTTPTimeOut()
         {
-            global::T.U.T.T.U session;
+            HttpSession session;
             WDEntier result;
-            using (new AutoNotifieFonctionWL(GARRIRO.T.V.AAn(), false))
+            using (new AutoNotifieFonctionWL(MSG.WL.HTTPTimeOut, false))
             {
-                session = global::T.U.T.T.U.X();
-                GARRIRO.U.V.b.T(session);
-                result = new WDEntier(session.Y());
+                session = HttpSession.GetInstance();
+                Throw.IfNull(session);
+                result = new WDEntier(session.Timeout);
             }
             return result;
         }
@@ -88,12 +88,12 @@ namespace GARRIRO.Public.WL.HTTP
         /// </summary>
         public static void GEN_HTTPTimeOut(int nNouvelleValeur)
         {
-            global::T.U.T.T.U session;
-            using (new AutoNotifieFonctionWL(GARRIRO.T.V.AAn(), false))
+            HttpSession session;
+            using (new AutoNotifieFonctionWL(MSG.WL.HTTPTimeOut, false))
             {
-                session = global::T.U.T.T.U.X();
-                GARRIRO.U.V.b.T(session);
-                session.V(nNouvelleValeur);
+                session = HttpSession.GetInstance();
+                Throw.IfNull(session);
+                session.Timeout = nNouvelleValeur;
             }
         }
     }
