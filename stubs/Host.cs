@@ -74,16 +74,10 @@ namespace Phone
 		/// <summary>The marketplace's answer to the trial check: a trial (unpaid) unless a test sets it.</summary>
 		public static bool Trial = true;
 
-		/// <summary>Raised (on the UI thread) when the application has ended.</summary>
-		public static event Action Ended;
-
 		public static bool Exited { get { return s_bTermine; } }
 
 		/// <summary>0 when the application was closed (back key, quit), 1 when an exception ended it.</summary>
 		public static int ExitCode { get; private set; }
-
-		/// <summary>The exception that ended the application, if one did.</summary>
-		public static Exception ExitException { get; private set; }
 
 		/// <summary>Every line the host wrote since the start (message boxes, e-mails, errors).</summary>
 		public static IList<string> Messages { get { lock (s_Messages) return s_Messages.ToList(); } }
@@ -122,7 +116,6 @@ namespace Phone
 			{
 				s_bTermine = false;
 				ExitCode = 0;
-				ExitException = null;
 				s_Repertoire = sRepertoire;
 				s_Cadre = null;
 				s_Focus = null;
@@ -532,7 +525,13 @@ namespace Phone
 				if (r != null)
 					return r;
 			}
-			return e.bToucheSeul && __bDans(e, p) ? e : null;
+			return __bTouchable(e) && __bDans(e, p) ? e : null;
+		}
+
+		/// <summary>An element takes taps by itself; a row of a list also does, since it sits in its item container.</summary>
+		static bool __bTouchable(UIElement e)
+		{
+			return e.bToucheSeul || e.m_Parent is ItemsPresenter;
 		}
 
 		internal static bool ElementsSous(UIElement e, Point p, List<UIElement> liste)
@@ -542,7 +541,7 @@ namespace Phone
 			bool bTouche = false;
 			foreach (UIElement enfant in __OrdreZ(e).Reverse())
 				bTouche |= ElementsSous(enfant, p, liste);
-			if (bTouche || (e.bToucheSeul && __bDans(e, p)))
+			if (bTouche || (__bTouchable(e) && __bDans(e, p)))
 			{
 				liste.Add(e);
 				return true;
@@ -902,13 +901,9 @@ namespace Phone
 			if (s_bTermine)
 				return;
 			s_bTermine = true;
-			ExitException = ex;
 			ExitCode = ex == null ? 0 : 1;
 			D.Vide();
 			Affiche(ex == null ? "-- the application has ended" : "-- the application has ended: " + ex.GetType().Name + ": " + ex.Message);
-			Action h = Ended;
-			if (h != null)
-				h();
 		}
 
 		/// <summary>A line of the host (message box, e-mail, error).</summary>

@@ -25,7 +25,6 @@ namespace System.Device.Location
 			Longitude = longitude;
 			Altitude = altitude;
 			HorizontalAccuracy = horizontalAccuracy;
-			VerticalAccuracy = verticalAccuracy;
 			Speed = speed;
 			Course = course;
 		}
@@ -34,7 +33,6 @@ namespace System.Device.Location
 		public double Longitude { get; private set; }
 		public double Altitude { get; private set; }
 		public double HorizontalAccuracy { get; private set; }
-		public double VerticalAccuracy { get; private set; }
 		public double Speed { get; private set; }
 		public double Course { get; private set; }
 

@@ -218,9 +218,7 @@ namespace System.Windows.Controls
 		public static readonly DependencyProperty ZIndexProperty = DependencyProperty.RegisterAttached("ZIndex", typeof(int), typeof(Canvas), new PropertyMetadata(0));
 
 		public static double GetLeft(UIElement element) { return (double)element.GetValue(LeftProperty); }
-		public static void SetLeft(UIElement element, double length) { element.SetValue(LeftProperty, length); }
 		public static double GetTop(UIElement element) { return (double)element.GetValue(TopProperty); }
-		public static void SetTop(UIElement element, double length) { element.SetValue(TopProperty, length); }
 		public static int GetZIndex(UIElement element) { return (int)element.GetValue(ZIndexProperty); }
 		public static void SetZIndex(UIElement element, int value) { element.SetValue(ZIndexProperty, value); }
 
@@ -552,9 +550,6 @@ namespace System.Windows.Controls
 
 	public class SelectionChangedEventArgs : RoutedEventArgs
 	{
-		public SelectionChangedEventArgs(IList removedItems, IList addedItems) { RemovedItems = removedItems; AddedItems = addedItems; }
-		public IList AddedItems { get; private set; }
-		public IList RemovedItems { get; private set; }
 	}
 
 	/// <summary>
@@ -699,11 +694,9 @@ namespace System.Windows.Controls.Primitives
 		{
 			if (Equals(item, m_Selection))
 				return;
-			object ancien = m_Selection;
 			m_Selection = item;
 			if (SelectionChanged != null)
-				SelectionChanged(this, new SelectionChangedEventArgs(ancien == null ? new object[0] : new[] { ancien },
-					item == null ? new object[0] : new[] { item }) { OriginalSource = this });
+				SelectionChanged(this, new SelectionChangedEventArgs { OriginalSource = this });
 		}
 
 		/// <summary>The selection follows its item; a removed item leaves no selection.</summary>

@@ -135,7 +135,7 @@ namespace System.Windows.Media.Imaging
 					ImageOpened(this, new RoutedEventArgs { OriginalSource = this });
 			}
 			else if (ImageFailed != null)
-				ImageFailed(this, new ExceptionRoutedEventArgs(m_Erreur) { OriginalSource = this });
+				ImageFailed(this, new ExceptionRoutedEventArgs { OriginalSource = this });
 		}
 	}
 
@@ -164,8 +164,6 @@ namespace System.Windows.Media.Imaging
 		}
 
 		public int[] Pixels { get { return m_Pixels; } }
-
-		public void Render(UIElement element, Transform transform) { }
 
 		public void Invalidate() { }
 	}

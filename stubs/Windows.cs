@@ -22,10 +22,6 @@ namespace System.Windows
 
 	public class DependencyPropertyChangedEventArgs : EventArgs
 	{
-		internal DependencyPropertyChangedEventArgs(DependencyProperty p, object oldValue, object newValue) { Property = p; OldValue = oldValue; NewValue = newValue; }
-		public DependencyProperty Property { get; private set; }
-		public object OldValue { get; private set; }
-		public object NewValue { get; private set; }
 	}
 
 	/// <summary>A property key: name, value type, owner and default value.</summary>
@@ -108,7 +104,7 @@ namespace System.Windows
 			if (Equals(old, value))
 				return;
 			if (dp.Metadata != null && dp.Metadata.PropertyChangedCallback != null)
-				dp.Metadata.PropertyChangedCallback(this, new DependencyPropertyChangedEventArgs(dp, old, value));
+				dp.Metadata.PropertyChangedCallback(this, new DependencyPropertyChangedEventArgs());
 			Action<DependencyProperty, object> h = ValueChanged;
 			if (h != null)
 				h(dp, value);
@@ -227,8 +223,6 @@ namespace System.Windows
 
 	public class ExceptionRoutedEventArgs : RoutedEventArgs
 	{
-		internal ExceptionRoutedEventArgs(Exception e) { ErrorException = e; }
-		public Exception ErrorException { get; private set; }
 	}
 
 	public class ApplicationUnhandledExceptionEventArgs : EventArgs

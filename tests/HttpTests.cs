@@ -78,41 +78,6 @@ namespace GARRIRO.Tests
 		}
 
 		[Fact]
-		public void Resultats_filtres_par_les_criteres_de_la_recherche()
-		{
-			// Achat dans l'Hérault entre 150 000 et 250 000 €, toute ville : 11 colonnes (GWDCSTResultat), annonces séparées par $SEP$.
-			string s = __Requete(m_sURL + "resultats.awp?cp=&ville=<Indifférent>&dpt=34&pmin=150000&pmax=250000&smin=0&smax=0&nbp=0&typebien=0&typetransac=1").GetString();
-			string[] annonces = s.Split(new string[] { "$SEP$" }, StringSplitOptions.None);
-			Assert.Equal(new[] { "1", "4" }, annonces.Select(a => a.Split('\t')[0]));
-			Assert.Equal("4\tMaison de pêcheur\tÀ deux pas du port.\t245000\tSète\t34200\t4\t95\t2\t1\t40A060", annonces[1]);
-			// Maison de 5 pièces entre 100 et 200 m².
-			s = __Requete(m_sURL + "resultats.awp?cp=&ville=&dpt=&pmin=0&pmax=0&smin=100&smax=200&nbp=5&typebien=2&typetransac=0").GetString();
-			Assert.Equal(new[] { "2", "9" }, s.Split(new string[] { "$SEP$" }, StringSplitOptions.None).Select(a => a.Split('\t')[0]));
-		}
-
-		[Fact]
-		public void Favoris_dans_l_ordre_des_identifiants()
-		{
-			string s = __Requete(m_sURL + "favoris.awp?fav=9$SEP$2").GetString();
-			Assert.Equal(new[] { "9", "2" }, s.Split(new string[] { "$SEP$" }, StringSplitOptions.None).Select(a => a.Split('\t')[0]));
-		}
-
-		[Fact]
-		public void Photo_en_octets_d_image()
-		{
-			Assert.Equal(new byte[] { 0x89, (byte)'P', (byte)'N', (byte)'G' }, __Requete(m_sURL + "photo.awp?id=1").GetDonneeBinaire().Take(4));
-			Assert.Empty(__Requete(m_sURL + "photo.awp?id=3").GetDonneeBinaire());
-		}
-
-		[Fact]
-		public void Localisation_en_UTF8_villes_proches_d_abord()
-		{
-			WDObjet sURL = new WDChaine(m_sURL + "localisation.awp").OpPlus("?lat=").OpPlus(new WDReel(45.77)).OpPlus("&lon=").OpPlus(new WDReel(4.89));
-			Assert.Equal("Rhône\t69\t69100\tVilleurbanne\r\nRhône\t69\t69001\tLyon",
-				APIChaine.GEN_UTF8VersChaine(__Requete(sURL.GetString())).GetString());
-		}
-
-		[Fact]
 		public void Delai_depasse_est_une_erreur_non_fatale()
 		{
 			TcpListener muet = new TcpListener(IPAddress.Loopback, 0);

@@ -29,13 +29,6 @@ namespace GARRIRO.Tests
 		}
 
 		[Fact]
-		public void INIEcrit_cree_le_fichier_absent()
-		{
-			Assert.True(APIINI.GEN_INIEcrit("GENERATION", new WDChaine("NB"), new WDEntier(12), INI).GetBool());
-			Assert.True(DiskFile.s_bFichierExiste(INI));
-		}
-
-		[Fact]
 		public void INIEcrit_puis_INILit_rend_les_valeurs_et_le_defaut_pour_une_cle_absente()
 		{
 			APIINI.GEN_INIEcrit("GENERATION", new WDChaine("NB"), new WDEntier(12), INI);

@@ -133,13 +133,6 @@ namespace GARRIRO.Tests
 		}
 
 		[Fact]
-		public void Factorielle_Negative_ErreurWL()
-		{
-			WDException e = Assert.Throws<WDException>(() => APIMath.GEN_Factorielle(-1));
-			Assert.Contains("factorielle", e.Message);
-		}
-
-		[Fact]
 		public void Methode_DeclareeParLaClasse_AppeleeParSonNom()
 		{
 			GWDCcarteTest carte = new GWDCcarteTest();

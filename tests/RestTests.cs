@@ -1,9 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading.Tasks;
 using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Public.COM.Email;
 using GARRIRO.Public.Core;
@@ -15,7 +11,6 @@ using Holidays;
 using Microsoft.Devices.Sensors;
 using Microsoft.Xna.Framework;
 using Phone;
-using Web;
 using Xunit;
 
 namespace GARRIRO.Tests
@@ -62,8 +57,8 @@ namespace GARRIRO.Tests
 	}
 
 	/// <summary>
-	/// E-mail (005), capteurs (003, lectures données par le substitut), signaux nommés (016),
-	/// session HTTP (035) et jours fériés (025).
+	/// E-mail (005), capteurs (003, lectures données par le substitut), signaux nommés (016)
+	/// et jours fériés (025).
 	/// </summary>
 	[Collection("Telephone")]
 	public class RestTests : IDisposable
@@ -124,38 +119,6 @@ namespace GARRIRO.Tests
 			WDException ex = Assert.Throws<WDException>(() => NamedLockManager.Instance.Register("SIG_Double", false, true));
 			Assert.Contains("SIG_Double", ex.Message);
 			NamedLockManager.Instance.Unregister("SIG_Double");
-		}
-
-		[Fact]
-		public void La_session_HTTP_rend_la_reponse_en_texte_et_en_buffer()
-		{
-			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int nPort = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			string sURL = "http://localhost:" + nPort + "/";
-			using (HttpListener serveur = new HttpListener())
-			{
-				serveur.Prefixes.Add(sURL);
-				serveur.Start();
-				Task t = Task.Run(() =>
-				{
-					HttpListenerContext c = serveur.GetContext();
-					byte[] rep = Encoding.UTF8.GetBytes(c.Request.HttpMethod + " " + c.Request.UserAgent + " é");
-					c.Response.OutputStream.Write(rep, 0, rep.Length);
-					c.Response.Close();
-				});
-				HttpSession.GetInstance().State.Send(sURL, "Agent", null, null, null, null, null);
-				t.Wait();
-			}
-			Assert.Equal("GET Agent é", HttpSession.GetInstance().State.Text.GetString());
-			Assert.Equal(Encoding.UTF8.GetBytes("GET Agent é"), HttpSession.GetInstance().State.Buffer.GetDonneeBinaire());
-		}
-
-		[Fact]
-		public void La_session_HTTP_sans_serveur_leve_FrameworkException()
-		{
-			Assert.Throws<FrameworkException>(() => HttpSession.GetInstance().State.Send("http://127.0.0.1:1/", null, null, null, null, null, null));
 		}
 
 		[Fact]

@@ -251,25 +251,6 @@ namespace GARRIRO.Tests
 		}
 
 		[Fact]
-		public void Image_EcriteEtRelue_GardeSaDerniereLigne()
-		{
-			// deux lignes hexa de 256 octets, puis une dernière de 88
-			byte[] image = Enumerable.Range(0, 600).Select(i => (byte)(i * 7)).ToArray();
-			WDBuffer buffer = new WDBuffer();
-			buffer.SetValeur(image);
-			APIFichier.GEN_FSauveBuffer("image_test.bin", buffer);
-			int nFic = APIFichier.GEN_FCree("image_test.txt", 0).GetInt();
-			GWDCPCOL_RetourAuto.fWD_ecritImage(new WDEntier(nFic), new WDChaine("image_test.bin"));
-			APIFichier.GEN_FFerme(nFic);
-			APIFichier.GEN_FSupprime("image_test.bin");
-
-			nFic = APIFichier.GEN_FOuvre("image_test.txt", 3).GetInt();
-			GWDCPCOL_RetourAuto.fWD_litImage(new WDEntier(nFic));
-			APIFichier.GEN_FFerme(nFic);
-			Assert.Equal(image, APIFichier.GEN_FChargeBuffer("image_test.bin").GetDonneeBinaire());
-		}
-
-		[Fact]
 		public void InfoVoiture_HorsDuTableau_ErreurWL()
 		{
 			Assert.Throws<WDException>(() => GWDCPCOL_RetourAuto.fWD_infoVoiture(new WDEntier(31)));

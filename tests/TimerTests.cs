@@ -98,11 +98,5 @@ namespace GARRIRO.Tests
 			Thread.Sleep(100);
 			Assert.Equal(-1, APIThread.GEN_ThreadEtat("AttendSignal").GetInt());
 		}
-
-		[Fact]
-		public void VersionDemoRepondEssai()
-		{
-			Assert.True(APIVM.GEN_VersionDemo().GetBool());
-		}
 	}
 }

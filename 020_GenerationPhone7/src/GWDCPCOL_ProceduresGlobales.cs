@@ -1,8 +1,5 @@
 using GARRIRO.Public.Core;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Core.OCCURRENCE;
-using GARRIRO.Public.Core.VARIABLE;
-using GARRIRO.Public.Core.EXPRESSION;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.WL.Fichier;
 using GARRIRO.Public.WL.Chaine;

@@ -1,7 +1,5 @@
 using System;
-using GARRIRO.Public.Core.ExceptionWD;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.DefinitionIHM;
 using GARRIRO.Public.IHM.IHMCore;
 
 namespace GenerationPhone7
@@ -85,8 +83,8 @@ namespace GenerationPhone7
 			this.GEN_CheckSum = "783239872";
 			this.GEN_Nom = "FEN_APropos";
 			this.GEN_Type = 1;
-			this.SetPropriete(WDObjet.EPROPRIETE.EP_CACHEMODIF, new WDChaine(""));
-			this.SetPropriete(WDObjet.EPROPRIETE.EP_VALEUR, new WDChaine(""));
+			this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			this.GEN_OrientationSupportee = 0;
 			this.GEN_AscenseursAuto = true;
 			this.GEN_SetModeOuverture(3);
@@ -148,21 +146,21 @@ namespace GenerationPhone7
 				this.GEN_CheckSum = "777737309";
 				this.GEN_Nom = "IMG_Bg";
 				this.GEN_Type = 30001;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CACHEMODIF, new WDChaine(""));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_VALEUR, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				this.GEN_EtatInitial = 0;
 				this.GEN_VisibleInitial = true;
 				this.GEN_SetPositionInitiale(0, 0);
 				// Must match the GEN_SetTailleTotale(320, 533) of the window. A smaller value
 				// would leave part of the window uncovered.
 				this.GEN_SetTailleInitiale(320, 533);
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_ORIGINETYPE, new WDEntier(1));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 				this.GEN_SetAncrage(1000, 1000, 1000, 1000, 10);
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_LIBELLE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine(""));
 				this.GEN_SetStyleLibelle("Segoe WP", -11D, 4278190081u, false, false, false, -1, 0, 0);
 				this.GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\Phone7 Notes\\images\\bg.png");
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_SENSBANDEAU, new WDEntier(3));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CONTOURCOULEUR, new WDEntier(-16777216));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(3));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				this._ActiveEcoute();
 			}
 
@@ -196,21 +194,21 @@ namespace GenerationPhone7
 				this.GEN_CheckSum = "778764260";
 				this.GEN_Nom = "IMG_SansNom2";
 				this.GEN_Type = 30001;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CACHEMODIF, new WDChaine(""));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_VALEUR, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				this.GEN_EtatInitial = 0;
 				this.GEN_VisibleInitial = true;
 				// This overlaps IMG_Bg. IMG_Bg is added first, and IMG_SansNom2 follows it in the
 				// add order.
 				this.GEN_SetPositionInitiale(0, 4);
 				this.GEN_SetTailleInitiale(320, 45);
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_ORIGINETYPE, new WDEntier(2));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(2));
 				this.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_LIBELLE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine(""));
 				this.GEN_SetStyleLibelle("Segoe WP", -11D, 4278190081u, false, false, false, -1, 0, 0);
 				this.GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\Phone7 Notes\\images\\titre.png");
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_SENSBANDEAU, new WDEntier(6));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CONTOURCOULEUR, new WDEntier(-16777216));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(6));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				this._ActiveEcoute();
 			}
 
@@ -242,30 +240,30 @@ namespace GenerationPhone7
 				this.GEN_CheckSum = "779376009";
 				this.GEN_Nom = "LIB_Titre";
 				this.GEN_Type = 3;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CACHEMODIF, new WDChaine(""));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_VALEUR, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				this.GEN_EtatInitial = 0;
 				this.GEN_VisibleInitial = true;
 				// Centred horizontally: 83 + 153 = 236, leaving 84 px on the right of the 320 px
 				// window.
 				this.GEN_SetPositionInitiale(83, 52);
 				this.GEN_SetTailleInitiale(153, 37);
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_ORIGINETYPE, new WDEntier(3));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(3));
 				this.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				// The shown version text is a literal. It has to be edited here when the version
 				// changes.
 				this.Valeur = new WDChaine("Version 1.0.0.8");
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TRAITPLEIN, new WDEntier(1));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CONTOURCOULEUR, new WDEntier(-16777216));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(1));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				this.GEN_TypeSaisie = 0;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CASECOCHEE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_COULEURFOND, new WDEntier(8404992));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICENOM, new WDChaine("Segoe WP"));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE0, new WDEntier(-11));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_DEBORDE, new WDBooleen(false));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TAILLEAUTO, new WDBooleen(false));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_AUTORELOUREMENT, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(8404992));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				this._ActiveEcoute();
 			}
 
@@ -297,29 +295,29 @@ namespace GenerationPhone7
 				this.GEN_CheckSum = "779786246";
 				this.GEN_Nom = "LIB_Titre1";
 				this.GEN_Type = 3;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CACHEMODIF, new WDChaine(""));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_VALEUR, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				this.GEN_EtatInitial = 0;
 				this.GEN_VisibleInitial = true;
 				// Spans y = 315 to 390. It shares the 15 px left margin and 290 px width used by
 				// the other text labels (15 + 290 + 15 = 320).
 				this.GEN_SetPositionInitiale(15, 315);
 				this.GEN_SetTailleInitiale(290, 75);
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_ORIGINETYPE, new WDEntier(4));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(4));
 				this.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				// The address is a literal string with no link behaviour set in this class.
 				this.Valeur = new WDChaine("support@notes.example");
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TRAITPLEIN, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CONTOURCOULEUR, new WDEntier(-16777216));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				this.GEN_TypeSaisie = 0;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CASECOCHEE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_COULEURFOND, new WDEntier(8404992));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICENOM, new WDChaine("Segoe WP"));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE0, new WDEntier(-11));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_DEBORDE, new WDBooleen(false));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TAILLEAUTO, new WDBooleen(false));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_AUTORELOUREMENT, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(8404992));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				this._ActiveEcoute();
 			}
 
@@ -348,28 +346,28 @@ namespace GenerationPhone7
 				this.GEN_CheckSum = "805537602";
 				this.GEN_Nom = "LIB_Titre2";
 				this.GEN_Type = 3;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CACHEMODIF, new WDChaine(""));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_VALEUR, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				this.GEN_EtatInitial = 0;
 				this.GEN_VisibleInitial = true;
 				// Spans y = 491 to 528 (491 + 37), which keeps it within the 533 px window height
 				// with 5 px to spare.
 				this.GEN_SetPositionInitiale(15, 491);
 				this.GEN_SetTailleInitiale(290, 37);
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_ORIGINETYPE, new WDEntier(5));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(5));
 				this.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				this.Valeur = new WDChaine("Copyright © PC SOFT 2011");
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TRAITPLEIN, new WDEntier(1));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CONTOURCOULEUR, new WDEntier(-16777216));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(1));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				this.GEN_TypeSaisie = 0;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CASECOCHEE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_COULEURFOND, new WDEntier(8404992));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICENOM, new WDChaine("Segoe WP"));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE0, new WDEntier(-11));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_DEBORDE, new WDBooleen(false));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TAILLEAUTO, new WDBooleen(false));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_AUTORELOUREMENT, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(8404992));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				this._ActiveEcoute();
 			}
 
@@ -401,30 +399,29 @@ namespace GenerationPhone7
 				this.GEN_CheckSum = "807979962";
 				this.GEN_Nom = "LIB_Titre3";
 				this.GEN_Type = 3;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CACHEMODIF, new WDChaine(""));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_VALEUR, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				this.GEN_EtatInitial = 0;
 				this.GEN_VisibleInitial = true;
 				// Spans y = 172 to 268 (172 + 96). That height leaves room for the two lines split
 				// by the \r\n in the value.
 				this.GEN_SetPositionInitiale(15, 172);
 				this.GEN_SetTailleInitiale(290, 96);
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_ORIGINETYPE, new WDEntier(6));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(6));
 				this.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
-				// The \r\n forces the line break, since EP_TAILLEAUTO is false here and the label
-				// keeps its fixed size.
+				// The \r\n forces the line break.
 				this.Valeur = new WDChaine("Application de prise de notes\r\nd\u00e9velopp\u00e9e avec WinDev Mobile de PC SOFT.");
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TRAITPLEIN, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CONTOURCOULEUR, new WDEntier(-16777216));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				this.GEN_TypeSaisie = 0;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CASECOCHEE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_COULEURFOND, new WDEntier(8404992));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICENOM, new WDChaine("Segoe WP"));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE0, new WDEntier(-11));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_DEBORDE, new WDBooleen(false));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TAILLEAUTO, new WDBooleen(false));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_AUTORELOUREMENT, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(8404992));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				this._ActiveEcoute();
 			}
 
@@ -456,30 +453,29 @@ namespace GenerationPhone7
 				this.GEN_CheckSum = "814428812";
 				this.GEN_Nom = "LIB_Titre4";
 				this.GEN_Type = 3;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CACHEMODIF, new WDChaine(""));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_VALEUR, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				this.GEN_EtatInitial = 0;
 				this.GEN_VisibleInitial = true;
 				// Spans y = 283 to 329, with the same 15 px margin and 290 px width as the other
 				// text labels.
 				this.GEN_SetPositionInitiale(15, 283);
 				this.GEN_SetTailleInitiale(290, 46);
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_ORIGINETYPE, new WDEntier(7));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(7));
 				this.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				this.Valeur = new WDChaine("Contact : ");
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TRAITPLEIN, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CONTOURCOULEUR, new WDEntier(-16777216));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				this.GEN_TypeSaisie = 0;
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_CASECOCHEE, new WDEntier(0));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_COULEURFOND, new WDEntier(8404992));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICENOM, new WDChaine("Segoe WP"));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_POLICETAILLE0, new WDEntier(-11));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_DEBORDE, new WDBooleen(false));
-				// This is the only label with EP_TAILLEAUTO true, so its size is not fixed at 290
-				// x 46 the way the others are.
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_TAILLEAUTO, new WDBooleen(true));
-				this.SetPropriete(WDObjet.EPROPRIETE.EP_AUTORELOUREMENT, new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(8404992));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				// This is the only label in italics.
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(true));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				this._ActiveEcoute();
 			}
 

@@ -2,52 +2,12 @@ namespace GenerationPhone7
 {
 	using GARRIRO.Public.Core;
 	using GARRIRO.Public.Core.Contexte;
-	using GARRIRO.Public.Core.Logs;
-	using GARRIRO.Public.Core.Mobile;
-	using GARRIRO.Public.Core.Services;
-	using GARRIRO.Public.Core.SiteWeb;
-	using GARRIRO.Public.Core.Support;
 	using GARRIRO.Public.Core.Types;
-	using GARRIRO.Public.Core.Xml;
-	using GARRIRO.Public.Core.Xml.Dom;
-	using GARRIRO.Public.Core.Xml.Sax;
-	using GARRIRO.Public.Core.Xml.Soap;
-	using GARRIRO.Public.Core.Xml.Xslt;
-	using GARRIRO.Public.IHM.ChampCadre;
-	using GARRIRO.Public.IHM.ChampCaptionTable;
-	using GARRIRO.Public.IHM.ChampCheckBox;
-	using GARRIRO.Public.IHM.ChampCombo;
-	using GARRIRO.Public.IHM.ChampEditionHyperTexte;
-	using GARRIRO.Public.IHM.ChampGraph;
-	using GARRIRO.Public.IHM.ChampGrapheCirculaire;
-	using GARRIRO.Public.IHM.ChampGrille;
 	using GARRIRO.Public.IHM.ChampImage;
 	using GARRIRO.Public.IHM.ChampLibelle;
-	using GARRIRO.Public.IHM.ChampLibelleMultimedia;
-	using GARRIRO.Public.IHM.ChampListe;
-	using GARRIRO.Public.IHM.ChampMenuDeroulant;
-	using GARRIRO.Public.IHM.ChampMenuItem;
-	using GARRIRO.Public.IHM.ChampMenuTactile;
-	using GARRIRO.Public.IHM.ChampObjetOle;
-	using GARRIRO.Public.IHM.ChampOnglet;
-	using GARRIRO.Public.IHM.ChampOngletIcone;
-	using GARRIRO.Public.IHM.ChampPlanning;
-	using GARRIRO.Public.IHM.ChampProgressBar;
-	using GARRIRO.Public.IHM.ChampRadio;
-	using GARRIRO.Public.IHM.ChampRadioBouton;
-	using GARRIRO.Public.IHM.ChampTableHierarchique;
-	using GARRIRO.Public.IHM.ChampVideo;
-	using GARRIRO.Public.IHM.ChampVue;
-	using GARRIRO.Public.IHM.ChampWebBrowser;
-	using GARRIRO.Public.IHM.ChampZoneRepetee;
 	using GARRIRO.Public.IHM.IHMCore;
-	using GARRIRO.Public.IHM.IHMCore.Chemin;
-	using GARRIRO.Public.IHM.IHMCore.Evenement;
-	using GARRIRO.Public.IHM.IHMCore.Globaux;
 	using GARRIRO.Public.WL;
-	using GARRIRO.Public.WL.BaseDonnee;
 	using GARRIRO.Public.WL.IHMCore;
-	using GARRIRO.Public.WL.Langage;
 	
 	public class GWDFFEN_Confirmation : GARRIRO.Public.IHM.IHMCore.WDFenetre
 	{

@@ -10,8 +10,6 @@ using GARRIRO.Public.WL.Fichier;
 using GARRIRO.Public.WL.IHMCore;
 using GARRIRO.U;
 using GARRIRO.U.T.T;
-using GARRIRO.U.U;
-using GARRIRO.U.U.V;
 
 namespace GenerationPhone7
 {
@@ -177,8 +175,8 @@ namespace GenerationPhone7
 		  GEN_CheckSum = "795995641";
 		  GEN_Nom = "FEN_Edition";
 		  GEN_Type = 1;
-		  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-		  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+		  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+		  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 		  GEN_OrientationSupportee = 0;
 		  GEN_AscenseursAuto = true;
 		  GEN_SetModeOuverture(3);
@@ -242,19 +240,19 @@ namespace GenerationPhone7
 			  GEN_CheckSum = "807188305";
 			  GEN_Nom = "IMG_SansNom1";
 			  GEN_Type = 30001;
-			  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-			  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			  GEN_EtatInitial = 0;
 			  GEN_VisibleInitial = true;
 			  GEN_SetPositionInitiale(0,0);
 			  GEN_SetTailleInitiale(320,533);
-			  SetPropriete(WDObjet.EPROPRIETE.propModeRedim,new WDEntier(1));
+			  SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(1));
 			  GEN_SetAncrage(500,1000,1000,1000,10);
-			  SetPropriete(WDObjet.EPROPRIETE.propLibelle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine(""));
 			  GEN_SetStyleLibelle("Segoe WP", -11, 4278190081, false, false, false, -1, 0, 0);
 			  GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\Phone7 Notes\\images\\bg.png");
-			  SetPropriete(WDObjet.EPROPRIETE.propCadrage,new WDEntier(3));
-			  SetPropriete(WDObjet.EPROPRIETE.propHotSpot,new WDEntier(-16777216));
+			  SetPropriete(WDObjet.EPROPRIETE.PropImageMode,new WDEntier(3));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 			  _ActiveEcoute();
 			}
 			protected void _ActiveEcoute() 
@@ -277,19 +275,19 @@ namespace GenerationPhone7
 			  GEN_CheckSum = "805469622";
 			  GEN_Nom = "IMG_SAI1";
 			  GEN_Type = 30001;
-			  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-			  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			  GEN_EtatInitial = 0;
 			  GEN_VisibleInitial = true;
 			  GEN_SetPositionInitiale(19,53);
 			  GEN_SetTailleInitiale(284,46);
-			  SetPropriete(WDObjet.EPROPRIETE.propModeRedim,new WDEntier(2));
+			  SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(2));
 			  GEN_SetAncrage(1000,1000,1000,1000,8);
-			  SetPropriete(WDObjet.EPROPRIETE.propLibelle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine(""));
 			  GEN_SetStyleLibelle("Segoe WP", -11, 4278190081, false, false, false, -1, 0, 0);
 			  GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\Phone7 Notes\\images\\edit_282x46.png");
-			  SetPropriete(WDObjet.EPROPRIETE.propCadrage,new WDEntier(3));
-			  SetPropriete(WDObjet.EPROPRIETE.propHotSpot,new WDEntier(-16777216));
+			  SetPropriete(WDObjet.EPROPRIETE.PropImageMode,new WDEntier(3));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 			  _ActiveEcoute();
 			}
 			protected void _ActiveEcoute() 
@@ -312,19 +310,19 @@ namespace GenerationPhone7
 			  GEN_CheckSum = "811979012";
 			  GEN_Nom = "IMG_Enregistrer";
 			  GEN_Type = 30001;
-			  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-			  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			  GEN_EtatInitial = 0;
 			  GEN_VisibleInitial = true;
 			  GEN_SetPositionInitiale(98,471);
 			  GEN_SetTailleInitiale(48,48);
-			  SetPropriete(WDObjet.EPROPRIETE.propModeRedim,new WDEntier(3));
+			  SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(3));
 			  GEN_SetAncrage(500,1000,1000,1000,5);
-			  SetPropriete(WDObjet.EPROPRIETE.propLibelle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine(""));
 			  GEN_SetStyleLibelle("Segoe WP", -11, 4278190081, false, false, false, -1, 0, 0);
 			  GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\Phone7 Notes\\images\\blue\\sauver.png");
-			  SetPropriete(WDObjet.EPROPRIETE.propCadrage,new WDEntier(6));
-			  SetPropriete(WDObjet.EPROPRIETE.propHotSpot,new WDEntier(-16777216));
+			  SetPropriete(WDObjet.EPROPRIETE.PropImageMode,new WDEntier(6));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 			  _ActiveEcoute();
 			}
 			protected override WDObjet GEN_vPCODE_Clic(PCodeEnCours pcode)
@@ -362,19 +360,19 @@ namespace GenerationPhone7
 			  GEN_CheckSum = "813655155";
 			  GEN_Nom = "IMG_Annuler";
 			  GEN_Type = 30001;
-			  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-			  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			  GEN_EtatInitial = 0;
 			  GEN_VisibleInitial = true;
 			  GEN_SetPositionInitiale(174,471);
 			  GEN_SetTailleInitiale(48,48);
-			  SetPropriete(WDObjet.EPROPRIETE.propModeRedim,new WDEntier(4));
+			  SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(4));
 			  GEN_SetAncrage(500,1000,1000,1000,5);
-			  SetPropriete(WDObjet.EPROPRIETE.propLibelle, new WDChaine("Annuler"));
+			  SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Annuler"));
 			  GEN_SetStyleLibelle("Segoe WP", -11, 4278190081, false, false, false, -1, 0, 0);
 			  GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\Phone7 Notes\\images\\blue\\annuler.png");
-			  SetPropriete(WDObjet.EPROPRIETE.propCadrage,new WDEntier(6));
-			  SetPropriete(WDObjet.EPROPRIETE.propHotSpot,new WDEntier(-16777216));
+			  SetPropriete(WDObjet.EPROPRIETE.PropImageMode,new WDEntier(6));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 			  _ActiveEcoute();
 			}
 			protected override WDObjet GEN_vPCODE_Clic(PCodeEnCours pcode)
@@ -407,26 +405,26 @@ namespace GenerationPhone7
 			  GEN_CheckSum = "813472134";
 			  GEN_Nom = "LIB_SansNom1";
 			  GEN_Type = 3;
-			  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-			  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			  GEN_EtatInitial = 0;
 			  GEN_VisibleInitial = true;
 			  GEN_SetPositionInitiale(17,113);
 			  GEN_SetTailleInitiale(116,30);
-			  SetPropriete(WDObjet.EPROPRIETE.propModeRedim,new WDEntier(5));
+			  SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(5));
 			  GEN_SetAncrage(1000,1000,1000,1000,0);
 			  Valeur = new WDChaine("Détails : ");
-			  SetPropriete(WDObjet.EPROPRIETE.propSouligne,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propGras,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propHotSpot,new WDEntier(-16777216));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 			  GEN_TypeSaisie = 0;
-			  SetPropriete(WDObjet.EPROPRIETE.propDecalageVertical,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propCouleurTexte,new WDEntier(8404992));
-			  SetPropriete(WDObjet.EPROPRIETE.propPoliceNom,new WDChaine("Segoe WP"));
-			  SetPropriete(WDObjet.EPROPRIETE.propPoliceTaille,new WDEntier(-11));
-			  SetPropriete(WDObjet.EPROPRIETE.propMultiLignes,new WDBooleen(false));
-			  SetPropriete(WDObjet.EPROPRIETE.propItalique,new WDBooleen(false));
-			  SetPropriete(WDObjet.EPROPRIETE.propBarre,new WDBooleen(false));
+			  SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleur,new WDEntier(8404992));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom,new WDChaine("Segoe WP"));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille,new WDEntier(-11));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras,new WDBooleen(false));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique,new WDBooleen(false));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne,new WDBooleen(false));
 			  _ActiveEcoute();
 			}
 			protected void _ActiveEcoute() 
@@ -449,16 +447,16 @@ namespace GenerationPhone7
 			  GEN_CheckSum = "799969692";
 			  GEN_Nom = "SAI_Titre";
 			  GEN_Type = 20001;
-			  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-			  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			  GEN_EtatInitial = 0;
 			  GEN_VisibleInitial = true;
 			  GEN_SetPositionInitiale(23,55);
 			  GEN_SetTailleInitiale(276,42);
-			  SetPropriete(WDObjet.EPROPRIETE.propModeRedim,new WDEntier(6));
+			  SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(6));
 			  GEN_SetAncrage(1000,1000,1000,1000,8);
 			  GEN_TypeSaisie = 0;
-			  SetPropriete(WDObjet.EPROPRIETE.propLibelle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine(""));
 			  GEN_SetStyleLibelle("Segoe WP", -9, 4278190081, false, false, false, -1, 0, 1);
 			  GEN_SetStyleSaisie("Segoe WP", -13, 8404992, false, false);
 			  // The input area starts at 23, matching the control's own left edge, and its width
@@ -466,10 +464,10 @@ namespace GenerationPhone7
 			  // behind it.
 			  GEN_PositionZoneSaisie = 23;
 			  GEN_LargeurZoneSaisie = 276;
-			  SetPropriete(WDObjet.EPROPRIETE.propSouligne,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propDecalageVertical,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propPassword,new WDBooleen(false));
-			  SetPropriete(WDObjet.EPROPRIETE.propHotSpot,new WDEntier(12566463));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropMultiligne,new WDBooleen(false));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(12566463));
 			  _ActiveEcoute();
 			}
 			protected void _ActiveEcoute() 
@@ -492,19 +490,19 @@ namespace GenerationPhone7
 			  GEN_CheckSum = "833396758";
 			  GEN_Nom = "IMG_SAI2";
 			  GEN_Type = 30001;
-			  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-			  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			  GEN_EtatInitial = 0;
 			  GEN_VisibleInitial = true;
 			  GEN_SetPositionInitiale(19,149);
 			  GEN_SetTailleInitiale(284,293);
-			  SetPropriete(WDObjet.EPROPRIETE.propModeRedim,new WDEntier(7));
+			  SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(7));
 			  GEN_SetAncrage(1000,1000,1000,1000,10);
-			  SetPropriete(WDObjet.EPROPRIETE.propLibelle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine(""));
 			  GEN_SetStyleLibelle("Segoe WP", -11, 4278190081, false, false, false, -1, 0, 0);
 			  GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\Phone7 Notes\\images\\edit_282x300.png");
-			  SetPropriete(WDObjet.EPROPRIETE.propCadrage,new WDEntier(3));
-			  SetPropriete(WDObjet.EPROPRIETE.propHotSpot,new WDEntier(-16777216));
+			  SetPropriete(WDObjet.EPROPRIETE.PropImageMode,new WDEntier(3));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 			  _ActiveEcoute();
 			}
 			protected void _ActiveEcoute() 
@@ -527,26 +525,26 @@ namespace GenerationPhone7
 			  GEN_CheckSum = "935724375";
 			  GEN_Nom = "LIB_SansNom2";
 			  GEN_Type = 3;
-			  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-			  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			  GEN_EtatInitial = 0;
 			  GEN_VisibleInitial = true;
 			  GEN_SetPositionInitiale(17,18);
 			  GEN_SetTailleInitiale(116,30);
-			  SetPropriete(WDObjet.EPROPRIETE.propModeRedim,new WDEntier(8));
+			  SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(8));
 			  GEN_SetAncrage(1000,1000,1000,1000,0);
 			  Valeur = new WDChaine("Titre : ");
-			  SetPropriete(WDObjet.EPROPRIETE.propSouligne,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propGras,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propHotSpot,new WDEntier(-16777216));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 			  GEN_TypeSaisie = 0;
-			  SetPropriete(WDObjet.EPROPRIETE.propDecalageVertical,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propCouleurTexte,new WDEntier(8404992));
-			  SetPropriete(WDObjet.EPROPRIETE.propPoliceNom,new WDChaine("Segoe WP"));
-			  SetPropriete(WDObjet.EPROPRIETE.propPoliceTaille,new WDEntier(-11));
-			  SetPropriete(WDObjet.EPROPRIETE.propMultiLignes,new WDBooleen(false));
-			  SetPropriete(WDObjet.EPROPRIETE.propItalique,new WDBooleen(false));
-			  SetPropriete(WDObjet.EPROPRIETE.propBarre,new WDBooleen(false));
+			  SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleur,new WDEntier(8404992));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom,new WDChaine("Segoe WP"));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille,new WDEntier(-11));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras,new WDBooleen(false));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique,new WDBooleen(false));
+			  SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne,new WDBooleen(false));
 			  _ActiveEcoute();
 			}
 			protected void _ActiveEcoute() 
@@ -569,26 +567,26 @@ namespace GenerationPhone7
 			  GEN_CheckSum = "783139362";
 			  GEN_Nom = "SAI_Contenu";
 			  GEN_Type = 20001;
-			  SetPropriete(WDObjet.EPROPRIETE.propCommentaire, new WDChaine(""));
-			  SetPropriete(WDObjet.EPROPRIETE.propMotCle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			  GEN_EtatInitial = 0;
 			  GEN_VisibleInitial = true;
 			  GEN_SetPositionInitiale(23,151);
 			  GEN_SetTailleInitiale(276,289);
-			  SetPropriete(WDObjet.EPROPRIETE.propModeRedim,new WDEntier(9));
+			  SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(9));
 			  GEN_SetAncrage(1000,1000,1000,1000,10);
 			  GEN_TypeSaisie = 0;
-			  SetPropriete(WDObjet.EPROPRIETE.propLibelle, new WDChaine(""));
+			  SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine(""));
 			  GEN_SetStyleLibelle("Segoe WP", -11, 4278190081, false, false, false, -1, 0, 0);
 			  GEN_SetStyleSaisie("Segoe WP", -11, 8404992, false, false);
 			  // Same layout as the title: the input area covers the whole control, so it lines up
 			  // with the IMG_SAI2 frame drawn behind it.
 			  GEN_PositionZoneSaisie = 23;
 			  GEN_LargeurZoneSaisie = 276;
-			  SetPropriete(WDObjet.EPROPRIETE.propSouligne,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propDecalageVertical,new WDEntier(0));
-			  SetPropriete(WDObjet.EPROPRIETE.propPassword,new WDBooleen(true));
-			  SetPropriete(WDObjet.EPROPRIETE.propHotSpot,new WDEntier(12566463));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie,new WDEntier(0));
+			  SetPropriete(WDObjet.EPROPRIETE.PropMultiligne,new WDBooleen(true));
+			  SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(12566463));
 			  _ActiveEcoute();
 			}
 			protected void _ActiveEcoute() 

@@ -113,8 +113,8 @@ namespace GARRIRO.Public.IHM.ChampSelecteur
 		public WDOptionSelecteur GetOption(int p1)
 		{
 			// Valid ranks run from 1 to the option count. A value of 0 or below, or above the
-			// count, reports a message with the requested rank, the lower bound 1 and the count,
-			// then returns null. For example, with 3 options, ranks 0 and 4 are both rejected.
+			// count, raises the error with the requested rank, the lower bound 1 and the count.
+			// For example, with 3 options, ranks 0 and 4 are both rejected.
 			if (p1 <= 0 || GEN_GetOption().Count < p1) {
 				Erreur.ThrowFatal(ErreurCore.INDICE_INVALIDE, new object[] { p1, 1, GEN_GetOption().Count });
 				return null;

@@ -8,8 +8,7 @@ namespace GARRIRO.Public.IHM.Menu
 		} protected override eResultatVisite GEN_vVisite(IVisiteur visiteur) {eResultatVisite etat = visiteur.VisiteMenu(this); if (etat == eResultatVisite.SousElement && visiteur.bVisiteOptionsMenu()) { foreach (MenuOptionBase option in Options) {etat = ((IWDOptionMenu)option).Visite(visiteur); if (etat == eResultatVisite.Abandon) return etat;
 			} } else if (etat == eResultatVisite.Parent && this.GEN_Parent != null) { return this.GEN_Parent.Visite(visiteur); } return eResultatVisite.Termine;
 		} public override Public.Core.Types.WDObjet Valeur {
-			// The menu has no value. Both the getter and the setter record a property error, and
-			// the getter returns null.
+			// The menu has no value. Both the getter and the setter raise the property error.
 			get { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); return null; } set { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); }
 		} protected sealed override Public.Core.Types.WDObjet _vDoExecute(Public.Core.Contexte.PCodeEnCours PCode, params Public.Core.Types.WDObjet[] args) {switch (PCode.Type) { case TypePCODE.TRT_INIT: return GEN_vPCODE_Initialisation(PCode); default: break;} return base._vDoExecute(PCode, args);
 		} protected override void _vInitialiserObjet() {this.GEN_vInitialiserObjet(); GEN_vInitialiserSousObjets(); } public ICollection<MenuOptionBase> Options => this.options.Values; protected void GEN_AjouteOption(MenuOptionBase option) {option.InitialiserObjet(); this.options.Add(((IWDOptionMenu)option).NomLogique, option);
@@ -20,8 +19,8 @@ namespace GARRIRO.Public.IHM.Menu
 		} protected virtual void GEN_vInitialiserSousObjets() {
 		} protected override void _vPostInitialiserObjet() {base._vPostInitialiserObjet(); appBarMenu.SetPropriete(WDObjet.EPROPRIETE.PropVisible, new WDBooleen(this.GEN_VisibleInitial)); appBarMenu.InvokeOnUi();
 		} public override Public.Core.Types.WDObjet GetPropriete(WDObjet.EPROPRIETE eProp) {switch (eProp) { case WDObjet.EPROPRIETE.PropVisibleInitial: return new GARRIRO.Public.Core.Types.WDEntier(this.GEN_VisibleInitial); 
-						// A menu has no size. Reading height or width records an error against the
-						// property name and returns null.
+						// A menu has no size. Reading height or width raises the error against the
+						// property name.
 						case WDObjet.EPROPRIETE.PropHauteur:
 						case WDObjet.EPROPRIETE.PropLargeur:
 							// Any other property is tried on the app bar first. A
@@ -30,8 +29,7 @@ namespace GARRIRO.Public.IHM.Menu
 							Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(eProp), GetNomType()); return null; default:  try { return appBarMenu.GetPropriete(eProp); } catch(ProprieteInterditeException) { return base.GetPropriete(eProp); } }
 		} public override void SetPropriete(WDObjet.EPROPRIETE eProp, WDObjet newValue) {switch (eProp) { case WDObjet.EPROPRIETE.PropHauteur:
 						case WDObjet.EPROPRIETE.PropLargeur:
-							// Writing height or width only records the error. The value is ignored
-							// and nothing falls back to the base.
+							// Writing height or width raises the error; nothing falls back to the base.
 							Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(eProp), GetNomType()); return; default:  try { appBarMenu.SetPropriete(eProp, newValue); } catch(ProprieteInterditeException) { base.SetPropriete(eProp, newValue); } break; }
 		} } 
 }
@@ -145,8 +143,7 @@ namespace GARRIRO.U.T.T
 		public int GEN_EtatInitial { get {return initialState;
 			} protected set {initialState = value;
 			} } public override GARRIRO.Public.Core.Types.WDObjet GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE eProp) {switch (eProp) { case WDObjet.EPROPRIETE.PropEtatInitial: return new GARRIRO.Public.Core.Types.WDEntier(this.GEN_EtatInitial); 
-						// Options have no size either. Reading width or height records an error
-						// and returns null.
+						// Options have no size either. Reading width or height raises the error.
 						case WDObjet.EPROPRIETE.PropLargeur:
 						case WDObjet.EPROPRIETE.PropHauteur:
 							// This uses the same order as the main menu: the option's container
@@ -156,7 +153,7 @@ namespace GARRIRO.U.T.T
 		} 
 		public override void SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE eProp, GARRIRO.Public.Core.Types.WDObjet newValue) {switch (eProp) { case WDObjet.EPROPRIETE.PropHauteur:
 						case WDObjet.EPROPRIETE.PropLargeur:
-							// A size write is recorded as an error and dropped. Other writes go to
+							// A size write raises the error. Other writes go to
 							// the container, then to the base on ProprieteInterditeException.
 							Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(eProp), GetNomType()); return; default:  try { this.Container.SetPropriete(eProp, newValue);} catch(ProprieteInterditeException) { base.SetPropriete(eProp, newValue); } break; }
 		} 
@@ -171,8 +168,7 @@ namespace GARRIRO.U.T.T
 		/// </summary>
 		protected override eResultatVisite GEN_vVisite(IVisiteur visiteur) {eResultatVisite etat = visiteur.VisiteOptionMenu(this); if (etat == eResultatVisite.Abandon) return etat; if (etat == eResultatVisite.Parent && this.GEN_Parent != null) return this.GEN_Parent.Visite(visiteur); return eResultatVisite.Termine;
 		} public override Public.Core.Types.WDObjet Valeur {
-			// Options also have no value, so reading or writing Valeur only records an error. The
-			// getter returns null.
+			// Options also have no value, so reading or writing Valeur raises the error.
 			get { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); return null; } set { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); }
 		} public override string GetNomType() => global::GARRIRO.T.U.Name; protected sealed override GARRIRO.Public.Core.Types.WDObjet _vDoExecute(GARRIRO.Public.Core.Contexte.PCodeEnCours PCode, params GARRIRO.Public.Core.Types.WDObjet[] args) {switch (PCode.Type) { case TypePCODE.TRT_INIT:
 								return GEN_vPCODE_Initialisation(PCode); case TypePCODE.TRT_OPTION_MENU:
