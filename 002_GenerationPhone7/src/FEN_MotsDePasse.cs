@@ -101,11 +101,11 @@ dblDebut.vOpInc();
 if((APIChampZR.GEN_ZoneRepeteeOccurrence(Racine.mWD_ZR_MotsDePasse)).OpEgal(0))
 {
 Racine.mWD_LIB_Info.SetValeur("Aucun mot de passe");
-Racine.mWD_LIB_Info.SetPropriete(EPROPRIETE.VISIBLE, new WDBooleen(true));
+Racine.mWD_LIB_Info.SetPropriete(EPROPRIETE.PropVisible, new WDBooleen(true));
 }
 else
 {
-Racine.mWD_LIB_Info.SetPropriete(EPROPRIETE.VISIBLE, new WDBooleen(false));
+Racine.mWD_LIB_Info.SetPropriete(EPROPRIETE.PropVisible, new WDBooleen(false));
 }
 }
 }
@@ -177,8 +177,8 @@ GEN_CheckSum = "771296516";
 GEN_Nom = "FEN_MotsDePasse";
 GEN_Type = 1;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_OrientationSupportee = 0;
 GEN_AscenseursAuto = true;
 GEN_SetModeOuverture(3);
@@ -263,30 +263,30 @@ GEN_CheckSum = "770013415";
 GEN_Nom = "ZR_MotsDePasse";
 GEN_Type = 30;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(0, 65);
 GEN_SetTailleInitiale(320, 412);
 
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(1));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 10);
 
 GEN_HauteurLigne = 45;
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine("Zone répétée"));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Zone répétée"));
 GEN_SetStyleLibelle("Segoe WP", -11, (uint)(4278190081L), false, false, false, -1, 0, 0);
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 // ATT_ID, ATT_Utilisateur and ATT_Description have no control and are only carried as row data;
 // ATT_ID is what the edit and delete clicks pass on.
-GEN_DeclareAttribut("ATT_ID", "", EPROPRIETE.VALUE);
-GEN_DeclareAttribut("ATT_Nom", "LIB_Nom", EPROPRIETE.VALUE);
-GEN_DeclareAttribut("ATT_Mdp", "SAI_Mdp", EPROPRIETE.VALUE);
-GEN_DeclareAttribut("ATT_Utilisateur", "", EPROPRIETE.VALUE);
-GEN_DeclareAttribut("ATT_Description", "", EPROPRIETE.VALUE);
-GEN_DeclareAttribut("ATT_ImgEditer", "IMG_Editer", EPROPRIETE.VALUE);
-GEN_DeclareAttribut("ATT_ImgSupprimer", "IMG_Supprimer", EPROPRIETE.VALUE);
+GEN_DeclareAttribut("ATT_ID", "", EPROPRIETE.PropValeur);
+GEN_DeclareAttribut("ATT_Nom", "LIB_Nom", EPROPRIETE.PropValeur);
+GEN_DeclareAttribut("ATT_Mdp", "SAI_Mdp", EPROPRIETE.PropValeur);
+GEN_DeclareAttribut("ATT_Utilisateur", "", EPROPRIETE.PropValeur);
+GEN_DeclareAttribut("ATT_Description", "", EPROPRIETE.PropValeur);
+GEN_DeclareAttribut("ATT_ImgEditer", "IMG_Editer", EPROPRIETE.PropValeur);
+GEN_DeclareAttribut("ATT_ImgSupprimer", "IMG_Supprimer", EPROPRIETE.PropValeur);
 _ActiveEcoute();
 }
 
@@ -302,19 +302,19 @@ WDObjet dblLigne = null, dblMax = null, dblIter = null;
 dblLigne = new WDEntier();
 dblLigne.SetValeur(this);
 // Rows are 1-based; the loop walks every row up to the total count, including the tapped one.
-dblMax = new WDEntier(this.GetPropriete(EPROPRIETE.TOTAL_OCCURRENCE_COUNT));
+dblMax = new WDEntier(this.GetPropriete(EPROPRIETE.PropOccurrence));
 dblIter = new WDEntier(1);
 while(dblIter.OpInfEgal(dblMax))
 {
 if(dblIter.OpEgal(dblLigne))
 {
-this.GetSousElement(dblIter).GetSousElement("SAI_Mdp").SetPropriete(EPROPRIETE.VISIBLE, new WDBooleen(true));
-this.GetSousElement(dblIter).GetSousElement("LIB_Nom").SetPropriete(EPROPRIETE.VISIBLE, new WDBooleen(false));
+this.GetSousElement(dblIter).GetSousElement("SAI_Mdp").SetPropriete(EPROPRIETE.PropVisible, new WDBooleen(true));
+this.GetSousElement(dblIter).GetSousElement("LIB_Nom").SetPropriete(EPROPRIETE.PropVisible, new WDBooleen(false));
 }
 else
 {
-this.GetSousElement(dblIter).GetSousElement("SAI_Mdp").SetPropriete(EPROPRIETE.VISIBLE, new WDBooleen(false));
-this.GetSousElement(dblIter).GetSousElement("LIB_Nom").SetPropriete(EPROPRIETE.VISIBLE, new WDBooleen(true));
+this.GetSousElement(dblIter).GetSousElement("SAI_Mdp").SetPropriete(EPROPRIETE.PropVisible, new WDBooleen(false));
+this.GetSousElement(dblIter).GetSousElement("LIB_Nom").SetPropriete(EPROPRIETE.PropVisible, new WDBooleen(true));
 }
 dblIter.vOpInc();
 }
@@ -385,28 +385,28 @@ GEN_CheckSum = "777018892";
 GEN_Nom = "LIB_Nom";
 GEN_Type = 3;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(12, 7);
 GEN_SetTailleInitiale(204, 30);
 
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(1));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 
 this.Valeur = new WDChaine("Nom ");
-this.SetPropriete(EPROPRIETE.HORIZONTAL_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.VERTICAL_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 GEN_TypeSaisie = 0;
-this.SetPropriete(EPROPRIETE.ETC_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.BACKGROUND_COLOR, new WDEntier(-16777215));
-this.SetPropriete(EPROPRIETE.FONT_TYPEFACE, new WDChaine("Segoe WP"));
-this.SetPropriete(EPROPRIETE.FONT_SIZE, new WDEntier(-11));
-this.SetPropriete(EPROPRIETE.FONT_UNDERLINE, new WDBooleen(false));
-this.SetPropriete(EPROPRIETE.FONT_STRIKEOUT, new WDBooleen(false));
-this.SetPropriete(EPROPRIETE.TABLE_BORDER, new WDBooleen(false));
+this.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 _ActiveEcoute();
 }
 
@@ -433,19 +433,19 @@ GEN_CheckSum = "767284385";
 GEN_Nom = "IMG_Editer";
 GEN_Type = 30001;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(230, 7);
 GEN_SetTailleInitiale(30, 30);
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(2));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 4);
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 GEN_SetStyleLibelle("Segoe WP", -11, (uint)(4278190081L), false, false, false, -1, 0, 0);
 GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\dark\\editer.png");
-this.SetPropriete(EPROPRIETE.TRANSPARENT, new WDEntier(6));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 }
 
@@ -496,19 +496,19 @@ GEN_CheckSum = "768591242";
 GEN_Nom = "IMG_Supprimer";
 GEN_Type = 30001;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(273, 7);
 GEN_SetTailleInitiale(30, 30);
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(3));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 4);
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 GEN_SetStyleLibelle("Segoe WP", -11, (uint)(4278190081L), false, false, false, -1, 0, 0);
 GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\dark\\supprimer.png");
-this.SetPropriete(EPROPRIETE.TRANSPARENT, new WDEntier(6));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 }
 
@@ -562,8 +562,8 @@ GEN_CheckSum = "801322091";
 GEN_Nom = "SAI_Mdp";
 GEN_Type = 20001;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 // Hidden at first; only the row selection handler shows it, in the place of LIB_Nom.
 GEN_VisibleInitial = false;
@@ -571,18 +571,18 @@ GEN_VisibleInitial = false;
 // puts the password where the name was.
 GEN_SetPositionInitiale(5, -3);
 GEN_SetTailleInitiale(210, 44);
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(4));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(4));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 GEN_TypeSaisie = 0;
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 GEN_SetStyleLibelle("Segoe WP", -11, (uint)(4278190081L), false, false, false, -1, 0, 0);
 GEN_SetStyleSaisie("Segoe WP", -11, (uint)(4278190081L), false, false);
 GEN_PositionZoneSaisie = 5;
 GEN_LargeurZoneSaisie = 210;
-this.SetPropriete(EPROPRIETE.HORIZONTAL_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.ETC_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.NUMERIC, new WDBooleen(false));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 }
 
@@ -611,28 +611,28 @@ GEN_CheckSum = "775149076";
 GEN_Nom = "LIB_Titre_de_fenêtre";
 GEN_Type = 3;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(9, 8);
 GEN_SetTailleInitiale(296, 52);
 
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(2));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 
 this.Valeur = new WDChaine("Mots de passe");
-this.SetPropriete(EPROPRIETE.HORIZONTAL_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.VERTICAL_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 GEN_TypeSaisie = 0;
-this.SetPropriete(EPROPRIETE.ETC_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.BACKGROUND_COLOR, new WDEntier(-16777215));
-this.SetPropriete(EPROPRIETE.FONT_TYPEFACE, new WDChaine("Segoe WP"));
-this.SetPropriete(EPROPRIETE.FONT_SIZE, new WDEntier(-19));
-this.SetPropriete(EPROPRIETE.FONT_UNDERLINE, new WDBooleen(true));
-this.SetPropriete(EPROPRIETE.FONT_STRIKEOUT, new WDBooleen(false));
-this.SetPropriete(EPROPRIETE.TABLE_BORDER, new WDBooleen(false));
+this.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-19));
+this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(true));
+this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 _ActiveEcoute();
 }
 
@@ -658,27 +658,27 @@ GEN_CheckSum = "789298366";
 GEN_Nom = "LIB_Info";
 GEN_Type = 3;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(39, 234);
 GEN_SetTailleInitiale(242, 31);
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(3));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
 GEN_SetAncrage(500, 1000, 1000, 1000, 4);
 
 this.Valeur = new WDChaine("Chargement...");
-this.SetPropriete(EPROPRIETE.HORIZONTAL_ALIGNMENT, new WDEntier(1));
-this.SetPropriete(EPROPRIETE.VERTICAL_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(1));
+this.SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 GEN_TypeSaisie = 0;
-this.SetPropriete(EPROPRIETE.ETC_ALIGNMENT, new WDEntier(0));
-this.SetPropriete(EPROPRIETE.BACKGROUND_COLOR, new WDEntier(-16777215));
-this.SetPropriete(EPROPRIETE.FONT_TYPEFACE, new WDChaine("Segoe WP"));
-this.SetPropriete(EPROPRIETE.FONT_SIZE, new WDEntier(-11));
-this.SetPropriete(EPROPRIETE.FONT_UNDERLINE, new WDBooleen(false));
-this.SetPropriete(EPROPRIETE.FONT_STRIKEOUT, new WDBooleen(false));
-this.SetPropriete(EPROPRIETE.TABLE_BORDER, new WDBooleen(false));
+this.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 _ActiveEcoute();
 }
 
@@ -704,21 +704,21 @@ GEN_CheckSum = "804592971";
 GEN_Nom = "IMG_Editer_l";
 GEN_Type = 30001;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 // A negative y keeps this image off-screen; it is only a source whose value is copied into the row
 // icons.
 GEN_SetPositionInitiale(9, -55);
 GEN_SetTailleInitiale(30, 30);
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(4));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(4));
 GEN_SetAncrage(1000, 1000, 0, 1000, 0);
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 GEN_SetStyleLibelle("Segoe WP", -11, (uint)(4278190081L), false, false, false, -1, 0, 0);
 GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\light\\editer.png");
-this.SetPropriete(EPROPRIETE.TRANSPARENT, new WDEntier(6));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 }
 
@@ -744,20 +744,20 @@ GEN_CheckSum = "804855131";
 GEN_Nom = "IMG_Supprimer_l";
 GEN_Type = 30001;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 // Off-screen source image for the light delete icon.
 GEN_SetPositionInitiale(48, -55);
 GEN_SetTailleInitiale(30, 30);
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(5));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(5));
 GEN_SetAncrage(1000, 1000, 0, 1000, 0);
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 GEN_SetStyleLibelle("Segoe WP", -11, (uint)(4278190081L), false, false, false, -1, 0, 0);
 GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\light\\supprimer.png");
-this.SetPropriete(EPROPRIETE.TRANSPARENT, new WDEntier(6));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 }
 
@@ -783,20 +783,20 @@ GEN_CheckSum = "928664379";
 GEN_Nom = "IMG_Supprimer_d";
 GEN_Type = 30001;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 // Off-screen source image for the dark delete icon.
 GEN_SetPositionInitiale(50, -94);
 GEN_SetTailleInitiale(30, 30);
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(6));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(6));
 GEN_SetAncrage(1000, 1000, 0, 1000, 0);
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 GEN_SetStyleLibelle("Segoe WP", -11, (uint)(4278190081L), false, false, false, -1, 0, 0);
 GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\dark\\supprimer.png");
-this.SetPropriete(EPROPRIETE.TRANSPARENT, new WDEntier(6));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 }
 
@@ -822,20 +822,20 @@ GEN_CheckSum = "928926539";
 GEN_Nom = "IMG_Editer_d";
 GEN_Type = 30001;
 
-this.SetPropriete(EPROPRIETE.HEIGHT_ON_OPEN, new WDChaine(""));
-this.SetPropriete(EPROPRIETE.WIDTH_ON_OPEN, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 // Off-screen source image for the dark edit icon.
 GEN_SetPositionInitiale(11, -94);
 GEN_SetTailleInitiale(30, 30);
-this.SetPropriete(EPROPRIETE.TAB_ORDER, new WDEntier(7));
+this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(7));
 GEN_SetAncrage(1000, 1000, 0, 1000, 0);
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine(""));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 GEN_SetStyleLibelle("Segoe WP", -11, (uint)(4278190081L), false, false, false, -1, 0, 0);
 GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\dark\\editer.png");
-this.SetPropriete(EPROPRIETE.TRANSPARENT, new WDEntier(6));
-this.SetPropriete(EPROPRIETE.FOREGROUND_COLOR, new WDEntier(-16777216));
+this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 }
 
@@ -898,8 +898,8 @@ GEN_QUID = 4841241864;
 GEN_Nom = "OPT_Nouveau";
 GEN_Type = 40001;
 
-this.SetPropriete(EPROPRIETE.MB_PICTURE, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\plus.png"));
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine("Nouveau mot de passe"));
+this.SetPropriete(EPROPRIETE.PropImage, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\plus.png"));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Nouveau mot de passe"));
 GEN_EtatInitial = 0;
 }
 
@@ -929,8 +929,8 @@ GEN_QUID = 5104314064;
 GEN_Nom = "OPT_Configuration";
 GEN_Type = 40001;
 
-this.SetPropriete(EPROPRIETE.MB_PICTURE, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\paramètre.png"));
-this.SetPropriete(EPROPRIETE.CAPTION, new WDChaine("Configuration"));
+this.SetPropriete(EPROPRIETE.PropImage, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\paramètre.png"));
+this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Configuration"));
 GEN_EtatInitial = 0;
 }
 

@@ -1,23 +1,15 @@
 using GARRIRO.Public;
 using GARRIRO.Public.Core;
-using GARRIRO.Public.Core.Acces;
-using GARRIRO.Public.Core.Constantes;
 using GARRIRO.Public.Core.Contexte;
-using GARRIRO.Public.Core.Erreur;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Core.Types.Register;
 using GARRIRO.Public.IHM;
 using GARRIRO.Public.IHM.IHMCore;
-using GARRIRO.Public.IHM.Proprietes;
-using GARRIRO.Public.IHM.ChampGenerique;
 using GARRIRO.Public.IHM.ChampInterrupteur;
 using GARRIRO.Public.IHM.ChampLibelle;
 using GARRIRO.Public.IHM.ChampSaisie;
 using GARRIRO.Public.IHM.Menu;
 using GARRIRO.Public.WL.IHMCore;
 using GARRIRO.Public.WL.INI;
-using GARRIRO.Public.WL.Message;
-using GARRIRO.Public.WL.Page;
 
 namespace GenerationPhone7 {
 /// <summary>
@@ -102,12 +94,12 @@ pcode.GEN_Libelle="Déclarations globales de FEN_Préférences";
 		GEN_Nom = "FEN_Préférences";
 		GEN_Type = 1;
 
-		SetPropriete(EPROPRIETE.PROP_SOMBRE, new WDChaine(""));
-		SetPropriete(EPROPRIETE.PROP_INDICESOMBRE, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 
-		GEN_OrientationSupportee = EWDOrientationFenetre.OF_PORTRAIT;
+		GEN_OrientationSupportee = 0;
 		GEN_AscenseursAuto = true;
-		GEN_SetModeOuverture(EWDModeFenetre.WD_FENETRE_MODE_NORMAL);
+		GEN_SetModeOuverture(3);
 		// Fixed logical size in portrait only, with automatic scrollbars for content beyond the
 		// screen.
 		GEN_SetTailleTotale(320, 533);
@@ -190,29 +182,29 @@ public GWDINT_Caracteres_etendus() : base()
 		GEN_Nom = "INT_Caractères_étendus";
 		GEN_Type = 5;
 
-		SetPropriete(EPROPRIETE.PROP_SOMBRE, new WDChaine(""));
-		SetPropriete(EPROPRIETE.PROP_INDICESOMBRE, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 
-		GEN_EtatInitial=EWDEtat.ETAT_NORMAL;
+		GEN_EtatInitial=0;
 		GEN_VisibleInitial=true;
 
 		GEN_SetPositionInitiale(13, 76);
 		GEN_SetTailleInitiale(295, 159);
 
-		SetPropriete(EPROPRIETE.PROP_TYPEORIENTATION, new WDEntier(1));
+		SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 
 		GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 
-		SetPropriete(EPROPRIETE.PROP_LIBELLE, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 
-		GEN_SetStyleLibelle("Segoe WP", -11, 4278190081u, false, false, false, -1, EWDTypeBord.WD_BORD_AUCUN, EWDAlignement.WD_SANS_ALIGNEMENT);
+		GEN_SetStyleLibelle("Segoe WP", -11, 4278190081u, false, false, false, -1, 0, 0);
 
 		GEN_NombreColonne=1;
 		GEN_SetStyleOption("Segoe WP", -11, 4278190081u, false, false, false);
 
 		GEN_LibelleOptionMultilignes=true;
 
-		SetPropriete(EPROPRIETE.PROP_COULEURTEXTE, new WDEntier(-16777216));
+		SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 		_ActiveEcoute();
 	}
@@ -265,11 +257,11 @@ public GWDINT_Caracteres_etendus() : base()
 		{
 		GEN_Fenetre=Racine;
 
-			SetPropriete(EPROPRIETE.PROP_LIBELLE, new WDChaine("Utiliser les caractères étendus pour la génération des mots de passe"));
+			SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Utiliser les caractères étendus pour la génération des mots de passe"));
 
 			// Initial inactive state here is overridden by the value loaded from the file during
 			// the switch's initialisation.
-			SetPropriete(EPROPRIETE.PROP_ACTIF, new WDBooleen(false));
+			SetPropriete(EPROPRIETE.PropValeur, new WDBooleen(false));
 
 
 
@@ -302,38 +294,38 @@ public GWDLIB_SansNom1() : base()
 		GEN_Nom = "LIB_SansNom1";
 		GEN_Type = 3;
 
-		SetPropriete(EPROPRIETE.PROP_SOMBRE, new WDChaine(""));
-		SetPropriete(EPROPRIETE.PROP_INDICESOMBRE, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 
-		GEN_EtatInitial=EWDEtat.ETAT_NORMAL;
+		GEN_EtatInitial=0;
 		GEN_VisibleInitial=true;
 
 		GEN_SetPositionInitiale(20, 237);
 		GEN_SetTailleInitiale(290, 60);
 
-		SetPropriete(EPROPRIETE.PROP_TYPEORIENTATION, new WDEntier(2));
+		SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 
 		GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 
 		Valeur=new WDChaine("Longueur des mots de passe générés");
-		SetPropriete(EPROPRIETE.PROP_JUSTIFICATION, new WDEntier(0));
-		SetPropriete(EPROPRIETE.PROP_ALIGNEMENT, new WDEntier(0));
-		SetPropriete(EPROPRIETE.PROP_COULEURTEXTE, new WDEntier(-16777216));
-		GEN_TypeSaisie=EWDTypeSaisie.WD_SAISIE_NORMALE;
+		SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+		GEN_TypeSaisie=0;
 
-		SetPropriete(EPROPRIETE.PROP_ICONEINDEX, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
 
-		SetPropriete(EPROPRIETE.PROP_COULEUR, new WDEntier(-16777215));
+		SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
 
-		SetPropriete(EPROPRIETE.PROP_POLICENOM, new WDChaine("Segoe WP"));
+		SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
 
-		SetPropriete(EPROPRIETE.PROP_POLICETAILLE, new WDEntier(-11));
+		SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
 
-		SetPropriete(EPROPRIETE.PROP_POLICEGRAS, new WDBooleen(false));
+		SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
 
-		SetPropriete(EPROPRIETE.PROP_POLICEITALIQUE, new WDBooleen(false));
+		SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
 
-		SetPropriete(EPROPRIETE.PROP_POLICESOULIGNE, new WDBooleen(false));
+		SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 
 		_ActiveEcoute();
 	}
@@ -380,37 +372,37 @@ public GWDSAI_Longueur() : base()
 		GEN_Nom = "SAI_Longueur";
 		GEN_Type = 20001;
 
-		SetPropriete(EPROPRIETE.PROP_SOMBRE, new WDChaine(""));
-		SetPropriete(EPROPRIETE.PROP_INDICESOMBRE, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 
-		GEN_EtatInitial=EWDEtat.ETAT_NORMAL;
+		GEN_EtatInitial=0;
 		GEN_VisibleInitial=true;
 
 		GEN_SetPositionInitiale(24, 304);
 		GEN_SetTailleInitiale(118, 44);
 
-		SetPropriete(EPROPRIETE.PROP_TYPEORIENTATION, new WDEntier(3));
+		SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
 
 		GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 		// Normal entry type, so input is not restricted to digits by this setting.
-		GEN_TypeSaisie=EWDTypeSaisie.WD_SAISIE_NORMALE;
+		GEN_TypeSaisie=0;
 
-		SetPropriete(EPROPRIETE.PROP_LIBELLE, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 
-		GEN_SetStyleLibelle("Segoe WP", -11, 4278190081u, false, false, false, -1, EWDTypeBord.WD_BORD_AUCUN, EWDAlignement.WD_SANS_ALIGNEMENT);
+		GEN_SetStyleLibelle("Segoe WP", -11, 4278190081u, false, false, false, -1, 0, 0);
 
 		GEN_SetStyleSaisie("Segoe WP", -11, 4278190081u, false, false);
 
 		GEN_PositionZoneSaisie=24;
 		GEN_LargeurZoneSaisie=118;
 
-		SetPropriete(EPROPRIETE.PROP_JUSTIFICATION, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
 
-		SetPropriete(EPROPRIETE.PROP_ICONEINDEX, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
 
-		SetPropriete(EPROPRIETE.PROP_LECTURESEULE, new WDBooleen(false));
+		SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
 
-		SetPropriete(EPROPRIETE.PROP_COULEURTEXTE, new WDEntier(-16777216));
+		SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 		_ActiveEcoute();
 	}
@@ -468,38 +460,38 @@ public GWDLIB_SansNom2() : base()
 		GEN_Nom = "LIB_SansNom2";
 		GEN_Type = 3;
 
-		SetPropriete(EPROPRIETE.PROP_SOMBRE, new WDChaine(""));
-		SetPropriete(EPROPRIETE.PROP_INDICESOMBRE, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 
-		GEN_EtatInitial=EWDEtat.ETAT_NORMAL;
+		GEN_EtatInitial=0;
 		GEN_VisibleInitial=true;
 
 		GEN_SetPositionInitiale(154, 314);
 		GEN_SetTailleInitiale(116, 30);
 
-		SetPropriete(EPROPRIETE.PROP_TYPEORIENTATION, new WDEntier(4));
+		SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(4));
 
 		GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 
 		Valeur=new WDChaine("caractères");
-		SetPropriete(EPROPRIETE.PROP_JUSTIFICATION, new WDEntier(0));
-		SetPropriete(EPROPRIETE.PROP_ALIGNEMENT, new WDEntier(0));
-		SetPropriete(EPROPRIETE.PROP_COULEURTEXTE, new WDEntier(-16777216));
-		GEN_TypeSaisie=EWDTypeSaisie.WD_SAISIE_NORMALE;
+		SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+		GEN_TypeSaisie=0;
 
-		SetPropriete(EPROPRIETE.PROP_ICONEINDEX, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
 
-		SetPropriete(EPROPRIETE.PROP_COULEUR, new WDEntier(-16777215));
+		SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
 
-		SetPropriete(EPROPRIETE.PROP_POLICENOM, new WDChaine("Segoe WP"));
+		SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
 
-		SetPropriete(EPROPRIETE.PROP_POLICETAILLE, new WDEntier(-11));
+		SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
 
-		SetPropriete(EPROPRIETE.PROP_POLICEGRAS, new WDBooleen(false));
+		SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
 
-		SetPropriete(EPROPRIETE.PROP_POLICEITALIQUE, new WDBooleen(false));
+		SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
 
-		SetPropriete(EPROPRIETE.PROP_POLICESOULIGNE, new WDBooleen(false));
+		SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 
 		_ActiveEcoute();
 	}
@@ -543,38 +535,38 @@ public GWDLIB_SansNom3() : base()
 		GEN_Nom = "LIB_SansNom3";
 		GEN_Type = 3;
 
-		SetPropriete(EPROPRIETE.PROP_SOMBRE, new WDChaine(""));
-		SetPropriete(EPROPRIETE.PROP_INDICESOMBRE, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+		SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 
-		GEN_EtatInitial=EWDEtat.ETAT_NORMAL;
+		GEN_EtatInitial=0;
 		GEN_VisibleInitial=true;
 
 		GEN_SetPositionInitiale(9, 8);
 		GEN_SetTailleInitiale(248, 52);
 
-		SetPropriete(EPROPRIETE.PROP_TYPEORIENTATION, new WDEntier(5));
+		SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(5));
 
 		GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 
 		Valeur=new WDChaine("Préférences");
-		SetPropriete(EPROPRIETE.PROP_JUSTIFICATION, new WDEntier(0));
-		SetPropriete(EPROPRIETE.PROP_ALIGNEMENT, new WDEntier(0));
-		SetPropriete(EPROPRIETE.PROP_COULEURTEXTE, new WDEntier(-16777216));
-		GEN_TypeSaisie=EWDTypeSaisie.WD_SAISIE_NORMALE;
+		SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+		GEN_TypeSaisie=0;
 
-		SetPropriete(EPROPRIETE.PROP_ICONEINDEX, new WDEntier(0));
+		SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
 
-		SetPropriete(EPROPRIETE.PROP_COULEUR, new WDEntier(-16777215));
+		SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
 
-		SetPropriete(EPROPRIETE.PROP_POLICENOM, new WDChaine("Segoe WP"));
+		SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
 
-		SetPropriete(EPROPRIETE.PROP_POLICETAILLE, new WDEntier(-19));
+		SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-19));
 
-		SetPropriete(EPROPRIETE.PROP_POLICEGRAS, new WDBooleen(true));
+		SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(true));
 
-		SetPropriete(EPROPRIETE.PROP_POLICEITALIQUE, new WDBooleen(false));
+		SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
 
-		SetPropriete(EPROPRIETE.PROP_POLICESOULIGNE, new WDBooleen(false));
+		SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 
 		_ActiveEcoute();
 	}
@@ -658,11 +650,11 @@ public GWDM_Menu() : base()
 			GEN_Nom = "OPT_Enregistrer";
 			GEN_Type = 40001;
 
-			SetPropriete(EPROPRIETE.PROP_IMAGE, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\enregistrer.png"));
+			SetPropriete(EPROPRIETE.PropImage, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\enregistrer.png"));
 
-			SetPropriete(EPROPRIETE.PROP_LIBELLE, new WDChaine("Enregistrer"));
+			SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Enregistrer"));
 
-			GEN_EtatInitial=EWDEtat.ETAT_NORMAL;
+			GEN_EtatInitial=0;
 
 		}
 

@@ -2,32 +2,11 @@
 namespace GenerationPhone7
 {
 	using System.Text;
-	using GARRIRO.Public.Exec.TypeContexte;
-	using GARRIRO.Public.Core.Base;
 	using GARRIRO.Public.Core.Types;
-	using GARRIRO.Public.Core.Exprimable;
-	using GARRIRO.Public.Core.Modele.Variable;
 	using static GARRIRO.Public.Core.Contexte.ContexteExecution;
-	using GARRIRO.Public.Core.Collection;
-	using GARRIRO.Public.Core.Tableau;
 	using GARRIRO.Public.WL.Fichier;
-	using GARRIRO.Public.WL.API.FonctionWL;
-	using GARRIRO.Public.WL.Requete;
 	using System.Windows;
 	using GARRIRO.Public.WL.Chaine;
-	using GARRIRO.Public.Core.Types.Tableau;
-	using GARRIRO.Public.Core.Application;
-	using GARRIRO.Ui.Core.Itf.Controle;
-	using GARRIRO.Ui.Core.Controles;
-	using GARRIRO.Ui.Core.Controles.Navigation;
-	using GARRIRO.Ui.Core.Lib.WDPageContexte;
-	using GARRIRO.Ui.Core.Lib.Implementeur;
-	using GARRIRO.WPF.Affichage.Controle;
-	using GARRIRO.WPF.Affichage.Controle.ZoneRepetee;
-	using GARRIRO.Std.API;
-	using GARRIRO.Std.Fichier;
-	using GARRIRO.Std.Lib.Thread;
-	using GARRIRO.Std.Lib.Random;
 	public class GWDCPCOL_ProceduresGlobales : GARRIRO.Public.Core.WDCollectionProcedure
 	{				// CP7
 		public static new GARRIRO.Public.Core.Types.WDObjet fWD_controleMotDePasseGlobal(GARRIRO.Public.Core.Types.WDObjet vWD_sMotDePasseSaisie)

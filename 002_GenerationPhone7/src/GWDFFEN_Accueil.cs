@@ -112,11 +112,11 @@ namespace GenerationPhone7 {
 			GEN_CheckSum = "774688532";
 			GEN_Nom = "FEN_Accueil";
 			GEN_Type = 1;
-			SetPropriete(EPROPRIETE.GENPROP_BULLE_TEXTE, new WDChaine(""));
-			SetPropriete(EPROPRIETE.GENPROP_BULLE_IMAGE, new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 			GEN_OrientationSupportee = 0;
 			GEN_AscenseursAuto = true;
-			GEN_SetModeOuverture(WDFenetre.EOuvertureFenetre.GENMODOUVFEN_FENETRE_MOBILE_PLEINE_PAGE);
+			GEN_SetModeOuverture(3);
 			// The full page is 320 by 533. Both buttons start at y 466 and are 64 high, so they
 			// end at 530, inside the page.
 			GEN_SetTailleTotale(320, 533);
@@ -173,13 +173,13 @@ namespace GenerationPhone7 {
 				GEN_CheckSum = "769105458";
 				GEN_Nom = "LIB_Saisissez";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_TEXTE, new WDChaine(""));
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_IMAGE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(76, 9);
 				GEN_SetTailleInitiale(234, 191);
-				SetPropriete(EPROPRIETE.GENPROP_NB_LIGNES_AFF, new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				// The intro text is split by "\r" + "\n" into two lines. The label is 191 high,
 				// room for the second, longer sentence to wrap.
@@ -188,17 +188,17 @@ namespace GenerationPhone7 {
 "\n" +
 "Ce mot de passe protège tous les mots de passe contenus dans l'application."
 );
-				SetPropriete(EPROPRIETE.GENPROP_NB_CARACTERES_MAX, new WDEntier(0));
-				SetPropriete(EPROPRIETE.GENPROP_NB_CARACT_MAX_AFFICHES, new WDEntier(0));
-				SetPropriete(EPROPRIETE.GENPROP_EPAISSEUR_BORDURE, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				GEN_TypeSaisie = 0;
-				SetPropriete(EPROPRIETE.GENPROP_ALIGNEMENT_TEXTE, new WDEntier(0));
-				SetPropriete(EPROPRIETE.GENPROP_COULEUR_TEXTE, new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.GENPROP_NOM_POLICE_STANDARD, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.GENPROP_TAILLE_POLICE_STANDARD, new WDEntier(-11));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 
 				_ActiveEcoute();
 			}
@@ -220,21 +220,21 @@ namespace GenerationPhone7 {
 				GEN_CheckSum = "769173274";
 				GEN_Nom = "IMG_Cadenas";
 				GEN_Type = 30001;
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_TEXTE, new WDChaine(""));
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_IMAGE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(12, 10);
 				GEN_SetTailleInitiale(54, 67);
-				SetPropriete(EPROPRIETE.GENPROP_NB_LIGNES_AFF, new WDEntier(2));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-				SetPropriete(EPROPRIETE.GENPROP_LIBELLE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 				GEN_SetStyleLibelle("Segoe WP", -11d, 4278190081u, false, false, false, -1, 0, 0);
 				// This is the dark padlock image, the default. fWD_changerTheme replaces it in one
 				// theme.
 				GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\dark\\Cadenas.png");
-				SetPropriete(EPROPRIETE.GENPROP_MODE_ALIGNEMENT_IMAGE, new WDEntier(6));
-				SetPropriete(EPROPRIETE.GENPROP_EPAISSEUR_BORDURE, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 				_ActiveEcoute();
 			}
@@ -257,24 +257,24 @@ namespace GenerationPhone7 {
 				GEN_CheckSum = "769236074";
 				GEN_Nom = "SAI_Mot_de_passe_général";
 				GEN_Type = 20001;
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_TEXTE, new WDChaine(""));
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_IMAGE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(10, 203);
 				GEN_SetTailleInitiale(300, 75);
-				SetPropriete(EPROPRIETE.GENPROP_NB_LIGNES_AFF, new WDEntier(3));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				GEN_TypeSaisie = 0;
-				SetPropriete(EPROPRIETE.GENPROP_LIBELLE, new WDChaine("Mot de passe général :"));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Mot de passe général :"));
 				GEN_SetStyleLibelle("Segoe WP", -11d, 4278190081u, false, false, false, 3, 0, 0);
 				GEN_SetStyleSaisie("Segoe WP", -11d, 4278190081u, false, false);
 				GEN_PositionZoneSaisie = 10;
 				GEN_LargeurZoneSaisie = 300;
-				SetPropriete(EPROPRIETE.GENPROP_NB_CARACTERES_MAX, new WDEntier(0));
-				SetPropriete(EPROPRIETE.GENPROP_ALIGNEMENT_TEXTE, new WDEntier(0));
-				SetPropriete(EPROPRIETE.GENPROP_MODE_SAISIE_MOT_DE_PASSE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.GENPROP_EPAISSEUR_BORDURE, new WDEntier(12566463));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(12566463));
 
 				_ActiveEcoute();
 			}
@@ -293,29 +293,29 @@ namespace GenerationPhone7 {
 				GEN_CheckSum = "769302522";
 				GEN_Nom = "BTN_OK";
 				GEN_Type = 4;
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_TEXTE, new WDChaine(""));
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_IMAGE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(160, 466);
 				GEN_SetTailleInitiale(156, 64);
-				SetPropriete(EPROPRIETE.GENPROP_NB_LIGNES_AFF, new WDEntier(4));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(4));
 				// Anchoring uses 500 where the other fields use 1000. This lets the two bottom
 				// buttons share the width when the page is resized.
 				GEN_SetAncrage(500, 1000, 500, 1000, 12);
-				SetPropriete(EPROPRIETE.GENPROP_LIBELLE, new WDChaine("OK"));
-				SetPropriete(EPROPRIETE.GENPROP_DB_LIEN, new WDChaine(""));
-				SetPropriete(EPROPRIETE.GENPROP_NB_ETAPES_ANIMATION, new WDEntier(5));
-				SetPropriete(EPROPRIETE.GENPROP_BOUTON_IMAGE_NORMALE, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\WinPhone 7_Btn_Std.png"));
-				SetPropriete(EPROPRIETE.GENPROP_TRANSPARENCE_IMAGE_NORMALE, new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("OK"));
+				SetPropriete(EPROPRIETE.PropImage, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropImageEtat, new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropImageFond, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\WinPhone 7_Btn_Std.png"));
+				SetPropriete(EPROPRIETE.PropImageFondEtat, new WDEntier(5));
 				GEN_NbEtapesAnimation = 1;
 				GEN_PositionLibelle = 4;
-				SetPropriete(EPROPRIETE.GENPROP_COULEUR_TEXTE, new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.GENPROP_NOM_POLICE_STANDARD, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.GENPROP_TAILLE_POLICE_STANDARD, new WDEntier(-11));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				GEN_StyleSurvol_PositionLibelle = 4;
 				GEN_StyleSurvol_Couleur = 4278190081u;
 				GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -330,7 +330,7 @@ namespace GenerationPhone7 {
 				GEN_StyleEnfonce_Gras = false;
 				GEN_StyleEnfonce_Souligne = false;
 				GEN_StyleEnfonce_Italique = false;
-				SetPropriete(EPROPRIETE.GENPROP_EPAISSEUR_BORDURE, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0));
 
 				_ActiveEcoute();
 			}
@@ -389,27 +389,27 @@ namespace GenerationPhone7 {
 				GEN_CheckSum = "769368058";
 				GEN_Nom = "BTN_Reinitialiser";
 				GEN_Type = 4;
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_TEXTE, new WDChaine(""));
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_IMAGE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(6, 466);
 				GEN_SetTailleInitiale(156, 64);
-				SetPropriete(EPROPRIETE.GENPROP_NB_LIGNES_AFF, new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(5));
 				GEN_SetAncrage(1000, 1000, 500, 1000, 8);
-				SetPropriete(EPROPRIETE.GENPROP_LIBELLE, new WDChaine("Réinitialiser"));
-				SetPropriete(EPROPRIETE.GENPROP_DB_LIEN, new WDChaine(""));
-				SetPropriete(EPROPRIETE.GENPROP_NB_ETAPES_ANIMATION, new WDEntier(5));
-				SetPropriete(EPROPRIETE.GENPROP_BOUTON_IMAGE_NORMALE, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\WinPhone 7_Btn_Std.png"));
-				SetPropriete(EPROPRIETE.GENPROP_TRANSPARENCE_IMAGE_NORMALE, new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Réinitialiser"));
+				SetPropriete(EPROPRIETE.PropImage, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropImageEtat, new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropImageFond, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\WinPhone 7_Btn_Std.png"));
+				SetPropriete(EPROPRIETE.PropImageFondEtat, new WDEntier(5));
 				GEN_NbEtapesAnimation = 1;
 				GEN_PositionLibelle = 4;
-				SetPropriete(EPROPRIETE.GENPROP_COULEUR_TEXTE, new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.GENPROP_NOM_POLICE_STANDARD, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.GENPROP_TAILLE_POLICE_STANDARD, new WDEntier(-11));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				GEN_StyleSurvol_PositionLibelle = 4;
 				GEN_StyleSurvol_Couleur = 4278190081u;
 				GEN_StyleSurvol_NomPolice = "Segoe WP";
@@ -424,7 +424,7 @@ namespace GenerationPhone7 {
 				GEN_StyleEnfonce_Gras = false;
 				GEN_StyleEnfonce_Souligne = false;
 				GEN_StyleEnfonce_Italique = false;
-				SetPropriete(EPROPRIETE.GENPROP_EPAISSEUR_BORDURE, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0));
 
 				_ActiveEcoute();
 			}
@@ -486,13 +486,13 @@ APIFichier.GEN_FSauveTexte(GWDPWP7_MotDePasse.vWD_gsFichierMotDePasseGlobal.GetS
 				GEN_CheckSum = "769433138";
 				GEN_Nom = "LIB_ATTENTION";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_TEXTE, new WDChaine(""));
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_IMAGE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(10, 295);
 				GEN_SetTailleInitiale(300, 147);
-				SetPropriete(EPROPRIETE.GENPROP_NB_LIGNES_AFF, new WDEntier(6));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(6));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				// The warning text is split by "\r" + "\n", so it shows as two paragraphs.
 				Valeur = new WDChaine(
@@ -500,17 +500,17 @@ APIFichier.GEN_FSauveTexte(GWDPWP7_MotDePasse.vWD_gsFichierMotDePasseGlobal.GetS
 "\n" +
 "Choisissez-le avec prudence."
 );
-				SetPropriete(EPROPRIETE.GENPROP_NB_CARACTERES_MAX, new WDEntier(0));
-				SetPropriete(EPROPRIETE.GENPROP_NB_CARACT_MAX_AFFICHES, new WDEntier(0));
-				SetPropriete(EPROPRIETE.GENPROP_EPAISSEUR_BORDURE, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				GEN_TypeSaisie = 0;
-				SetPropriete(EPROPRIETE.GENPROP_ALIGNEMENT_TEXTE, new WDEntier(0));
-				SetPropriete(EPROPRIETE.GENPROP_COULEUR_TEXTE, new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.GENPROP_NOM_POLICE_STANDARD, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.GENPROP_TAILLE_POLICE_STANDARD, new WDEntier(-9));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.GENPROP_POLICE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 
 				_ActiveEcoute();
 			}
@@ -533,8 +533,8 @@ APIFichier.GEN_FSauveTexte(GWDPWP7_MotDePasse.vWD_gsFichierMotDePasseGlobal.GetS
 				GEN_CheckSum = "801869376";
 				GEN_Nom = "IMG_Cadenas_l";
 				GEN_Type = 30001;
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_TEXTE, new WDChaine(""));
-				SetPropriete(EPROPRIETE.GENPROP_BULLE_IMAGE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// Placed above the window: -89 + 67 = -22, so the whole 54x67 image ends above the
@@ -542,13 +542,13 @@ APIFichier.GEN_FSauveTexte(GWDPWP7_MotDePasse.vWD_gsFichierMotDePasseGlobal.GetS
 				// fWD_changerTheme.
 				GEN_SetPositionInitiale(12, -89);
 				GEN_SetTailleInitiale(54, 67);
-				SetPropriete(EPROPRIETE.GENPROP_NB_LIGNES_AFF, new WDEntier(7));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(7));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-				SetPropriete(EPROPRIETE.GENPROP_LIBELLE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 				GEN_SetStyleLibelle("Segoe WP", -11d, 4278190081u, false, false, false, -1, 0, 0);
 				GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\light\\Cadenas.png");
-				SetPropriete(EPROPRIETE.GENPROP_MODE_ALIGNEMENT_IMAGE, new WDEntier(6));
-				SetPropriete(EPROPRIETE.GENPROP_EPAISSEUR_BORDURE, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 
 				_ActiveEcoute();
 			}

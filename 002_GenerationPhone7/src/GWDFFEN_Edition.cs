@@ -1,18 +1,11 @@
 namespace GenerationPhone7
 {
 	using System;
-	using GARRIRO.U.U;
-	using GARRIRO.U.U.V;
 	using GARRIRO.U.T;
 	using GARRIRO.U.T.T;
-	using GARRIRO.U.T.F;
-	using GARRIRO.U.T.G;
-	using GARRIRO.U.T.F.C;
-	using GARRIRO.U.T.G.C;
 	using GARRIRO.Public.Core.Types;
 	using GARRIRO.Public.Core.Contexte;
 	using GARRIRO.Public.IHM.IHMCore;
-	using GARRIRO.Public.WL.Conversion;
 	
 	public class GWDFFEN_Edition : GARRIRO.Public.IHM.IHMCore.WDFenetre
 	{
@@ -283,8 +276,8 @@ namespace GenerationPhone7
 			GEN_CheckSum = "818073098";
 			GEN_Nom = "FEN_Edition";
 			GEN_Type = 1;
-			SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_NOM_FENETRE, new WDChaine(""));
-			SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_COMMENTAIRE_FENETRE, new WDChaine(""));
+			SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			
 			GEN_OrientationSupportee = 0;
 			GEN_AscenseursAuto = true;
@@ -345,18 +338,18 @@ namespace GenerationPhone7
 				GEN_CheckSum = "773560913";
 				GEN_Nom = "SAI_Nom";
 				GEN_Type = 20001;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_NOM_FENETRE, new WDChaine(""));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_COMMENTAIRE_FENETRE, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(14, 15);
 				GEN_SetTailleInitiale(293, 74);
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LARGEUR_ELEMENT, new WDEntier(1));
+				SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 				
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				GEN_TypeSaisie = 0;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE, new WDChaine("Nom : ") );
+				SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Nom : ") );
 				
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081,false,false,false,3,0,0);
 				GEN_SetStyleSaisie("Segoe WP",-11,4278190081,false,false);
@@ -364,10 +357,10 @@ namespace GenerationPhone7
 				GEN_PositionZoneSaisie = 14;
 				GEN_LargeurZoneSaisie = 293;
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_ALIGNEMENT_SAISIE, new WDEntier(0));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TYPE_SAISIE, new WDEntier(0));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_REPRISE_AUTOMATIQUE_AVEC_ERREUR, new WDBooleen(false));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(12566463));
+				SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				SetPropriete(WDObjet.EPROPRIETE.PropMultiligne, new WDBooleen(false));
+				SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(12566463));
 				_ActiveEcoute();
 			}
 			
@@ -390,18 +383,18 @@ namespace GenerationPhone7
 				GEN_CheckSum = "775243630";
 				GEN_Nom = "SAI_Utilisateur";
 				GEN_Type = 20001;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_NOM_FENETRE, new WDChaine(""));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_COMMENTAIRE_FENETRE, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(14, 199);
 				GEN_SetTailleInitiale(293, 74);
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LARGEUR_ELEMENT, new WDEntier(2));
+				SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(2));
 				
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				GEN_TypeSaisie = 0;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE, new WDChaine("Utilisateur : ") );
+				SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Utilisateur : ") );
 				
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081,false,false,false,3,0,0);
 				GEN_SetStyleSaisie("Segoe WP",-11,4278190081,false,false);
@@ -409,10 +402,10 @@ namespace GenerationPhone7
 				GEN_PositionZoneSaisie = 14;
 				GEN_LargeurZoneSaisie = 293;
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_ALIGNEMENT_SAISIE, new WDEntier(0));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TYPE_SAISIE, new WDEntier(0));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_REPRISE_AUTOMATIQUE_AVEC_ERREUR, new WDBooleen(false));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(12566463));
+				SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				SetPropriete(WDObjet.EPROPRIETE.PropMultiligne, new WDBooleen(false));
+				SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(12566463));
 				_ActiveEcoute();
 			}
 			
@@ -435,18 +428,18 @@ namespace GenerationPhone7
 				GEN_CheckSum = "775984702";
 				GEN_Nom = "SAI_Mdp";
 				GEN_Type = 20001;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_NOM_FENETRE, new WDChaine(""));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_COMMENTAIRE_FENETRE, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(14, 107);
 				GEN_SetTailleInitiale(241, 74);
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LARGEUR_ELEMENT, new WDEntier(3));
+				SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(3));
 				
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				GEN_TypeSaisie = 0;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE, new WDChaine("Mot de passe : ") );
+				SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Mot de passe : ") );
 				
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081,false,false,false,3,0,0);
 				GEN_SetStyleSaisie("Segoe WP",-11,4278190081,false,false);
@@ -454,10 +447,10 @@ namespace GenerationPhone7
 				GEN_PositionZoneSaisie = 14;
 				GEN_LargeurZoneSaisie = 241;
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_ALIGNEMENT_SAISIE, new WDEntier(0));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TYPE_SAISIE, new WDEntier(0));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_REPRISE_AUTOMATIQUE_AVEC_ERREUR, new WDBooleen(false));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(12566463));
+				SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				SetPropriete(WDObjet.EPROPRIETE.PropMultiligne, new WDBooleen(false));
+				SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(12566463));
 				_ActiveEcoute();
 			}
 			
@@ -480,18 +473,18 @@ namespace GenerationPhone7
 				GEN_CheckSum = "778488290";
 				GEN_Nom = "SAI_Description";
 				GEN_Type = 20001;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_NOM_FENETRE, new WDChaine(""));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_COMMENTAIRE_FENETRE, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(14, 291);
 				GEN_SetTailleInitiale(293, 144);
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LARGEUR_ELEMENT, new WDEntier(4));
+				SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(4));
 				
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 10);
 				GEN_TypeSaisie = 0;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE, new WDChaine("Description : ") );
+				SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Description : ") );
 				
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081,false,false,false,3,0,0);
 				GEN_SetStyleSaisie("Segoe WP",-11,4278190081,false,false);
@@ -499,10 +492,10 @@ namespace GenerationPhone7
 				GEN_PositionZoneSaisie = 14;
 				GEN_LargeurZoneSaisie = 293;
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_ALIGNEMENT_SAISIE, new WDEntier(0));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TYPE_SAISIE, new WDEntier(0));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_REPRISE_AUTOMATIQUE_AVEC_ERREUR, new WDBooleen(true));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(12566463));
+				SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				SetPropriete(WDObjet.EPROPRIETE.PropMultiligne, new WDBooleen(true));
+				SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(12566463));
 				_ActiveEcoute();
 			}
 			
@@ -525,23 +518,23 @@ namespace GenerationPhone7
 				GEN_CheckSum = "803207898";
 				GEN_Nom = "IMG_Générer";
 				GEN_Type = 30001;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_NOM_FENETRE, new WDChaine(""));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_COMMENTAIRE_FENETRE, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(267, 138);
 				GEN_SetTailleInitiale(40, 40);
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LARGEUR_ELEMENT, new WDEntier(5));
+				SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(5));
 				
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 4);
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE, new WDChaine("") );
+				SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("") );
 				
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081,false,false,false,-1,0,0);
 				GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\dark\\refresh.png");
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_REDIMENSIONNABLE, new WDEntier(6));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(-16777216));
+				SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(6));
+				SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 			
@@ -575,23 +568,23 @@ namespace GenerationPhone7
 				GEN_CheckSum = "811756542";
 				GEN_Nom = "IMG_Générer_l";
 				GEN_Type = 30001;
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_NOM_FENETRE, new WDChaine(""));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_MEMO_COMMENTAIRE_FENETRE, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(5, - 56);
 				GEN_SetTailleInitiale(40, 40);
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LARGEUR_ELEMENT, new WDEntier(6));
+				SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(6));
 				
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE, new WDChaine("") );
+				SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("") );
 				
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081,false,false,false,-1,0,0);
 				GEN_ValeurInitiale = new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\images\\light\\refresh.png");
 				
-				SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_REDIMENSIONNABLE, new WDEntier(6));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(-16777216));
+				SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(6));
+				SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 			
@@ -643,8 +636,8 @@ namespace GenerationPhone7
 					GEN_QUID = 4099173464L;
 					GEN_Nom = "OPT_Enregistrer";
 					GEN_Type = 40001;
-					SetPropriete(WDObjet.EPROPRIETE.PROP_ICONE, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\enregistrer.png")) ;
-					SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE, new WDChaine("Enregistrer") );
+					SetPropriete(WDObjet.EPROPRIETE.PropImage, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\enregistrer.png")) ;
+					SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Enregistrer") );
 					
 					GEN_EtatInitial = 0;
 				}
@@ -688,8 +681,8 @@ namespace GenerationPhone7
 					GEN_QUID = 4291344764L;
 					GEN_Nom = "OPT_Fermer";
 					GEN_Type = 40001;
-					SetPropriete(WDObjet.EPROPRIETE.PROP_ICONE, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\fermer.png")) ;
-					SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE, new WDChaine("Fermer") );
+					SetPropriete(WDObjet.EPROPRIETE.PropImage, new WDChaine("D:\\WXSpooler\\Exemples\\WP7 MotDePasse\\fermer.png")) ;
+					SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Fermer") );
 					
 					GEN_EtatInitial = 0;
 				}

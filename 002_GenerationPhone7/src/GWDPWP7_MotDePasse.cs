@@ -1,12 +1,8 @@
 namespace GenerationPhone7
 {
     using GARRIRO.Public.Core;
-    using GARRIRO.Public.Core.IHM;
-    using GARRIRO.Public.Core.IHM.Fenetre;
     using GARRIRO.Public.Core.Types;
     using GARRIRO.Public.Core.Contexte;
-    using GARRIRO.Public.Core.IHM.Atome;
-    using GARRIRO.Public.Debug;
     
     
     public class GWDPWP7_MotDePasse : WDProjet
@@ -72,8 +68,8 @@ namespace GenerationPhone7
             GEN_AjouteVariableGlobale("gsRepMotsDePasse", vWD_gsRepMotsDePasse);
             // The && short-circuits, so creation is only attempted when the folder is missing; the
             // error shows only if that creation fails, and startup continues either way.
-            if ((((GARRIRO.Public.Core.Types.WDObjet)(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FRepertoireExiste(vWD_gsRepMotsDePasse.GetString())))).OpEgal(false)) 
-                        && (((GARRIRO.Public.Core.Types.WDObjet)(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FRepCree(vWD_gsRepMotsDePasse.GetString())))).OpEgal(false)))))
+            if (((((GARRIRO.Public.Core.Types.WDObjet)(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FRepertoireExiste(vWD_gsRepMotsDePasse.GetString()))))).OpEgal(false)) 
+                        && ((((GARRIRO.Public.Core.Types.WDObjet)(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FRepCree(vWD_gsRepMotsDePasse.GetString()))))).OpEgal(false)))))
             {
                 GARRIRO.Public.WL.IHMCore.APIIHMCore.GEN_MessageBoxErreur("Erreur lors de la création du répertoire des notes");
             }
@@ -84,7 +80,7 @@ namespace GenerationPhone7
             GEN_AjouteVariableGlobale("gsFichierMotDePasseGlobal", vWD_gsFichierMotDePasseGlobal);
             // An existing file is never recreated, so stored passwords survive a restart; only a
             // missing file is created empty.
-            if ((((GARRIRO.Public.Core.Types.WDObjet)(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FFichierExiste(vWD_gsFichierMotDePasseGlobal.GetString())))).OpEgal(false))))
+            if (((((GARRIRO.Public.Core.Types.WDObjet)(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FFichierExiste(vWD_gsFichierMotDePasseGlobal.GetString()))))).OpEgal(false))))
             {
                 vWD_gnIDFichierGlobal = new GARRIRO.Public.Core.Types.WDEntier();
                 vWD_gnIDFichierGlobal.SetValeur(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FCree(vWD_gsFichierMotDePasseGlobal.GetString(), 0))));
@@ -100,7 +96,7 @@ namespace GenerationPhone7
             GEN_AjouteVariableGlobale("gsFichierPréférences", vWD_gsFichierPreferences);
             // Same rule as the password list: an existing preferences file is kept as is and only
             // a missing one is created empty.
-            if ((((GARRIRO.Public.Core.Types.WDObjet)(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FFichierExiste(vWD_gsFichierPreferences.GetString())))).OpEgal(false))))
+            if (((((GARRIRO.Public.Core.Types.WDObjet)(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FFichierExiste(vWD_gsFichierPreferences.GetString()))))).OpEgal(false))))
             {
                 vWD_gnIDFichierPref = new GARRIRO.Public.Core.Types.WDEntier();
                 vWD_gnIDFichierPref.SetValeur(((GARRIRO.Public.Core.Types.WDObjet)(GARRIRO.Public.WL.Fichier.APIFichier.GEN_FCree(vWD_gsFichierPreferences.GetString(), 0))));

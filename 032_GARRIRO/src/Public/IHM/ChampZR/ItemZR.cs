@@ -97,8 +97,9 @@ namespace GARRIRO.Public.IHM.ChampZR
         protected override void GEN_vInitialiserObjet()
         {
             base.GEN_vInitialiserObjet();
-            // A new row takes the zone's width and the zone's line height.
-            GEN_SetTailleInitiale(m_ZoneRepetee.GetPropriete(WDObjet.EPROPRIETE.PropLargeur).GetInt(), m_ZoneRepetee.GEN_HauteurLigne);
+            // A new row takes the zone's width and the zone's line height. The width is read on screen and is given
+            // back in editor units, as the initial size is.
+            GEN_SetTailleInitiale(DPI.s_n2DPIEdition(m_ZoneRepetee.GetPropriete(WDObjet.EPROPRIETE.PropLargeur).GetInt()), m_ZoneRepetee.GEN_HauteurLigne);
         }
 
         protected override void _vPostInitialiserObjet()
