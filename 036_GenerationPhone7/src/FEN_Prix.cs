@@ -4,32 +4,11 @@ using System;
 using GARRIRO.Public.IHM;
 using GARRIRO.Public.IHM.Menu;
 using GARRIRO.Public.IHM.ChampSaisie;
-using GARRIRO.Public.IHM.Theme;
 using GARRIRO.Public.IHM.IHMCore;
-using GARRIRO.Public.IHM.IHMCore.Impl;
-using GARRIRO.Public.IHM.IHMCore.Impl.OutilAfficheur;
-using GARRIRO.Public.IHM.IHMCore.Impl.Generique;
-using GARRIRO.Public.IHM.IHMCore.Impl.Dessin;
-using GARRIRO.Public.IHM.IHMCore.Impl.Mobile;
-using GARRIRO.Public.IHM.IHMCore.Impl.Mobile.OutilsUiCore.Commun.Annotations;
 using GARRIRO.Public.WL;
-using GARRIRO.Public.WL.Systeme;
 using GARRIRO.Public.WL.IHMCore;
 using GARRIRO.Public.Core.Contexte;
-using GARRIRO.Public.Core.Contexte.Debug;
-using GARRIRO.Public.Core.Erreur;
-using GARRIRO.Public.Core.GestionCaches;
-using GARRIRO.Public.Core.Moteur;
-using GARRIRO.Public.Core.Outils;
-using GARRIRO.Public.Core.SyntaxeAlleg;
-using GARRIRO.Public.Core.Synchro;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Core.Variables;
-using GARRIRO.Public.Net;
-using GARRIRO.Public.Std;
-using GARRIRO.Public.Description.Windows;
-using GARRIRO.Public.Description.Analyse;
-using GARRIRO.Public.Description.Compile;
 /// <summary>
 /// Price window: it edits the minimum and maximum of the search passed in as its first parameter
 /// and writes each change straight back into that object.
@@ -157,10 +136,10 @@ GEN_Nom = "FEN_Prix";
 GEN_Type = 1;
 // Fin : Attribution de la propriété 'Type'
 // Début : Attribution de la propriété 'Titre'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_AIDE, new GARRIRO.Public.Core.Types.WDChaine(""));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 // Fin : Attribution de la propriété 'Titre'
 // Début : Attribution de la propriété 'Libelle complet'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_AIDE_LIGNE, new GARRIRO.Public.Core.Types.WDChaine(""));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 // Fin : Attribution de la propriété 'Libelle complet'
 // Début : Attribution de la propriété 'Orientation supportée'
 GEN_OrientationSupportee = 0;
@@ -219,10 +198,10 @@ GEN_Nom = "SAI_PrixMin";
 GEN_Type = 20005;
 // Fin : Attribution de la propriété 'Type'
 // Début : Attribution de la propriété 'Texte d'aide associé'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_AIDE, new GARRIRO.Public.Core.Types.WDChaine(""));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 // Fin : Attribution de la propriété 'Texte d'aide associé'
 // Début : Attribution de la propriété 'Texte d'aide associé (line info help)'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_AIDE_LIGNE, new GARRIRO.Public.Core.Types.WDChaine(""));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 // Fin : Attribution de la propriété 'Texte d'aide associé (line info help)'
 // Début : Attribution de la propriété 'Etat Initial'
 GEN_EtatInitial = 0;
@@ -237,7 +216,7 @@ GEN_SetPositionInitiale(11,144);
 GEN_SetTailleInitiale(298,74);
 // Fin : Attribution de la propriété 'Taille'
 // Début : Attribution de la propriété 'Ordre de tabulation'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_ORDRE_TABULATION, new GARRIRO.Public.Core.Types.WDEntier(1));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier(1));
 // Fin : Attribution de la propriété 'Ordre de tabulation'
 // Début : Attribution de la propriété 'Ancrage'
 GEN_SetAncrage(1000,1000,1000,1000,8);
@@ -246,7 +225,7 @@ GEN_SetAncrage(1000,1000,1000,1000,8);
 GEN_TypeSaisie = 4;
 // Fin : Attribution de la propriété 'Type de saisie'
 // Début : Attribution de la propriété 'Libellé'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_LIBELLE, new GARRIRO.Public.Core.Types.WDChaine(@"Prix min :"));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine(@"Prix min :"));
 // Fin : Attribution de la propriété 'Libellé'
 // Début : Attribution du style du libellé
 GEN_SetStyleLibelle(@"Segoe WP",-11,4278190081u,false,false,false,3,(int)0,(int)0);
@@ -259,10 +238,10 @@ GEN_PositionZoneSaisie = 11;
 GEN_LargeurZoneSaisie = 298;
 // Fin : Attribution de la propriété 'Largeur Zone de saisie'
 // Début : Attribution de la propriété 'Masque de formatage'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_MASQUE, new GARRIRO.Public.Core.Types.WDChaine(@"MoneySystemMask$"));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDChaine(@"MoneySystemMask$"));
 // Fin : Attribution de la propriété 'Masque de formatage'
 // Début : Attribution de la propriété 'Saisie uniquement si saisie fenêtre'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_SAISIE_UNIQUEMENT_FENETRE, new GARRIRO.Public.Core.Types.WDBooleen(false));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMultiligne, new GARRIRO.Public.Core.Types.WDBooleen(false));
 // Fin : Attribution de la propriété 'Saisie uniquement si saisie fenêtre'
 // Gestion des écouteurs
 _ActiveEcoute();
@@ -311,10 +290,10 @@ GEN_Nom = "SAI_PrixMax";
 GEN_Type = 20005;
 // Fin : Attribution de la propriété 'Type'
 // Début : Attribution de la propriété 'Texte d'aide associé'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_AIDE, new GARRIRO.Public.Core.Types.WDChaine(""));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 // Fin : Attribution de la propriété 'Texte d'aide associé'
 // Début : Attribution de la propriété 'Texte d'aide associé (line info help)'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_AIDE_LIGNE, new GARRIRO.Public.Core.Types.WDChaine(""));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new GARRIRO.Public.Core.Types.WDChaine(""));
 // Fin : Attribution de la propriété 'Texte d'aide associé (line info help)'
 // Début : Attribution de la propriété 'Etat Initial'
 GEN_EtatInitial = 0;
@@ -329,7 +308,7 @@ GEN_SetPositionInitiale(11,265);
 GEN_SetTailleInitiale(298,74);
 // Fin : Attribution de la propriété 'Taille'
 // Début : Attribution de la propriété 'Ordre de tabulation'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_ORDRE_TABULATION, new GARRIRO.Public.Core.Types.WDEntier(2));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new GARRIRO.Public.Core.Types.WDEntier(2));
 // Fin : Attribution de la propriété 'Ordre de tabulation'
 // Début : Attribution de la propriété 'Ancrage'
 GEN_SetAncrage(1000,1000,1000,1000,8);
@@ -338,7 +317,7 @@ GEN_SetAncrage(1000,1000,1000,1000,8);
 GEN_TypeSaisie = 4;
 // Fin : Attribution de la propriété 'Type de saisie'
 // Début : Attribution de la propriété 'Libellé'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_LIBELLE, new GARRIRO.Public.Core.Types.WDChaine(@"Prix max :"));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine(@"Prix max :"));
 // Fin : Attribution de la propriété 'Libellé'
 // Début : Attribution du style du libellé
 GEN_SetStyleLibelle(@"Segoe WP",-11,4278190081u,false,false,false,3,(int)0,(int)0);
@@ -351,10 +330,10 @@ GEN_PositionZoneSaisie = 11;
 GEN_LargeurZoneSaisie = 298;
 // Fin : Attribution de la propriété 'Largeur Zone de saisie'
 // Début : Attribution de la propriété 'Masque de formatage'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_MASQUE, new GARRIRO.Public.Core.Types.WDChaine(@"MoneySystemMask$"));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMasqueSaisie, new GARRIRO.Public.Core.Types.WDChaine(@"MoneySystemMask$"));
 // Fin : Attribution de la propriété 'Masque de formatage'
 // Début : Attribution de la propriété 'Saisie uniquement si saisie fenêtre'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_SAISIE_UNIQUEMENT_FENETRE, new GARRIRO.Public.Core.Types.WDBooleen(false));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropMultiligne, new GARRIRO.Public.Core.Types.WDBooleen(false));
 // Fin : Attribution de la propriété 'Saisie uniquement si saisie fenêtre'
 // Gestion des écouteurs
 _ActiveEcoute();
@@ -437,10 +416,10 @@ GEN_Nom = "OPT_Menu";
 GEN_Type = 40001;
 // Fin : Attribution de la propriété 'Type'
 // Début : Attribution de la propriété 'Image'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_IMAGE, new GARRIRO.Public.Core.Types.WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\valider.png"));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImage, new GARRIRO.Public.Core.Types.WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\valider.png"));
 // Fin : Attribution de la propriété 'Image'
 // Début : Attribution de la propriété 'Libellé'
-this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.EDITION_LIBELLE, new GARRIRO.Public.Core.Types.WDChaine("Valider"));
+this.SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new GARRIRO.Public.Core.Types.WDChaine("Valider"));
 // Fin : Attribution de la propriété 'Libellé'
 // Début : Attribution de la propriété 'Etat Initial'
 GEN_EtatInitial = 0;

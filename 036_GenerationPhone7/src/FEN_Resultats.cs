@@ -7,24 +7,17 @@ using GARRIRO.Public.Core.Types;
 
 using GARRIRO.Public.IHM;
 using GARRIRO.Public.IHM.IHMCore;
-using GARRIRO.Public.IHM.Champ;
-using GARRIRO.Public.IHM.ChampAffichage;
 using GARRIRO.Public.IHM.ChampSaisie;
 using GARRIRO.Public.IHM.ChampBouton;
-using GARRIRO.Public.IHM.ChampChoix;
 using GARRIRO.Public.IHM.ChampImage;
 using GARRIRO.Public.IHM.ChampLibelle;
 using GARRIRO.Public.IHM.ChampSelecteur;
 using GARRIRO.Public.IHM.ChampZR;
-using GARRIRO.Public.IHM.Instance;
 using GARRIRO.Public.TypeComplexe;
 using GARRIRO.Public.TypeComplexe.Tableau;
-using GARRIRO.Public.TypeComplexe.Structure;
 
 using GARRIRO.Public.WL;
 using GARRIRO.Public.WL.IHMCore;
-using GARRIRO.Public.WL.ChampImage;
-using GARRIRO.Public.WL.ChampLibelle;
 using GARRIRO.Public.WL.ChampZR;
 using GARRIRO.Public.WL.HTTP;
 using GARRIRO.Public.WL.Tableau;
@@ -55,17 +48,17 @@ GEN_QUID = 2401629064;
 GEN_CheckSum = "786051240";
 GEN_Nom = "IMG_Vide";
 GEN_Type = 30001;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(-137, 0);
 GEN_SetTailleInitiale(85, 57);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(1));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\maison_orange.png");
-SetPropriete(WDObjet.EPROPRIETE.PROP_PRESENTATION, new WDEntier(6));
-SetPropriete(WDObjet.EPROPRIETE.PROP_OMBRE, new WDEntier(-16777216));
+SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(6));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 
 }
@@ -91,26 +84,26 @@ GEN_QUID = 2949521064;
 GEN_CheckSum = "790660927";
 GEN_Nom = "ZR_Résultats";
 GEN_Type = 30;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(0, 88);
 GEN_SetTailleInitiale(320, 443);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(2));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(2));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 10);
 // Each row is 84 pixels high. The separator sits at y=82 with a height of 1, so it stays inside
 // the row.
 GEN_HauteurLigne = 84;
-SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE, new WDChaine("Zone répétée"));
+SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Zone répétée"));
 GEN_SetStyleLibelle("Segoe WP", -11, 4278190081, false, false, false, -1, 0, 0);
 // Each row attribute is bound to a control's value. ATT_ID on LIB_i is what the selection handler
 // matches against the ad's ID.
-GEN_DeclareAttribut( "ATT_ID", "LIB_i", WDObjet.EPROPRIETE.PROP_VALEUR);
-GEN_DeclareAttribut( "ATT_Prix", "LIB_Prix", WDObjet.EPROPRIETE.PROP_VALEUR);
-GEN_DeclareAttribut( "ATT_Localisation", "LIB_Localisation", WDObjet.EPROPRIETE.PROP_VALEUR);
-GEN_DeclareAttribut( "ATT_Type", "LIB_Type", WDObjet.EPROPRIETE.PROP_VALEUR);
-GEN_DeclareAttribut( "ATT_Photo", "IMG_Photo", WDObjet.EPROPRIETE.PROP_VALEUR);
+GEN_DeclareAttribut( "ATT_ID", "LIB_i", WDObjet.EPROPRIETE.PropValeur);
+GEN_DeclareAttribut( "ATT_Prix", "LIB_Prix", WDObjet.EPROPRIETE.PropValeur);
+GEN_DeclareAttribut( "ATT_Localisation", "LIB_Localisation", WDObjet.EPROPRIETE.PropValeur);
+GEN_DeclareAttribut( "ATT_Type", "LIB_Type", WDObjet.EPROPRIETE.PropValeur);
+GEN_DeclareAttribut( "ATT_Photo", "IMG_Photo", WDObjet.EPROPRIETE.PropValeur);
 _ActiveEcoute();
 
 }
@@ -166,17 +159,17 @@ GEN_QUID = 1489299064;
 GEN_CheckSum = "776304020";
 GEN_Nom = "IMG_Photo";
 GEN_Type = 30001;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(7, 13);
 GEN_SetTailleInitiale(85, 57);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(1));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\maison_orange.png");
-SetPropriete(WDObjet.EPROPRIETE.PROP_PRESENTATION, new WDEntier(6));
-SetPropriete(WDObjet.EPROPRIETE.PROP_OMBRE, new WDEntier(-16777216));
+SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(6));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 
 }
@@ -198,24 +191,24 @@ GEN_QUID = 6174102964;
 GEN_CheckSum = "823156585";
 GEN_Nom = "LIB_Type";
 GEN_Type = 3;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(105, 28);
 GEN_SetTailleInitiale(206, 30);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(2));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(2));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 Valeur = new WDChaine("Type de l'annonce");
-SetPropriete(WDObjet.EPROPRIETE.PROP_MARGEGAUCHE, new WDEntier(0));
-SetPropriete(WDObjet.EPROPRIETE.PROP_MARGEDROITE, new WDEntier(0));
-SetPropriete(WDObjet.EPROPRIETE.PROP_OMBRE, new WDEntier(-16777216));
-SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURPOLICE, new WDEntier(-16777215));
-SetPropriete(WDObjet.EPROPRIETE.PROP_POLICE, new WDChaine("Segoe WP"));
-SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLEPOLICE, new WDEntier(-9));
-SetPropriete(WDObjet.EPROPRIETE.PROP_FININLIGNE, new WDBooleen(true));
-SetPropriete(WDObjet.EPROPRIETE.PROP_MULTILIGNE, new WDBooleen(false));
-SetPropriete(WDObjet.EPROPRIETE.PROP_EDITABLE, new WDBooleen(false));
+SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(true));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 _ActiveEcoute();
 
 }
@@ -237,24 +230,24 @@ GEN_QUID = 6343253264;
 GEN_CheckSum = "824848141";
 GEN_Nom = "LIB_Localisation";
 GEN_Type = 3;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(105, 5);
 GEN_SetTailleInitiale(206, 25);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(3));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(3));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 Valeur = new WDChaine("Localisation");
-SetPropriete(WDObjet.EPROPRIETE.PROP_MARGEGAUCHE, new WDEntier(0));
-SetPropriete(WDObjet.EPROPRIETE.PROP_MARGEDROITE, new WDEntier(0));
-SetPropriete(WDObjet.EPROPRIETE.PROP_OMBRE, new WDEntier(-16777216));
-SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURPOLICE, new WDEntier(-16777215));
-SetPropriete(WDObjet.EPROPRIETE.PROP_POLICE, new WDChaine("Segoe WP"));
-SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLEPOLICE, new WDEntier(-9));
-SetPropriete(WDObjet.EPROPRIETE.PROP_FININLIGNE, new WDBooleen(true));
-SetPropriete(WDObjet.EPROPRIETE.PROP_MULTILIGNE, new WDBooleen(false));
-SetPropriete(WDObjet.EPROPRIETE.PROP_EDITABLE, new WDBooleen(false));
+SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(true));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 _ActiveEcoute();
 
 }
@@ -276,24 +269,24 @@ GEN_QUID = 6483577664;
 GEN_CheckSum = "826251412";
 GEN_Nom = "LIB_Prix";
 GEN_Type = 3;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(115, 51);
 GEN_SetTailleInitiale(196, 25);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(4));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(4));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 Valeur = new WDChaine("1000000 €");
-SetPropriete(WDObjet.EPROPRIETE.PROP_MARGEGAUCHE, new WDEntier(2));
-SetPropriete(WDObjet.EPROPRIETE.PROP_MARGEDROITE, new WDEntier(0));
-SetPropriete(WDObjet.EPROPRIETE.PROP_OMBRE, new WDEntier(-16777216));
-SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURPOLICE, new WDEntier(1526228));
-SetPropriete(WDObjet.EPROPRIETE.PROP_POLICE, new WDChaine("Segoe WP"));
-SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLEPOLICE, new WDEntier(-9));
-SetPropriete(WDObjet.EPROPRIETE.PROP_FININLIGNE, new WDBooleen(true));
-SetPropriete(WDObjet.EPROPRIETE.PROP_MULTILIGNE, new WDBooleen(false));
-SetPropriete(WDObjet.EPROPRIETE.PROP_EDITABLE, new WDBooleen(false));
+SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(2));
+SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(1526228));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(true));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 _ActiveEcoute();
 
 }
@@ -315,17 +308,17 @@ GEN_QUID = 109904253664;
 GEN_CheckSum = "1861176208";
 GEN_Nom = "IMG_Separateur";
 GEN_Type = 30001;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(-1, 82);
 GEN_SetTailleInitiale(320, 1);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(5));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(5));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\separateur.png");
-SetPropriete(WDObjet.EPROPRIETE.PROP_PRESENTATION, new WDEntier(3));
-SetPropriete(WDObjet.EPROPRIETE.PROP_OMBRE, new WDEntier(-16777216));
+SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(3));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 
 }
@@ -382,17 +375,17 @@ GEN_QUID = 78803757064;
 GEN_CheckSum = "1550167863";
 GEN_Nom = "IMG_bg_top";
 GEN_Type = 30001;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(0, 50);
 GEN_SetTailleInitiale(320, 40);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(3));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(3));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\top_bar.png");
-SetPropriete(WDObjet.EPROPRIETE.PROP_PRESENTATION, new WDEntier(3));
-SetPropriete(WDObjet.EPROPRIETE.PROP_OMBRE, new WDEntier(1526228));
+SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(3));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(1526228));
 _ActiveEcoute();
 
 }
@@ -414,24 +407,24 @@ GEN_QUID = 78321489464;
 GEN_CheckSum = "1545342869";
 GEN_Nom = "LIB_Info";
 GEN_Type = 3;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(7, 54);
 GEN_SetTailleInitiale(296, 30);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(4));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(4));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 Valeur = new WDChaine("Chargement en cours...");
-SetPropriete(WDObjet.EPROPRIETE.PROP_MARGEGAUCHE, new WDEntier(0));
-SetPropriete(WDObjet.EPROPRIETE.PROP_MARGEDROITE, new WDEntier(0));
-SetPropriete(WDObjet.EPROPRIETE.PROP_OMBRE, new WDEntier(-16777216));
-SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURPOLICE, new WDEntier(15137531));
-SetPropriete(WDObjet.EPROPRIETE.PROP_POLICE, new WDChaine("Segoe WP"));
-SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLEPOLICE, new WDEntier(-11));
-SetPropriete(WDObjet.EPROPRIETE.PROP_FININLIGNE, new WDBooleen(false));
-SetPropriete(WDObjet.EPROPRIETE.PROP_MULTILIGNE, new WDBooleen(false));
-SetPropriete(WDObjet.EPROPRIETE.PROP_EDITABLE, new WDBooleen(false));
+SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(15137531));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 _ActiveEcoute();
 
 }
@@ -453,17 +446,17 @@ GEN_QUID = 3188734464;
 GEN_CheckSum = "795114919";
 GEN_Nom = "IMG_SansNom1";
 GEN_Type = 30001;
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 GEN_EtatInitial = 0;
 GEN_VisibleInitial = true;
 GEN_SetPositionInitiale(0, 0);
 GEN_SetTailleInitiale(320, 50);
-SetPropriete(WDObjet.EPROPRIETE.PROP_TYPECADRAGE, new WDEntier(5));
+SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(5));
 GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\banniere2.png");
-SetPropriete(WDObjet.EPROPRIETE.PROP_PRESENTATION, new WDEntier(6));
-SetPropriete(WDObjet.EPROPRIETE.PROP_OMBRE, new WDEntier(-16777216));
+SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(6));
+SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 _ActiveEcoute();
 
 }
@@ -652,10 +645,10 @@ Parent = this;
 
 		// The count is read from the zone rather than from the array. With no rows the label says
 		// "Aucun résultat"; otherwise it reads, for example, "12 annonces trouvées.".
-		if (Racine.mWD_ZR_Resultats.GetPropriete(WDObjet.EPROPRIETE.PROP_NBENREGISTREMENT).OpEgal(0)) {
+		if (Racine.mWD_ZR_Resultats.GetPropriete(WDObjet.EPROPRIETE.PropOccurrence).OpEgal(0)) {
 			Racine.mWD_LIB_Info.SetValeur("Aucun résultat");
 		} else {
-			Racine.mWD_LIB_Info.SetValeur(((WDObjet)Racine.mWD_ZR_Resultats.GetPropriete(WDObjet.EPROPRIETE.PROP_NBENREGISTREMENT)).OpPlus(" annonces trouvées."));
+			Racine.mWD_LIB_Info.SetValeur(((WDObjet)Racine.mWD_ZR_Resultats.GetPropriete(WDObjet.EPROPRIETE.PropOccurrence)).OpPlus(" annonces trouvées."));
 		}
 		} // fin AutoNotifieProcedure
 		
@@ -740,8 +733,8 @@ Parent = this;
 		GEN_CheckSum = "829688027";
 		GEN_Nom = "FEN_Résultats";
 		GEN_Type = 1;
-		SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine(""));
-		SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE_NET, new WDChaine(""));
+		SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+		SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 		GEN_OrientationSupportee = 0;
 		GEN_AscenseursAuto = true;
 		GEN_SetModeOuverture(3);

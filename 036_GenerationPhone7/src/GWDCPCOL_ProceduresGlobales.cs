@@ -1,7 +1,6 @@
 using System;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.Core.Attributs;
-using GARRIRO.Public.Core.AppRelEntree;
 using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 using GARRIRO.Public.WL.Chaine;
 using GARRIRO.Public.WL.Fichier;
@@ -259,7 +258,7 @@ namespace GenerationPhone7
 						vWD_Prix.SetValeur(new WDChaine(" ").OpPlus(vWD_Prix));
 					}
 					// Insère les chiffres un par un de la droite vers la gauche
-					vWD_Prix.SetValeur(vWD_sValeur.ExtraitChaine(((WDObjet)(APIChaine.GEN_Taille(vWD_sValeur)).OpMoins(vWD_I)).GetInt(), null).OpPlus(vWD_Prix));
+					vWD_Prix.SetValeur(vWD_sValeur.ExtraitChaine(((WDObjet)(APIChaine.GEN_Taille(vWD_sValeur)).OpMoins(vWD_I)).GetInt()).OpPlus(vWD_Prix));
 					vWD_I.vOpInc();
 				}
 				// --------------------------------

@@ -1,7 +1,5 @@
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.Core.Attributs;
-using GARRIRO.Public.Core.AppRelEntree;
-using GARRIRO.Public.Core.Contexte.ExportEntrepot;
 using GARRIRO.Public.TypeComplexe.POO;
 
 namespace GenerationPhone7

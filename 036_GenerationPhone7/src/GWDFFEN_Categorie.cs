@@ -27,7 +27,7 @@ namespace GenerationPhone7
 				{
 					GEN_Fenetre = Racine;
 					// Option 1 corresponds to a stored count of 0, meaning any number of rooms.
-					SetPropriete(EPROPRIETE.VALEURPARDEFAUT, "Indifférent");
+					SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Indifférent"));
 				} //FIN DE GEN_vInitialiserObjet
 			} //FIN DE GWDSEL_Categorie_Option_0
 			public class GWDSEL_Categorie_Option_1 : WDOptionSelecteur
@@ -37,7 +37,7 @@ namespace GenerationPhone7
 				protected override void GEN_vInitialiserObjet()
 				{
 					GEN_Fenetre = Racine;
-					SetPropriete(EPROPRIETE.VALEURPARDEFAUT, "1");
+					SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("1"));
 				} //FIN DE GEN_vInitialiserObjet
 			} //FIN DE GWDSEL_Categorie_Option_1
 			public class GWDSEL_Categorie_Option_2 : WDOptionSelecteur
@@ -47,7 +47,7 @@ namespace GenerationPhone7
 				protected override void GEN_vInitialiserObjet()
 				{
 					GEN_Fenetre = Racine;
-					SetPropriete(EPROPRIETE.VALEURPARDEFAUT, "2");
+					SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("2"));
 				} //FIN DE GEN_vInitialiserObjet
 			} //FIN DE GWDSEL_Categorie_Option_2
 			public class GWDSEL_Categorie_Option_3 : WDOptionSelecteur
@@ -57,7 +57,7 @@ namespace GenerationPhone7
 				protected override void GEN_vInitialiserObjet()
 				{
 					GEN_Fenetre = Racine;
-					SetPropriete(EPROPRIETE.VALEURPARDEFAUT, "3");
+					SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("3"));
 				} //FIN DE GEN_vInitialiserObjet
 			} //FIN DE GWDSEL_Categorie_Option_3
 			public class GWDSEL_Categorie_Option_4 : WDOptionSelecteur
@@ -67,7 +67,7 @@ namespace GenerationPhone7
 				protected override void GEN_vInitialiserObjet()
 				{
 					GEN_Fenetre = Racine;
-					SetPropriete(EPROPRIETE.VALEURPARDEFAUT, "4");
+					SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("4"));
 				} //FIN DE GEN_vInitialiserObjet
 			} //FIN DE GWDSEL_Categorie_Option_4
 			public class GWDSEL_Categorie_Option_5 : WDOptionSelecteur
@@ -78,7 +78,7 @@ namespace GenerationPhone7
 				{
 					GEN_Fenetre = Racine;
 					// Each option's label matches its count, which is its index minus one.
-					SetPropriete(EPROPRIETE.VALEURPARDEFAUT, "5");
+					SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("5"));
 				} //FIN DE GEN_vInitialiserObjet
 			} //FIN DE GWDSEL_Categorie_Option_5
 			public class GWDSEL_Categorie_Option_6 : WDOptionSelecteur
@@ -88,7 +88,7 @@ namespace GenerationPhone7
 				protected override void GEN_vInitialiserObjet()
 				{
 					GEN_Fenetre = Racine;
-					SetPropriete(EPROPRIETE.VALEURPARDEFAUT, "6");
+					SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("6"));
 				} //FIN DE GEN_vInitialiserObjet
 			} //FIN DE GWDSEL_Categorie_Option_6
 			public GWDFFEN_Categorie Racine;
@@ -124,15 +124,15 @@ namespace GenerationPhone7
 				GEN_CheckSum = "959621009";
 				GEN_Nom = "SEL_Catégorie";
 				GEN_Type = 6;
-				SetPropriete(EPROPRIETE.INFOBULLE, "");
-				SetPropriete(EPROPRIETE.AIDE, "");
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(72, 88);
 				GEN_SetTailleInitiale(176, 385);
-				SetPropriete(EPROPRIETE.NOMBREDOPTIONS, 1);
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 				GEN_SetAncrage(500, 1000, 1000, 1000, 4);
-				SetPropriete(EPROPRIETE.VALEURPARDEFAUT, "Sélecteur");
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Sélecteur"));
 				GEN_SetStyleLibelle("Segoe WP", -11d, 4278190081U, false, false, false, -1, 0, 0);
 				GEN_SetStyleOption("Segoe WP", -11d, 4278190081U, false, false, false);
 				// The modification event is turned on here, so the modification handler runs on
@@ -177,24 +177,24 @@ namespace GenerationPhone7
 				GEN_CheckSum = "873660185";
 				GEN_Nom = "LIB_SansNom1";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.INFOBULLE, "");
-				SetPropriete(EPROPRIETE.AIDE, "");
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(24, 32);
 				GEN_SetTailleInitiale(272, 30);
-				SetPropriete(EPROPRIETE.NBZONESECRITURE, 2);
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 				GEN_SetAncrage(500, 1000, 1000, 1000, 4);
 				Valeur = new WDChaine("Nombre de pièces : ");
-				SetPropriete(EPROPRIETE.VALIGNEMENTTEXTE, 1);
-				SetPropriete(EPROPRIETE.HALIGNEMENTTEXTE, 0);
-				SetPropriete(EPROPRIETE.FOND, -16777216);
-				SetPropriete(EPROPRIETE.EPROP_TransparenceDeFond, -16777215);
-				SetPropriete(EPROPRIETE.PoliceNom, "Segoe WP");
-				SetPropriete(EPROPRIETE.PoliceStyle, -11);
-				SetPropriete(EPROPRIETE.POLICEGRAS, false);
-				SetPropriete(EPROPRIETE.UNDERLINE, false);
-				SetPropriete(EPROPRIETE.ITALIC, false);
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				_ActiveEcoute();
 			} //FIN DE GEN_vInitialiserObjet
 		} //FIN DE GWDLIB_SansNom1
@@ -254,8 +254,8 @@ namespace GenerationPhone7
 			GEN_CheckSum = "805789112";
 			GEN_Nom = "FEN_Catégorie";
 			GEN_Type = 1;
-			SetPropriete(EPROPRIETE.INFOBULLE, "");
-			SetPropriete(EPROPRIETE.AIDE, "");
+			SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 			GEN_OrientationSupportee = 0;
 			GEN_AscenseursAuto = true;
 			GEN_SetModeOuverture(3);

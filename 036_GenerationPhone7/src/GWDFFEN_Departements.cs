@@ -1,5 +1,4 @@
 using GARRIRO.Public.IHM.ChampZR;
-using GARRIRO.Public.IHM.Framework;
 using GARRIRO.Public.IHM.IHMCore;
 using GARRIRO.Public.IHM.ChampLibelle;
 using GARRIRO.Public.IHM.ChampImage;
@@ -178,8 +177,8 @@ namespace GenerationPhone7
 			GEN_CheckSum = "1045471726";
 			GEN_Nom = "FEN_Départements";
 			GEN_Type = 1;
-			this.SetPropriete(WDObjet.EPROPRIETE.PROP_HISTOIRE, new WDChaine(""));
-			this.SetPropriete(WDObjet.EPROPRIETE.PROP_IDENTIFIANT, new WDChaine(""));
+			this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			GEN_OrientationSupportee = 0;
 			GEN_AscenseursAuto = true;
 			// Racine and Parent must be set on the list before GEN_AjouteChamp, because the list's
@@ -215,22 +214,22 @@ namespace GenerationPhone7
 				GEN_CheckSum = "1041689647";
 				GEN_Nom = "ZR_Départements";
 				GEN_Type = 30;
-				this.SetPropriete(WDObjet.EPROPRIETE.PROP_HISTOIRE, new WDChaine(""));
-				this.SetPropriete(WDObjet.EPROPRIETE.PROP_IDENTIFIANT, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(0, 0);
 				GEN_SetTailleInitiale(320, 533);
-				this.SetPropriete(WDObjet.EPROPRIETE.PROP_ORIENTATIONCONSERVEE, new WDEntier(1));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 10);
 				GEN_HauteurLigne = 38;
-				this.SetPropriete(WDObjet.EPROPRIETE.PROP_TOOLTIP, new WDChaine("Zone répétée"));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Zone répétée"));
 				GEN_SetStyleLibelle("Segoe WP", -11.0D, 0xFF000001, false, false, false, -1, 0, 0);
 				// ATT_ID is bound to no label, so the ID is stored on each row but not displayed.
 				// ATT_Numéro and ATT_Nom feed the two labels.
-				GEN_DeclareAttribut("ATT_ID", "", WDObjet.EPROPRIETE.PROP_CHAMPAPOSER);
-				GEN_DeclareAttribut("ATT_Numéro", "LIB_Numéro", WDObjet.EPROPRIETE.PROP_CHAMPAPOSER);
-				GEN_DeclareAttribut("ATT_Nom", "LIB_Nom", WDObjet.EPROPRIETE.PROP_CHAMPAPOSER);
+				GEN_DeclareAttribut("ATT_ID", "", WDObjet.EPROPRIETE.PropValeur);
+				GEN_DeclareAttribut("ATT_Numéro", "LIB_Numéro", WDObjet.EPROPRIETE.PropValeur);
+				GEN_DeclareAttribut("ATT_Nom", "LIB_Nom", WDObjet.EPROPRIETE.PropValeur);
 				_ActiveEcoute();
 			}
 			/// <summary>
@@ -310,25 +309,25 @@ namespace GenerationPhone7
 						GEN_CheckSum = "1043672812";
 						GEN_Nom = "LIB_Numéro";
 						GEN_Type = 3;
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_HISTOIRE, new WDChaine(""));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_IDENTIFIANT, new WDChaine(""));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 						GEN_EtatInitial = 0;
 						GEN_VisibleInitial = true;
 						GEN_SetPositionInitiale(17, 4);
 						GEN_SetTailleInitiale(28, 30);
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_ORIENTATIONCONSERVEE, new WDEntier(1));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 						// Design-time sample text, replaced by ATT_Numéro on each row.
 						this.Valeur = new WDChaine("34");
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLEPOLICE, new WDEntier(0));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURTEXTE, new WDEntier(0));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURFOND, new WDEntier(-16777216));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURDEBUTDEGRADE, new WDEntier(-16777215));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_NOMPOLICE, new WDChaine("Segoe WP"));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLECARACTERESPOLICE, new WDEntier(-11));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_GRAS, new WDBooleen(false));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_ITALIQUE, new WDBooleen(false));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_SOULIGNE, new WDBooleen(false));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						_ActiveEcoute();
 					}
 					protected void _ActiveEcoute()
@@ -355,25 +354,25 @@ namespace GenerationPhone7
 						GEN_CheckSum = "1044263826";
 						GEN_Nom = "LIB_Nom";
 						GEN_Type = 3;
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_HISTOIRE, new WDChaine(""));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_IDENTIFIANT, new WDChaine(""));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 						GEN_EtatInitial = 0;
 						GEN_VisibleInitial = true;
 						GEN_SetPositionInitiale(78, 4);
 						GEN_SetTailleInitiale(213, 30);
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_ORIENTATIONCONSERVEE, new WDEntier(2));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(2));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 						// Design-time sample text, replaced by ATT_Nom on each row.
 						this.Valeur = new WDChaine("Hérault");
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLEPOLICE, new WDEntier(0));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURTEXTE, new WDEntier(0));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURFOND, new WDEntier(-16777216));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURDEBUTDEGRADE, new WDEntier(-16777215));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_NOMPOLICE, new WDChaine("Segoe WP"));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLECARACTERESPOLICE, new WDEntier(-11));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_GRAS, new WDBooleen(false));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_ITALIQUE, new WDBooleen(false));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_SOULIGNE, new WDBooleen(false));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						_ActiveEcoute();
 					}
 					protected void _ActiveEcoute()
@@ -400,25 +399,25 @@ namespace GenerationPhone7
 						GEN_CheckSum = "1044871203";
 						GEN_Nom = "LIB_SansNom1";
 						GEN_Type = 3;
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_HISTOIRE, new WDChaine(""));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_IDENTIFIANT, new WDChaine(""));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 						GEN_EtatInitial = 0;
 						GEN_VisibleInitial = true;
 						GEN_SetPositionInitiale(55, 4);
 						GEN_SetTailleInitiale(13, 30);
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_ORIENTATIONCONSERVEE, new WDEntier(3));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(3));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 						// Fixed separator shown between the number and the name on every row.
 						this.Valeur = new WDChaine("-");
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLEPOLICE, new WDEntier(0));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURTEXTE, new WDEntier(0));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURFOND, new WDEntier(-16777216));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURDEBUTDEGRADE, new WDEntier(-16777215));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_NOMPOLICE, new WDChaine("Segoe WP"));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_TAILLECARACTERESPOLICE, new WDEntier(-11));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_GRAS, new WDBooleen(false));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_ITALIQUE, new WDBooleen(false));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_SOULIGNE, new WDBooleen(false));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						_ActiveEcoute();
 					}
 					protected void _ActiveEcoute()
@@ -445,8 +444,8 @@ namespace GenerationPhone7
 						GEN_CheckSum = "1873603678";
 						GEN_Nom = "IMG_Separateur";
 						GEN_Type = 30001;
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_HISTOIRE, new WDChaine(""));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_IDENTIFIANT, new WDChaine(""));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 						GEN_EtatInitial = 0;
 						GEN_VisibleInitial = true;
 						// A 1-pixel line at y 37, just inside the 38-pixel row height set by
@@ -455,11 +454,11 @@ namespace GenerationPhone7
 						// list.
 						GEN_SetPositionInitiale(-4, 37);
 						GEN_SetTailleInitiale(320, 1);
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_ORIENTATIONCONSERVEE, new WDEntier(4));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(4));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 						GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\separateur.png");
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_DIMENSIONSIMAGE, new WDEntier(3));
-						this.SetPropriete(WDObjet.EPROPRIETE.PROP_COULEURFOND, new WDEntier(-16777216));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(3));
+						this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 						_ActiveEcoute();
 					}
 					protected void _ActiveEcoute()

@@ -4,18 +4,9 @@ namespace GenerationPhone7
 
 	using GARRIRO.Public.IHM;
 	using GARRIRO.Public.IHM.IHMCore;
-	using GARRIRO.Public.Core.Classes;
-	using GARRIRO.Public.Core.Classes.Voila;
 	using GARRIRO.Public.Core.Contexte;
-	using GARRIRO.Public.Core.Device;
-	using GARRIRO.Public.Core.Tables;
 	using GARRIRO.Public.Core.Types;
-	using GARRIRO.Public.Core.XML.XDD;
-	using GARRIRO.Public.Core.XML.XML;
-	using GARRIRO.Public.Core.XML.HTTP;
 	using GARRIRO.Public.WL.Tableau;
-	using GARRIRO.Public.WL.Application;
-	using GARRIRO.Public.WL.Presse_papier;
 	using GARRIRO.Public.WL.Chaine;
 	using GARRIRO.Public.WL.Couleur;
 				
@@ -36,19 +27,19 @@ namespace GenerationPhone7
 				GEN_CheckSum = "1364125880";
 				GEN_Nom = "IMG_SansNom2";
 				GEN_Type = 30001;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// The bottom background band starts at y 415. That is where the price, location
 				// and type rows begin, just under the description, which ends at 275+140.
 				GEN_SetPositionInitiale(0, 415);
 				GEN_SetTailleInitiale(320, 121);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				GEN_ValeurInitiale = new WDChaine(@"D:\Mes Projets Mobile\16\FENVALIN\FENVALIN_TECH_WX16_LIVRABLE\Exemples Locaux Pour MAJ\WP7 Immo\images\bg_clic.png");
-				SetPropriete(EPROPRIETE.PROPRIETE_METHODE_REDIMENSION, new WDEntier(3));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(0xc0c0c0));
+				SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(3));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0xc0c0c0));
 				_ActiveEcoute();
 			}
 			
@@ -71,19 +62,19 @@ namespace GenerationPhone7
 				GEN_CheckSum = "1357483877";
 				GEN_Nom = "IMG_SansNom1";
 				GEN_Type = 30001;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// The top bar covers y 0 to 64. The name label and the star, with lower z-order
 				// values, are drawn over it.
 				GEN_SetPositionInitiale(0, 0);
 				GEN_SetTailleInitiale(320, 64);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(2));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				GEN_ValeurInitiale = new WDChaine(@"D:\Mes Projets Mobile\16\FENVALIN\FENVALIN_TECH_WX16_LIVRABLE\Exemples Locaux Pour MAJ\WP7 Immo\images\top_bar.png");
-				SetPropriete(EPROPRIETE.PROPRIETE_METHODE_REDIMENSION, new WDEntier(3));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(1526228));
+				SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(3));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(1526228));
 				_ActiveEcoute();
 			}
 			
@@ -106,8 +97,8 @@ namespace GenerationPhone7
 				GEN_CheckSum = "1927792817";
 				GEN_Nom = "IMG_SansNom3";
 				GEN_Type = 30001;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// This frame is 8 px larger than the photo on every side. The photo sits at
@@ -115,13 +106,13 @@ namespace GenerationPhone7
 				// against 3) puts it on top.
 				GEN_SetPositionInitiale(22, 62);
 				GEN_SetTailleInitiale(276, 211);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(3));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
 				// The centred horizontal anchoring matches IMG_Photo, so the frame and the photo
 				// stay aligned when the width changes.
 				GEN_SetAncrage(500, 1000, 1000, 1000, 4);
 				GEN_ValeurInitiale = new WDChaine(@"D:\Mes Projets Mobile\16\FENVALIN\FENVALIN_TECH_WX16_LIVRABLE\Exemples Locaux Pour MAJ\WP7 Immo\images\bg_clic.png");
-				SetPropriete(EPROPRIETE.PROPRIETE_METHODE_REDIMENSION, new WDEntier(3));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(0xc0c0c0));
+				SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(3));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(0xc0c0c0));
 				_ActiveEcoute();
 			}
 			
@@ -144,21 +135,21 @@ namespace GenerationPhone7
 				GEN_CheckSum = "871510056";
 				GEN_Nom = "IMG_Photo";
 				GEN_Type = 30001;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// The photo geometry is tied to IMG_SansNom3. Moving or resizing one without the
 				// other breaks the 8 px border.
 				GEN_SetPositionInitiale(30, 70);
 				GEN_SetTailleInitiale(260, 195);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(4));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(4));
 				GEN_SetAncrage(500, 1000, 1000, 1000, 4);
 				GEN_ValeurInitiale = new WDChaine(@"D:\Mes Projets Mobile\16\FENVALIN\FENVALIN_TECH_WX16_LIVRABLE\Exemples Locaux Pour MAJ\WP7 Immo\maison.png");
 				// Resize method 6 differs from the backgrounds' 3, so photos of other sizes are
 				// handled differently from the stretched background images.
-				SetPropriete(EPROPRIETE.PROPRIETE_METHODE_REDIMENSION, new WDEntier(6));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 			
@@ -181,25 +172,25 @@ namespace GenerationPhone7
 				GEN_CheckSum = "871823731";
 				GEN_Nom = "LIB_Nom";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(6, -2);
 				GEN_SetTailleInitiale(263, 61);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(5));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(5));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				// This placeholder stays visible until fWD_rafraichitChamps sets the listing name.
 				this.Valeur = new WDChaine("Chargement...");
-				SetPropriete(EPROPRIETE.PROPRIETE_TEXTE_ALIGNEMENT, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_BORDURE_TYPE_CADRE, new WDEntier(1));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DU_TEXTE, new WDEntier(15137531));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_TAILLE, new WDEntier(-11));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(15137531));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -222,8 +213,8 @@ namespace GenerationPhone7
 				GEN_CheckSum = "873985517";
 				GEN_Nom = "LIB_SansNom1";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// The caption labels and the value labels share rows at y 422, 452 and 481. Each
@@ -231,18 +222,18 @@ namespace GenerationPhone7
 				// px gap.
 				GEN_SetPositionInitiale(9, 422);
 				GEN_SetTailleInitiale(71, 25);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(6));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(6));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 				this.Valeur = new WDChaine("Prix : ");
-				SetPropriete(EPROPRIETE.PROPRIETE_TEXTE_ALIGNEMENT, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_BORDURE_TYPE_CADRE, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DU_TEXTE, new WDEntier(4014913));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_TAILLE, new WDEntier(-9));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(4014913));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -265,24 +256,24 @@ namespace GenerationPhone7
 				GEN_CheckSum = "874522532";
 				GEN_Nom = "LIB_SansNom2";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(9, 452);
 				GEN_SetTailleInitiale(71, 25);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(7));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(7));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 				this.Valeur = new WDChaine("Situé à : ");
-				SetPropriete(EPROPRIETE.PROPRIETE_TEXTE_ALIGNEMENT, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_BORDURE_TYPE_CADRE, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DU_TEXTE, new WDEntier(4014913));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_TAILLE, new WDEntier(-9));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(4014913));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -305,24 +296,24 @@ namespace GenerationPhone7
 				GEN_CheckSum = "875193367";
 				GEN_Nom = "LIB_SansNom3";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(9, 481);
 				GEN_SetTailleInitiale(71, 25);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(8));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(8));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 				this.Valeur = new WDChaine("Type : ");
-				SetPropriete(EPROPRIETE.PROPRIETE_TEXTE_ALIGNEMENT, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_BORDURE_TYPE_CADRE, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DU_TEXTE, new WDEntier(4014913));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_TAILLE, new WDEntier(-9));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(4014913));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -345,28 +336,28 @@ namespace GenerationPhone7
 				GEN_CheckSum = "876784548";
 				GEN_Nom = "LIB_Prix";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// The price uses the same row as the "Prix : " caption. Its text is empty until
 				// the refresh fills it from the formatted price.
 				GEN_SetPositionInitiale(82, 422);
 				GEN_SetTailleInitiale(227, 25);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(9));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(9));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				this.Valeur = new WDChaine("");
-				SetPropriete(EPROPRIETE.PROPRIETE_TEXTE_ALIGNEMENT, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_BORDURE_TYPE_CADRE, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DU_TEXTE, new WDEntier(1526228));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_TAILLE, new WDEntier(-9));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(1526228));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
 				// Only the price value is bold. The other value labels share its colour but not
 				// its weight.
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_GRAS, new WDBooleen(true));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(true));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -389,24 +380,24 @@ namespace GenerationPhone7
 				GEN_CheckSum = "877603367";
 				GEN_Nom = "LIB_Localisation";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(82, 452);
 				GEN_SetTailleInitiale(227, 25);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(10));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(10));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				this.Valeur = new WDChaine("");
-				SetPropriete(EPROPRIETE.PROPRIETE_TEXTE_ALIGNEMENT, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_BORDURE_TYPE_CADRE, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DU_TEXTE, new WDEntier(1526228));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_TAILLE, new WDEntier(-9));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(1526228));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -429,26 +420,26 @@ namespace GenerationPhone7
 				GEN_CheckSum = "879615670";
 				GEN_Nom = "LIB_Type";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(82, 481);
 				// LIB_Type is twice the height of the other value rows because its text spans two
 				// lines.
 				GEN_SetTailleInitiale(227, 49);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(11));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(11));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				this.Valeur = new WDChaine("");
-				SetPropriete(EPROPRIETE.PROPRIETE_TEXTE_ALIGNEMENT, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_BORDURE_TYPE_CADRE, new WDEntier(0));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DU_TEXTE, new WDEntier(1526228));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_TAILLE, new WDEntier(-9));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_GRAS, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_ITALIQUE, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.PROPRIETE_POLICE_STYLE_SOULIGNE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(1526228));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -471,19 +462,19 @@ namespace GenerationPhone7
 				GEN_CheckSum = "908841159";
 				GEN_Nom = "IMG_Fav_off";
 				GEN_Type = 30001;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// This field sits at a negative X, outside the visible area. It is never shown to
 				// the user and only holds the "off" star picture that IMG_Fav copies.
 				GEN_SetPositionInitiale(-252, 72);
 				GEN_SetTailleInitiale(48, 48);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(12));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(12));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 				GEN_ValeurInitiale = new WDChaine(@"D:\Mes Projets Mobile\16\FENVALIN\FENVALIN_TECH_WX16_LIVRABLE\Exemples Locaux Pour MAJ\WP7 Immo\images\etoile_off.png");
-				SetPropriete(EPROPRIETE.PROPRIETE_METHODE_REDIMENSION, new WDEntier(6));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 			
@@ -506,19 +497,19 @@ namespace GenerationPhone7
 				GEN_CheckSum = "909346461";
 				GEN_Nom = "IMG_Fav_on";
 				GEN_Type = 30001;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// Like IMG_Fav_off, this field is placed off-screen and only holds the "on" star
 				// picture used by IMG_Fav.
 				GEN_SetPositionInitiale(-250, 133);
 				GEN_SetTailleInitiale(48, 48);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(13));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(13));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 				GEN_ValeurInitiale = new WDChaine(@"D:\Mes Projets Mobile\16\FENVALIN\FENVALIN_TECH_WX16_LIVRABLE\Exemples Locaux Pour MAJ\WP7 Immo\images\etoile_on.png");
-				SetPropriete(EPROPRIETE.PROPRIETE_METHODE_REDIMENSION, new WDEntier(6));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 			
@@ -541,19 +532,19 @@ namespace GenerationPhone7
 				GEN_CheckSum = "910420897";
 				GEN_Nom = "IMG_Fav";
 				GEN_Type = 30001;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				// The star sits at the right end of the top bar, beside the name label, which ends
 				// at x 269.
 				GEN_SetPositionInitiale(275, 11);
 				GEN_SetTailleInitiale(37, 37);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(14));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(14));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 4);
 				GEN_ValeurInitiale = new WDChaine(@"D:\Mes Projets Mobile\16\FENVALIN\FENVALIN_TECH_WX16_LIVRABLE\Exemples Locaux Pour MAJ\WP7 Immo\images\etoile_off.png");
-				SetPropriete(EPROPRIETE.PROPRIETE_METHODE_REDIMENSION, new WDEntier(6));
-				SetPropriete(EPROPRIETE.PROPRIETE_COULEUR_DE_FOND, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 			
@@ -617,21 +608,19 @@ namespace GenerationPhone7
 				GEN_CheckSum = "850236771";
 				GEN_Nom = "HTM_Description";
 				GEN_Type = 23;
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-				SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(11, 275);
 				GEN_SetTailleInitiale(298, 140);
-				SetPropriete(EPROPRIETE.PROPRIETE_ZORDER, new WDEntier(15));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(15));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
-				SetPropriete(EPROPRIETE.PROPRIETE_TYPE_LIBELLE, new WDChaine("HTML"));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("HTML"));
 				GEN_SetStyleLibelle("MS Shell Dlg", -6d, 0u, false, false, false, -1, 0, 0);
 				// This placeholder page is replaced in full by the page built in
 				// fWD_rafraichitChamps, which sets the theme colours.
 				GEN_ValeurInitiale = new WDChaine(@"<html><body style=""""background-color:#f5f4e0"""">Chargement...</body></html>");
-				// Line wrapping is on so that long descriptions stay within the 298 px width.
-				SetPropriete(EPROPRIETE.PROPRIETE_RENVOI_A_LA_LIGNE, new WDEntier(1));
 				_ActiveEcoute();
 			}
 			
@@ -832,8 +821,8 @@ namespace GenerationPhone7
 			GEN_CheckSum = "869068177";
 			GEN_Nom = "FEN_Détails";
 			GEN_Type = 1;
-			SetPropriete(EPROPRIETE.PROPRIETE_CONTENU, new WDChaine(""));
-			SetPropriete(EPROPRIETE.PROPRIETE_CONTENUEN_COURS, new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 			// Orientation and open mode are set before any field is added to the window.
 			GEN_OrientationSupportee = 0;
 			GEN_AscenseursAuto = true;

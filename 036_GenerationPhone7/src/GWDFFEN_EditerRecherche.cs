@@ -1,15 +1,6 @@
 namespace GenerationPhone7
 {
-	using GarriRo.WM.Mobile.VM;
-	using GarriRo.WM.Mobile.UI;
-	using GarriRo.WM.Mobile.VM.wdgphone;
-	using GarriRo.WM.Mobile.UI.wdgphone;
 
-	using GARRIRO.U.U;
-	using GARRIRO.U.U.I;
-	using GARRIRO.U.U.V;
-	using GARRIRO.U.U.T;
-	using GARRIRO.U.U.T.T;
 	using GARRIRO.Public.IHM;
 	using GARRIRO.Public.IHM.Menu;
 	using GARRIRO.Public.IHM.IHMCore;
@@ -20,10 +11,7 @@ namespace GenerationPhone7
 	using GARRIRO.Public.WL.IHMCore;
 	using GARRIRO.Public.WL.Tableau;
 	using GARRIRO.Public.Core.Types;
-	using GARRIRO.Public.Core.Types.Indirection;
-	using GARRIRO.Public.WL.BD.NF;
 	using GARRIRO.Public.Core.Contexte;
-	using GARRIRO.Public.Core.Debuggueur;
 	using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 	
 	
@@ -43,17 +31,17 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "782335075";
 				base.GEN_Nom = "IMG_SansNom1";
 				base.GEN_Type = 30001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(0, 0);
 				base.GEN_SetTailleInitiale(320, 50);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(12));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(12));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
 				base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\banniere2.png");
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_MODE3DPARTIEINACTIVE, new WDEntier(6));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_COULEURINTERPOLATION, new WDEntier((int) -16777216));
+				base.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+				base.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier((int) -16777216));
 				_ActiveEcoute();
 			}
 			
@@ -74,17 +62,17 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "836960839";
 				base.GEN_Nom = "IMG_SansNom2";
 				base.GEN_Type = 30001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(2, 177);
 				base.GEN_SetTailleInitiale(316, 53);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(9));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(9));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
 				base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\bg_clic.png");
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_MODE3DPARTIEINACTIVE, new WDEntier(3));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_COULEURINTERPOLATION, new WDEntier((int) -16777216));
+				base.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(3));
+				base.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier((int) -16777216));
 				_ActiveEcoute();
 			}
 			
@@ -115,17 +103,17 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "839139657";
 				base.GEN_Nom = "IMG_SansNom3";
 				base.GEN_Type = 30001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(2, 235);
 				base.GEN_SetTailleInitiale(316, 56);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(10));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(10));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
 				base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\bg_clic.png");
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_MODE3DPARTIEINACTIVE, new WDEntier(3));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_COULEURINTERPOLATION, new WDEntier((int) -16777216));
+				base.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(3));
+				base.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier((int) -16777216));
 				_ActiveEcoute();
 			}
 			
@@ -155,17 +143,17 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "841385450";
 				base.GEN_Nom = "IMG_SansNom4";
 				base.GEN_Type = 30001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(2, 293);
 				base.GEN_SetTailleInitiale(316, 57);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(11));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(11));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
 				base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\bg_clic.png");
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_MODE3DPARTIEINACTIVE, new WDEntier(3));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_COULEURINTERPOLATION, new WDEntier((int) -16777216));
+				base.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(3));
+				base.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier((int) -16777216));
 				_ActiveEcoute();
 			}
 			
@@ -195,17 +183,17 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "811806276";
 				base.GEN_Nom = "IMG_Clic1";
 				base.GEN_Type = 30001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(2, 113);
 				base.GEN_SetTailleInitiale(316, 64);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(8));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(8));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
 				base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\bg_clic.png");
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_MODE3DPARTIEINACTIVE, new WDEntier(3));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_COULEURINTERPOLATION, new WDEntier((int) -16777216));
+				base.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(3));
+				base.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier((int) -16777216));
 				_ActiveEcoute();
 			}
 			
@@ -235,22 +223,22 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "767662848";
 				base.GEN_Nom = "SAI_Localisation";
 				base.GEN_Type = 20001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(8, 122);
 				base.GEN_SetTailleInitiale(304, 44);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(1));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
-				base.GEN_TypeSaisie = ETypeSaisie.ETYPESAISIE_NORMAL;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Localisation : "));
+				base.GEN_TypeSaisie = 0;
+				base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Localisation : "));
 				base.GEN_SetStyleLibelle("Segoe WP", -11, 0xFF000001, false, false, false, 4, 0, 0);
 				base.GEN_SetStyleSaisie("Trebuchet MS", -11, 0xFF000001, false, false);
 				base.GEN_PositionZoneSaisie = 146;
 				base.GEN_LargeurZoneSaisie = 166;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_ALIGNEMENTTEXTE, new WDEntier(0));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_SAISIESECURISEE, new WDBooleen(false));
+				base.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				base.SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -271,22 +259,22 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "769379629";
 				base.GEN_Nom = "SAI_Nom";
 				base.GEN_Type = 20001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(8, 64);
 				base.GEN_SetTailleInitiale(304, 44);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(2));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
-				base.GEN_TypeSaisie = ETypeSaisie.ETYPESAISIE_NORMAL;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Nom : "));
+				base.GEN_TypeSaisie = 0;
+				base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Nom : "));
 				base.GEN_SetStyleLibelle("Segoe WP", -11, 0xFF000001, false, false, false, 4, 0, 0);
 				base.GEN_SetStyleSaisie("Trebuchet MS", -11, 0xFF000001, false, false);
 				base.GEN_PositionZoneSaisie = 146;
 				base.GEN_LargeurZoneSaisie = 166;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_ALIGNEMENTTEXTE, new WDEntier(0));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_SAISIESECURISEE, new WDBooleen(false));
+				base.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				base.SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -307,22 +295,22 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "770783387";
 				base.GEN_Nom = "SAI_Catégorie";
 				base.GEN_Type = 20001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(8, 181);
 				base.GEN_SetTailleInitiale(304, 44);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(3));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
-				base.GEN_TypeSaisie = ETypeSaisie.ETYPESAISIE_NORMAL;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Catégorie : "));
+				base.GEN_TypeSaisie = 0;
+				base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Catégorie : "));
 				base.GEN_SetStyleLibelle("Segoe WP", -11, 0xFF000001, false, false, false, 4, 0, 0);
 				base.GEN_SetStyleSaisie("Trebuchet MS", -11, 0xFF000001, false, false);
 				base.GEN_PositionZoneSaisie = 146;
 				base.GEN_LargeurZoneSaisie = 166;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_ALIGNEMENTTEXTE, new WDEntier(0));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_SAISIESECURISEE, new WDBooleen(false));
+				base.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				base.SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -343,22 +331,22 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "771132023";
 				base.GEN_Nom = "SAI_Superficie";
 				base.GEN_Type = 20001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(8, 241);
 				base.GEN_SetTailleInitiale(304, 44);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(4));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(4));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
-				base.GEN_TypeSaisie = ETypeSaisie.ETYPESAISIE_NORMAL;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Superficie : "));
+				base.GEN_TypeSaisie = 0;
+				base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Superficie : "));
 				base.GEN_SetStyleLibelle("Segoe WP", -11, 0xFF000001, false, false, false, 4, 0, 0);
 				base.GEN_SetStyleSaisie("Trebuchet MS", -11, 0xFF000001, false, false);
 				base.GEN_PositionZoneSaisie = 146;
 				base.GEN_LargeurZoneSaisie = 166;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_ALIGNEMENTTEXTE, new WDEntier(0));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_SAISIESECURISEE, new WDBooleen(false));
+				base.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				base.SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -379,22 +367,22 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "771549396";
 				base.GEN_Nom = "SAI_Prix";
 				base.GEN_Type = 20001;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(8, 299);
 				base.GEN_SetTailleInitiale(304, 44);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(5));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(5));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x8);
-				base.GEN_TypeSaisie = ETypeSaisie.ETYPESAISIE_NORMAL;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Prix : "));
+				base.GEN_TypeSaisie = 0;
+				base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Prix : "));
 				base.GEN_SetStyleLibelle("Segoe WP", -11, 0xFF000001, false, false, false, 4, 0, 0);
 				base.GEN_SetStyleSaisie("Trebuchet MS", -11, 0xFF000001, false, false);
 				base.GEN_PositionZoneSaisie = 146;
 				base.GEN_LargeurZoneSaisie = 166;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_ALIGNEMENTTEXTE, new WDEntier(0));
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_SAISIESECURISEE, new WDBooleen(false));
+				base.SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDEntier(0));
+				base.SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 			
@@ -415,7 +403,7 @@ namespace GenerationPhone7
 				protected override void GEN_vInitialiserObjet()
 				{
 					base.GEN_Fenetre = Racine;
-					base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Achat"));
+					base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Achat"));
 				}
 			}
 			
@@ -427,7 +415,7 @@ namespace GenerationPhone7
 				protected override void GEN_vInitialiserObjet()
 				{
 					base.GEN_Fenetre = Racine;
-					base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Location"));
+					base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Location"));
 				}
 			}
 			
@@ -450,15 +438,15 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "774267633";
 				base.GEN_Nom = "SEL_Type";
 				base.GEN_Type = 6;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(8, 361);
 				base.GEN_SetTailleInitiale(151, 107);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(6));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(6));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x0);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Sélecteur"));
+				base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Sélecteur"));
 				base.GEN_SetStyleLibelle("Segoe WP", -11, 0xFF000001, false, false, false, -1, 0, 0);
 				base.GEN_SetStyleOption("Segoe WP", -11, 0xFF000001, false, false, false);
 				_ActiveEcoute();
@@ -481,8 +469,8 @@ namespace GenerationPhone7
 				protected override void GEN_vInitialiserObjet()
 				{
 					base.GEN_Fenetre = Racine;
-					base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Maison"));
-					base.SetPropriete(EPROPRIETE.EPROPRIETE_OPTIONSELECTIONNEE, new WDBooleen(false));
+					base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Maison"));
+					base.SetPropriete(EPROPRIETE.PropValeur, new WDBooleen(false));
 				}
 			}
 			
@@ -494,8 +482,8 @@ namespace GenerationPhone7
 				protected override void GEN_vInitialiserObjet()
 				{
 					base.GEN_Fenetre = Racine;
-					base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Appartement"));
-					base.SetPropriete(EPROPRIETE.EPROPRIETE_OPTIONSELECTIONNEE, new WDBooleen(false));
+					base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Appartement"));
+					base.SetPropriete(EPROPRIETE.PropValeur, new WDBooleen(false));
 				}
 			}
 			
@@ -518,15 +506,15 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "776374107";
 				base.GEN_Nom = "INT_Type";
 				base.GEN_Type = 5;
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-				base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-				base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+				base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(143, 361);
 				base.GEN_SetTailleInitiale(186, 107);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_TOUSCLICS, new WDEntier(7));
+				base.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(7));
 				base.GEN_SetAncrage(0x3E8, 0x3E8, 0x3E8, 0x3E8, 0x0);
-				base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine(""));
+				base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine(""));
 				base.GEN_SetStyleLibelle("Segoe WP", -11, 0xFF000001, false, false, false, -1, 0, 0);
 				base.GEN_NombreColonne = 0x1;
 				base.GEN_SetStyleOption("Segoe WP", -11, 0xFF000001, false, false, false);
@@ -556,9 +544,9 @@ namespace GenerationPhone7
 					base.GEN_QUID = 14230861864;
 					base.GEN_Nom = "OPT_Menu";
 					base.GEN_Type = 40001;
-					base.SetPropriete(EPROPRIETE.EPROPRIETE_IMAGE, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\recherche.png"));
-					base.SetPropriete(EPROPRIETE.EPROPRIETE_NOMSECTIONINI, new WDChaine("Lancer la recherche"));
-					base.GEN_EtatInitial = EAJETER.EAJETER_NORMAL;
+					base.SetPropriete(EPROPRIETE.PropImage, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\recherche.png"));
+					base.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Lancer la recherche"));
+					base.GEN_EtatInitial = 0;
 				}
 				
 				protected override WDObjet GEN_vPCODE_SelectionMenu(PCodeEnCours pcode)
@@ -747,7 +735,7 @@ namespace GenerationPhone7
 				// FEN_EditerRecherche.LanceRecherche.249 = SEL_Type
 				((GWDCSTRecherche)((GWDCSTRecherche)Parent.vWD_gstRecherche)).mWD_nTypeTransaction.SetValeur(Racine.mWD_SEL_Type);
 				// FEN_EditerRecherche.LanceRecherche.247 (Si)
-				if (((WDObjet)( ((WDObjet)( Racine.mWD_INT_Type.GetSousElement(1)))).GetBool()) && ((WDObjet)( ((WDObjet)( Racine.mWD_INT_Type.GetSousElement(2)))).GetBool()))
+				if (((WDObjet)( Racine.mWD_INT_Type.GetSousElement(1))).GetBool() && ((WDObjet)( Racine.mWD_INT_Type.GetSousElement(2))).GetBool())
 				{
 					// FEN_EditerRecherche.LanceRecherche.247.248 = 0
 					((GWDCSTRecherche)((GWDCSTRecherche)Parent.vWD_gstRecherche)).mWD_nTypeBien.SetValeur(0);
@@ -755,7 +743,7 @@ namespace GenerationPhone7
 				else
 				{
 					// FEN_EditerRecherche.LanceRecherche.247.250 = SI(INT_Type.1, 2, 1)
-					((GWDCSTRecherche)((GWDCSTRecherche)Parent.vWD_gstRecherche)).mWD_nTypeBien.SetValeur(((WDObjet)( ((WDObjet)( Racine.mWD_INT_Type.GetSousElement(1)))).GetBool()) ? new WDEntier(2) : new WDEntier(1));
+					((GWDCSTRecherche)((GWDCSTRecherche)Parent.vWD_gstRecherche)).mWD_nTypeBien.SetValeur(((WDObjet)( Racine.mWD_INT_Type.GetSousElement(1))).GetBool() ? new WDEntier(2) : new WDEntier(1));
 				}
 				// FEN_EditerRecherche.LanceRecherche.28 (Si)
 				if (Parent.vWD_gnIDRecherche.OpEgal(0))
@@ -774,7 +762,7 @@ namespace GenerationPhone7
 					WDObjet	vLnIndex_28 = new WDEntier(1);
 					// Every entry is visited, with no early exit. Each entry whose ID matches is
 					// overwritten, so duplicate IDs are all replaced.
-					while (((WDObjet)( ((WDObjet)( vLnIndex_28)).OpInfEgal( vLnIndex))).GetBool())
+					while (((WDObjet)( vLnIndex_28)).OpInfEgal( vLnIndex))
 					{
 						// FEN_EditerRecherche.LanceRecherche.28.33 (Si)
 						if (((WDObjet)( ((GWDCSTRecherche)((GWDCSTRecherche)GWDPWP7_Immo.vWD_gtabRecherche.GetSousElement( vLnIndex_28))).mWD_nID)).OpEgal( ((GWDCSTRecherche)((GWDCSTRecherche)Parent.vWD_gstRecherche)).mWD_nID))
@@ -831,7 +819,7 @@ namespace GenerationPhone7
 				WDObjet	vLnIndex	= new WDEntier(APITableau.GEN_TableauOccurrence(GWDPWP7_Immo.vWD_gtabRecherche));
 				// FEN_EditerRecherche.Déclarations globales.9 (Pour chaque élément de Tableau)
 				WDObjet	vLnIndex_9 = new WDEntier(1);
-				while (((WDObjet)( ((WDObjet)( vLnIndex_9)).OpInfEgal( vLnIndex))).GetBool())
+				while (((WDObjet)( vLnIndex_9)).OpInfEgal( vLnIndex))
 				{
 					// FEN_EditerRecherche.Déclarations globales.12 (Si)
 					if (((WDObjet)( ((GWDCSTRecherche)((GWDCSTRecherche)GWDPWP7_Immo.vWD_gtabRecherche.GetSousElement( vLnIndex_9))).mWD_nID)).OpEgal( Parent.vWD_gnIDRecherche))
@@ -876,11 +864,11 @@ namespace GenerationPhone7
 			base.GEN_CheckSum = "833145424";
 			base.GEN_Nom = "FEN_EditerRecherche";
 			base.GEN_Type = 1;
-			base.SetPropriete(EPROPRIETE.EPROPRIETE_INDICEIMAGE, new WDChaine(""));
-			base.SetPropriete(EPROPRIETE.GEN_TYPEUTILISATIONIMAGE, new WDChaine(""));
-			base.GEN_OrientationSupportee = EOrientation.EORIENTATION_PORTRAIT;
+			base.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+			base.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
+			base.GEN_OrientationSupportee = 0;
 			base.GEN_AscenseursAuto = true;
-			// The portrait-only window registers its fields in this order, and the menu is
+			// The window registers its fields in this order, and the menu is
 			// attached last as the main menu.
 			base.GEN_SetModeOuverture(3);
 			_ActiveEcoute();

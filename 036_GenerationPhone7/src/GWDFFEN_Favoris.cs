@@ -3,6 +3,7 @@ namespace GenerationPhone7
 	using System;
 	using System.Runtime.CompilerServices;
 	using GARRIRO.Public.Core.Contexte;
+	using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 	using GARRIRO.Public.Core.Types;
 	using GARRIRO.Public.IHM.ChampImage;
 	using GARRIRO.Public.IHM.ChampLibelle;
@@ -15,9 +16,6 @@ namespace GenerationPhone7
 	using GARRIRO.Public.WL.Tableau;
 	using GARRIRO.Public.WL.VM;
 	using GARRIRO.U.T.T;
-	using T.T.T.T;
-	using GARRIRO.U.U;
-	using GARRIRO.U.U.V;
 
 	public class GWDFFEN_Favoris : WDFenetre
 	{
@@ -63,33 +61,33 @@ namespace GenerationPhone7
 			// The query is "fav=" followed by the favourite IDs joined with the global separator,
 			// with tab as the second-level separator. For example, IDs 12 and 34 with separator
 			// ";" give "fav=12;34".
-			wDObjet1.SetValeur(new WDChaine("fav=").OpPlus(new WDObjet[] { APITableau.GEN_TableauVersChaine(GWDPWP7_Immo.vWD_gtabIDFavoris, GWDPWP7_Immo.vWD_gsSeperateur.GetString(), "\x9") }));
+			wDObjet1.SetValeur(new WDChaine("fav=").OpPlus(APITableau.GEN_TableauVersChaine(GWDPWP7_Immo.vWD_gtabIDFavoris, GWDPWP7_Immo.vWD_gsSeperateur.GetString(), "\x9")));
 			// The HTTP call returns a success flag. The response body is read only when that flag
 			// is true.
-			if ((APIHTTP.GEN_HTTPRequete(GWDPWP7_Immo.vWD_gsURLFavoris.OpPlus(new WDObjet[] { "?" }).OpPlus(new WDObjet[] { wDObjet1 }).GetString(), null, null, null, null, null, null, new WDObjet[0])).GetBool())
+			if ((APIHTTP.GEN_HTTPRequete(GWDPWP7_Immo.vWD_gsURLFavoris.OpPlus("?").OpPlus(wDObjet1).GetString(), null, null, null, null, null, null)).GetBool())
 			{
-				wDObjet.SetValeur(APIHTTP.GEN_HTTPDonneResultat(new WDObjet[] { 2 }));
+				wDObjet.SetValeur(APIHTTP.GEN_HTTPDonneResultat(2));
 			}
 			else
 			{
 				object[] objArray = new object[] { new WDChaine("Vérifiez votre connexion internet.") };
 				APIIHMCore.GEN_MessageBoxErreur("Le serveur distant est inaccessible.", objArray);
-				APIIHMCore.GEN_Ferme(new WDObjet[0]);
+				APIIHMCore.GEN_Ferme();
 			}
 			// An empty response means the server found no favourites, so an information message is
 			// shown and the window is closed instead of parsing.
-			if (!(wDObjet.OpDiff(new WDObjet[] { "" })))
+			if (!(wDObjet.OpDiff("")))
 			{
 				object[] objArray1 = new object[0];
 				APIIHMCore.GEN_Info("Aucun favoris", objArray1);
-				APIIHMCore.GEN_Ferme(new WDObjet[0]);
+				APIIHMCore.GEN_Ferme();
 			}
 			else
 			{
 				// The response is split with the same two separators as the request and fills this
 				// window's favourites array. This must finish before the photo thread starts,
 				// because that thread reads the same array.
-				APITableau.GEN_ChaineVersTableau(wDObjet, this.Parent.vWD_gtabFavoris, GWDPWP7_Immo.vWD_gsSeperateur.GetString(), "\x9", new WDObjet[0]);
+				APITableau.GEN_ChaineVersTableau(wDObjet, this.Parent.vWD_gtabFavoris, GWDPWP7_Immo.vWD_gsSeperateur.GetString(), "\x9");
 				// Photos are downloaded on a separate thread named "RecuperePhoto". The procedure
 				// name passed here must match the name declared in GEN_vDeclareProcedures. That
 				// thread ends by redrawing the list, so this method does not draw it.
@@ -118,9 +116,9 @@ namespace GenerationPhone7
 			this.Racine.mWD_LIB_Info.SetValeur(new WDChaine("Chargement en cours..."));
 			// All rows are removed first, so calling this method again replaces the rows rather
 			// than adding to them.
-			APIChampZR.GEN_ZoneRepeteeSupprimeTout(new WDObjet[] { this.Racine.mWD_ZR_Resultats });
+			APIChampZR.GEN_ZoneRepeteeSupprimeTout(this.Racine.mWD_ZR_Resultats);
 			// The count is taken once, and the loop walks indexes 1 through that count inclusive.
-			wDObjet4 = new WDEntier(APITableau.GEN_TableauOccurrence(new WDObjet[] { this.Parent.vWD_gtabFavoris }));
+			wDObjet4 = new WDEntier(APITableau.GEN_TableauOccurrence(this.Parent.vWD_gtabFavoris));
 			wDObjet5 = new WDEntier(1);
 			while (wDObjet5.OpInfEgal(wDObjet4))
 			{
@@ -138,7 +136,7 @@ namespace GenerationPhone7
 				}
 				// The type label gains the surface area. For example, a house of 120 gives "Maison
 				// - 120m²".
-				wDObjet2.SetValeur(wDObjet2.OpPlus(new WDObjet[] { (new WDChaine(" - ")).OpPlus(new WDObjet[] { ((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet5)).mWD_nSurface }).OpPlus(new WDObjet[] { "m²" }) }));
+				wDObjet2.SetValeur(wDObjet2.OpPlus((new WDChaine(" - ")).OpPlus(((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet5)).mWD_nSurface).OpPlus("m²")));
 				wDObjet3.SetValeur(((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet5)).mWD_sPhoto);
 				// A row whose photo field is empty is added with only four values, so its
 				// IMG_Photo keeps the placeholder image set in GEN_ValeurInitiale.
@@ -169,13 +167,13 @@ namespace GenerationPhone7
 			}
 			// When property 36 of the zone equals 0, the label shows "Aucun résultat". Otherwise
 			// that value is shown followed by " favoris".
-			if ((this.Racine.mWD_ZR_Resultats.GetPropriete(36)).OpEgal(new WDObjet[] { 0 }))
+			if ((this.Racine.mWD_ZR_Resultats.GetPropriete(EPROPRIETE.PropOccurrence)).OpEgal(0))
 			{
 				this.Racine.mWD_LIB_Info.SetValeur(new WDChaine("Aucun résultat"));
 			}
 			else
 			{
-				this.Racine.mWD_LIB_Info.SetValeur((this.Racine.mWD_ZR_Resultats.GetPropriete(36)).OpPlus(new WDObjet[] { " favoris" }));
+				this.Racine.mWD_LIB_Info.SetValeur((this.Racine.mWD_ZR_Resultats.GetPropriete(EPROPRIETE.PropOccurrence)).OpPlus(" favoris"));
 			}
 		}
 
@@ -190,20 +188,20 @@ namespace GenerationPhone7
 			using GEN_AutoNotifieProcedure gENAutoNotifieProcedure = new GEN_AutoNotifieProcedure("RécupèrePhotos", this);
 			wDObjet = new WDBuffer();
 			// The element count is read once before the loop. Indexes run from 1 to that count.
-			wDObjet1 = new WDEntier(APITableau.GEN_TableauOccurrence(new WDObjet[] { this.Parent.vWD_gtabFavoris }));
+			wDObjet1 = new WDEntier(APITableau.GEN_TableauOccurrence(this.Parent.vWD_gtabFavoris));
 			wDObjet2 = new WDEntier(1);
 			while (wDObjet2.OpInfEgal(wDObjet1))
 			{
 				// Only favourites whose photo field is already non-empty are requested, by listing
 				// ID. A failed request leaves that field unchanged.
-				if ((((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet2)).mWD_sPhoto).OpDiff(new WDObjet[] { "" }))
+				if ((((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet2)).mWD_sPhoto).OpDiff(""))
 				{
-					if ((APIHTTP.GEN_HTTPRequete(GWDPWP7_Immo.vWD_gsURLPhoto.OpPlus(new WDObjet[] { "?id=" }).OpPlus(new WDObjet[] { ((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet2)).mWD_nID }).GetString(), null, null, null, null, null, null, new WDObjet[0])).GetBool())
+					if ((APIHTTP.GEN_HTTPRequete(GWDPWP7_Immo.vWD_gsURLPhoto.OpPlus("?id=").OpPlus(((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet2)).mWD_nID).GetString(), null, null, null, null, null, null)).GetBool())
 					{
 						// The downloaded bytes replace the photo field in the array. RafraichitZR
 						// then passes those bytes to the row's image instead of the original
 						// value.
-						wDObjet.SetValeur(APIHTTP.GEN_HTTPDonneResultat(new WDObjet[] { 2 }));
+						wDObjet.SetValeur(APIHTTP.GEN_HTTPDonneResultat(2));
 						((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet2)).mWD_sPhoto.SetValeur(wDObjet);
 					}
 				}
@@ -224,8 +222,8 @@ namespace GenerationPhone7
 			using GEN_AutoNotifieProcedure gENAutoNotifieProcedure = new GEN_AutoNotifieProcedure("RemplitZR", this);
 			// Unlike RafraichitZR, this passes the raw price and surface, with no price formatting
 			// and no type text.
-			APIChampZR.GEN_ZoneRepeteeSupprimeTout(new WDObjet[] { this.Racine.mWD_ZR_Resultats });
-			wDObjet = new WDEntier(APITableau.GEN_TableauOccurrence(new WDObjet[] { this.Parent.vWD_gtabFavoris }));
+			APIChampZR.GEN_ZoneRepeteeSupprimeTout(this.Racine.mWD_ZR_Resultats);
+			wDObjet = new WDEntier(APITableau.GEN_TableauOccurrence(this.Parent.vWD_gtabFavoris));
 			wDObjet1 = new WDEntier(1);
 			while (wDObjet1.OpInfEgal(wDObjet))
 			{
@@ -239,13 +237,13 @@ namespace GenerationPhone7
 				APIChampZR.GEN_ZoneRepeteeAjouteLigne(mWDZRResultats, wDObjetArray);
 				wDObjet1.vOpInc();
 			}
-			if ((this.Racine.mWD_ZR_Resultats.GetPropriete(36)).OpEgal(new WDObjet[] { 0 }))
+			if ((this.Racine.mWD_ZR_Resultats.GetPropriete(EPROPRIETE.PropOccurrence)).OpEgal(0))
 			{
 				this.Racine.mWD_LIB_Info.SetValeur(new WDChaine("Aucun résultat"));
 			}
 			else
 			{
-				this.Racine.mWD_LIB_Info.SetValeur((this.Racine.mWD_ZR_Resultats.GetPropriete(36)).OpPlus(new WDObjet[] { " favoris" }));
+				this.Racine.mWD_LIB_Info.SetValeur((this.Racine.mWD_ZR_Resultats.GetPropriete(EPROPRIETE.PropOccurrence)).OpPlus(" favoris"));
 			}
 		}
 
@@ -264,7 +262,7 @@ namespace GenerationPhone7
 		{
 			// When the global ID list is empty, no request is made. The list is redrawn at once
 			// from the still-empty favourites array, so the label shows "Aucun résultat".
-			if ((GWDPWP7_Immo.vWD_gtabIDFavoris.GetPropriete(36)).OpSup(new WDObjet[] { 0 }))
+			if ((GWDPWP7_Immo.vWD_gtabIDFavoris.GetPropriete(EPROPRIETE.PropOccurrence)).OpSup(0))
 			{
 				// With at least one ID, loading runs on a separate thread so the window can open
 				// first. The procedure name must match the one declared in GEN_vDeclareProcedures.
@@ -306,8 +304,8 @@ namespace GenerationPhone7
 			base.GEN_CheckSum = "939797761";
 			base.GEN_Nom = "FEN_Favoris";
 			base.GEN_Type = 1;
-			this.SetPropriete(37, new WDChaine(""));
-			this.SetPropriete(38, new WDChaine(""));
+			this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+			this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 			base.GEN_OrientationSupportee = 0;
 			base.GEN_AscenseursAuto = true;
 			base.GEN_SetModeOuverture(3);
@@ -316,23 +314,23 @@ namespace GenerationPhone7
 			// GEN_vInitialiserObjet copies Racine into GEN_Fenetre.
 			this.mWD_ZR_Resultats.Racine = this.Racine;
 			this.mWD_ZR_Resultats.Parent = this;
-			((U)this.mWD_ZR_Resultats).GEN_Parent = this;
+			this.mWD_ZR_Resultats.GEN_Parent = this;
 			base.GEN_AjouteChamp(this.mWD_ZR_Resultats);
 			this.mWD_IMG_bg_top.Racine = this.Racine;
 			this.mWD_IMG_bg_top.Parent = this;
-			((U)this.mWD_IMG_bg_top).GEN_Parent = this;
+			this.mWD_IMG_bg_top.GEN_Parent = this;
 			base.GEN_AjouteChamp(this.mWD_IMG_bg_top);
 			this.mWD_LIB_Info.Racine = this.Racine;
 			this.mWD_LIB_Info.Parent = this;
-			((U)this.mWD_LIB_Info).GEN_Parent = this;
+			this.mWD_LIB_Info.GEN_Parent = this;
 			base.GEN_AjouteChamp(this.mWD_LIB_Info);
 			this.mWD_IMG_SansNom1.Racine = this.Racine;
 			this.mWD_IMG_SansNom1.Parent = this;
-			((U)this.mWD_IMG_SansNom1).GEN_Parent = this;
+			this.mWD_IMG_SansNom1.GEN_Parent = this;
 			base.GEN_AjouteChamp(this.mWD_IMG_SansNom1);
 			this.mWD_IMG_Vide.Racine = this.Racine;
 			this.mWD_IMG_Vide.Parent = this;
-			((U)this.mWD_IMG_Vide).GEN_Parent = this;
+			this.mWD_IMG_Vide.GEN_Parent = this;
 			base.GEN_AjouteChamp(this.mWD_IMG_Vide);
 		}
 
@@ -362,26 +360,26 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "1002953659";
 				base.GEN_Nom = "ZR_Résultats";
 				base.GEN_Type = 30;
-				this.SetPropriete(37, new WDChaine(""));
-				this.SetPropriete(38, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(0, 88);
 				base.GEN_SetTailleInitiale(320, 443);
-				this.SetPropriete(55, new WDEntier(1));
+				this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 				base.GEN_SetAncrage(1000, 1000, 1000, 1000, 10);
 				// The row height of 84 holds all the item controls. For example, the separator at
 				// y 82 with height 1 ends at 83.
 				base.GEN_HauteurLigne = 84;
-				this.SetPropriete(12, new WDChaine("Zone répétée"));
+				this.SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Zone répétée"));
 				base.GEN_SetStyleLibelle("Segoe WP", -11, 4278190081u, false, false, false, -1, 0, 0);
 				// Each attribute binds a row value to one item control. The order of these
 				// declarations is the order of the values passed to GEN_ZoneRepeteeAjouteLigne.
-				base.GEN_DeclareAttribut("ATT_ID", "LIB_i", 1);
-				base.GEN_DeclareAttribut("ATT_Prix", "LIB_Prix", 1);
-				base.GEN_DeclareAttribut("ATT_Localisation", "LIB_Localisation", 1);
-				base.GEN_DeclareAttribut("ATT_Type", "LIB_Type", 1);
-				base.GEN_DeclareAttribut("ATT_Photo", "IMG_Photo", 1);
+				base.GEN_DeclareAttribut("ATT_ID", "LIB_i", EPROPRIETE.PropValeur);
+				base.GEN_DeclareAttribut("ATT_Prix", "LIB_Prix", EPROPRIETE.PropValeur);
+				base.GEN_DeclareAttribut("ATT_Localisation", "LIB_Localisation", EPROPRIETE.PropValeur);
+				base.GEN_DeclareAttribut("ATT_Type", "LIB_Type", EPROPRIETE.PropValeur);
+				base.GEN_DeclareAttribut("ATT_Photo", "IMG_Photo", EPROPRIETE.PropValeur);
 				this._ActiveEcoute();
 			}
 
@@ -396,14 +394,14 @@ namespace GenerationPhone7
 				base.GEN_vPCODE_Selection(pcode);
 				WDObjet wDObjet = null;
 				wDObjet = new GWDCSTResultat();
-				WDObjet wDObjet1 = new WDEntier(APITableau.GEN_TableauOccurrence(new WDObjet[] { this.Parent.vWD_gtabFavoris }));
+				WDObjet wDObjet1 = new WDEntier(APITableau.GEN_TableauOccurrence(this.Parent.vWD_gtabFavoris));
 				WDObjet wDObjet2 = new WDEntier(1);
 				while (wDObjet2.OpInfEgal(wDObjet1))
 				{
 					// The loop does not stop at the first match, so if IDs repeat, the last
 					// matching favourite is the one opened. If no ID matches, the freshly created
 					// empty GWDCSTResultat is passed to FEN_Détails.
-					if ((((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet2)).mWD_nID).OpEgal(new WDObjet[] { base.GEN_GetAttributParNom("ATT_ID") }))
+					if ((((GWDCSTResultat)this.Parent.vWD_gtabFavoris.GetSousElement(wDObjet2)).mWD_nID).OpEgal(base.GEN_GetAttributParNom("ATT_ID")))
 					{
 						// This copies the matching array element into the local result, which is
 						// then handed to the details window.
@@ -412,7 +410,7 @@ namespace GenerationPhone7
 					wDObjet2.vOpInc();
 				}
 				string str = "FEN_Détails";
-				object[] objArray = new object[1];
+				WDObjet[] objArray = new WDObjet[1];
 				objArray[0] = wDObjet;
 				APIIHMCore.GEN_OuvreFille(str, objArray);
 				return new WDVoid("GEN_vPCODE_Selection");
@@ -450,24 +448,24 @@ namespace GenerationPhone7
 					// being added to the item.
 					this.mWD_IMG_Photo.Racine = this.Parent.Racine;
 					this.mWD_IMG_Photo.Parent = this;
-					((U)this.mWD_IMG_Photo).GEN_Parent = this;
-					((Z)this).GEN_AjouteChamp(this.mWD_IMG_Photo);
+					this.mWD_IMG_Photo.GEN_Parent = this;
+					base.GEN_AjouteChamp(this.mWD_IMG_Photo);
 					this.mWD_LIB_Type.Racine = this.Parent.Racine;
 					this.mWD_LIB_Type.Parent = this;
-					((U)this.mWD_LIB_Type).GEN_Parent = this;
-					((Z)this).GEN_AjouteChamp(this.mWD_LIB_Type);
+					this.mWD_LIB_Type.GEN_Parent = this;
+					base.GEN_AjouteChamp(this.mWD_LIB_Type);
 					this.mWD_LIB_Localisation.Racine = this.Parent.Racine;
 					this.mWD_LIB_Localisation.Parent = this;
-					((U)this.mWD_LIB_Localisation).GEN_Parent = this;
-					((Z)this).GEN_AjouteChamp(this.mWD_LIB_Localisation);
+					this.mWD_LIB_Localisation.GEN_Parent = this;
+					base.GEN_AjouteChamp(this.mWD_LIB_Localisation);
 					this.mWD_LIB_Prix.Racine = this.Parent.Racine;
 					this.mWD_LIB_Prix.Parent = this;
-					((U)this.mWD_LIB_Prix).GEN_Parent = this;
-					((Z)this).GEN_AjouteChamp(this.mWD_LIB_Prix);
+					this.mWD_LIB_Prix.GEN_Parent = this;
+					base.GEN_AjouteChamp(this.mWD_LIB_Prix);
 					this.mWD_IMG_Separateur.Racine = this.Parent.Racine;
 					this.mWD_IMG_Separateur.Parent = this;
-					((U)this.mWD_IMG_Separateur).GEN_Parent = this;
-					((Z)this).GEN_AjouteChamp(this.mWD_IMG_Separateur);
+					this.mWD_IMG_Separateur.GEN_Parent = this;
+					base.GEN_AjouteChamp(this.mWD_IMG_Separateur);
 				}
 
 				public class GWDIMG_Photo : WDImage
@@ -487,17 +485,17 @@ namespace GenerationPhone7
 						base.GEN_CheckSum = "1003336843";
 						base.GEN_Nom = "IMG_Photo";
 						base.GEN_Type = 30001;
-						this.SetPropriete(37, new WDChaine(""));
-						this.SetPropriete(38, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 						base.GEN_EtatInitial = 0;
 						base.GEN_VisibleInitial = true;
 						base.GEN_SetPositionInitiale(7, 13);
 						base.GEN_SetTailleInitiale(85, 57);
-						this.SetPropriete(55, new WDEntier(1));
+						this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 						base.GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 						base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\maison_orange.png");
-						this.SetPropriete(13, new WDEntier(6));
-						this.SetPropriete(17, new WDEntier(-16777216));
+						this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+						this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 						this._ActiveEcoute();
 					}
 
@@ -523,24 +521,24 @@ namespace GenerationPhone7
 						base.GEN_CheckSum = "1003400099";
 						base.GEN_Nom = "LIB_Type";
 						base.GEN_Type = 3;
-						this.SetPropriete(37, new WDChaine(""));
-						this.SetPropriete(38, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 						base.GEN_EtatInitial = 0;
 						base.GEN_VisibleInitial = true;
 						base.GEN_SetPositionInitiale(105, 28);
 						base.GEN_SetTailleInitiale(206, 30);
-						this.SetPropriete(55, new WDEntier(2));
+						this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 						base.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 						this.Valeur = new WDChaine("Type de l'annonce");
-						this.SetPropriete(15, new WDEntier(0));
-						this.SetPropriete(14, new WDEntier(0));
-						this.SetPropriete(17, new WDEntier(-16777216));
-						this.SetPropriete(20, new WDEntier(-16777215));
-						this.SetPropriete(18, new WDChaine("Segoe WP"));
-						this.SetPropriete(19, new WDEntier(-9));
-						this.SetPropriete(23, new WDBooleen(true));
-						this.SetPropriete(24, new WDBooleen(false));
-						this.SetPropriete(25, new WDBooleen(false));
+						this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+						this.SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+						this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+						this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(true));
+						this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						this._ActiveEcoute();
 					}
 
@@ -566,24 +564,24 @@ namespace GenerationPhone7
 						base.GEN_CheckSum = "1003465635";
 						base.GEN_Nom = "LIB_Localisation";
 						base.GEN_Type = 3;
-						this.SetPropriete(37, new WDChaine(""));
-						this.SetPropriete(38, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 						base.GEN_EtatInitial = 0;
 						base.GEN_VisibleInitial = true;
 						base.GEN_SetPositionInitiale(105, 5);
 						base.GEN_SetTailleInitiale(206, 25);
-						this.SetPropriete(55, new WDEntier(3));
+						this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
 						base.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 						this.Valeur = new WDChaine("Localisation");
-						this.SetPropriete(15, new WDEntier(0));
-						this.SetPropriete(14, new WDEntier(0));
-						this.SetPropriete(17, new WDEntier(-16777216));
-						this.SetPropriete(20, new WDEntier(-16777215));
-						this.SetPropriete(18, new WDChaine("Segoe WP"));
-						this.SetPropriete(19, new WDEntier(-9));
-						this.SetPropriete(23, new WDBooleen(true));
-						this.SetPropriete(24, new WDBooleen(false));
-						this.SetPropriete(25, new WDBooleen(false));
+						this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+						this.SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+						this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+						this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(true));
+						this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						this._ActiveEcoute();
 					}
 
@@ -609,25 +607,25 @@ namespace GenerationPhone7
 						base.GEN_CheckSum = "1003531171";
 						base.GEN_Nom = "LIB_Prix";
 						base.GEN_Type = 3;
-						this.SetPropriete(37, new WDChaine(""));
-						this.SetPropriete(38, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 						base.GEN_EtatInitial = 0;
 						base.GEN_VisibleInitial = true;
 						base.GEN_SetPositionInitiale(115, 51);
 						base.GEN_SetTailleInitiale(196, 25);
-						this.SetPropriete(55, new WDEntier(4));
+						this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(4));
 						base.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 						// This placeholder text is replaced for every row with the price value.
 						this.Valeur = new WDChaine("1000000 €");
-						this.SetPropriete(15, new WDEntier(2));
-						this.SetPropriete(14, new WDEntier(0));
-						this.SetPropriete(17, new WDEntier(-16777216));
-						this.SetPropriete(20, new WDEntier(1526228));
-						this.SetPropriete(18, new WDChaine("Segoe WP"));
-						this.SetPropriete(19, new WDEntier(-9));
-						this.SetPropriete(23, new WDBooleen(true));
-						this.SetPropriete(24, new WDBooleen(false));
-						this.SetPropriete(25, new WDBooleen(false));
+						this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(2));
+						this.SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(1526228));
+						this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-9));
+						this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(true));
+						this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						this._ActiveEcoute();
 					}
 
@@ -653,19 +651,19 @@ namespace GenerationPhone7
 						base.GEN_CheckSum = "1003598987";
 						base.GEN_Nom = "IMG_Separateur";
 						base.GEN_Type = 30001;
-						this.SetPropriete(37, new WDChaine(""));
-						this.SetPropriete(38, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+						this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 						base.GEN_EtatInitial = 0;
 						base.GEN_VisibleInitial = true;
 						// The separator starts at x -1 and is 320 wide, the same width as the
 						// zone.
 						base.GEN_SetPositionInitiale(-1, 82);
 						base.GEN_SetTailleInitiale(320, 1);
-						this.SetPropriete(55, new WDEntier(5));
+						this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(5));
 						base.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 						base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\separateur.png");
-						this.SetPropriete(13, new WDEntier(3));
-						this.SetPropriete(17, new WDEntier(-16777216));
+						this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(3));
+						this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 						this._ActiveEcoute();
 					}
 
@@ -693,17 +691,17 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "1004188998";
 				base.GEN_Nom = "IMG_bg_top";
 				base.GEN_Type = 30001;
-				this.SetPropriete(37, new WDChaine(""));
-				this.SetPropriete(38, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(0, 50);
 				base.GEN_SetTailleInitiale(320, 40);
-				this.SetPropriete(55, new WDEntier(2));
+				this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 				base.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\top_bar.png");
-				this.SetPropriete(13, new WDEntier(3));
-				this.SetPropriete(17, new WDEntier(1526228));
+				this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(3));
+				this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(1526228));
 				this._ActiveEcoute();
 			}
 
@@ -729,26 +727,26 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "1004448893";
 				base.GEN_Nom = "LIB_Info";
 				base.GEN_Type = 3;
-				this.SetPropriete(37, new WDChaine(""));
-				this.SetPropriete(38, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(7, 54);
 				base.GEN_SetTailleInitiale(296, 30);
-				this.SetPropriete(55, new WDEntier(3));
+				this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
 				base.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				// This matches the text that RafraichitZR sets when it starts, so the window reads
 				// the same before and during loading.
 				this.Valeur = new WDChaine("Chargement en cours...");
-				this.SetPropriete(15, new WDEntier(0));
-				this.SetPropriete(14, new WDEntier(0));
-				this.SetPropriete(17, new WDEntier(-16777216));
-				this.SetPropriete(20, new WDEntier(15137531));
-				this.SetPropriete(18, new WDChaine("Segoe WP"));
-				this.SetPropriete(19, new WDEntier(-11));
-				this.SetPropriete(23, new WDBooleen(false));
-				this.SetPropriete(24, new WDBooleen(false));
-				this.SetPropriete(25, new WDBooleen(false));
+				this.SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+				this.SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+				this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				this.SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(15137531));
+				this.SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				this.SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				this.SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				this.SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				this.SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				this._ActiveEcoute();
 			}
 
@@ -774,17 +772,17 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "1004582245";
 				base.GEN_Nom = "IMG_SansNom1";
 				base.GEN_Type = 30001;
-				this.SetPropriete(37, new WDChaine(""));
-				this.SetPropriete(38, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				base.GEN_SetPositionInitiale(0, 0);
 				base.GEN_SetTailleInitiale(320, 50);
-				this.SetPropriete(55, new WDEntier(4));
+				this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(4));
 				base.GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\banniere2.png");
-				this.SetPropriete(13, new WDEntier(6));
-				this.SetPropriete(17, new WDEntier(-16777216));
+				this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+				this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				this._ActiveEcoute();
 			}
 
@@ -810,19 +808,19 @@ namespace GenerationPhone7
 				base.GEN_CheckSum = "1004844420";
 				base.GEN_Nom = "IMG_Vide";
 				base.GEN_Type = 30001;
-				this.SetPropriete(37, new WDChaine(""));
-				this.SetPropriete(38, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				this.SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				base.GEN_EtatInitial = 0;
 				base.GEN_VisibleInitial = true;
 				// At x -137 with width 85, this image spans -137 to -52, which is entirely to the
 				// left of the window's visible area.
 				base.GEN_SetPositionInitiale(-137, 0);
 				base.GEN_SetTailleInitiale(85, 57);
-				this.SetPropriete(55, new WDEntier(5));
+				this.SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(5));
 				base.GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 				base.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\maison_orange.png");
-				this.SetPropriete(13, new WDEntier(6));
-				this.SetPropriete(17, new WDEntier(-16777216));
+				this.SetPropriete(EPROPRIETE.PropImageMode, new WDEntier(6));
+				this.SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				this._ActiveEcoute();
 			}
 

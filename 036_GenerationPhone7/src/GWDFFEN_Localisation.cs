@@ -1,22 +1,11 @@
 using System;
 using System.Text;
-using GarriRo.Util;
-using GarriRo.Util.Collections;
-using GarriRo.WebDev;
-using GarriRo.WebObject;
-using GarriRo.Application;
 
 using GARRIRO.Public.Core.Attributs;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Core.Types.Tableau;
 using GARRIRO.Public.TypeComplexe.Tableau;
-using GARRIRO.Public.TypeComplexe.Structure;
-using GARRIRO.Public.WL.UI;
-using GARRIRO.Public.WL.UI.Preexistant;
-using GARRIRO.Public.WL.APIVM;
 using GARRIRO.Public.IHM;
-using GARRIRO.Public.ihm.IHMCore;
 
 
 namespace GenerationPhone7
@@ -127,9 +116,8 @@ namespace GenerationPhone7
 				{
 					// Only reached when at least one coordinate is nonzero; a fix sitting exactly
 					// at 0,0 is treated as no fix. The check against the text "NaN" catches a
-					// watcher that has no position yet. The longitude check compares with "Nan" in
-					// a different case, so it only matches if the comparison ignores case.
-					if(vID_REE_Latitude.OpDiff("NaN") && vID_REE_Longitude.OpDiff("Nan"))
+					// watcher that has no position yet.
+					if(vID_REE_Latitude.OpDiff("NaN") && vID_REE_Longitude.OpDiff("NaN"))
 					{
 						//avec les latitude et longitude on interroge le serveur de localisation pour récupèrer l'adresse
 						if(GARRIRO.Public.WL.HTTP.APIHTTP.GEN_HTTPRequete(GWDPWP7_Immo.vWD_gsURLLocalisation.OpPlus("?lat=").OpPlus(vID_REE_Latitude).OpPlus("&lon=").OpPlus(vID_REE_Longitude).GetString()).GetBool())
@@ -140,7 +128,7 @@ namespace GenerationPhone7
 						else
 						{
 							// pas de connexion 2G/3G/4G/Wifi
-							GARRIRO.Public.WL.IHMCore.APIIHMCore.GEN_MessageBoxErreur("Le serveur distant est inaccessible.",new WDChaine("Vérifiez votre connexion internet."), GWDPWP7_Immo.vWD_gsURLDepartements);
+							GARRIRO.Public.WL.IHMCore.APIIHMCore.GEN_MessageBoxErreur("Le serveur distant est inaccessible.",new WDChaine("Vérifiez votre connexion internet."), GWDPWP7_Immo.vWD_gsURLLocalisation);
 						}
 						
 						// vérifie si le résultat n'est pas vide
@@ -305,16 +293,16 @@ namespace GenerationPhone7
 			this.GEN_Type = 1 ;
 			
 			// Titre pour la tablette
-			this.SetPropriete(WDObjet.EPROPRIETE.TITRE,new WDChaine(""));
+			this.SetPropriete(WDObjet.EPROPRIETE.PropNote,new WDChaine(""));
 			// Titre pour le téléphone
-			this.SetPropriete(WDObjet.EPROPRIETE.TITRE_CELLUL,new WDChaine(""));
+			this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote,new WDChaine(""));
 			
 			// taille en largeur, hauteur que ce soit en pixel ou en proportionnelle
-			this.GEN_OrientationSupportee = WDAppMetriqueI.EGEN_MODE_ORIENTATION_SUPPORTEE.GEN_MODE_ORIENTATION_LES_DEUX ;
+			this.GEN_OrientationSupportee = 0 ;
 			this.GEN_AscenseursAuto = true;
 			
 			//Modalité d'ouverture de la fenêtre
-			this.GEN_SetModeOuverture(WDFenetre.EMODE_OUVERTURE_FENETRE.GEN_MODE_OUVERTURE_FENETRE_FENETRE_FILLE);
+			this.GEN_SetModeOuverture(3);
 			this._ActiveEcoute();
 
 			//Initialisation des champs
@@ -371,13 +359,13 @@ namespace GenerationPhone7
 				this.GEN_Type = 20001 ;
 
 				//Titre de l'aide contextuelle du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.BULLE_AIDE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
 
 				//Titre du menu contextuel du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.INFO_BULLE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 
 				// Etat initial : actif ou inactif
-				this.GEN_EtatInitial = GARRIRO.Public.IHM.ChampSaisie.WDSaisieI.EGEN_ETAT_SAISIE.GEN_SAISIE_ACTIF;
+				this.GEN_EtatInitial = 0;
 				// Visibilité
 				this.GEN_VisibleInitial = true;
 
@@ -386,15 +374,15 @@ namespace GenerationPhone7
 				this.GEN_SetTailleInitiale(268,74);
 				
 				// Priorité dans l'enchaînement de la saisie
-				this.SetPropriete(WDObjet.EPROPRIETE.PROCHAIN,new WDEntier(1));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(1));
 				// Ancrage du champ sur les côtés de la fenêtre
 				this.GEN_SetAncrage(1000,1000,1000,1000,8);
 
 				// Type de la saisie (Texte, chiffre...)
-				this.GEN_TypeSaisie = GARRIRO.Public.IHM.ChampSaisie.WDSaisieI.EGEN_TYPE_SAISIE.GEN_SAISIE_NORMALE;
+				this.GEN_TypeSaisie = 0;
 
 				// Libellé
-				this.SetPropriete(WDObjet.EPROPRIETE.LIBELLE,new WDChaine("Département : "));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropLibelle,new WDChaine("Département : "));
 				// Style du libellé : typeface, taille et poids des caractères et la couleur du texte
 				this.GEN_SetStyleLibelle("Segoe WP",-11,0xFF000001,false,false,false,3,0,0);
 				// Style de la saisie : typeface, taille et poids des caractères et la couleur du texte
@@ -407,9 +395,9 @@ namespace GenerationPhone7
 				this.GEN_LargeurZoneSaisie = 268 ;
 				
 				// Type d'affichage le libellé au début du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.ETIQ_COMPOSITE,new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie,new WDEntier(0));
 				// Entoure le champ d'une bordure
-				this.SetPropriete(WDObjet.EPROPRIETE.ENTOURE,new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropMultiligne,new WDBooleen(false));
 				_ActiveEcoute();
 			}
 
@@ -433,13 +421,13 @@ namespace GenerationPhone7
 				this.GEN_Type = 20001 ;
 
 				//Titre de l'aide contextuelle du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.BULLE_AIDE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
 
 				//Titre du menu contextuel du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.INFO_BULLE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 
 				// Etat initial : actif ou inactif
-				this.GEN_EtatInitial = GARRIRO.Public.IHM.ChampSaisie.WDSaisieI.EGEN_ETAT_SAISIE.GEN_SAISIE_ACTIF;
+				this.GEN_EtatInitial = 0;
 				// Visibilité
 				this.GEN_VisibleInitial = true;
 
@@ -448,15 +436,15 @@ namespace GenerationPhone7
 				this.GEN_SetTailleInitiale(268,74);
 				
 				// Priorité dans l'enchaînement de la saisie
-				this.SetPropriete(WDObjet.EPROPRIETE.PROCHAIN,new WDEntier(2));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(2));
 				// Ancrage du champ sur les côtés de la fenêtre
 				this.GEN_SetAncrage(1000,1000,1000,1000,8);
 
 				// Type de la saisie (Texte, chiffre...)
-				this.GEN_TypeSaisie = GARRIRO.Public.IHM.ChampSaisie.WDSaisieI.EGEN_TYPE_SAISIE.GEN_SAISIE_NORMALE;
+				this.GEN_TypeSaisie = 0;
 
 				// Libellé
-				this.SetPropriete(WDObjet.EPROPRIETE.LIBELLE,new WDChaine("Ville : "));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropLibelle,new WDChaine("Ville : "));
 				// Style du libellé : typeface, taille et poids des caractères et la couleur du texte
 				this.GEN_SetStyleLibelle("Segoe WP",-11,0xFF000001,false,false,false,3,0,0);
 				// Style de la saisie : typeface, taille et poids des caractères et la couleur du texte
@@ -469,9 +457,9 @@ namespace GenerationPhone7
 				this.GEN_LargeurZoneSaisie = 268 ;
 				
 				// Type d'affichage le libellé au début du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.ETIQ_COMPOSITE,new WDEntier(0));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropMasqueSaisie,new WDEntier(0));
 				// Entoure le champ d'une bordure
-				this.SetPropriete(WDObjet.EPROPRIETE.ENTOURE,new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropMultiligne,new WDBooleen(false));
 				_ActiveEcoute();
 			}
 
@@ -495,13 +483,13 @@ namespace GenerationPhone7
 				this.GEN_Type = 30001 ;
 
 				//Titre de l'aide contextuelle du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.BULLE_AIDE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
 
 				//Titre du menu contextuel du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.INFO_BULLE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 
 				// Etat initial : actif ou inactif
-				this.GEN_EtatInitial = GARRIRO.Public.IHM.ChampImage.WDImageI.EGEN_ETAT_IMAGE.GEN_IMAGE_ACTIF ;
+				this.GEN_EtatInitial = 0 ;
 				// Visibilité
 				this.GEN_VisibleInitial = true;
 
@@ -510,7 +498,7 @@ namespace GenerationPhone7
 				this.GEN_SetTailleInitiale(316,57);
 				
 				// Priorité dans l'enchaînement de la saisie
-				this.SetPropriete(WDObjet.EPROPRIETE.PROCHAIN,new WDEntier(3));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(3));
 				// Ancrage du champ sur les côtés de la fenêtre
 				this.GEN_SetAncrage(1000,1000,1000,1000,8);
 
@@ -518,9 +506,9 @@ namespace GenerationPhone7
 				this.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\bg_clic.png");
 
 				// Options d'affichage et d'interaction sur l'image
-				this.SetPropriete(WDObjet.EPROPRIETE.IMAGE_OPTION,new WDEntier(3));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropImageMode,new WDEntier(3));
 				// Couleur de fond de l'image
-				this.SetPropriete(WDObjet.EPROPRIETE.COULEUR_FOND,new WDEntier(-16777216));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 
@@ -564,13 +552,13 @@ namespace GenerationPhone7
 				this.GEN_Type = 30001 ;
 
 				//Titre de l'aide contextuelle du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.BULLE_AIDE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
 
 				//Titre du menu contextuel du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.INFO_BULLE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 
 				// Etat initial : actif ou inactif
-				this.GEN_EtatInitial = GARRIRO.Public.IHM.ChampImage.WDImageI.EGEN_ETAT_IMAGE.GEN_IMAGE_ACTIF ;
+				this.GEN_EtatInitial = 0 ;
 				// Visibilité
 				this.GEN_VisibleInitial = true;
 
@@ -579,7 +567,7 @@ namespace GenerationPhone7
 				this.GEN_SetTailleInitiale(316,57);
 				
 				// Priorité dans l'enchaînement de la saisie
-				this.SetPropriete(WDObjet.EPROPRIETE.PROCHAIN,new WDEntier(4));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(4));
 				// Ancrage du champ sur les côtés de la fenêtre
 				this.GEN_SetAncrage(1000,1000,1000,1000,8);
 
@@ -587,9 +575,9 @@ namespace GenerationPhone7
 				this.GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\bg_clic.png");
 
 				// Options d'affichage et d'interaction sur l'image
-				this.SetPropriete(WDObjet.EPROPRIETE.IMAGE_OPTION,new WDEntier(3));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropImageMode,new WDEntier(3));
 				// Couleur de fond de l'image
-				this.SetPropriete(WDObjet.EPROPRIETE.COULEUR_FOND,new WDEntier(-16777216));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond,new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 
@@ -634,13 +622,13 @@ namespace GenerationPhone7
 				this.GEN_Type = 4 ;
 
 				//Titre de l'aide contextuelle du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.BULLE_AIDE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
 
 				//Titre du menu contextuel du champ
-				this.SetPropriete(WDObjet.EPROPRIETE.INFO_BULLE, new WDChaine(""));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 
 				// Etat initial : actif ou inactif
-				this.GEN_EtatInitial = GARRIRO.Public.IHM.ChampBouton.WDBoutonI.EGEN_ETAT_BOUTON.GEN_BOUTON_ACTIF ;
+				this.GEN_EtatInitial = 0 ;
 				// Visibilité
 				this.GEN_VisibleInitial = true;
 
@@ -649,22 +637,22 @@ namespace GenerationPhone7
 				this.GEN_SetTailleInitiale(229,64);
 				
 				// Priorité dans l'enchaînement de la saisie
-				this.SetPropriete(WDObjet.EPROPRIETE.PROCHAIN,new WDEntier(5));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropAltitude,new WDEntier(5));
 				// Ancrage du champ sur les côtés de la fenêtre
 				this.GEN_SetAncrage(1000,1000,1000,1000,8);
 
 				// Légende sur le bouton
-				this.SetPropriete(WDObjet.EPROPRIETE.LIBELLE,new WDChaine("Autour de moi"));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropLibelle,new WDChaine("Autour de moi"));
 				// Couleur du texte à l'état normal
-				this.SetPropriete(WDObjet.EPROPRIETE.COULEUR_TEXTE,new WDEntier(-16777215));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropCouleur,new WDEntier(-16777215));
 				// Typeface utilisée pour le texte du bouton
-				this.SetPropriete(WDObjet.EPROPRIETE.TYPE_POLICE,new WDChaine("Segoe WP"));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom,new WDChaine("Segoe WP"));
 				// Taille de la police utilisée pour le texte du bouton
-				this.SetPropriete(WDObjet.EPROPRIETE.TAILLE_POLICE,new WDEntier(-11));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille,new WDEntier(-11));
 				// Application des styles spécifiques au bouton
-				this.SetPropriete(WDObjet.EPROPRIETE.BTN_STYLE,new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras,new WDBooleen(false));
 				// Application des images spécifiques au bouton
-				this.SetPropriete(WDObjet.EPROPRIETE.BTN_IMG,new WDBooleen(false));
+				this.SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique,new WDBooleen(false));
 				_ActiveEcoute();
 			}
 
@@ -731,9 +719,9 @@ namespace GenerationPhone7
 					this.GEN_QUID = 15655493764;
 					this.GEN_Nom = "OPT_Valider";
 					this.GEN_Type = 40001 ;
-					this.SetPropriete(WDObjet.EPROPRIETE.IMAGE,new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\valider.png"));
-					this.SetPropriete(WDObjet.EPROPRIETE.LIBELLE,new WDChaine("Valider"));
-					this.GEN_EtatInitial = GARRIRO.Public.IHM.Menu.WDOptionMenuI.EGEN_ETAT_OPTION_MENU.GEN_ETAT_OPTION_MENU_ACTIF;
+					this.SetPropriete(WDObjet.EPROPRIETE.PropImage,new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\valider.png"));
+					this.SetPropriete(WDObjet.EPROPRIETE.PropLibelle,new WDChaine("Valider"));
+					this.GEN_EtatInitial = 0;
 				}
 
 				/// <summary>

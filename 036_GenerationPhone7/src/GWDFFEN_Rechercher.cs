@@ -1,29 +1,15 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Media.Animation;
 using System.IO.IsolatedStorage;
 using System.Device.Location;
 using System.Windows.Threading;
-using Demarrage.Project_Settings;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.Core.Preproc;
 using GARRIRO.Public.Core.Contexte;
-using GARRIRO.Public.Core.Memoire;
-using WX;
-using Standard;
-using GARRIRO.WL.Fonction;
-using GARRIRO.WL.Fonction;
-using GARRIRO.Public.Core.Spec;
 using GARRIRO.Public.Core.Contexte;
-using Reseau;
-using Connectivite;
 using System.Runtime.CompilerServices;
-using GARRIRO.Public.UI.OS;
-using WDWinRT;
 using GARRIRO.Public.WL.ChampZR;
 using GARRIRO.Public.IHM.ChampZR;
 using GARRIRO.Public.WL.Tableau;
-using GARRIRO.Public.Core.Collection;
 using GARRIRO.Public.IHM.Menu;
 using GARRIRO.Public.IHM.ChampImage;
 using GARRIRO.Public.IHM.ChampLibelle;
@@ -67,7 +53,7 @@ namespace GenerationPhone7
 				// vWD_gtabRecherche is read from index 1 up to its occurrence count, both
 				// included. With 3 entries the counter takes 1, 2 and 3; with none the body never
 				// runs.
-				for (int WD_COMPTEUR_i1 = WD_COMPTEUR.ToInt(); (WD_COMPTEUR.OpInfEgal(WD_NOMBRE__OCCURRENCES)); WD_COMPTEUR.vOpInc())
+				for (int WD_COMPTEUR_i1 = WD_COMPTEUR.GetInt(); (WD_COMPTEUR.OpInfEgal(WD_NOMBRE__OCCURRENCES)); WD_COMPTEUR.vOpInc())
 				{
 					// Entries whose mWD_nID is 0 get no row, so they can be neither selected,
 					// edited nor deleted from this screen.
@@ -136,8 +122,8 @@ namespace GenerationPhone7
 			GEN_CheckSum = "827236193";
 			GEN_Nom = "FEN_Rechercher";
 			GEN_Type = 1;	// Fenêtre
-			SetPropriete(WDObjet.EPROPRIETE.PROP_TAG, new WDChaine(""));	// Tag
-			SetPropriete(WDObjet.EPROPRIETE.PROP_TITRE, new WDChaine(""));	// Titre
+			SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));	// Tag
+			SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));	// Titre
 
 			// Initialisation optimisée de la position/taille des sous-objets
 			GEN_OrientationSupportee = 0;
@@ -187,8 +173,8 @@ namespace GenerationPhone7
 				GEN_CheckSum = "828111192";
 				GEN_Nom = "ZR_Recherches";
 				GEN_Type = 30;	// Zone répétée
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TAG, new WDChaine(""));	// Tag
-				SetPropriete(WDObjet.EPROPRIETE.PROP_HELP_MESSAGE, new WDChaine(""));	// Aide
+				SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));	// Tag
+				SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));	// Aide
 
 				// Initialisation optimisée de la position/taille des sous-objets
 				GEN_EtatInitial = 0;
@@ -197,22 +183,22 @@ namespace GenerationPhone7
 				// (height 174).
 				GEN_SetPositionInitiale(0, 176);
 				GEN_SetTailleInitiale(320, 355);
-				SetPropriete(WDObjet.EPROPRIETE.PROP_BITMAP, new WDEntier(1));
+				SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 				GEN_SetAncrage(1000, 330, 1000, 1000, 10);
 
 				// -- Gestion des lignes --
 				GEN_HauteurLigne = 50;
 
-				SetPropriete(WDObjet.EPROPRIETE.PROP_CONTENUINITIAL, new WDChaine("Zone répétée"));
+				SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Zone répétée"));
 
 				// Style du libellé ZR
 				GEN_SetStyleLibelle(@"Segoe WP", -11, 0xFF000001, false, false, false, -1, 0, 0);
 
 				// Attributs
-				GEN_DeclareAttribut("ATT_ID", "LIB_i", WDObjet.EPROPRIETE.PROP_CONTENU);
+				GEN_DeclareAttribut("ATT_ID", "LIB_i", WDObjet.EPROPRIETE.PropValeur);
 				// ATT_ID and ATT_Nom are the names that the selection and click handlers use to
 				// read the current row.
-				GEN_DeclareAttribut("ATT_Nom", "LIB_Nom", WDObjet.EPROPRIETE.PROP_CONTENU);
+				GEN_DeclareAttribut("ATT_Nom", "LIB_Nom", WDObjet.EPROPRIETE.PropValeur);
 				_ActiveEcoute();
 			}
 
@@ -227,7 +213,7 @@ namespace GenerationPhone7
 				// by scanning the array.
 				WDObjet WD_NOMBRE__OCCURRENCES = new WDEntier(APITableau.GEN_TableauOccurrence(GWDPWP7_Immo.vWD_gtabRecherche));
 				WDObjet WD_COMPTEUR = new WDEntier((int) ( 1 ));
-				for (int WD_COMPTEUR_i1 = WD_COMPTEUR.ToInt(); (WD_COMPTEUR.OpInfEgal(WD_NOMBRE__OCCURRENCES)); WD_COMPTEUR.vOpInc())
+				for (int WD_COMPTEUR_i1 = WD_COMPTEUR.GetInt(); (WD_COMPTEUR.OpInfEgal(WD_NOMBRE__OCCURRENCES)); WD_COMPTEUR.vOpInc())
 				{
 					// The stored mWD_nID is compared with the ID of the row that was picked.
 					if ((((GWDCSTRecherche)GWDPWP7_Immo.vWD_gtabRecherche.GetSousElement(WD_COMPTEUR)).mWD_nID.OpEgal(GEN_GetAttributParNom("ATT_ID"))))
@@ -300,8 +286,8 @@ namespace GenerationPhone7
 						GEN_CheckSum = "832250950";
 						GEN_Nom = "LIB_Nom";
 						GEN_Type = 3;	// Libellé
-						SetPropriete(WDObjet.EPROPRIETE.PROP_TAG, new WDChaine(""));	// Tag
-						SetPropriete(WDObjet.EPROPRIETE.PROP_HELP_MESSAGE, new WDChaine(""));	// Aide
+						SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));	// Tag
+						SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));	// Aide
 
 						// Initialisation optimisée de la position/taille des sous-objets
 						GEN_EtatInitial = 0;
@@ -310,21 +296,21 @@ namespace GenerationPhone7
 						// icon at x 231.
 						GEN_SetPositionInitiale(7, 10);
 						GEN_SetTailleInitiale(215, 30);
-						SetPropriete(WDObjet.EPROPRIETE.PROP_BITMAP, new WDEntier(1));
+						SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 
 						//Valeur initiale
 						Valeur = new WDChaine("Nom de la recherche");
 
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LARGEUR_PUCE, new WDEntier(0));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_INDENT_DECALER, new WDEntier(0));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_COULEUR_TEXTE, new WDEntier(-16777216));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_COULEUR_FOND, new WDEntier(-16777215));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_POLICE, new WDChaine("Segoe WP"));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_TAILLE_POLICE, new WDEntier(-11));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_GRAS, new WDBooleen(false));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_ITALIQUE, new WDBooleen(false));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_EFFET_SUPPRESSION, new WDBooleen(false));
+						SetPropriete(WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+						SetPropriete(WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+						SetPropriete(WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						SetPropriete(WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+						SetPropriete(WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+						SetPropriete(WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						SetPropriete(WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						_ActiveEcoute();
 					}
 
@@ -350,8 +336,8 @@ namespace GenerationPhone7
 						GEN_CheckSum = "1870971120";
 						GEN_Nom = "IMG_Separateur";
 						GEN_Type = 30001;	// Image
-						SetPropriete(WDObjet.EPROPRIETE.PROP_TAG, new WDChaine(""));	// Tag
-						SetPropriete(WDObjet.EPROPRIETE.PROP_HELP_MESSAGE, new WDChaine(""));	// Aide
+						SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));	// Tag
+						SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));	// Aide
 
 						// Initialisation optimisée de la position/taille des sous-objets
 						GEN_EtatInitial = 0;
@@ -360,12 +346,12 @@ namespace GenerationPhone7
 						// of each row (49 + 1 = 50).
 						GEN_SetPositionInitiale(-4, 49);
 						GEN_SetTailleInitiale(320, 1);
-						SetPropriete(WDObjet.EPROPRIETE.PROP_BITMAP, new WDEntier(2));
+						SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(2));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 
 						GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\separateur.png");
-						SetPropriete(WDObjet.EPROPRIETE.PROP_ECHELLEMODE, new WDEntier(3));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_COULEUR_TEXTE, new WDEntier(-16777216));
+						SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(3));
+						SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 						_ActiveEcoute();
 					}
 
@@ -391,8 +377,8 @@ namespace GenerationPhone7
 						GEN_CheckSum = "891377913";
 						GEN_Nom = "IMG_Editer";
 						GEN_Type = 30001;	// Image
-						SetPropriete(WDObjet.EPROPRIETE.PROP_TAG, new WDChaine(""));	// Tag
-						SetPropriete(WDObjet.EPROPRIETE.PROP_HELP_MESSAGE, new WDChaine(""));	// Aide
+						SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));	// Tag
+						SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));	// Aide
 
 						// Initialisation optimisée de la position/taille des sous-objets
 						GEN_EtatInitial = 0;
@@ -401,12 +387,12 @@ namespace GenerationPhone7
 						// icon, which spans x 231 to 263, and both fit inside the 320-wide row.
 						GEN_SetPositionInitiale(274, 9);
 						GEN_SetTailleInitiale(32, 32);
-						SetPropriete(WDObjet.EPROPRIETE.PROP_BITMAP, new WDEntier(3));
+						SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(3));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 4);
 
 						GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\ic_editer.png");
-						SetPropriete(WDObjet.EPROPRIETE.PROP_ECHELLEMODE, new WDEntier(6));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_COULEUR_TEXTE, new WDEntier(-16777216));
+						SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(6));
+						SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 						_ActiveEcoute();
 					}
 
@@ -445,20 +431,20 @@ namespace GenerationPhone7
 						GEN_CheckSum = "914267674";
 						GEN_Nom = "IMG_Supprimer";
 						GEN_Type = 30001;	// Image
-						SetPropriete(WDObjet.EPROPRIETE.PROP_TAG, new WDChaine(""));	// Tag
-						SetPropriete(WDObjet.EPROPRIETE.PROP_HELP_MESSAGE, new WDChaine(""));	// Aide
+						SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));	// Tag
+						SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));	// Aide
 
 						// Initialisation optimisée de la position/taille des sous-objets
 						GEN_EtatInitial = 0;
 						GEN_VisibleInitial = true;
 						GEN_SetPositionInitiale(231, 9);
 						GEN_SetTailleInitiale(32, 32);
-						SetPropriete(WDObjet.EPROPRIETE.PROP_BITMAP, new WDEntier(4));
+						SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(4));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 4);
 
 						GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\ic_supprimer.png");
-						SetPropriete(WDObjet.EPROPRIETE.PROP_ECHELLEMODE, new WDEntier(6));
-						SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_COULEUR_TEXTE, new WDEntier(-16777216));
+						SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(6));
+						SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 						_ActiveEcoute();
 					}
 
@@ -498,20 +484,20 @@ namespace GenerationPhone7
 				GEN_CheckSum = "769264401";
 				GEN_Nom = "IMG_SansNom1";
 				GEN_Type = 30001;	// Image
-				SetPropriete(WDObjet.EPROPRIETE.PROP_TAG, new WDChaine(""));	// Tag
-				SetPropriete(WDObjet.EPROPRIETE.PROP_HELP_MESSAGE, new WDChaine(""));	// Aide
+				SetPropriete(WDObjet.EPROPRIETE.PropNote, new WDChaine(""));	// Tag
+				SetPropriete(WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));	// Aide
 
 				// Initialisation optimisée de la position/taille des sous-objets
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(0, 0);
 				GEN_SetTailleInitiale(320, 174);
-				SetPropriete(WDObjet.EPROPRIETE.PROP_BITMAP, new WDEntier(2));
+				SetPropriete(WDObjet.EPROPRIETE.PropAltitude, new WDEntier(2));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 
 				GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\banniere.png");
-				SetPropriete(WDObjet.EPROPRIETE.PROP_ECHELLEMODE, new WDEntier(6));
-				SetPropriete(WDObjet.EPROPRIETE.PROP_LIBELLE_COULEUR_TEXTE, new WDEntier(-16777216));
+				SetPropriete(WDObjet.EPROPRIETE.PropImageMode, new WDEntier(6));
+				SetPropriete(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 				_ActiveEcoute();
 			}
 
@@ -579,8 +565,8 @@ namespace GenerationPhone7
 					GEN_QUID = 5035156364;
 					GEN_Nom = "OPT_Nouvelle_Recherche";
 					GEN_Type = 40001;	// Menu
-					SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\plus.png"));	// Vignette d'état
-					SetPropriete(WDObjet.EPROPRIETE.PROP_TEXTE, new WDChaine("Nouvelle Recherche"));	// Intitulé d'état
+					SetPropriete(WDObjet.EPROPRIETE.PropImage, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\plus.png"));	// Vignette d'état
+					SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Nouvelle Recherche"));	// Intitulé d'état
 
 					GEN_EtatInitial = 0;
 				}
@@ -612,8 +598,8 @@ namespace GenerationPhone7
 					GEN_QUID = 3892599164;
 					GEN_Nom = "OPT_Rechercher";
 					GEN_Type = 40001;	// Menu
-					SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\recherche.png"));	// Vignette d'état
-					SetPropriete(WDObjet.EPROPRIETE.PROP_TEXTE, new WDChaine("Rechercher"));	// Intitulé d'état
+					SetPropriete(WDObjet.EPROPRIETE.PropImage, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\recherche.png"));	// Vignette d'état
+					SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Rechercher"));	// Intitulé d'état
 
 					GEN_EtatInitial = 0;
 				}
@@ -646,8 +632,8 @@ namespace GenerationPhone7
 					GEN_QUID = 4445003164;
 					GEN_Nom = "OPT_Favoris";
 					GEN_Type = 40001;	// Menu
-					SetPropriete(WDObjet.EPROPRIETE.PROP_IMAGE, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\étoile.png"));	// Vignette d'état
-					SetPropriete(WDObjet.EPROPRIETE.PROP_TEXTE, new WDChaine("Favoris"));	// Intitulé d'état
+					SetPropriete(WDObjet.EPROPRIETE.PropImage, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\étoile.png"));	// Vignette d'état
+					SetPropriete(WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Favoris"));	// Intitulé d'état
 
 					GEN_EtatInitial = 0;
 				}

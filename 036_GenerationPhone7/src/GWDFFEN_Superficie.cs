@@ -94,8 +94,8 @@ namespace GenerationPhone7
 			GEN_CheckSum = "804265529";
 			GEN_Nom = "FEN_Superficie";
 			GEN_Type = 1;
-			SetPropriete(EPROPRIETE.INFO, new WDChaine(""));
-			SetPropriete(EPROPRIETE.NOM_FORMULE, new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 			GEN_OrientationSupportee = 0;
 			GEN_AscenseursAuto = true;
 			GEN_SetModeOuverture(3);
@@ -147,24 +147,24 @@ namespace GenerationPhone7
 				GEN_CheckSum = "980513217";
 				GEN_Nom = "SAI_SurfaceMin";
 				GEN_Type = 20004;
-				SetPropriete(EPROPRIETE.INFO, new WDChaine(""));
-				SetPropriete(EPROPRIETE.NOM_FORMULE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(11, 146);
 				GEN_SetTailleInitiale(298, 74);
-				SetPropriete(EPROPRIETE.PROP_AVC_ANCRAGE, new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				GEN_TypeSaisie = 1;
-				SetPropriete(EPROPRIETE.TEXTE, new WDChaine("Surface min :"));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Surface min :"));
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081u,false,false,false,3,0,0);
 				GEN_SetStyleSaisie("Trebuchet MS",-11,4278190081u,false,false);
 				GEN_PositionZoneSaisie = 11;
 				GEN_LargeurZoneSaisie = 298;
 				// The display mask allows at most four digits with a group separator, for example
 				// 1 250.
-				SetPropriete(EPROPRIETE.MASQUE_AFFICHAGE, new WDChaine("9 999"));
-				SetPropriete(EPROPRIETE.A_SUIVRE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDChaine("9 999"));
+				SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 
@@ -222,22 +222,22 @@ namespace GenerationPhone7
 				GEN_CheckSum = "981189861";
 				GEN_Nom = "SAI_SurfaceMax";
 				GEN_Type = 20004;
-				SetPropriete(EPROPRIETE.INFO, new WDChaine(""));
-				SetPropriete(EPROPRIETE.NOM_FORMULE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(11, 267);
 				GEN_SetTailleInitiale(298, 74);
-				SetPropriete(EPROPRIETE.PROP_AVC_ANCRAGE, new WDEntier(2));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				GEN_TypeSaisie = 1;
-				SetPropriete(EPROPRIETE.TEXTE, new WDChaine("Surface max :"));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Surface max :"));
 				GEN_SetStyleLibelle("Segoe WP",-11,4278190081u,false,false,false,3,0,0);
 				GEN_SetStyleSaisie("Trebuchet MS",-11,4278190081u,false,false);
 				GEN_PositionZoneSaisie = 11;
 				GEN_LargeurZoneSaisie = 298;
-				SetPropriete(EPROPRIETE.MASQUE_AFFICHAGE, new WDChaine("9 999"));
-				SetPropriete(EPROPRIETE.A_SUIVRE, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropMasqueSaisie, new WDChaine("9 999"));
+				SetPropriete(EPROPRIETE.PropMultiligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 
@@ -338,8 +338,8 @@ namespace GenerationPhone7
 					GEN_QUID = 16926266564;
 					GEN_Nom = "OPT_Menu";
 					GEN_Type = 40001;
-					SetPropriete(EPROPRIETE.IMAGE, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\valider.png"));
-					SetPropriete(EPROPRIETE.TEXTE, new WDChaine("Valider"));
+					SetPropriete(EPROPRIETE.PropImage, new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\valider.png"));
+					SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Valider"));
 					GEN_EtatInitial = 0;
 				}
 

@@ -77,8 +77,8 @@ namespace GenerationPhone7
 			GEN_CheckSum = "902892111";
 			GEN_Nom = "FEN_Supprimer";
 			GEN_Type = 1;
-			SetPropriete(EPROPRIETE.INFO, new WDChaine(""));
-			SetPropriete(EPROPRIETE.NOM_FORMULE, new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+			SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 			GEN_OrientationSupportee = 0;
 			GEN_AscenseursAuto = true;
 			GEN_SetModeOuverture(3);
@@ -129,24 +129,24 @@ namespace GenerationPhone7
 				GEN_CheckSum = "900088068";
 				GEN_Nom = "LIB_SansNom1";
 				GEN_Type = 3;
-				SetPropriete(EPROPRIETE.INFO, new WDChaine(""));
-				SetPropriete(EPROPRIETE.NOM_FORMULE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(2, 184);
 				GEN_SetTailleInitiale(316, 61);
-				SetPropriete(EPROPRIETE.PROP_AVC_ANCRAGE, new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(1));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 				Valeur = new WDChaine("Êtes-vous certain de vouloir supprimer cette recherche?");
-				SetPropriete(EPROPRIETE.CORPO_AFFICHAGE_AUTORISE, new WDEntier(1));
-				SetPropriete(EPROPRIETE.CORPO_CLIQUABLE_AUTORISE, new WDEntier(1));
-				SetPropriete(EPROPRIETE.CORPO_COULEUR_TEXTE_ACTIF, new WDEntier(-16777216));
-				SetPropriete(EPROPRIETE.CORPO_COULEUR_TEXTE_INACTIF, new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.CORPO_NOM_FONTE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.CORPO_TAILLE_FONTE, new WDEntier(-11));
-				SetPropriete(EPROPRIETE.CORPO_TAILLE_FONTE_AUTO_REDUCT, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.CORPO_STYLE_GRAS_ACTIF, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.CORPO_STYLE_SOULIGNE_ACTIF, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropCadrageHorizontal, new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropCadrageVertical, new WDEntier(1));
+				SetPropriete(EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 
@@ -187,20 +187,20 @@ namespace GenerationPhone7
 				GEN_CheckSum = "945293725";
 				GEN_Nom = "BTN_Oui";
 				GEN_Type = 4;
-				SetPropriete(EPROPRIETE.INFO, new WDChaine(""));
-				SetPropriete(EPROPRIETE.NOM_FORMULE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(2, 285);
 				GEN_SetTailleInitiale(160, 64);
-				SetPropriete(EPROPRIETE.PROP_AVC_ANCRAGE, new WDEntier(2));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(2));
 				GEN_SetAncrage(1000, 1000, 500, 1000, 8);
-				SetPropriete(EPROPRIETE.TEXTE, new WDChaine("Oui"));
-				SetPropriete(EPROPRIETE.CORPO_COULEUR_TEXTE_INACTIF, new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.CORPO_NOM_FONTE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.CORPO_TAILLE_FONTE, new WDEntier(-11));
-				SetPropriete(EPROPRIETE.CORPO_TAILLE_FONTE_AUTO_REDUCT, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.CORPO_STYLE_GRAS_ACTIF, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Oui"));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 
@@ -275,20 +275,20 @@ namespace GenerationPhone7
 				GEN_CheckSum = "945768530";
 				GEN_Nom = "BTN_Non";
 				GEN_Type = 4;
-				SetPropriete(EPROPRIETE.INFO, new WDChaine(""));
-				SetPropriete(EPROPRIETE.NOM_FORMULE, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = true;
 				GEN_SetPositionInitiale(158, 285);
 				GEN_SetTailleInitiale(160, 64);
-				SetPropriete(EPROPRIETE.PROP_AVC_ANCRAGE, new WDEntier(3));
+				SetPropriete(EPROPRIETE.PropAltitude, new WDEntier(3));
 				GEN_SetAncrage(500, 1000, 500, 1000, 12);
-				SetPropriete(EPROPRIETE.TEXTE, new WDChaine("Non"));
-				SetPropriete(EPROPRIETE.CORPO_COULEUR_TEXTE_INACTIF, new WDEntier(-16777215));
-				SetPropriete(EPROPRIETE.CORPO_NOM_FONTE, new WDChaine("Segoe WP"));
-				SetPropriete(EPROPRIETE.CORPO_TAILLE_FONTE, new WDEntier(-11));
-				SetPropriete(EPROPRIETE.CORPO_TAILLE_FONTE_AUTO_REDUCT, new WDBooleen(false));
-				SetPropriete(EPROPRIETE.CORPO_STYLE_GRAS_ACTIF, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropLibelle, new WDChaine("Non"));
+				SetPropriete(EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+				SetPropriete(EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+				SetPropriete(EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+				SetPropriete(EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+				SetPropriete(EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
 				_ActiveEcoute();
 			}
 

@@ -10,8 +10,6 @@ namespace GenerationPhone7
 	using GARRIRO.Public.WL.Tableau;
 	using GARRIRO.Public.WL.VM;
 	using GARRIRO.U.T.T;
-	using GARRIRO.U.U;
-	using GARRIRO.U.U.V;
 	
 	public class GWDFFEN_Villes : WDFenetre
 	{
@@ -46,26 +44,26 @@ namespace GenerationPhone7
 						GEN_CheckSum = ("793362061");
 						GEN_Nom = ("LIB_Numéro");
 						GEN_Type = 3;
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE, new WDChaine(""));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE_FERMETURE, new WDChaine(""));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 						GEN_EtatInitial = 0;
 						GEN_VisibleInitial = (true);
 						GEN_SetPositionInitiale(17, 4);
 						GEN_SetTailleInitiale(68, 30);
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_ORDRE_NAVIGATION, new WDEntier(1));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 						// This text is only a design-time sample. At run time the label shows the
 						// row's ATT_CodePostal.
 						Valeur = new WDChaine("34000");
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_CADRAGE_VERTICAL, new WDEntier(0));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_CADRAGE_HORIZONTAL, new WDEntier(0));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(-16777216));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COULEUR, new WDEntier(-16777215));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_NOM, new WDChaine("Segoe WP"));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_TAILLE, new WDEntier(-11));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_GRAS, new WDBooleen(false));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_ITALIQUE, new WDBooleen(false));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_SOULIGNE, new WDBooleen(false));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						_ActiveEcoute();
 					}
 					
@@ -90,26 +88,26 @@ namespace GenerationPhone7
 						GEN_CheckSum = ("793427597");
 						GEN_Nom = ("LIB_Nom");
 						GEN_Type = 3;
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE, new WDChaine(""));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE_FERMETURE, new WDChaine(""));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 						GEN_EtatInitial = 0;
 						GEN_VisibleInitial = (true);
 						GEN_SetPositionInitiale(110, 4);
 						GEN_SetTailleInitiale(188, 30);
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_ORDRE_NAVIGATION, new WDEntier(2));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new WDEntier(2));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 8);
 						// This text is only a design-time sample. At run time the label shows the
 						// row's ATT_Nom.
 						Valeur = new WDChaine("Montpellier");
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_CADRAGE_VERTICAL, new WDEntier(0));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_CADRAGE_HORIZONTAL, new WDEntier(0));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(-16777216));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COULEUR, new WDEntier(-16777215));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_NOM, new WDChaine("Segoe WP"));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_TAILLE, new WDEntier(-11));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_GRAS, new WDBooleen(false));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_ITALIQUE, new WDBooleen(false));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_SOULIGNE, new WDBooleen(false));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						_ActiveEcoute();
 					}
 					
@@ -134,26 +132,26 @@ namespace GenerationPhone7
 						GEN_CheckSum = ("793493133");
 						GEN_Nom = ("LIB_SansNom1");
 						GEN_Type = 3;
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE, new WDChaine(""));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE_FERMETURE, new WDChaine(""));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 						GEN_EtatInitial = 0;
 						GEN_VisibleInitial = (true);
 						GEN_SetPositionInitiale(90, 4);
 						GEN_SetTailleInitiale(13, 30);
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_ORDRE_NAVIGATION, new WDEntier(3));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new WDEntier(3));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 						// This dash sits between the postcode (x 17, width 68) and the name (x
 						// 110).
 						Valeur = new WDChaine("-");
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_CADRAGE_VERTICAL, new WDEntier(0));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_CADRAGE_HORIZONTAL, new WDEntier(0));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(-16777216));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COULEUR, new WDEntier(-16777215));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_NOM, new WDChaine("Segoe WP"));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_TAILLE, new WDEntier(-11));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_GRAS, new WDBooleen(false));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_ITALIQUE, new WDBooleen(false));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_POLICE_SOULIGNE, new WDBooleen(false));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageHorizontal, new WDEntier(0));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCadrageVertical, new WDEntier(0));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleur, new WDEntier(-16777215));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceNom, new WDChaine("Segoe WP"));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceTaille, new WDEntier(-11));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceGras, new WDBooleen(false));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceItalique, new WDBooleen(false));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropPoliceSouligne, new WDBooleen(false));
 						_ActiveEcoute();
 					}
 					
@@ -178,19 +176,19 @@ namespace GenerationPhone7
 						GEN_CheckSum = ("1876437826");
 						GEN_Nom = ("IMG_Separateur");
 						GEN_Type = 30001;
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE, new WDChaine(""));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE_FERMETURE, new WDChaine(""));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 						GEN_EtatInitial = 0;
 						GEN_VisibleInitial = (true);
 						// The separator spans the repeater's 320-pixel width, starting slightly
 						// left of the row.
 						GEN_SetPositionInitiale(-4, 37);
 						GEN_SetTailleInitiale(320, 1);
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_ORDRE_NAVIGATION, new WDEntier(4));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new WDEntier(4));
 						GEN_SetAncrage(1000, 1000, 1000, 1000, 0);
 						GEN_ValeurInitiale = new WDChaine("D:\\Mes Projets Mobile\\16\\FENVALIN\\FENVALIN_TECH_WX16_LIVRABLE\\Exemples Locaux Pour MAJ\\WP7 Immo\\images\\separateur.png");
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_MODE_AFFICHAGE, new WDEntier(3));
-						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COULEUR_FOND, new WDEntier(-16777216));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropImageMode, new WDEntier(3));
+						SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(-16777216));
 						_ActiveEcoute();
 					}
 					
@@ -247,23 +245,23 @@ namespace GenerationPhone7
 				GEN_CheckSum = ("793112229");
 				GEN_Nom = ("ZR_Villes");
 				GEN_Type = 30;
-				SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE, new WDChaine(""));
-				SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE_FERMETURE, new WDChaine(""));
+				SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+				SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 				GEN_EtatInitial = 0;
 				GEN_VisibleInitial = (true);
 				GEN_SetPositionInitiale(0, 0);
 				GEN_SetTailleInitiale(320, 533);
-				SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_ORDRE_NAVIGATION, new WDEntier(1));
+				SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropAltitude, new WDEntier(1));
 				GEN_SetAncrage(1000, 1000, 1000, 1000, 10);
 				// The row height of 38 leaves room for the 1-pixel separator placed at y 37.
 				GEN_HauteurLigne = 38;
-				SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_LIBELLE_SUPPRESSION, new WDChaine("Zone répétée"));
+				SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropLibelle, new WDChaine("Zone répétée"));
 				GEN_SetStyleLibelle("Segoe WP", -11.0, 4278190081u, false, false, false, -1, (0 << 0), 0);
 				// ATT_ID is bound to no control, so a row's ID is kept only as an attribute. The
 				// other two attributes feed the postcode and name labels.
-				GEN_DeclareAttribut("ATT_ID", "", GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_VALEUR);
-				GEN_DeclareAttribut("ATT_CodePostal", "LIB_Numéro", GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_VALEUR);
-				GEN_DeclareAttribut("ATT_Nom", "LIB_Nom", GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_VALEUR);
+				GEN_DeclareAttribut("ATT_ID", "", GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropValeur);
+				GEN_DeclareAttribut("ATT_CodePostal", "LIB_Numéro", GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropValeur);
+				GEN_DeclareAttribut("ATT_Nom", "LIB_Nom", GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropValeur);
 				_ActiveEcoute();
 			} 
 			protected override GARRIRO.Public.Core.Types.WDObjet GEN_vPCODE_Selection(GARRIRO.Public.Core.Contexte.PCodeEnCours pcode)
@@ -425,8 +423,8 @@ namespace GenerationPhone7
 			GEN_CheckSum = ("798683022");
 			GEN_Nom = ("FEN_Villes");
 			GEN_Type = 1;
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE, new WDChaine(""));
-			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_COMMENTAIRE_FERMETURE, new WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropNote, new WDChaine(""));
+			SetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PropTitreNote, new WDChaine(""));
 			GEN_OrientationSupportee = 0;
 			GEN_AscenseursAuto = true;
 			GEN_SetModeOuverture(3);

@@ -160,10 +160,10 @@ namespace GenerationPhone7
 			/// Declares the project globals in a fixed order, makes sure the data folder exists,
 			/// then loads the saved favourites and searches.
 			/// </summary>
-			protected override WDObjet GEN_vPCODE_InitialisationProjet()
+			protected override WDObjet GEN_vPCODE_InitialisationProjet(GARRIRO.Public.Core.Contexte.PCodeEnCours pcode)
 			{
 			// The base initialisation runs before any global is declared here.
-			base.GEN_vPCODE_InitialisationProjet();
+			base.GEN_vPCODE_InitialisationProjet(pcode);
 			// Le projet dispose des variables globales suivantes :
 			// <b>gtabRecherche</b> (Tableau)
 			vWD_gtabRecherche = new WDTableauSimple(1, new int[]{0}, 0, 36, typeof(GWDCSTRecherche), false, null);

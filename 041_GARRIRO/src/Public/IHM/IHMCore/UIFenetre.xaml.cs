@@ -453,8 +453,8 @@ namespace GARRIRO.Public.IHM.IHMCore
             // Note: we retrieve the transition back status here and not in OnGoingBack because the NavigationMode is locked
             // in the GoForward case when the GoingBack event is triggered leading to unknown GoingBack type (back ou forward)
 
-            // Ne pas libérer si l'initialisation est en cours
-            if (m_WorkerInit.IsBusy)
+            // Ne pas libérer si l'initialisation est en cours (seul le retour arrière libère la fenêtre)
+            if (m_WorkerInit.IsBusy && e.NavigationMode == NavigationMode.Back)
             {
                 e.Cancel = true;
                 return;
