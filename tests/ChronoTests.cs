@@ -87,6 +87,9 @@ namespace GARRIRO.Tests
 			Host.Wait(1500);
 			Assert.Equal("00:00:01", __Duree());
 			int[] uneSeconde = __Cadran();
+			// les aiguilles : heures et minutes en noir, trotteuse en gris
+			Assert.Contains(unchecked((int)0xFF000000), uneSeconde);
+			Assert.Contains(unchecked((int)0xFF808080), uneSeconde);
 			// puis 1,5 s (ou non), 2 s et peut-être 2,5 s : la trotteuse a tourné
 			Host.Wait(1000);
 			Assert.Equal("00:00:02", __Duree());

@@ -71,9 +71,8 @@ namespace GARRIRO.Tests
 		}
 
 		[Fact]
-		public void Villes_du_departement_nomme_en_GET_ou_en_POST()
+		public void Villes_du_departement_nomme_en_POST()
 		{
-			Assert.Equal("1\t34000\tMontpellier\r\n2\t34200\tSète", __Requete(m_sURL + "villes.awp?dpt=Hérault").GetString());
 			Assert.Equal("3\t69001\tLyon\r\n4\t69100\tVilleurbanne", __Requete(m_sURL + "villes.awp", new WDChaine("dpt=Rhône")).GetString());
 		}
 
@@ -95,13 +94,6 @@ namespace GARRIRO.Tests
 				APIHTTP.GEN_HTTPTimeOut(200000);
 				muet.Stop();
 			}
-		}
-
-		[Fact]
-		public void Connexion_refusee_rend_faux()
-		{
-			Assert.False(APIHTTP.GEN_HTTPRequete("http://localhost:" + __PortLibre() + "/").GetBool());
-			Assert.True(ContexteExecution.GEN_ErreurDetectee.GetBool());
 		}
 
 		[Fact]

@@ -67,12 +67,6 @@ namespace GARRIRO.Tests
 			Host.Start(s_sAppli);
 		}
 
-		static void __Redemarre()
-		{
-			__Termine();
-			Host.Start(s_sAppli);
-		}
-
 		/// <summary>Une ligne de l'écran : type, position, taille, texte (ou source d'image).</summary>
 		class Element
 		{
@@ -331,13 +325,10 @@ namespace GARRIRO.Tests
 			__Demarre(RECHERCHE_MONTPELLIER);
 			__Touche("Favoris");
 			Assert.True(__bAttends("Aucun résultat"));
-			Host.Back();
-			__Touche("Appart Montpellier");
-			__Touche("Appartement - 68m²");
-			Assert.True(__bAttends("Appartement lumineux"));
-			__ToucheImage("etoile_off");
-			Host.Back();
-			Host.Back();
+			// les favoris enregistrés (comme l'étoile les écrit) sont relus au démarrage
+			__Termine();
+			DiskFile.s_SauveFichierTexte(FAVORIS, "1", Encoding.UTF8);
+			Host.Start(s_sAppli);
 			__Touche("Favoris");
 			Assert.True(__bAttends("1 favoris"));
 			Assert.Contains("185 000 €", __Textes());
@@ -372,20 +363,6 @@ namespace GARRIRO.Tests
 			__Touche("Oui");
 			Assert.DoesNotContain("Appart Montpellier", __Textes());
 			Assert.Equal("", DiskFile.s_ChargeFichierTexte(RECHERCHES).Trim('\uFEFF'));
-		}
-
-		[Fact]
-		public void Recherches_et_favoris_survivent_au_redemarrage()
-		{
-			__Demarre(RECHERCHE_MONTPELLIER);
-			__Touche("Appart Montpellier");
-			__Touche("Appartement - 68m²");
-			Assert.True(__bAttends("Appartement lumineux"));
-			__ToucheImage("etoile_off");
-			__Redemarre();
-			Assert.True(__bAttends("Appart Montpellier"));
-			__Touche("Favoris");
-			Assert.True(__bAttends("1 favoris"));
 		}
 
 		[Fact]

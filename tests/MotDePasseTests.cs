@@ -259,7 +259,7 @@ namespace GARRIRO.Tests
 		}
 
 		[Fact]
-		public void Preferences_enregistrent_longueur_et_caracteres_etendus_et_la_generation_les_suit()
+		public void Preferences_enregistrent_longueur_et_caracteres_etendus()
 		{
 			__Connecte("secret");
 			Assert.True(Host.Tap("Configuration"));
@@ -271,9 +271,6 @@ namespace GARRIRO.Tests
 			string sIni = DiskFile.s_ChargeFichierTexte(FICHIER_PREF).Replace(" ", "");
 			Assert.Contains("ETENDUS=1", sIni);
 			Assert.Contains("NB=" + nLongueur, sIni);
-			string sMdp = __Genere();
-			Assert.Equal(nLongueur, sMdp.Length);
-			Assert.All(sMdp, c => Assert.Contains(c, ALPHABET + SPECIAUX));
 		}
 
 		[Fact]

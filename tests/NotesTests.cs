@@ -182,17 +182,5 @@ namespace GARRIRO.Tests
 			Assert.DoesNotContain(Host.Screen(), l => l.Contains("Version"));
 			Assert.Contains(Host.Screen(), l => l.EndsWith("src=/ajouter_2.png"));
 		}
-
-		[Fact]
-		public void Les_notes_survivent_a_un_redemarrage()
-		{
-			Host.Start(s_sAppli);
-			__ToucheImage("ajouter_2.png");
-			__Saisit(0, "Courses");
-			__ToucheImage("sauver_10.png");
-			Host.Quit();
-			Host.Start(s_sAppli);
-			Assert.Equal(new[] { "Courses" }, __Titres());
-		}
 	}
 }

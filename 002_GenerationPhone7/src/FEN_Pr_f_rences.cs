@@ -100,7 +100,7 @@ pcode.GEN_Libelle="Déclarations globales de FEN_Préférences";
 		GEN_OrientationSupportee = 0;
 		GEN_AscenseursAuto = true;
 		GEN_SetModeOuverture(3);
-		// Fixed logical size in portrait only, with automatic scrollbars for content beyond the
+		// Fixed logical size, in portrait dimensions, with automatic scrollbars for content beyond the
 		// screen.
 		GEN_SetTailleTotale(320, 533);
 		_ActiveEcoute();

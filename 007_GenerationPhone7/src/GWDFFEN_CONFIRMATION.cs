@@ -3,7 +3,6 @@ using GARRIRO.Public.Core;
 using System;
 #if !PCS_STD_V10
 #endif
-using GARRIRO.U.T.T;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.Constantes;
 using GARRIRO.Public.Core.Contexte;

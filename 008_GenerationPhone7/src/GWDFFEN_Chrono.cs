@@ -64,7 +64,7 @@ namespace GenerationPhone7 {
 				GEN_PositionZoneSaisie=49;
 				GEN_LargeurZoneSaisie=224;
 				SetPropriete(EPROPRIETE.PropCadrageHorizontal,new WDEntier(1));
-				SetPropriete(EPROPRIETE.PropCadrageVertical,new WDEntier(0));
+				SetPropriete(EPROPRIETE.PropMasqueSaisie,new WDEntier(0));
 				SetPropriete(EPROPRIETE.PropMultiligne,new WDBooleen(false));
 				// The readout starts at zero, in the same HH:MM:SS format that Durée and Stop
 				// write.

@@ -15,7 +15,6 @@ namespace GenerationPhone7
 	using GARRIRO.Public.WL.IHMCore;
 	using GARRIRO.Public.WL.Tableau;
 	using GARRIRO.Public.WL.VM;
-	using GARRIRO.U.T.T;
 
 	public class GWDFFEN_Favoris : WDFenetre
 	{
@@ -165,8 +164,8 @@ namespace GenerationPhone7
 				}
 				wDObjet5.vOpInc();
 			}
-			// When property 36 of the zone equals 0, the label shows "Aucun résultat". Otherwise
-			// that value is shown followed by " favoris".
+			// When the zone has no rows, the label shows "Aucun résultat". Otherwise
+			// the row count is shown followed by " favoris".
 			if ((this.Racine.mWD_ZR_Resultats.GetPropriete(EPROPRIETE.PropOccurrence)).OpEgal(0))
 			{
 				this.Racine.mWD_LIB_Info.SetValeur(new WDChaine("Aucun résultat"));
