@@ -213,7 +213,6 @@ namespace GenerationPhone7
 						GEN_Type = 3;
 						GEN_SetPositionInitiale(12, 10);
 						GEN_SetTailleInitiale(244, 30);
-						SetPropriete(WDObjet.EPROPRIETE.PropCouleur, new WDEntier(8404992));
 					}
 				}
 
