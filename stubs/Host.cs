@@ -72,7 +72,7 @@ namespace Phone
 		public static TimeSpan Timeout = TimeSpan.FromSeconds(60);
 
 		/// <summary>The marketplace's answer to the trial check: a trial (unpaid) unless a test sets it.</summary>
-		public static bool Trial = true;
+		internal static bool Trial = true;
 
 		public static bool Exited { get { return s_bTermine; } }
 
@@ -224,6 +224,26 @@ namespace Phone
 		/// <summary>The keyboard: each character goes to the focused text box (KeyDown, bubbling, then the text unless handled).</summary>
 		public static bool Type(string text)
 		{
+			return __Touches("type", text.Length, (tb, i) =>
+			{
+				char c = text[i];
+				if (__bToucheLibre(tb, __Cle(c), char.IsLetter(c) ? char.ToUpperInvariant(c) : c))
+					tb.InsereTexte(c.ToString());
+			});
+		}
+
+		/// <summary>The keyboard's backspace, n times on the focused text box (KeyDown, bubbling, then the erasing unless handled).</summary>
+		public static bool Erase(int n)
+		{
+			return __Touches("erase", n, (tb, i) =>
+			{
+				if (__bToucheLibre(tb, Key.Back, 8))
+					tb.Efface();
+			});
+		}
+
+		static bool __Touches(string sCommande, int n, Action<TextBox, int> touche)
+		{
 			if (__bFini())
 				return false;
 			bool bTape = false;
@@ -232,27 +252,28 @@ namespace Phone
 				TextBox tb = s_Focus as TextBox;
 				if (tb == null)
 				{
-					Affiche("type: no text box has the focus");
+					Affiche(sCommande + ": no text box has the focus");
 					return;
 				}
 				bTape = true;
-				foreach (char c in text)
-				{
-					Key k = __Cle(c);
-					int nCode = char.IsLetter(c) ? char.ToUpperInvariant(c) : c;
-					KeyEventArgs bas = new KeyEventArgs(k, nCode, tb);
-					foreach (UIElement e in __Chaine(tb))
-					{
-						e.LeveKeyDown(bas);
-						if (bas.Handled)
-							break;
-					}
-					if (!bas.Handled && tb.IsEnabled)
-						tb.InsereTexte(c.ToString());
-				}
+				for (int i = 0; i < n; i++)
+					touche(tb, i);
 			});
 			RunPending();
 			return bTape;
+		}
+
+		/// <summary>KeyDown bubbles from the text box; true when no handler marked it handled and the box is enabled.</summary>
+		static bool __bToucheLibre(TextBox tb, Key k, int nCode)
+		{
+			KeyEventArgs bas = new KeyEventArgs(k, nCode, tb);
+			foreach (UIElement e in __Chaine(tb))
+			{
+				e.LeveKeyDown(bas);
+				if (bas.Handled)
+					break;
+			}
+			return !bas.Handled && tb.IsEnabled;
 		}
 
 		/// <summary>The back key: the page's OnBackKeyPress, then (unless cancelled) back in the frame, or the end of the application.</summary>
@@ -308,7 +329,7 @@ namespace Phone
 		}
 
 		/// <summary>
-		/// Runs one command line: tap X Y, tap "TEXT", type TEXT, back, quit, wait MS (an empty line does nothing).
+		/// Runs one command line: tap X Y, tap "TEXT", type TEXT, erase N, back, quit, wait MS (an empty line does nothing).
 		/// False for an unknown command.
 		/// </summary>
 		public static bool Command(string line)
@@ -333,6 +354,11 @@ namespace Phone
 					return true;
 				case "type":
 					return Type(__SansGuillemets(sReste));
+				case "erase":
+					int nFois;
+					if (!int.TryParse(sReste, out nFois))
+						break;
+					return Erase(nFois);
 				case "back":
 					Back();
 					return true;
@@ -601,6 +627,8 @@ namespace Phone
 			if (c == '\n') return Key.Enter;
 			return Key.Unknown;
 		}
+
+		internal static bool bAFocus(Control c) { return s_Focus == c; }
 
 		internal static void DonneFocus(Control c)
 		{
@@ -900,10 +928,11 @@ namespace Phone
 		{
 			if (s_bTermine)
 				return;
-			s_bTermine = true;
 			ExitCode = ex == null ? 0 : 1;
 			D.Vide();
 			Affiche(ex == null ? "-- the application has ended" : "-- the application has ended: " + ex.GetType().Name + ": " + ex.Message);
+			// last: the launcher's loop, on its own thread, stops as soon as it sees the end
+			s_bTermine = true;
 		}
 
 		/// <summary>A line of the host (message box, e-mail, error).</summary>

@@ -9,14 +9,14 @@ namespace Phone
 	{
 		/// <summary>
 		/// Starts the application, prints the screen, then for each line read on stdin (tap X Y, tap "TEXT", type TEXT,
-		/// back, quit, wait MS) runs it on the UI thread and prints the screen again. The end of stdin closes the
+		/// erase N, back, quit, wait MS) runs it on the UI thread and prints the screen again. The end of stdin closes the
 		/// application. The exit code is the host's (0 closed, 1 ended by an exception, 2 no application).
 		/// </summary>
 		static int Main(string[] args)
 		{
 			if (args.Length != 1)
 			{
-				Console.Error.WriteLine("usage: mono Phone.exe <application assembly>  (commands on stdin)");
+				Console.Error.WriteLine("usage: mono Phone.exe <application assembly>  (commands on stdin: tap X Y, tap \"TEXT\", type TEXT, erase N, back, wait MS, quit)");
 				return 2;
 			}
 			try

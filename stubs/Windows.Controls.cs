@@ -423,12 +423,27 @@ namespace System.Windows.Controls
 		public event TextChangedEventHandler TextChanged;
 		public event RoutedEventHandler SelectionChanged;
 
-		/// <summary>A touch on the box gives it the focus.</summary>
+		/// <summary>The keyboard's backspace: removes the selection, or the character before the caret, as typing replaces it.</summary>
+		internal void Efface()
+		{
+			if (m_SelectionLength == 0)
+			{
+				if (m_SelectionStart == 0)
+					return;
+				m_SelectionStart--;
+				m_SelectionLength = 1;
+			}
+			InsereTexte("");
+		}
+
+		/// <summary>A touch on the box gives it the focus, with the caret at the end of its text.</summary>
 		internal override void OnMouseLeftButtonDownClasse(MouseButtonEventArgs e)
 		{
 			base.OnMouseLeftButtonDownClasse(e);
-			if (!e.Handled)
-				Focus();
+			if (e.Handled || global::Phone.Host.bAFocus(this))
+				return;
+			Select(Text.Length, 0);
+			Focus();
 		}
 
 		internal override bool bToucheSeul { get { return true; } }

@@ -251,14 +251,17 @@ namespace GARRIRO.Tests
 			__Touche("Valider");
 			Assert.EndsWith(" €", __Saisie("Prix : "));
 			// le nom en dernier : chaque retour d'un choix réaffiche les champs depuis la recherche, nom compris
-			__Tape("Nom : ", "Trois");
+			__ToucheSaisie("Nom : ");
+			Assert.True(Host.Erase(12));
+			Assert.True(Host.Type("Trois"));
 			__Touche("Lancer la recherche");
 			Assert.True(__bAttends("1 annonces trouvées."));
 			Host.Back();
 			Host.Back();
 			List<string> textes = __Textes();
 			Assert.Contains("Appart Montpellier", textes);
-			Assert.Contains(textes, s => s.Contains("Trois") && s.Contains("Ma recherche"));
+			Assert.Contains("Trois", textes);
+			Assert.DoesNotContain(textes, s => s.Contains("Ma recherche"));
 			Assert.Contains("\tMontpellier\t", DiskFile.s_ChargeFichierTexte(RECHERCHES).Split('\n')[1]);
 		}
 

@@ -265,12 +265,14 @@ namespace GARRIRO.Tests
 			Assert.True(Host.Tap("Configuration"));
 			Assert.Equal("8", __Saisie(null).Texte);
 			Assert.True(Host.Tap(ETENDUS));
-			__Tape(null, "1");
-			int nLongueur = int.Parse(__Saisie(null).Texte);
+			__Touche(__Saisie(null));
+			Assert.True(Host.Erase(1));
+			Assert.True(Host.Type("5"));
 			Assert.True(Host.Tap("Enregistrer"));
 			string sIni = DiskFile.s_ChargeFichierTexte(FICHIER_PREF).Replace(" ", "");
 			Assert.Contains("ETENDUS=1", sIni);
-			Assert.Contains("NB=" + nLongueur, sIni);
+			Assert.Contains("NB=5", sIni);
+			Assert.Equal(5, __Genere().Length);
 		}
 
 		[Fact]

@@ -135,11 +135,12 @@ namespace GARRIRO.Tests
 			Host.Start(s_sAppli);
 			__Touche(__Lignes()[0].Item1);
 			Assert.Equal(new[] { "Courses", "Pain" }, __Saisies());
+			__Saisit(0, "");
+			Assert.True(Host.Erase(3));
 			__Saisit(1, " et lait");
-			string sContenu = __Saisies()[1];
-			Assert.Contains(" et lait", sContenu);
 			__ToucheImage("sauver_10.png");
-			Assert.Equal("Courses$sep$" + sContenu, __Fichier(1));
+			Assert.Equal(new[] { "Cour" }, __Titres());
+			Assert.Equal("Cour$sep$Pain et lait", __Fichier(1));
 			Assert.Null(__Fichier(2));
 		}
 

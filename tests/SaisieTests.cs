@@ -184,11 +184,11 @@ namespace GARRIRO.Tests
 		[Fact]
 		public void Nombre_tape_limite_aux_chiffres_du_masque_puis_formate_en_sortie()
 		{
-			// Le champ montre 0, le curseur devant : la lettre et le cinquième chiffre sont refusés.
-			Assert.Equal("1230", __Saisit(3, "1a234"));
+			// Le champ montre 0, le curseur derrière : la lettre et le cinquième chiffre sont refusés.
+			Assert.Equal("0123", __Saisit(3, "1a234"));
 			Host.Tap(__Zones()[0].Item1, __Zones()[0].Item2);
-			Assert.Equal("1\u00A0230", __Zones()[3].Item3);
-			Assert.Equal(1230, FEN_Saisie.s_Fenetre.SAI_Nombre.Valeur.GetInt());
+			Assert.Equal("\u00A0123", __Zones()[3].Item3);
+			Assert.Equal(123, FEN_Saisie.s_Fenetre.SAI_Nombre.Valeur.GetInt());
 		}
 
 		[Fact]
