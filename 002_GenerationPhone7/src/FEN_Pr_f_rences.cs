@@ -170,6 +170,8 @@ public GWDINT_Caracteres_etendus() : base()
 	protected override void GEN_vInitialiserSousObjets()
 	{
 
+		mWD_INT_Caracteres_etendus_Option_0.Racine = Racine;
+		mWD_INT_Caracteres_etendus_Option_0.Parent = this;
 		GEN_AjouteOption(mWD_INT_Caracteres_etendus_Option_0);
 	}
 
