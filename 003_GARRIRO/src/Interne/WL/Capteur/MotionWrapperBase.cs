@@ -36,7 +36,7 @@ namespace GARRIRO.Interne.WL.Capteur
 		{
 			// The old handler is detached before the new one is attached, so readings never reach
 			// two handlers.
-			if (m_Handler != null)
+			if (m_Handler != null && m_Motion != null)
 			{
 				m_Motion.CurrentValueChanged -= m_Handler.OnDetectionMouvement;
 				m_Handler = null;
