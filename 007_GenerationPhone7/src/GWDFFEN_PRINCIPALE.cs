@@ -112,6 +112,9 @@ namespace GenerationPhone7
       {
         return (WDVAR_nMeilleurChoix);
       }
+      // 2147483647 is a sentinel meaning no candidate recorded yet. Any real result has a
+      // smaller absolute value, so the first real result always replaces it.
+      WDVAR_nMeilleurChoix.SetValeur(2147483647L);
       WDVAR_nMaxCase=new WDEntier(GWDCPpGestionCase.vWD_gnMaxCase);
       WDVAR_nTour.SetValeur(1);
       // Tries every empty square as the computer's move, in square order 1..gnMaxCase.
@@ -133,9 +136,6 @@ namespace GenerationPhone7
             vWD_nNiveauGagne.SetValeur((WDObjet) vWD_nNiveau.OpPlus(1));
             return (vWD_nNiveau.OpPlus(1));
           }
-          // 2147483647 is a sentinel meaning no candidate recorded yet. Any real result has a
-          // smaller absolute value, so the first real result always replaces it.
-          WDVAR_nMeilleurChoix.SetValeur(2147483647L);
           WDVAR_nMaxCase=new WDEntier(GWDCPpGestionCase.vWD_gnMaxCase);
           WDVAR_nTempo.SetValeur(1);
           // For the computer's trial move, tries every reply the player could make on the
