@@ -77,6 +77,11 @@ namespace GARRIRO.Tests
 			// rien ne compte avant Démarrer
 			Host.Wait(1000);
 			Assert.Equal("00:00:00", __Duree());
+			// Pause avant tout Démarrer : Démarrer lance quand même le compte
+			Host.Tap("Pause");
+			Host.Tap("Démarrer");
+			Host.Wait(1500);
+			Assert.Equal("00:00:01", __Duree());
 		}
 
 		[Fact]

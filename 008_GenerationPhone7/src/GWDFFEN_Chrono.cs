@@ -129,7 +129,7 @@ namespace GenerationPhone7 {
 				// Resume path: chrono 2 was started by Pause. Its value is added to the time not
 				// counted, and the timer is left running. Clearing gbPause after the add lets the
 				// next timer tick draw the corrected duration.
-				if(Parent.vWD_gbPause.GetBool()) {
+				if(Parent.vWD_gbPause.GetBool() && Parent.vWD_gbChronoDemarre.GetBool()) {
 					WD_vUnDuree.SetValeur((WDObjet)(APIVM.GEN_ChronoFin(2)));
 					Parent.vWD_gduTempsNonCompte.SetValeur((WDObjet)(Parent.vWD_gduTempsNonCompte.OpPlus(WD_vUnDuree)));
 					Parent.vWD_gbPause.SetValeur(false);
@@ -138,6 +138,7 @@ namespace GenerationPhone7 {
 					// the Durée procedure every 50, and its number is stored so Stop and window
 					// closing can end it.
 					APIVM.GEN_ChronoDebut(1);
+					Parent.vWD_gbPause.SetValeur(false);
 					Parent.vWD_gbChronoDemarre.SetValeur(true);
 					Parent.vWD_gnNumTimer.SetValeur((WDObjet)(APIVM.GEN_TimerSys(new WDChaine("FEN_Chrono.Durée"),50,-1)));
 				}
