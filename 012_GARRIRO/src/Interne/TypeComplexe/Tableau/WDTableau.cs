@@ -427,6 +427,7 @@ namespace GARRIRO.Interne.TypeComplexe.Tableau
                     if ((this.m_constructeur != null) && !this.m_bDynamique && typeof(WDStructure).IsAssignableFrom(this.m_constructeur.DeclaringType))
                     {
                         nNbDimensionSerie--;
+                        break;
                     }
                     else {
                         Erreur.ThrowFatal(ErreurTableau.TABLEAU_VALEUR_MEME_DIMENSION, nNbDimensionSerie, this.m_nNbDimension);
