@@ -993,7 +993,7 @@ namespace GARRIRO.Public.TypeComplexe.Tableau
 			elementMilieu = ((IWDClasse)tab[nIndiceMilieu]).GetMembreByName(strNomMembre);
 			elementFin = (nIndiceFin > nIndiceDepart) ? ((IWDClasse)tab[nIndiceFin - 1]).GetMembreByName(strNomMembre) : null;
 			// A member missing from any of the three sampled elements is fatal.
-			if(elementDebut == null || elementMilieu == null || elementFin == null)
+			if(elementDebut == null || elementMilieu == null || (elementFin == null && nIndiceFin > nIndiceDepart))
 			{
 				Erreur.ThrowFatal(ErreurCore.POO_MEMBRE_INCONNU, strNomMembre, this.m_constructeur.DeclaringType.Name);
 			}
