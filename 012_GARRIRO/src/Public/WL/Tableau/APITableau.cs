@@ -289,7 +289,11 @@ namespace GARRIRO.Public.WL.Tableau {
 							nIndex++;
 						}
 					}
-					catch( Exception )
+					catch( FormatException )
+					{
+						return -1;
+					}
+					catch( OverflowException )
 					{
 						return -1;
 					}
