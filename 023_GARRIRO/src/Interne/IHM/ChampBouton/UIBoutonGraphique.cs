@@ -533,8 +533,8 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                         m_GridLibPicto.RowDefinitions.Clear();
                         m_GridLibPicto.ColumnDefinitions.Clear();
 
-                        // This is the same column layout as CentrePictoGauche; only the label's
-                        // text alignment differs, being centred here.
+                        // This is the same column layout as CentrePictoGauche, with the label text
+                        // left-aligned against the icon.
                         m_GridLibPicto.ColumnDefinitions.Add(new ColumnDefinition() { Width = new System.Windows.GridLength(__nMARGE_PICTO_BTN_LARGE, System.Windows.GridUnitType.Pixel) });
                         m_GridLibPicto.ColumnDefinitions.Add(new ColumnDefinition() { Width = new System.Windows.GridLength(0, System.Windows.GridUnitType.Auto) });
                         m_GridLibPicto.ColumnDefinitions.Add(new ColumnDefinition() { Width = new System.Windows.GridLength(100, System.Windows.GridUnitType.Star) });
@@ -548,7 +548,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                         Grid.SetColumn(m_Picto, 1);    // Pour Grille 0,1
 
                         // Alignement
-                        m_Libelle.TextAlignment = System.Windows.TextAlignment.Center;
+                        m_Libelle.TextAlignment = System.Windows.TextAlignment.Left;
                         m_Picto.HorizontalAlignment = System.Windows.HorizontalAlignment.Left;
                         m_Picto.VerticalAlignment = VerticalAlignment.Center;
 
