@@ -162,7 +162,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                                     dsk.Ouvre(sChemin, DiskFile.eModeAcces.READ,
                                                                     DiskFile.eModePartage.DENYWRITE,
                                                                     DiskFile.eModeOuverture.OPEN);
-                                    image = new BitmapImage() { CreateOptions = BitmapCreateOptions.BackgroundCreation };
+                                    image = new BitmapImage() { CreateOptions = BitmapCreateOptions.None };
                                     try
                                     {
                                         image.SetSource(dsk.FileStream);
@@ -180,6 +180,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                     m_BitmapSource.ImageOpened += m_BitmapSource_ImageOpened;
                     m_BitmapSource.ImageFailed += m_BitmapSource_ImageFailed;
                 }
+                __UpdateImageAffichee();
             }
         }
 
