@@ -53,7 +53,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                 // image through the returned object.
                 case WDObjet.EPROPRIETE.PropImageFond:
                     {
-                        if (m_UIBoutonGraphique != null)
+                        if (m_UIBoutonGraphique != null && m_UIBoutonGraphique.ImageFond.BitmapSource != null)
                         {
                             outValue = m_UIBoutonGraphique.ImageFond.BitmapSource.Clone();
                         }
@@ -69,7 +69,7 @@ namespace GARRIRO.Interne.IHM.ChampBouton
                 }
                 case WDObjet.EPROPRIETE.PropImage:
                 {
-                    if (m_UIBoutonGraphique != null)
+                    if (m_UIBoutonGraphique != null && m_UIBoutonGraphique.Picto.BitmapSource != null)
                     {
                         outValue = m_UIBoutonGraphique.Picto.BitmapSource.Clone();
                     }
