@@ -248,7 +248,7 @@ namespace GARRIRO.Public.IHM.ChampBouton
 			/// <remarks>
 			/// <c>0xFF000001</c> : couleur automatique, fonction de la configuration du système.
 			/// </remarks>
-			public uint nCouleur;
+			public uint nCouleur = 0xFF000001u;
 			
 			/// <summary>
 			/// Couleur de fond.
