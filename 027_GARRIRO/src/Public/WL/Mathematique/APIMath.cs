@@ -291,7 +291,12 @@ namespace GARRIRO.Public.WL.Mathematique
                 num *= (double)num2;
                 // Ceiling of the scaled value, e.g. 1.231 with 2 decimals: 123.1 becomes 124,
                 // giving 1.24.
-                result = new WDReel(System.Math.Ceiling(num) / (double)num2);
+                double num3 = System.Math.Ceiling(num);
+                if ((num3 - 1.0) / (double)num2 >= valeur.GetDouble())
+                {
+                    num3 -= 1.0;
+                }
+                result = new WDReel(num3 / (double)num2);
             }
             return result;
         }
