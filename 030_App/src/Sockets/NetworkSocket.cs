@@ -375,6 +375,8 @@ namespace App.Sockets
                         this.PendingBuffer = new List<byte>();
                         ArrayHelper.AppendRange<byte>(this.PendingBuffer, b, text.Length + FrameHelper.Separator.Length, this.ExpectedLength.Value);
                         a.UserToken = this.PendingBuffer.ToArray();
+                        this.PendingBuffer = null;
+                        this.ExpectedLength = null;
                         return ReceiveResult.Complete;
                     }
                     int num4 = a.BytesTransferred - text.Length - FrameHelper.Separator.Length;
@@ -393,6 +395,8 @@ namespace App.Sockets
             if (this.PendingBuffer.Count >= this.ExpectedLength.Value && this.ExpectedLength != null)
             {
                 a.UserToken = this.PendingBuffer.ToArray();
+                this.PendingBuffer = null;
+                this.ExpectedLength = null;
                 return ReceiveResult.Complete;
             }
             return ReceiveResult.Incomplete;
