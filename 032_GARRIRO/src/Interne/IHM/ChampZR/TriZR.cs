@@ -130,6 +130,16 @@ namespace GARRIRO.Interne.IHM.ChampZR
             {
                 valeurAX = x.GEN_GetValeurAttribut(Tri.NomAttribut);
                 valeurAY = y.GEN_GetValeurAttribut(Tri.NomAttribut);
+                bool bNullX = ReferenceEquals(valeurAX, null);
+                bool bNullY = ReferenceEquals(valeurAY, null);
+                if (bNullX || bNullY)
+                {
+                    if (bNullX && bNullY)
+                    {
+                        continue;
+                    }
+                    return (bNullX == Tri.bCroissant) ? -1 : 1;
+                }
                 if ((valeurAX as WDObjet).OpInf(valeurAY))
                 {
                     return Tri.bCroissant?-1:1;
