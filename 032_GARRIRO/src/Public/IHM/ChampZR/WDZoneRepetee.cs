@@ -237,8 +237,8 @@ namespace GARRIRO.Public.IHM.ChampZR
             // and the real index is looked up again.
             if(m_Tri != null)
             {
-                // After this resort, other items may have changed place in the data list, yet only
-                // the new control is inserted in the UI, so the UI order is not rebuilt here.
+                // After this resort, other items may have changed place in the data list, so the
+                // UI order is rebuilt from the data below.
                 m_ListeItems.Sort(m_Tri);
                 nIndiceInsertionReelC = m_ListeItems.IndexOf(item);
             }
@@ -251,7 +251,13 @@ namespace GARRIRO.Public.IHM.ChampZR
                     item.ChampToUI();
 
                     // si oui, ajout du contrôle sur l'UI
-                    if(nIndiceInsertionReelC == m_ListeItems.Count - 1)   // ajout tout à la fin ?
+                    if(m_Tri != null)
+                    {
+                        m_UIZoneRepetee.Items.Clear();
+                        foreach(ItemZR itemTrie in m_ListeItems)
+                            m_UIZoneRepetee.Items.Add(itemTrie.UIControl);
+                    }
+                    else if(nIndiceInsertionReelC == m_ListeItems.Count - 1)   // ajout tout à la fin ?
                         m_UIZoneRepetee.Items.Add(item.UIControl);
                     else
                         m_UIZoneRepetee.Items.Insert(nIndiceInsertionReelC, item.UIControl);
