@@ -55,21 +55,21 @@ namespace GARRIRO.Public.WL.ChampZR
                 Erreur.ThrowFatal(ErreurChampZR.ELEMENT_NON_ZR, ZR.Valeur.GetString());
             }
             var nIndicesItemInserees = -1;
-            // Three cases: -1 inserts before the selection; an index past the end, or any index
-            // when the zone is empty, appends; anything else, including 0 or other negative
+            // Three cases: -1 inserts before the selection; 0, an index past the end, or any index
+            // when the zone is empty, appends; anything else, including other negative
             // values, is clamped to 1 and inserts at that WL position.
             if (nIndiceInsertionWL == -1)
             {
                 nIndicesItemInserees = wdZoneRepetee.nInsereNouvelItemAvantSelection(args);
             }
-            else if (nIndiceInsertionWL > wdZoneRepetee.Occurrence || wdZoneRepetee.Occurrence == 0)
+            else if (nIndiceInsertionWL == 0 || nIndiceInsertionWL > wdZoneRepetee.Occurrence || wdZoneRepetee.Occurrence == 0)
             {
                 nIndicesItemInserees = wdZoneRepetee.nAjouteNouvelItem(args);
             }
             else
             {
-                // Values below -1 and 0 both end up here, so they insert at the top rather than at
-                // the end, even though the parameter comment describes 0 as "add at the end".
+                // Values below -1 end up here, so they insert at the top rather than at
+                // the end.
                 if (nIndiceInsertionWL <= 0)
                 {
                     nIndiceInsertionWL = 1;
