@@ -125,7 +125,8 @@ namespace GARRIRO.Ui.Selection
 			UiDispatcher.T(delegate
 			{
 				// A negative index scrolls to the native selected index instead.
-				cr.ScrollIntoView(((ItemsControl)cr).Items[indiceItem >= 0 ? indiceItem : cr.SelectedIndex]);
+				int indiceCible = indiceItem >= 0 ? indiceItem : cr.SelectedIndex;
+				if (indiceCible >= 0) cr.ScrollIntoView(((ItemsControl)cr).Items[indiceCible]);
 			});
 		}
 
