@@ -75,8 +75,12 @@ namespace GARRIRO.Ui.Selection
 			}
 		}
 
-		private class SortDescriptorComparer
+		private class SortDescriptorComparer : IComparer<SortDescriptor>
 		{
+			public int Compare(SortDescriptor x, SortDescriptor y)
+			{
+				return String.Compare(x.AttributeName, y.AttributeName, StringComparison.Ordinal);
+			}
 		}
 
 		public SortDescriptorList()
