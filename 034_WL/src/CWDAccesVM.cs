@@ -389,11 +389,17 @@ namespace WL
             int nRes = AppelDelegueDotNet(clInfoOperation, nObjectID, nMethodID);
 
             // A zero result from AppelDelegueDotNet signals failure. The machine's error text is
-            // turned into a System.Exception, which leaves this method at once, so none of the
-            // later steps (return read and closing call) run on that path.
+            // turned into a System.Exception, which leaves this method once the operation is closed.
             if (nRes == 0)
             {
-                _xThrowVMErrorDelegueDotNet(clInfoOperation, nObjectID);
+                try
+                {
+                    _xThrowVMErrorDelegueDotNet(clInfoOperation, nObjectID);
+                }
+                finally
+                {
+                    ApresAppelDelegueDotNet(clInfoOperation, nObjectID);
+                }
             }
 
             object oRetour = null;
@@ -429,11 +435,18 @@ namespace WL
             clNetOperation.SetPile_OBJET_NET(0, src);
             clNetOperation.SetPile_OBJET_NET(1, args);
 
-            int nRes = AppelDelegueDotNet(clInfoOperation, nObjectID, nMethodID);
-
-            if (nRes == 0)
+            try
             {
-                _xThrowVMErrorDelegueDotNet(clInfoOperation, nObjectID);
+                int nRes = AppelDelegueDotNet(clInfoOperation, nObjectID, nMethodID);
+
+                if (nRes == 0)
+                {
+                    _xThrowVMErrorDelegueDotNet(clInfoOperation, nObjectID);
+                }
+            }
+            finally
+            {
+                ApresAppelDelegueDotNet(clInfoOperation, nObjectID);
             }
         }
 
@@ -463,12 +476,16 @@ namespace WL
         /// Pushes one caller value onto the machine's stack at slot nIndice, choosing the stack
         /// setter from the value's runtime type. Matching uses Type.Equals, so only the exact type
         /// counts: an enum, a subclass or any other type falls through to SetPile_OBJET_NET and is
-        /// passed as a .NET object reference. A null oVal throws NullReferenceException at GetType
-        /// before anything is pushed. The bool result comes from the setter, and ExecuteDelegate
+        /// passed as a .NET object reference. A null oVal is pushed as a null .NET object
+        /// reference. The bool result comes from the setter, and ExecuteDelegate
         /// ignores it.
         /// </summary>
         protected bool _bEmpileParametre(CWDDotNetOperation clNetOperation, Int32 nIndice, object oVal)
         {
+            if (oVal == null)
+            {
+                return clNetOperation.SetPile_OBJET_NET(nIndice, oVal);
+            }
             System.Type typeAppelant = oVal.GetType();
 
             //  a priori, on prend les types les plus courants
