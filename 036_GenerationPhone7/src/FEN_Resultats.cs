@@ -490,12 +490,12 @@ Parent = this;
 			// Remplit l'URL avec les donnes de gstRecherche
 			vLOC_sChaineRecuperee = new WDBuffer();
 			vLOC_sURL = new WDChaine();
-			// Every criterion is appended as it stands, in a fixed order: cp, ville, dpt, pmin,
-			// pmax, smin, smax, nbp, typebien, typetransac. An empty criterion still yields its
-			// key with no value, for example "cp=&ville=Lyon&dpt=...".
-			vLOC_sURL.SetValeur(((WDObjet)new WDChaine("cp=")).OpPlus(((GWDCSTRecherche)Parent.vWD_gStRecherche).mWD_sCodePostal));
-			vLOC_sURL.SetValeur(vLOC_sURL.OpPlus(((WDObjet)new WDChaine("&ville=")).OpPlus(((GWDCSTRecherche)Parent.vWD_gStRecherche).mWD_sVille)));
-			vLOC_sURL.SetValeur(vLOC_sURL.OpPlus(((WDObjet)new WDChaine("&dpt=")).OpPlus(((GWDCSTRecherche)Parent.vWD_gStRecherche).mWD_sNumDepartement)));
+			// Text criteria are percent-encoded and numeric ones appended as they stand, in a fixed
+			// order: cp, ville, dpt, pmin, pmax, smin, smax, nbp, typebien, typetransac. An empty
+			// criterion still yields its key with no value, for example "cp=&ville=Lyon&dpt=...".
+			vLOC_sURL.SetValeur(((WDObjet)new WDChaine("cp=")).OpPlus(new WDChaine(Uri.EscapeDataString(((WDObjet)((GWDCSTRecherche)Parent.vWD_gStRecherche).mWD_sCodePostal).GetString()))));
+			vLOC_sURL.SetValeur(vLOC_sURL.OpPlus(((WDObjet)new WDChaine("&ville=")).OpPlus(new WDChaine(Uri.EscapeDataString(((WDObjet)((GWDCSTRecherche)Parent.vWD_gStRecherche).mWD_sVille).GetString())))));
+			vLOC_sURL.SetValeur(vLOC_sURL.OpPlus(((WDObjet)new WDChaine("&dpt=")).OpPlus(new WDChaine(Uri.EscapeDataString(((WDObjet)((GWDCSTRecherche)Parent.vWD_gStRecherche).mWD_sNumDepartement).GetString())))));
 			vLOC_sURL.SetValeur(vLOC_sURL.OpPlus(((WDObjet)new WDChaine("&pmin=")).OpPlus(((GWDCSTRecherche)Parent.vWD_gStRecherche).mWD_nPrixMin)));
 			vLOC_sURL.SetValeur(vLOC_sURL.OpPlus(((WDObjet)new WDChaine("&pmax=")).OpPlus(((GWDCSTRecherche)Parent.vWD_gStRecherche).mWD_nPrixMax)));
 			vLOC_sURL.SetValeur(vLOC_sURL.OpPlus(((WDObjet)new WDChaine("&smin=")).OpPlus(((GWDCSTRecherche)Parent.vWD_gStRecherche).mWD_nSuperficieMin)));
