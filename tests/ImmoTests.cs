@@ -257,10 +257,14 @@ namespace GARRIRO.Tests
 			__Touche("Lancer la recherche");
 			Assert.True(__bAttends("1 annonces trouvées."));
 			Host.Back();
+			// relancée de la même fenêtre, la recherche enregistrée est remplacée, non ajoutée
+			__Touche("Lancer la recherche");
+			Assert.True(__bAttends("1 annonces trouvées."));
+			Host.Back();
 			Host.Back();
 			List<string> textes = __Textes();
 			Assert.Contains("Appart Montpellier", textes);
-			Assert.Contains("Trois", textes);
+			Assert.Single(textes, "Trois");
 			Assert.DoesNotContain(textes, s => s.Contains("Ma recherche"));
 			Assert.Contains("\tMontpellier\t", DiskFile.s_ChargeFichierTexte(RECHERCHES).Split('\n')[1]);
 		}

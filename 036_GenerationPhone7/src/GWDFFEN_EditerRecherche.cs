@@ -752,6 +752,8 @@ namespace GenerationPhone7
 					((GWDCSTRecherche)((GWDCSTRecherche)Parent.vWD_gstRecherche)).mWD_nID.SetValeur(GWDCPCOL_ProceduresGlobales.fWD_donneIDRecherche());
 					// FEN_EditerRecherche.LanceRecherche.28.252 = Insère la ligne à la dernière position
 					APITableau.GEN_TableauAjoute(GWDPWP7_Immo.vWD_gtabRecherche, Parent.vWD_gstRecherche);
+					// The window now edits the saved search, so a later launch replaces it.
+					Parent.vWD_gnIDRecherche.SetValeur(((GWDCSTRecherche)((GWDCSTRecherche)Parent.vWD_gstRecherche)).mWD_nID);
 				}
 				else
 				{
