@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using GARRIRO.Public.Core;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.WL.Fichier;
@@ -112,6 +114,26 @@ namespace GARRIRO.Tests
 			APIFichier.GEN_FSauveTexte(REP + "/mdp/sous/2.txt", new WDChaine("b"));
 			Assert.True(APIFichier.GEN_FRepSupprime(REP + "/mdp", 1).GetBool());
 			Assert.False(APIFichier.GEN_FRepertoireExiste(REP + "/mdp").GetBool());
+		}
+
+		/// <summary>Un flux qui rend un bloc puis tombe en panne, comme une connexion coupée.</summary>
+		class FluxCoupe : MemoryStream
+		{
+			int m_nLectures;
+			public FluxCoupe() : base(new byte[10000]) { }
+			public override int Read(byte[] buffer, int offset, int count)
+			{
+				if (++m_nLectures > 1)
+					throw new IOException("connexion coupée");
+				return base.Read(buffer, offset, count);
+			}
+		}
+
+		[Fact]
+		public void SauveFichierStream_signale_une_lecture_interrompue()
+		{
+			// hors du thread UI la copie est asynchrone : l'échec de la deuxième lecture doit remonter
+			Assert.Throws<WDException>(() => GARRIRO.Interne.Util.DiskFile.DiskFile.s_SauveFichierStream(REP + "/coupe.bin", new FluxCoupe()));
 		}
 	}
 }

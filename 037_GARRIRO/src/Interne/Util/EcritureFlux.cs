@@ -18,6 +18,7 @@ namespace GARRIRO.Interne.Util
 		
 		private Signal m_SignalFinEcriture;
 		private Signal m_SignalFinLecture;
+		private Exception m_ErreurAsync;
 		
 		public EcritureFlux(Stream stream) {
 			this.m_Stream = stream;
@@ -27,12 +28,18 @@ namespace GARRIRO.Interne.Util
 			// Off the UI thread the write is asynchronous and this thread waits on the signal. On
 			// the UI thread the write is synchronous instead.
 			if(!UtilCore.bDansThreadUI()) {
+				m_ErreurAsync = null;
 				m_SignalFinEcriture = new Signal(false, true);
 				using(m_SignalFinEcriture) {
 					m_Stream.BeginWrite(donnees, 0, donnees.Length, __WriteCallBack, null);
 					m_SignalFinEcriture.bAttend(); //Attend la fin de l'écriture
 				}//using
 				m_SignalFinEcriture = null;
+				if(m_ErreurAsync != null) {
+					Exception erreur = m_ErreurAsync;
+					m_ErreurAsync = null;
+					throw new IOException(erreur.Message, erreur);
+				}
 			}
 			else
 				m_Stream.Write(donnees, 0, donnees.Length);
@@ -46,7 +53,8 @@ namespace GARRIRO.Interne.Util
 				m_Stream.EndWrite(asyncResult);
 				m_SignalFinEcriture.bSignale(); //Libère l'EcritTout
 			}
-			catch(Exception) {
+			catch(Exception e) {
+				m_ErreurAsync = e;
 				m_SignalFinEcriture.bSignale(); //Libère l'EcritTout
 			}
 		}//__WriteCallBack
@@ -54,6 +62,7 @@ namespace GARRIRO.Interne.Util
 		public void EcritTout(Stream donnees) {
 			int nNbLu;
 			if(!UtilCore.bDansThreadUI()) {
+				m_ErreurAsync = null;
 				m_SignalFinLecture = new Signal(false, true);
 				using(m_SignalFinLecture) {
 					// The first read starts a chain: each callback writes the bytes it received
@@ -62,6 +71,11 @@ namespace GARRIRO.Interne.Util
 					m_SignalFinLecture.bAttend();
 				}
 				m_SignalFinLecture = null;
+				if(m_ErreurAsync != null) {
+					Exception erreur = m_ErreurAsync;
+					m_ErreurAsync = null;
+					throw new IOException(erreur.Message, erreur);
+				}
 			}
 			else {
 				// Synchronous copy in blocks of at most 4096 bytes until Read returns 0.
@@ -87,7 +101,8 @@ namespace GARRIRO.Interne.Util
 					m_SignalFinLecture.bSignale();
 				}
 			}
-			catch(Exception) {
+			catch(Exception e) {
+				m_ErreurAsync = e;
 				m_SignalFinLecture.bSignale();
 			}
 		}//__ReadStreamCallBack
