@@ -52,10 +52,13 @@ namespace GARRIRO.Interne.Util
             {
                 __ExceptionFromThreadUI = e.InnerException;
             }
+            catch(Exception e)
+            {
+                __ExceptionFromThreadUI = e;
+            }
 
             // The event is set after both the result and the exception are stored, so the waiter
-            // reads a complete outcome; an exception other than TargetInvocationException skips
-            // this and leaves the caller blocked.
+            // reads a complete outcome.
             __EvtExecThreadUIDone.Set();
         }
 
