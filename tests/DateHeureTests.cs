@@ -38,6 +38,17 @@ namespace GARRIRO.Tests
 		}
 
 		[Fact]
+		public void Mois_pose_sur_un_31_ramene_le_jour_au_dernier_du_mois()
+		{
+			WDDate d = new WDDate("20240131");
+			d.SetPropriete(WDObjet.EPROPRIETE.PropMois, new WDEntier(2));
+			Assert.Equal("20240229", d.GetString());
+			WDDateHeure dh = new WDDateHeure("20240131120000000");
+			dh.vOpIncPropriete(WDObjet.EPROPRIETE.PropMois);
+			Assert.Equal("20240229120000000", dh.GetString());
+		}
+
+		[Fact]
 		public void Format_avec_noms_ne_reecrit_pas_leurs_lettres()
 		{
 			Assert.Equal("Vendredi 01 Mars 2024", UtilDateHeure.s_WDDateVersChaineFormatee(new WDDate("20240301"), "JJJJ JJ MMMM AAAA"));

@@ -714,7 +714,7 @@ namespace GARRIRO.Public.Core.Types
             }
             else
             {
-                m_nMois = nMois;
+                __FormateDate(m_nAnnee, nMois, m_nJour);
             }
         }
 
@@ -742,11 +742,16 @@ namespace GARRIRO.Public.Core.Types
         }
 
         /// <summary>
-        /// The day is clamped to the month length before the DateTime is built. DaysInMonth still
-        /// throws if the year or month is out of range, so callers check those first.
+        /// The day is clamped to the month length before the DateTime is built. A year or month
+        /// out of range raises a date error before DaysInMonth is called.
         /// </summary>
         private void __FormateDate(int nAnnee, int nMois, int nJour)
         {
+            if (nAnnee < 1 || nAnnee > 9999 || nMois < 1 || nMois > 12)
+            {
+                Erreur.ThrowFatal(ErreurCore.DATE_INVALIDE);
+                return;
+            }
             int nNbJours = DateTime.DaysInMonth(nAnnee, nMois);
             if (nJour > nNbJours)
                 nJour = nNbJours;
@@ -842,8 +847,8 @@ namespace GARRIRO.Public.Core.Types
             }
             else
             {
-                // This path replaces only the month, and __SetMois does not clamp the day, so
-                // 2024-01-31 + 1 month through here would keep day 31 in February.
+                // This path replaces only the month, and __SetMois clamps the day, so
+                // 2024-01-31 + 1 month through here gives 2024-02-29.
                 __SetMois(nMoisSuivant);
             }
         }
