@@ -649,6 +649,10 @@ namespace GARRIRO.Public.Core.Types
                             Erreur.ThrowFatal(ErreurCore.ERR_DAT_JOURINVALIDE, nDays.ToString());
                             break;
                         }
+
+                    default:
+                        Erreur.ThrowFatal(ErreurCore.ERR_DAT_DATECHAINEINVALIDE);
+                        break;
                 }
             }
         }
@@ -808,11 +812,16 @@ namespace GARRIRO.Public.Core.Types
 
         /// <summary>
         /// Rebuilds the whole value from parts. A day past the end of the month is clamped to the
-        /// last day first, so 2023-02-31 becomes 2023-02-28 instead of failing. The year and month
-        /// must already be in range, because DaysInMonth throws otherwise.
+        /// last day first, so 2023-02-31 becomes 2023-02-28 instead of failing. A year or month
+        /// out of range raises a date error before DaysInMonth is called.
         /// </summary>
         private void __FormateDateHeure(int nAnnee, int nMois, int nJour, int nHeure, int nMinute, int nSeconde, int nMilliseconde)
         {
+            if (nAnnee < 1 || nAnnee > 9999 || nMois < 1 || nMois > 12)
+            {
+                Erreur.ThrowFatal(ErreurCore.DATE_INVALIDE);
+                return;
+            }
             int nJourMax = DateTime.DaysInMonth(nAnnee, nMois);
             if (nJour > nJourMax)
                 nJour = nJourMax;
@@ -862,6 +871,8 @@ namespace GARRIRO.Public.Core.Types
             }
 
             if (GetEtatValidite() != VALIDITE_DATEHEURE.ETAT_OK)
+                __FormateDateHeure(m_nAnnee, nMois, m_nJour, m_nHeure, m_nMinute, m_nSeconde, m_nMilliSeconde);
+            else if (m_nJour > 28)
                 __FormateDateHeure(m_nAnnee, nMois, m_nJour, m_nHeure, m_nMinute, m_nSeconde, m_nMilliSeconde);
             else
                 m_nMois = nMois;
