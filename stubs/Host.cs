@@ -136,8 +136,8 @@ namespace Phone
 				{
 					ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
 				}
-				if (PhoneApplicationService.Current != null)
-					PhoneApplicationService.Current.LeveLaunching();
+				foreach (PhoneApplicationService service in Application.Current.ApplicationLifetimeObjects.OfType<PhoneApplicationService>())
+					service.LeveLaunching();
 				Frame f = __Cadre();
 				if (f == null)
 					throw new InvalidOperationException("The application created no frame");
@@ -913,8 +913,8 @@ namespace Phone
 		{
 			try
 			{
-				if (PhoneApplicationService.Current != null)
-					PhoneApplicationService.Current.LeveClosing();
+				foreach (PhoneApplicationService service in Application.Current.ApplicationLifetimeObjects.OfType<PhoneApplicationService>())
+					service.LeveClosing();
 			}
 			catch (Exception ex)
 			{

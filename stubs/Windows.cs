@@ -261,6 +261,9 @@ namespace System.Windows
 
 		public UIElement RootVisual { get; set; }
 
+		/// <summary>The services that get the application's lifetime events.</summary>
+		public System.Collections.IList ApplicationLifetimeObjects { get; } = new List<object>();
+
 		public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
 
 		/// <summary>Raises UnhandledException; true when a handler marked it handled.</summary>

@@ -63,6 +63,7 @@ public partial class WDProjet : Application, IVisitable
 		phoneApplicationService.Closing += WDProjet_Closing;
 		phoneApplicationService.Activated += PhoneAppService_Activated;
 		phoneApplicationService.Deactivated += PhoneAppService_Deactivated;
+		ApplicationLifetimeObjects.Add(phoneApplicationService);
 		__InitPhoneApplication();
 	}//WDProjet
 
