@@ -512,18 +512,19 @@ namespace GARRIRO.Public.WL.DateHeure
         {
             using (new AutoNotifieFonctionWL(MSG.WL.DureeVersChaine))
             {
-                // The duration is converted before the mask is chosen, so invalid input fails even
-                // when the numeric 0 path would return the raw string.
+                // The duration is converted before the mask is chosen, so invalid input fails
+                // whatever the mask.
                 WDDuree dureeParam1 = WDConvertisseur.s_WDObjetVersWDDuree(param1);
 
                 String strFormat = "";
                 if (param2.EstTypeNumerique())
                 {
-                    // A numeric 0 returns the first parameter's own string form with no duration
-                    // formatting applied. Any other number uses the hundredths format.
+                    // A numeric 0 selects the milliseconds format. Any other number uses the
+                    // hundredths format.
                     if (param2.GetInt() == 0)
-                        return new WDChaine(param1.GetString());
-                    strFormat = UtilDateHeure.FORMAT_DUREE_CENTIEME;
+                        strFormat = UtilDateHeure.FORMAT_DUREE_MILLIEME;
+                    else
+                        strFormat = UtilDateHeure.FORMAT_DUREE_CENTIEME;
                 }
                 else
                 {
