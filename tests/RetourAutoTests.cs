@@ -197,6 +197,10 @@ namespace GARRIRO.Tests
 
 			__AjouteReserve(200, 100, "bosse");
 			Assert.Contains("2 réserves", __Elements("TextBlock").Select(t => t.Item2));
+			// rouvert, le retour montre le compte de la voiture
+			Host.Tap("Annuler");
+			Host.Tap("Voiture 1");
+			Assert.Contains("2 réserves", __Elements("TextBlock").Select(t => t.Item2));
 		}
 
 		[Fact]

@@ -661,6 +661,7 @@
       ((WDObjet)mWD_LIB_NomVoiture).SetValeur( ((GWDCCVoiture)Parent.vWD_gclCar.GetValeur()).mWD_m_sNomVoiture );
       ((WDObjet)mWD_SAI_Retour_le).SetValeur( GARRIRO.Public.WL.DateHeure.APIDateHeure.GEN_DateDuJour() );
       ((WDObjet)mWD_SAI_Observations).SetValeur( ((GWDCCVoiture)Parent.vWD_gclCar.GetValeur()).mWD_m_sObservation );
+      fWD_afficheNbReserve();
       // Declarations return no value.
       return new WDVoid("");
       
