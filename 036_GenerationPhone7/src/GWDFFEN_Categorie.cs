@@ -17,10 +17,6 @@ namespace GenerationPhone7
 		{
 			public class GWDSEL_Categorie_Option_0 : WDOptionSelecteur
 			{
-				/// <summary>
-				/// Racine is assigned nowhere in the shown code, so GEN_Fenetre may receive
-				/// whatever the runtime has set, or null.
-				/// </summary>
 				public GWDFFEN_Categorie Racine;
 				public GWDSEL_Categorie Parent;
 				protected override void GEN_vInitialiserObjet()
@@ -109,12 +105,19 @@ namespace GenerationPhone7
 				// The order of these calls sets the option indexes 1 to 7, and that order carries
 				// the plus-one/minus-one mapping. Reordering them changes which count each label
 				// stores.
+				mWD_SEL_Categorie_Option_0.Racine = Racine;
 				GEN_AjouteOption(mWD_SEL_Categorie_Option_0);
+				mWD_SEL_Categorie_Option_1.Racine = Racine;
 				GEN_AjouteOption(mWD_SEL_Categorie_Option_1);
+				mWD_SEL_Categorie_Option_2.Racine = Racine;
 				GEN_AjouteOption(mWD_SEL_Categorie_Option_2);
+				mWD_SEL_Categorie_Option_3.Racine = Racine;
 				GEN_AjouteOption(mWD_SEL_Categorie_Option_3);
+				mWD_SEL_Categorie_Option_4.Racine = Racine;
 				GEN_AjouteOption(mWD_SEL_Categorie_Option_4);
+				mWD_SEL_Categorie_Option_5.Racine = Racine;
 				GEN_AjouteOption(mWD_SEL_Categorie_Option_5);
+				mWD_SEL_Categorie_Option_6.Racine = Racine;
 				GEN_AjouteOption(mWD_SEL_Categorie_Option_6);
 			} //FIN DE GEN_vInitialiserSousObjets
 			protected override void GEN_vInitialiserObjet()

@@ -427,7 +427,9 @@ namespace GenerationPhone7
 			public GWDSEL_Type_Option_1	mWD_SEL_Type_Option_1 = new GWDSEL_Type_Option_1();
 			protected override void GEN_vInitialiserSousObjets()
 			{
+				mWD_SEL_Type_Option_0.Racine = Racine;
 				GEN_AjouteOption(mWD_SEL_Type_Option_0);
+				mWD_SEL_Type_Option_1.Racine = Racine;
 				GEN_AjouteOption(mWD_SEL_Type_Option_1);
 			}
 			
@@ -495,7 +497,9 @@ namespace GenerationPhone7
 			public GWDINT_Type_Option_1	mWD_INT_Type_Option_1 = new GWDINT_Type_Option_1();
 			protected override void GEN_vInitialiserSousObjets()
 			{
+				mWD_INT_Type_Option_0.Racine = Racine;
 				GEN_AjouteOption(mWD_INT_Type_Option_0);
+				mWD_INT_Type_Option_1.Racine = Racine;
 				GEN_AjouteOption(mWD_INT_Type_Option_1);
 			}
 			
