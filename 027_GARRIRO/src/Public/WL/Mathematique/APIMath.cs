@@ -322,7 +322,12 @@ namespace GARRIRO.Public.WL.Mathematique
                 }
                 num *= (double)num2;
                 // Floor moves negatives away from zero, e.g. -1.231 with 2 decimals gives -1.24.
-                result = new WDReel(System.Math.Floor(num) / (double)num2);
+                double num3 = System.Math.Floor(num);
+                if ((num3 + 1.0) / (double)num2 <= valeur.GetDouble())
+                {
+                    num3 += 1.0;
+                }
+                result = new WDReel(num3 / (double)num2);
             }
             return result;
         }
