@@ -14,6 +14,7 @@ namespace GARRIRO.Interne.Util
 		private static int BUFFER_SIZE = 1024;
 		
 		private Signal m_SignalFinLecture;
+		private Exception m_ErreurAsync;
 		
 		public LectureFlux(Stream stream) {
 			m_Stream = stream;
@@ -21,6 +22,7 @@ namespace GARRIRO.Interne.Util
 		
 		public void LitTout(WDBuffer BufferSortie) {
 			if(!UtilCore.bDansThreadUI()) {
+				m_ErreurAsync = null;
 				m_SignalFinLecture = new Signal(false, true);
 				using(m_SignalFinLecture) {
 					// The output buffer travels as the async state, and each callback appends to
@@ -29,6 +31,11 @@ namespace GARRIRO.Interne.Util
 					m_SignalFinLecture.bAttend(); //Attend la fin de la lecture
 				}//using
 				m_SignalFinLecture = null;
+				if(m_ErreurAsync != null) {
+					Exception erreur = m_ErreurAsync;
+					m_ErreurAsync = null;
+					throw new IOException(erreur.Message, erreur);
+				}
 			}
 			else {
 				// nNb holds the total number of bytes read.
@@ -57,7 +64,8 @@ namespace GARRIRO.Interne.Util
 					m_SignalFinLecture.bSignale(); //Libère l'LitTout
 				}
 			}
-			catch(Exception) {
+			catch(Exception e) {
+				m_ErreurAsync = e;
 				m_SignalFinLecture.bSignale(); //Libère l'LitTout
 			}
 		}//__ReadCallBack
