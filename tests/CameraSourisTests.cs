@@ -73,8 +73,8 @@ namespace GARRIRO.Tests
 	}
 
 	/// <summary>
-	/// VideoLanceAppli (013) avec la tâche caméra du substitut (la photo est le fichier que nomme GARRIRO_CAMERA_PHOTO),
-	/// SourisPosX/Y (043) dans le code de clic d'un champ touché au doigt.
+	/// VideoLanceAppli avec la tâche caméra du substitut (la photo est le fichier que nomme GARRIRO_CAMERA_PHOTO),
+	/// SourisPosX/Y dans le code de clic d'un champ touché au doigt.
 	/// </summary>
 	[Collection("Telephone")]
 	public class CameraSourisTests : IDisposable

@@ -11,7 +11,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// L'application 008 lancée comme le fait le lanceur (bin/Chrono/Chrono.dll), puis utilisée au doigt. Le timer
+	/// L'application Chrono lancée comme le fait le lanceur (bin/Chrono/Chrono.dll), puis utilisée au doigt. Le timer
 	/// redessine toutes les 0,5 s : chaque compte est lu après une attente qui laisse passer un nombre connu de tics,
 	/// choisie pour que le tic le plus proche de la lecture ne change pas la seconde affichée.
 	/// </summary>

@@ -8,7 +8,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// Règles des valeurs du noyau (037) : conversions, opérateurs, comparaisons souples, extractions, dates et heures.
+	/// Règles des valeurs du noyau : conversions, opérateurs, comparaisons souples, extractions, dates et heures.
 	/// </summary>
 	public class CoreTests
 	{

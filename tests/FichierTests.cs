@@ -9,7 +9,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// Fonctions WL fichier (039) sur le stockage isolé (024), appelées comme les applications les appellent.
+	/// Fonctions WL fichier sur le stockage isolé, appelées comme les applications les appellent.
 	/// </summary>
 	public class FichierTests
 	{

@@ -61,7 +61,7 @@ namespace GARRIRO.Tests
 	}
 
 	/// <summary>
-	/// Le champ HTML (010) et la géolocalisation (031) avec le GPS du substitut (la position est celle que nomme GARRIRO_GPS).
+	/// Le champ HTML et la géolocalisation avec le GPS du substitut (la position est celle que nomme GARRIRO_GPS).
 	/// </summary>
 	[Collection("Telephone")]
 	public class HtmlGeoTests : IDisposable

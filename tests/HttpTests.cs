@@ -21,7 +21,7 @@ namespace GARRIRO.Tests
 	}
 
 	/// <summary>
-	/// Les fonctions HTTP (022 sur la session de 035) face au service de l'application 036 (stubs/ImmoServeur), démarré par
+	/// Les fonctions HTTP (sur leur session Web) face au service de la recherche immobilière (stubs/ImmoServeur), démarré par
 	/// chaque test sur un port libre ; chaque réponse est lue comme l'application la lit : HTTPDonneResultat(2) dans un buffer.
 	/// </summary>
 	[Collection("Telephone")]

@@ -15,7 +15,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// L'application 036 (recherche immobilière) lancée comme le fait le lanceur (bin/Immo/Immo.dll), utilisée au doigt,
+	/// L'application de recherche immobilière lancée comme le fait le lanceur (bin/Immo/Immo.dll), utilisée au doigt,
 	/// face au service de remplacement (stubs/ImmoServeur) démarré sur le port 80, l'adresse que l'application appelle.
 	/// Les recherches et les favoris sont dans le stockage isolé : /prefs/recherches.txt et /prefs/favoris.txt.
 	/// </summary>

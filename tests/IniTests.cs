@@ -9,7 +9,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// Fichiers INI (011) sur le stockage isolé et fonctions diverses (040) que les applications appellent.
+	/// Fichiers INI sur le stockage isolé et fonctions diverses que les applications appellent.
 	/// </summary>
 	public class IniTests
 	{

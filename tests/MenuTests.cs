@@ -111,7 +111,7 @@ namespace GARRIRO.Tests
 		}
 	}
 
-	/// <summary>Le menu d'une fenêtre (028) : la barre d'application de la page, le doigt sur ses boutons et options.</summary>
+	/// <summary>Le menu d'une fenêtre : la barre d'application de la page, le doigt sur ses boutons et options.</summary>
 	[Collection("Telephone")]
 	public class MenuTests : IDisposable
 	{

@@ -11,7 +11,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// L'application 002 (coffre de mots de passe) lancée comme le fait le lanceur (bin/MotDePasse/MotDePasse.dll), puis
+	/// L'application de coffre de mots de passe lancée comme le fait le lanceur (bin/MotDePasse/MotDePasse.dll), puis
 	/// utilisée au doigt et au clavier. La base est dans le stockage isolé : /mdp_general.txt, /pref.ini et /mdp/n.txt.
 	/// </summary>
 	[Collection("Telephone")]

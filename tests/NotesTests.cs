@@ -11,7 +11,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// L'application 020 (Notes) lancée comme le fait le lanceur (bin/Notes/Notes.dll), puis menée au doigt.
+	/// L'application Notes lancée comme le fait le lanceur (bin/Notes/Notes.dll), puis menée au doigt.
 	/// Chaque test part d'une machine neuve : le dossier des notes ("/notes" du stockage isolé) n'existe pas.
 	/// Les éléments se trouvent à l'écran par leur image ("ajouter_2.png", ...) ou leur texte.
 	/// </summary>

@@ -138,7 +138,7 @@ namespace GARRIRO.Tests
 	}
 
 	/// <summary>
-	/// Interrupteur (001) et sélecteur (021) sur leur couche d'options (015) : une fenêtre de test ouverte par le
+	/// Interrupteur et sélecteur sur leur couche d'options : une fenêtre de test ouverte par le
 	/// substitut du téléphone, dont on touche les options.
 	/// </summary>
 	[Collection("Telephone")]

@@ -12,7 +12,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// Classe écrite comme le générateur écrit celles des applications (019 GWDCcarte) :
+	/// Classe écrite comme le générateur écrit celles des applications (GWDCcarte du Poker) :
 	/// un membre statique en tête, puis deux membres, et deux méthodes déclarées.
 	/// </summary>
 	public class GWDCcarteTest : WDClasse

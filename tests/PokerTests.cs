@@ -14,7 +14,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// L'application 019 lancée comme le fait le lanceur (bin/Poker/Poker.dll), puis jouée au doigt. Les images des cartes
+	/// L'application Poker lancée comme le fait le lanceur (bin/Poker/Poker.dll), puis jouée au doigt. Les images des cartes
 	/// sont des fichiers vides : les cartes se lisent dans la main de gclPoker et dans la valeur des champs image.
 	/// </summary>
 	[Collection("Telephone")]

@@ -57,8 +57,8 @@ namespace GARRIRO.Tests
 	}
 
 	/// <summary>
-	/// E-mail (005), capteurs (003, lectures données par le substitut), signaux nommés (016)
-	/// et jours fériés (025).
+	/// E-mail, capteurs (lectures données par le substitut), signaux nommés
+	/// et jours fériés.
 	/// </summary>
 	[Collection("Telephone")]
 	public class RestTests : IDisposable

@@ -17,7 +17,7 @@ using Xunit;
 namespace GARRIRO.Tests
 {
 	/// <summary>
-	/// L'application 052 lancée comme le fait le lanceur (bin/RetourAuto/RetourAuto.dll), puis utilisée au doigt. Chaque test
+	/// L'application Retour Auto lancée comme le fait le lanceur (bin/RetourAuto/RetourAuto.dll), puis utilisée au doigt. Chaque test
 	/// part sans voitures.txt (les 30 voitures de démonstration) ; la photo prise est le fichier que nomme GARRIRO_CAMERA_PHOTO.
 	/// </summary>
 	[Collection("Telephone")]

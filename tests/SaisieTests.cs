@@ -108,7 +108,7 @@ namespace GARRIRO.Tests
 	}
 
 	/// <summary>
-	/// Champs de saisie (045) et masques de saisie (029) : une fenêtre de test ouverte par le substitut du téléphone,
+	/// Champs de saisie et masques de saisie : une fenêtre de test ouverte par le substitut du téléphone,
 	/// touchée et tapée au clavier comme sur le téléphone.
 	/// </summary>
 	[Collection("Telephone")]

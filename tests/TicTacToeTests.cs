@@ -24,7 +24,7 @@ namespace GARRIRO.Tests
 	}
 
 	/// <summary>
-	/// L'application 007 lancée comme le fait le lanceur (bin/TicTacToe/TicTacToe.dll), puis jouée au doigt.
+	/// L'application Tic Tac Toe lancée comme le fait le lanceur (bin/TicTacToe/TicTacToe.dll), puis jouée au doigt.
 	/// Les cases se lisent à l'écran : "r" pour le rond de l'ordinateur, "c" pour la croix du joueur, "" pour une case vide.
 	/// </summary>
 	[Collection("Telephone")]

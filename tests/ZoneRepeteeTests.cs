@@ -104,7 +104,7 @@ namespace GARRIRO.Tests
 	}
 
 	/// <summary>
-	/// Zone répétée (032) par ses fonctions WL : lignes ajoutées, insérées, supprimées, occurrence, attributs par ligne,
+	/// Zone répétée par ses fonctions WL : lignes ajoutées, insérées, supprimées, occurrence, attributs par ligne,
 	/// recherche, position, sélection au doigt et test de position (ZoneRépétéeInfoXY).
 	/// </summary>
 	[Collection("Telephone")]

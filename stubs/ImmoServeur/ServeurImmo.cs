@@ -1,4 +1,4 @@
-// Stand-in for the web service of app 036 (WP7 Immo, gsServeurWEB = http://localhost/WEBIMMO_PHONE7_WEB/FR/): serves its six
+// Stand-in for the web service of the property search app (WP7 Immo, gsServeurWEB = http://localhost/WEBIMMO_PHONE7_WEB/FR/): serves its six
 // .awp pages from immo.txt. `mono ImmoServeur.exe [port] [data file]`; port 80 by default, the one that the app calls.
 using System;
 using System.Collections.Generic;
