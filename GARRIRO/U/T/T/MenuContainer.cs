@@ -6,7 +6,7 @@ using GARRIRO.Public.Core;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.IHM.Menu;
 
-// The halves of the menu containers and bindings of i.cs that i.cs does not hold: their base classes, the option
+// The halves of the menu containers and bindings of WDMenuPrincipal.cs that it does not hold: their base classes, the option
 // states, the fields, the tap handlers and the filling of the bar.
 namespace GARRIRO.U.T.T
 {
