@@ -131,7 +131,7 @@ namespace GARRIRO.Interne.IHM.ChampALibelle
 		{
 			// 0xFF000001 is treated as a marker for the phone theme foreground brush rather than
 			// as a literal colour.
-			Brush couleur = ( nCouleur == 0xFF000001 ) ? UtilCouleur.SystemBrush.PhoneForegroundBrush : UtilCouleur.s_RGB2Brush( nCouleur );
+			Brush couleur = ( nCouleur == UtilCouleur.IDCouleursSysteme.Automatique ) ? UtilCouleur.SystemBrush.PhoneForegroundBrush : UtilCouleur.s_RGB2Brush( nCouleur );
 			UtilStyle.SetStyleLibelle( m_CtrlLibelle, sNomPolice, dTaille, couleur, bGras, bItalique, bSouligne, ePosition );
 			// Style is applied before the layout so the grid rebuild sees the caption already
 			// styled.

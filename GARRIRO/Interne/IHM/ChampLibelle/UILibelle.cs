@@ -173,7 +173,7 @@ namespace GARRIRO.Interne.IHM.ChampLibelle {
 		bool bItalique, bool bSouligne, POSITIONLIBELLE ePosition ) {
 			//
 			// Couleur ?
-			Brush brushCouleur = ( nCouleur == 0xFF000001u /* Aucune couleur */) ?
+			Brush brushCouleur = ( nCouleur == UtilCouleur.IDCouleursSysteme.Automatique /* Aucune couleur */) ?
 				UtilCouleur.SystemBrush.PhoneForegroundBrush : UtilCouleur.s_RGB2Brush( nCouleur );
 			//
 			// Style

@@ -74,7 +74,7 @@ namespace GARRIRO.Interne.IHM.ChampOption
         public void SetStylePolice(string fontName, double size, uint color, bool bold, bool italic, bool underline) {
             // One color value (0xFF000001, the automatic colour) takes the phone's foreground brush.
             // Every other value is converted directly.
-            Brush couleur = (color == 0xFF000001u) ? UtilCouleur.SystemBrush.PhoneForegroundBrush : UtilCouleur.s_RGB2Brush(color);
+            Brush couleur = (color == UtilCouleur.IDCouleursSysteme.Automatique) ? UtilCouleur.SystemBrush.PhoneForegroundBrush : UtilCouleur.s_RGB2Brush(color);
             UtilStyle.SetStyleLibelle(this.LabelBlock, fontName, size, couleur, bold, italic, underline, POSITIONLIBELLE.Inconnu);
         }
 

@@ -521,7 +521,7 @@ namespace GARRIRO.Interne.IHM.ChampSaisie
 		{
 			// This color value chooses the phone theme foreground brush instead of a fixed RGB
 			// color.
-			var brush = ( nCouleur == 0xFF000001 ) ? Util.Couleur.UtilCouleur.SystemBrush.PhoneTextBoxForegroundBrush : Util.Couleur.UtilCouleur.s_RGB2Brush( nCouleur );
+			var brush = ( nCouleur == Util.Couleur.UtilCouleur.IDCouleursSysteme.Automatique ) ? Util.Couleur.UtilCouleur.SystemBrush.PhoneTextBoxForegroundBrush : Util.Couleur.UtilCouleur.s_RGB2Brush( nCouleur );
 			UtilStyle.SetStyleLibelle( m_CtrlSaisie,
 					sNomPolice, dTaille, brush, bGras, bItalique, ePosition );
 		}

@@ -127,7 +127,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 			System.Windows.Media.Brush brush = null;
 			// 0xFF000001 is the "auto" colour ID; it maps to a system brush and never goes through
 			// the RGB conversion.
-			if( 0xFF000001 == nID )
+			if( Util.Couleur.UtilCouleur.IDCouleursSysteme.Automatique == nID )
 			{
 				brush = _vGetBrushAuto( eProp );
 			}

@@ -162,7 +162,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
             {
                 // 0xFF000001 selects the phone foreground brush; any other value is treated as
                 // RGB.
-                Foreground = value == 0xFF000001 ? GARRIRO.Interne.Util.Couleur.UtilCouleur.SystemBrush.PhoneForegroundBrush : GARRIRO.Interne.Util.Couleur.UtilCouleur.s_RGB2Brush( value );
+                Foreground = value == GARRIRO.Interne.Util.Couleur.UtilCouleur.IDCouleursSysteme.Automatique ? GARRIRO.Interne.Util.Couleur.UtilCouleur.SystemBrush.PhoneForegroundBrush : GARRIRO.Interne.Util.Couleur.UtilCouleur.s_RGB2Brush( value );
             }
         }
 

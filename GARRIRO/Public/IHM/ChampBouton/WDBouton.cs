@@ -248,7 +248,7 @@ namespace GARRIRO.Public.IHM.ChampBouton
 			/// <remarks>
 			/// <c>0xFF000001</c> : couleur automatique, fonction de la configuration du système.
 			/// </remarks>
-			public uint nCouleur = 0xFF000001u;
+			public uint nCouleur = GARRIRO.Interne.Util.Couleur.UtilCouleur.IDCouleursSysteme.Automatique;
 			
 			/// <summary>
 			/// Couleur de fond.
@@ -256,7 +256,7 @@ namespace GARRIRO.Public.IHM.ChampBouton
 			/// <remarks>
 			/// <c>0xFF000001</c> : couleur automatique, fonction de la configuration du système.
 			/// </remarks>
-			public uint nCouleurFond = 0xFF000001u;
+			public uint nCouleurFond = GARRIRO.Interne.Util.Couleur.UtilCouleur.IDCouleursSysteme.Automatique;
 			
 			/// <summary>
 			/// Indique si le texte doit être mis en gras
@@ -292,7 +292,7 @@ namespace GARRIRO.Public.IHM.ChampBouton
 			{
 				// 0xFF000001 is the automatic marker. It is replaced by the system colour built
 				// from R, G and B only, so any other value is returned unchanged.
-				return this.nCouleur == 0xFF000001u ? (uint)GARRIRO.Interne.Util.Couleur.UtilCouleur.s_nConstruitRGB(m_coColorAutomatiqueTexte.R, m_coColorAutomatiqueTexte.G, m_coColorAutomatiqueTexte.B) : this.nCouleur;
+				return this.nCouleur == GARRIRO.Interne.Util.Couleur.UtilCouleur.IDCouleursSysteme.Automatique ? (uint)GARRIRO.Interne.Util.Couleur.UtilCouleur.s_nConstruitRGB(m_coColorAutomatiqueTexte.R, m_coColorAutomatiqueTexte.G, m_coColorAutomatiqueTexte.B) : this.nCouleur;
 			}
 			
 			/// <summary>
@@ -301,7 +301,7 @@ namespace GARRIRO.Public.IHM.ChampBouton
 			/// <returns>Au format #AABBGGRR.</returns>
 			public uint nGetCouleurFondReelle()
 			{
-				return this.nCouleurFond == 0xFF000001u ? (uint)GARRIRO.Interne.Util.Couleur.UtilCouleur.s_nConstruitRGB(m_coColorAutomatiqueFond.R, m_coColorAutomatiqueFond.G, m_coColorAutomatiqueFond.B) : this.nCouleurFond;
+				return this.nCouleurFond == GARRIRO.Interne.Util.Couleur.UtilCouleur.IDCouleursSysteme.Automatique ? (uint)GARRIRO.Interne.Util.Couleur.UtilCouleur.s_nConstruitRGB(m_coColorAutomatiqueFond.R, m_coColorAutomatiqueFond.G, m_coColorAutomatiqueFond.B) : this.nCouleurFond;
 			}
 		}
 

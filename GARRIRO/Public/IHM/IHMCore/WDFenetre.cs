@@ -112,7 +112,7 @@ namespace GARRIRO.Public.IHM.IHMCore
 
 		private void __InitPropriete()
 		{
-			m_DicoProprieteUI.Add(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(0xFF000001));
+			m_DicoProprieteUI.Add(WDObjet.EPROPRIETE.PropCouleurFond, new WDEntier(GARRIRO.Interne.Util.Couleur.UtilCouleur.IDCouleursSysteme.Automatique));
 		}
 
 		/// <summary>
