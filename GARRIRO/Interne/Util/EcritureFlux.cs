@@ -35,11 +35,8 @@ namespace GARRIRO.Interne.Util
 					m_SignalFinEcriture.bAttend(); //Attend la fin de l'écriture
 				}//using
 				m_SignalFinEcriture = null;
-				if(m_ErreurAsync != null) {
-					Exception erreur = m_ErreurAsync;
-					m_ErreurAsync = null;
-					throw new IOException(erreur.Message, erreur);
-				}
+				if(m_ErreurAsync != null)
+					throw new IOException(m_ErreurAsync.Message, m_ErreurAsync);
 			}
 			else
 				m_Stream.Write(donnees, 0, donnees.Length);
@@ -71,11 +68,8 @@ namespace GARRIRO.Interne.Util
 					m_SignalFinLecture.bAttend();
 				}
 				m_SignalFinLecture = null;
-				if(m_ErreurAsync != null) {
-					Exception erreur = m_ErreurAsync;
-					m_ErreurAsync = null;
-					throw new IOException(erreur.Message, erreur);
-				}
+				if(m_ErreurAsync != null)
+					throw new IOException(m_ErreurAsync.Message, m_ErreurAsync);
 			}
 			else {
 				// Synchronous copy in blocks of at most 4096 bytes until Read returns 0.

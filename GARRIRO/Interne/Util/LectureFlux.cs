@@ -31,11 +31,8 @@ namespace GARRIRO.Interne.Util
 					m_SignalFinLecture.bAttend(); //Attend la fin de la lecture
 				}//using
 				m_SignalFinLecture = null;
-				if(m_ErreurAsync != null) {
-					Exception erreur = m_ErreurAsync;
-					m_ErreurAsync = null;
-					throw new IOException(erreur.Message, erreur);
-				}
+				if(m_ErreurAsync != null)
+					throw new IOException(m_ErreurAsync.Message, m_ErreurAsync);
 			}
 			else {
 				// nNb holds the total number of bytes read.
