@@ -120,13 +120,13 @@ namespace GenerationPhone7
       // Tries every empty square as the computer's move, in square order 1..gnMaxCase.
       while (WDVAR_nTour.OpInfEgal(WDVAR_nMaxCase))
       {
-        WDVAR_nCol.SetValeur(GWDCPpGestionCase.fWD_nCalcLigne(WDVAR_nTour));
-        WDVAR_nLigne.SetValeur(GWDCPpGestionCase.fWD_nCalcCol(WDVAR_nTour));
+        WDVAR_nLigne.SetValeur(GWDCPpGestionCase.fWD_nCalcLigne(WDVAR_nTour));
+        WDVAR_nCol.SetValeur(GWDCPpGestionCase.fWD_nCalcCol(WDVAR_nTour));
         // Only empty squares (0) are candidates. Occupied squares are skipped without being
         // changed.
-        if (WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nLigne).GetSousElement(WDVAR_nCol).OpEgal(0))
+        if (WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nCol).GetSousElement(WDVAR_nLigne).OpEgal(0))
         {
-          WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nLigne).GetSousElement(WDVAR_nCol).SetValeur(2);
+          WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nCol).GetSousElement(WDVAR_nLigne).SetValeur(2);
           // A computer win counts only if it is shallower than any win already recorded. Example:
           // a win found at level 1 returns 2 and sets nNiveauGagne to 2, so a later win found at
           // level 2 or deeper is ignored.
@@ -142,11 +142,11 @@ namespace GenerationPhone7
           // remaining empty squares.
           while (WDVAR_nTempo.OpInfEgal(WDVAR_nMaxCase))
           {
-            WDVAR_nColAdv.SetValeur(GWDCPpGestionCase.fWD_nCalcLigne(WDVAR_nTempo));
-            WDVAR_nLigneAdv.SetValeur(GWDCPpGestionCase.fWD_nCalcCol(WDVAR_nTempo));
-            if (WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nLigneAdv).GetSousElement(WDVAR_nColAdv).OpEgal(0))
+            WDVAR_nLigneAdv.SetValeur(GWDCPpGestionCase.fWD_nCalcLigne(WDVAR_nTempo));
+            WDVAR_nColAdv.SetValeur(GWDCPpGestionCase.fWD_nCalcCol(WDVAR_nTempo));
+            if (WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nColAdv).GetSousElement(WDVAR_nLigneAdv).OpEgal(0))
             {
-              WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nLigneAdv).GetSousElement(WDVAR_nColAdv).SetValeur(1);
+              WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nColAdv).GetSousElement(WDVAR_nLigneAdv).SetValeur(1);
               // The player would win with this reply. The square is returned as the move so the
               // computer takes it and blocks. Example: at level 1 this returns -3.
               if (GWDCPpGestionCase.fWD_bGagne(WDVAR_ttabCaseTMP).GetBool())
@@ -181,14 +181,14 @@ namespace GenerationPhone7
                 }
                 // Undoes the player's trial reply before the next one is tried. Without this,
                 // later replies would see a stale mark.
-                WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nLigneAdv).GetSousElement(WDVAR_nColAdv).SetValeur(0);
+                WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nColAdv).GetSousElement(WDVAR_nLigneAdv).SetValeur(0);
               }
             }
             WDVAR_nTempo.vOpInc();
           }
           // Undoes the computer's trial move. The copy must be back to its entry state before the
           // next square is tried.
-          WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nLigne).GetSousElement(WDVAR_nCol).SetValeur(0);
+          WDVAR_ttabCaseTMP.GetSousElement(WDVAR_nCol).GetSousElement(WDVAR_nLigne).SetValeur(0);
         }
         WDVAR_nTour.vOpInc();
       }
