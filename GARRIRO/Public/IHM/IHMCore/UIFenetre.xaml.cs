@@ -628,13 +628,13 @@ namespace GARRIRO.Public.IHM.IHMCore
             if (barApplicationWD != null && barApplicationWD.Opacity == 1 && barApplicationWD.IsVisible)
             {
                 // Dans le cas du portrait la barre applicative est apparente ==> -72
-                totalH -= 72;
+                totalH -= TaillesSysteme.nAPPLICATION_BAR_HEIGHT;
             }
 
             // on retire l'emplacement dédié à l'affichage de la barre consigne
             if (m_WDFenetre.AfficheBarreSysteme)
             {
-                totalH -= 32;
+                totalH -= TaillesSysteme.nSYSTEMTRAY_HEIGHT_PORTRAIT;
             }
 
             return totalH;
@@ -666,14 +666,14 @@ namespace GARRIRO.Public.IHM.IHMCore
                 if (barApplicationWD != null && barApplicationWD.Opacity == 1 && barApplicationWD.IsVisible)
                 {
                     // Dans le cas du paysage la barre applicative est apparente ==> -72
-                    totalH -= 72;
+                    totalH -= TaillesSysteme.nAPPLICATION_BAR_HEIGHT;
                 }
 
                 // on retire l'emplacement dédié à l'affichage de la barre consigne
                 if (m_WDFenetre.AfficheBarreSysteme)
                 {
                     // la barre consigne est visible, dans le cas du paysage on retire 72
-                    totalH -= 72;
+                    totalH -= TaillesSysteme.nSYSTEMTRAY_WIDTH_PAYSAGE;
                 }
 
                 return totalH;
