@@ -134,7 +134,7 @@ namespace GARRIRO.Public.Core.Types
                 VerifDateHeureAndThrow(false);
                 int i = WDConvertisseur.s_GetNbJourDepuisOrigine(m_nAnnee, m_nMois, m_nJour);
 
-                return i * 86400000L + m_nHeure * 3600000L + m_nMinute * 60000L + m_nSeconde * 1000L + m_nMilliSeconde;
+                return i * (long)NB_MILLISEC_PAR_JOUR + m_nHeure * (long)NB_MILLISEC_PAR_HEURE + m_nMinute * (long)NB_MILLISEC_PAR_MINUTE + m_nSeconde * (long)NB_MILLISEC_PAR_SECONDE + m_nMilliSeconde;
             }
             set
             {

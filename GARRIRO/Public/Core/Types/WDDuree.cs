@@ -81,7 +81,7 @@ namespace GARRIRO.Public.Core.Types
             // Each part is widened to long before it is added, so large day counts cannot overflow
             // int. Example: 1 day, 2 h, 3 min, 4 s, 5 ms gives 86400000 + 7200000 + 180000 + 4000
             // + 5 = 93784005.
-            m_nDuree = nNbJours * 86400000L + nNbHeures * 3600000L + nNbMinutes * 60000L + nNbSecondes * 1000L + nNbMillisecondes;
+            m_nDuree = nNbJours * (long)NB_MILLISEC_PAR_JOUR + nNbHeures * (long)NB_MILLISEC_PAR_HEURE + nNbMinutes * (long)NB_MILLISEC_PAR_MINUTE + nNbSecondes * (long)NB_MILLISEC_PAR_SECONDE + nNbMillisecondes;
             // The sign is applied once, to the whole sum, so the parts are meant to be passed as
             // positive values.
             if (bNegatif)
@@ -99,13 +99,13 @@ namespace GARRIRO.Public.Core.Types
             {
                 // Division truncates toward zero, so a negative duration gives a negative or zero
                 // day count. Example: -90000000 ms gives -1 day.
-                return (int)(m_nDuree / 86400000L);
+                return (int)(m_nDuree / NB_MILLISEC_PAR_JOUR);
             }
             protected set
             {
                 // The part below one day is kept and only the whole days are replaced. Example: 1
                 // day 2 h (93600000) set to 3 days gives 259200000 + 7200000 = 266400000.
-                m_nDuree = (value * 86400000L) + (m_nDuree % 86400000L);
+                m_nDuree = (value * (long)NB_MILLISEC_PAR_JOUR) + (m_nDuree % NB_MILLISEC_PAR_JOUR);
             }
         }
 
@@ -118,13 +118,13 @@ namespace GARRIRO.Public.Core.Types
             {
                 // This is the remainder within the current day, so the result stays between -23
                 // and 23 and keeps the sign of the duration.
-                return ((int)(m_nDuree % 86400000L) / NB_MILLISEC_PAR_HEURE);
+                return ((int)(m_nDuree % NB_MILLISEC_PAR_JOUR) / NB_MILLISEC_PAR_HEURE);
             }
             protected set
             {
                 // The days and the part below one hour are kept. The incoming hour count is not
                 // limited, so a value of 24 or more carries into the day count.
-                m_nDuree = (value * 3600000L) + (m_nDuree % 3600000L) + (m_nDuree / 86400000L * 86400000L);
+                m_nDuree = (value * (long)NB_MILLISEC_PAR_HEURE) + (m_nDuree % NB_MILLISEC_PAR_HEURE) + (m_nDuree / NB_MILLISEC_PAR_JOUR * NB_MILLISEC_PAR_JOUR);
             }
         }
 
@@ -137,13 +137,13 @@ namespace GARRIRO.Public.Core.Types
             {
                 // This is the remainder within the current hour, so the result stays between -59
                 // and 59.
-                return ((int)(m_nDuree % 3600000L) / NB_MILLISEC_PAR_MINUTE);
+                return ((int)(m_nDuree % NB_MILLISEC_PAR_HEURE) / NB_MILLISEC_PAR_MINUTE);
             }
             protected set
             {
                 // The whole hours and the part below one minute are kept. The new minute count
                 // replaces only the minutes.
-                m_nDuree = (value * 60000L) + (m_nDuree % 60000L) + (m_nDuree / 3600000L * 3600000L);
+                m_nDuree = (value * (long)NB_MILLISEC_PAR_MINUTE) + (m_nDuree % NB_MILLISEC_PAR_MINUTE) + (m_nDuree / NB_MILLISEC_PAR_HEURE * NB_MILLISEC_PAR_HEURE);
             }
         }
 
@@ -156,13 +156,13 @@ namespace GARRIRO.Public.Core.Types
             {
                 // This is the remainder within the current minute, so the result stays between -59
                 // and 59.
-                return ((int)(m_nDuree % 60000L) / NB_MILLISEC_PAR_SECONDE);
+                return ((int)(m_nDuree % NB_MILLISEC_PAR_MINUTE) / NB_MILLISEC_PAR_SECONDE);
             }
             protected set
             {
                 // The whole minutes and the milliseconds are kept. The new second count replaces
                 // only the seconds.
-                m_nDuree = (value * 1000L) + (m_nDuree % 1000L) + (m_nDuree / 60000L * 60000L);
+                m_nDuree = (value * (long)NB_MILLISEC_PAR_SECONDE) + (m_nDuree % NB_MILLISEC_PAR_SECONDE) + (m_nDuree / NB_MILLISEC_PAR_MINUTE * NB_MILLISEC_PAR_MINUTE);
             }
         }
 
@@ -174,13 +174,13 @@ namespace GARRIRO.Public.Core.Types
             get
             {
                 // The sign follows the duration, so the value stays between -999 and 999.
-                return (int)(m_nDuree % 1000L);
+                return (int)(m_nDuree % NB_MILLISEC_PAR_SECONDE);
             }
             protected set
             {
                 // Only the milliseconds below one second are replaced. Example: 5250 ms set to 100
                 // gives 5100.
-                m_nDuree = value + ((m_nDuree / 1000L) * 1000L);
+                m_nDuree = value + ((m_nDuree / NB_MILLISEC_PAR_SECONDE) * NB_MILLISEC_PAR_SECONDE);
             }
         }
 
@@ -191,13 +191,13 @@ namespace GARRIRO.Public.Core.Types
         {
             get
             {
-                return ((double)m_nDuree) / 86400000.0;
+                return ((double)m_nDuree) / NB_MILLISEC_PAR_JOUR;
             }
             protected set
             {
                 // The cast to long truncates toward zero. Example: 1.5 days gives 129600000 ms,
                 // and fractions below one millisecond are dropped.
-                m_nDuree = (long)(value * 86400000.0);
+                m_nDuree = (long)(value * NB_MILLISEC_PAR_JOUR);
             }
         }
 
@@ -208,12 +208,12 @@ namespace GARRIRO.Public.Core.Types
         {
             get
             {
-                return ((double)m_nDuree) / 3600000.0;
+                return ((double)m_nDuree) / NB_MILLISEC_PAR_HEURE;
             }
             protected set
             {
                 // The cast truncates toward zero, so the fraction below one millisecond is lost.
-                m_nDuree = (long)(value * 3600000.0);
+                m_nDuree = (long)(value * NB_MILLISEC_PAR_HEURE);
             }
         }
 
@@ -224,12 +224,12 @@ namespace GARRIRO.Public.Core.Types
         {
             get
             {
-                return ((double)m_nDuree) / 60000.0;
+                return ((double)m_nDuree) / NB_MILLISEC_PAR_MINUTE;
             }
             protected set
             {
                 // The cast truncates toward zero, so the fraction below one millisecond is lost.
-                m_nDuree = (long)(value * 60000.0);
+                m_nDuree = (long)(value * NB_MILLISEC_PAR_MINUTE);
             }
         }
 
@@ -240,12 +240,12 @@ namespace GARRIRO.Public.Core.Types
         {
             get
             {
-                return ((double)m_nDuree) / 1000.0;
+                return ((double)m_nDuree) / NB_MILLISEC_PAR_SECONDE;
             }
             protected set
             {
                 // The cast truncates toward zero. Example: 1.0005 s gives 1000 ms.
-                m_nDuree = (long)(value * 1000.0);
+                m_nDuree = (long)(value * NB_MILLISEC_PAR_SECONDE);
             }
         }
 
