@@ -165,9 +165,9 @@ namespace GARRIRO.Interne.Core.Types {
 			do {
 				// AddMilliseconds is fed in steps of at most int.MaxValue. A large lHeure is
 				// therefore added as several partial amounts until nothing is left.
-				if (lHeure > 2147483647) {
-					nTemp = (long) 2147483647;
-					lHeure = lHeure - 2147483647L;
+				if (lHeure > int.MaxValue) {
+					nTemp = int.MaxValue;
+					lHeure = lHeure - int.MaxValue;
 				} else {
 					nTemp = lHeure;
 					lHeure = (long) 0;
@@ -369,11 +369,11 @@ namespace GARRIRO.Interne.Core.Types {
 		public static int s_DoubleVersEntier32(double dReel) {
 			// Values at or beyond the int range saturate to int.MinValue or int.MaxValue instead
 			// of overflowing. Truncation drops the fraction toward zero, so -2.7 gives -2.
-			if (dReel >= (double) 2147483647) {
-				return (int) 2147483647;
+			if (dReel >= int.MaxValue) {
+				return int.MaxValue;
 			}
-			if (dReel <= (double) -2147483648) {
-				return (int) -2147483648;
+			if (dReel <= int.MinValue) {
+				return int.MinValue;
 			}
 			return (int) decimal.Truncate(System.Convert.ToDecimal(dReel));
 		}
@@ -385,10 +385,10 @@ namespace GARRIRO.Interne.Core.Types {
 			// 9.223372036854776E+18 is long.MaxValue rounded to double. The comparisons therefore
 			// saturate before the decimal cast could overflow.
 			if (dReel >= 9.223372036854776E+18) {
-				return (long) (long) ((long) 9223372036854775807L);
+				return long.MaxValue;
 			}
 			if (dReel <= -9.223372036854776E+18) {
-				return (long) -9223372036854775808L;
+				return long.MinValue;
 			}
 			return (long) decimal.Truncate(System.Convert.ToDecimal(dReel));
 		}
@@ -397,11 +397,11 @@ namespace GARRIRO.Interne.Core.Types {
 		///  convertit un monétaire en  entier 32 bits
 		/// </summary>
 		public static int s_MonetaireVersEntier32(decimal dDecimal) {
-			if (dDecimal >= (int) 2147483647) {
-				return (int) 2147483647;
+			if (dDecimal >= int.MaxValue) {
+				return int.MaxValue;
 			}
-			if (dDecimal <= (int) -2147483648) {
-				return (int) -2147483648;
+			if (dDecimal <= int.MinValue) {
+				return int.MinValue;
 			}
 			return (int) decimal.Truncate(dDecimal);
 		}
@@ -410,11 +410,11 @@ namespace GARRIRO.Interne.Core.Types {
 		///  convertit un monétaire en  entier 64 bits
 		/// </summary>
 		public static long s_MonetaireVersEntier64(decimal dDecimal) {
-			if (dDecimal >= 9223372036854775807) {
-				return (long) 9223372036854775807L;
+			if (dDecimal >= long.MaxValue) {
+				return long.MaxValue;
 			}
-			if (dDecimal <= -9223372036854775808) {
-				return (long) -9223372036854775808L;
+			if (dDecimal <= long.MinValue) {
+				return long.MinValue;
 			}
 			return (long) decimal.Truncate(dDecimal);
 		}
