@@ -41,27 +41,27 @@ namespace GARRIRO.Interne.Core.Types {
 		///  convertit une chaîne en entier 32 bits
 		/// </summary>
 		public static int s_ChaineVersEntier(string sChaine) {
-			int nValeur = (int) 0;
-			int nSigne = (int) 1;
-			int nLen = (int) 0;
+			int nValeur = 0;
+			int nSigne = 1;
+			int nLen = 0;
 			char[] szCarac = sChaine.Trim().ToCharArray();
 			if (szCarac.Length != 0) {
 				if (szCarac[nLen] == '+') {
-					nLen = nLen + (int) 1;
-					nSigne = (int) 1;
+					nLen = nLen + 1;
+					nSigne = 1;
 				} else if (szCarac[nLen] == '-') {
-					nLen = nLen + (int) 1;
-					nSigne = (int) -1;
+					nLen = nLen + 1;
+					nSigne = -1;
 				} else {
-					nSigne = (int) 1;
+					nSigne = 1;
 				}
 				// Parsing stops at the first non-digit, so "12abc" gives 12 and "abc" gives 0. No
 				// overflow check is done, and in the default unchecked context a value past int
 				// range wraps.
 				while (nLen < szCarac.Length && char.IsDigit(szCarac[nLen])) {
-					nValeur = nValeur * (int) 10;
+					nValeur = nValeur * 10;
 					nValeur = nValeur + (int) char.GetNumericValue(szCarac[nLen]);
-					nLen = nLen + (int) 1;
+					nLen = nLen + 1;
 				}
 			}
 			return nValeur * nSigne;
@@ -71,7 +71,7 @@ namespace GARRIRO.Interne.Core.Types {
 		///  convertit le format spécifié de la chaîne en valeur booléenne
 		/// </summary>
 		public static bool s_ChaineVersBooleen(string sChaine) {
-			return WDConvertisseur.s_ChaineVersEntier(sChaine) != (int) 0;
+			return WDConvertisseur.s_ChaineVersEntier(sChaine) != 0;
 		}
 
 		/// <summary>
@@ -91,7 +91,7 @@ namespace GARRIRO.Interne.Core.Types {
 			} catch (System.OverflowException) {
 				// A value that overflows decimal in either parser gives the all-bits-set 96-bit
 				// magnitude, which is the largest positive decimal, not an error.
-				dValeur =  new decimal(-1, -1, -1, false, (byte) 0);
+				dValeur =  new decimal(-1, -1, -1, false, 0);
 			}
 			return dValeur;
 		}
@@ -105,7 +105,7 @@ namespace GARRIRO.Interne.Core.Types {
 				// Integer 1 maps to 1800-01-01, so the offset is nDate - 1 days. For example,
 				// nDate = 32 gives 1800-02-01.
 				dt = dt.AddDays((double) (nDate - 1));
-				int nDecalage = (int) 0;
+				int nDecalage = 0;
 				// Dates that fall on or before 4 Oct 1582 after the day offset are moved back by a
 				// per-century gap. For 1500 to 1599, nSiecle is 0 and the gap is 10 - (0 - 0) = 10
 				// days. For 1400 to 1499, nSiecle is -1 and the gap is 10 - (-1 - 0) = 11 days.
@@ -170,43 +170,43 @@ namespace GARRIRO.Interne.Core.Types {
 					lHeure = lHeure - int.MaxValue;
 				} else {
 					nTemp = lHeure;
-					lHeure = (long) 0;
+					lHeure = 0;
 				}
 				// When bMilliSeconde is false the input counts hundredths, so each unit is 10 ms.
 				// For example, 150 gives 1500 ms.
 				if (!bMilliSeconde) {
-					dt = dt.AddMilliseconds((double) (nTemp * (long) 10));
+					dt = dt.AddMilliseconds((double) (nTemp * 10));
 				} else {
 					dt = dt.AddMilliseconds((double) nTemp);
 				}
 			} while (lHeure > 0);
 			// The base 1800-01-01 is shifted back one day. Only the time of day is meaningful in
 			// the result.
-			return dt.AddDays((double) -1);
+			return dt.AddDays(-1);
 		}
 
 		/// <summary>
 		///  convertit une chaîne en entier 64 bits
 		/// </summary>
 		public static long s_ChaineVersLong(string sChaine) {
-			long lValeur = (long) 0;
-			int nSigne = (int) 1;
-			int nLen = (int) 0;
+			long lValeur = 0;
+			int nSigne = 1;
+			int nLen = 0;
 			char[] szCarac = sChaine.Trim().ToCharArray();
 			if (szCarac.Length != 0) {
 				if (szCarac[nLen] == '+') {
-					nLen = nLen + (int) 1;
-					nSigne = (int) 1;
+					nLen = nLen + 1;
+					nSigne = 1;
 				} else if (szCarac[nLen] == '-') {
-					nLen = nLen + (int) 1;
-					nSigne = (int) -1;
+					nLen = nLen + 1;
+					nSigne = -1;
 				} else {
-					nSigne = (int) 1;
+					nSigne = 1;
 				}
 				while (nLen < szCarac.Length && char.IsDigit(szCarac[nLen])) {
-					lValeur = lValeur * (long) 10;
+					lValeur = lValeur * 10;
 					lValeur = lValeur + (int) char.GetNumericValue(szCarac[nLen]);
-					nLen = nLen + (int) 1;
+					nLen = nLen + 1;
 				}
 			}
 			return lValeur * nSigne;
@@ -216,55 +216,55 @@ namespace GARRIRO.Interne.Core.Types {
 		///  convertit le format spécifié de la chaîne en valeur de type réel
 		/// </summary>
 		public static double s_ChaineVersDouble(string sChaine) {
-			double dReel = (double) 0;
-			int nSigne = (int) 1;
-			int nNbDecimal = (int) 0;
-			int nPuissance = (int) 0;
-			int nSignePuissance = (int) 1;
-			int nCpt = (int) 0;
+			double dReel = 0;
+			int nSigne = 1;
+			int nNbDecimal = 0;
+			int nPuissance = 0;
+			int nSignePuissance = 1;
+			int nCpt = 0;
 			char[] szCarac = sChaine.Trim().ToCharArray();
 			if (szCarac.Length != 0) {
 				if (szCarac[nCpt] == '+') {
-					nCpt = nCpt + (int) 1;
-					nSigne = (int) 1;
+					nCpt = nCpt + 1;
+					nSigne = 1;
 				} else if (szCarac[nCpt] == '-') {
-					nCpt = nCpt + (int) 1;
-					nSigne = (int) -1;
+					nCpt = nCpt + 1;
+					nSigne = -1;
 				} else {
-					nSigne = (int) 1;
+					nSigne = 1;
 				}
 				while (nCpt < szCarac.Length && char.IsDigit(szCarac[nCpt])) {
 					dReel = dReel * 10.0;
 					dReel = dReel + (int) char.GetNumericValue(szCarac[nCpt]);
-					nCpt = nCpt + (int) 1;
+					nCpt = nCpt + 1;
 				}
 				if (nCpt < szCarac.Length && szCarac[nCpt] == '.') {
-					nCpt = nCpt + (int) 1;
+					nCpt = nCpt + 1;
 				}
 				while (nCpt < szCarac.Length && char.IsDigit(szCarac[nCpt])) {
 					dReel = dReel * 10.0;
 					dReel = dReel + (int) char.GetNumericValue(szCarac[nCpt]);
-					nNbDecimal = nNbDecimal + (int) 1;
-					nCpt = nCpt + (int) 1;
+					nNbDecimal = nNbDecimal + 1;
+					nCpt = nCpt + 1;
 				}
 				if (nCpt < szCarac.Length) {
 					// Both 'e' and 'd' (either case) are accepted as the exponent marker. Any
 					// other trailing character ends the parse without error.
 					if (szCarac[nCpt] == 'e' || szCarac[nCpt] == 'E' || szCarac[nCpt] == 'd' || szCarac[nCpt] == 'D') {
-						nCpt = nCpt + (int) 1;
+						nCpt = nCpt + 1;
 						if (nCpt < szCarac.Length && szCarac[nCpt] == '+') {
-							nCpt = nCpt + (int) 1;
-							nSignePuissance = (int) 1;
+							nCpt = nCpt + 1;
+							nSignePuissance = 1;
 						} else if (nCpt < szCarac.Length && szCarac[nCpt] == '-') {
-							nCpt = nCpt + (int) 1;
-							nSignePuissance = (int) -1;
+							nCpt = nCpt + 1;
+							nSignePuissance = -1;
 						} else {
-							nSignePuissance = (int) 1;
+							nSignePuissance = 1;
 						}
 						while (nCpt < szCarac.Length && char.IsDigit(szCarac[nCpt])) {
-							nPuissance = nPuissance * (int) 10;
+							nPuissance = nPuissance * 10;
 							nPuissance = nPuissance + (int) char.GetNumericValue(szCarac[nCpt]);
-							nCpt = nCpt + (int) 1;
+							nCpt = nCpt + 1;
 						}
 						nPuissance = nPuissance * nSignePuissance;
 					}
@@ -286,11 +286,11 @@ namespace GARRIRO.Interne.Core.Types {
 			// The base is clamped into 2..36, and base 10 goes to the decimal parser, which keeps
 			// its fraction and exponent support. The other bases parse only a leading integer
 			// part.
-			if (nBase < (int) 2) {
-				nBase = (int) 2;
-			} else if (nBase > (int) 36) {
-				nBase = (int) 36;
-			} else if (nBase == (int) 10) {
+			if (nBase < 2) {
+				nBase = 2;
+			} else if (nBase > 36) {
+				nBase = 36;
+			} else if (nBase == 10) {
 				return WDConvertisseur.s_ChaineVersDouble(sChaine);
 			}
 			sChaine = sChaine.ToLower();
@@ -300,7 +300,7 @@ namespace GARRIRO.Interne.Core.Types {
 			double dValeur = 0;
 			foreach (char numba in sChaine) {
 				int index = baseSymbole.IndexOf(numba);
-				if (index == (int) -1 || index >= nBase) {
+				if (index == -1 || index >= nBase) {
 					break;
 				}
 				dValeur = dValeur * nBase + index;
@@ -345,15 +345,15 @@ namespace GARRIRO.Interne.Core.Types {
 			int nEnd = donneesBinaires.Length;
 			// Only whole UTF-16 code units are scanned, so an odd trailing byte is dropped. The
 			// text also ends at the first 00 00 pair, like a null terminator.
-			nEnd -= nEnd % (int) 2;
+			nEnd -= nEnd % 2;
 			int nPos;
-			for (nPos = (int) 0; nPos < nEnd; nPos = nPos + (int) 2) {
-				if (donneesBinaires[nPos] == (int) 0 && donneesBinaires[nPos + (int) 1] == (int) 0) {
+			for (nPos = 0; nPos < nEnd; nPos = nPos + 2) {
+				if (donneesBinaires[nPos] == 0 && donneesBinaires[nPos + 1] == 0) {
 					break;
 				}
 			}
 			System.Text.UnicodeEncoding uniEncoding = new System.Text.UnicodeEncoding();
-			return uniEncoding.GetString(donneesBinaires, (int) 0, nPos);
+			return uniEncoding.GetString(donneesBinaires, 0, nPos);
 		}
 
 		/// <summary>
@@ -434,18 +434,18 @@ namespace GARRIRO.Interne.Core.Types {
 			}
 			switch (sCarac) {
 				case '.':
-					return (sChaine.Length > (int) 1 && char.IsDigit(sChaine[(int) 1]));
+					return (sChaine.Length > 1 && char.IsDigit(sChaine[1]));
 				case '+':
 				case '-':
-					if (sChaine.Length <= (int) 1) {
+					if (sChaine.Length <= 1) {
 						return false;
 					}
-					sCarac = sChaine[(int) 1];
+					sCarac = sChaine[1];
 					if (char.IsDigit(sCarac)) {
 						return true;
 					}
 					if (sCarac == '.') {
-						return (sChaine.Length > (int) 2 && char.IsDigit(sChaine[(int) 2]));
+						return (sChaine.Length > 2 && char.IsDigit(sChaine[2]));
 					}
 					break;
 			}
@@ -499,12 +499,12 @@ namespace GARRIRO.Interne.Core.Types {
 		/// </summary>
 		public static string s_ChaineVersWDDate(string sDate, string sFormat) {
 			sFormat = sFormat.ToUpper();
-			int nAnnee = (int) 0;
-			int nMois = (int) 0;
-			int nJour = (int) 0;
+			int nAnnee = 0;
+			int nMois = 0;
+			int nJour = 0;
 			int nSize = sFormat.Length;
-			int nI = (int) 0;
-			int nShift = (int) 0;
+			int nI = 0;
+			int nShift = 0;
 			// tcFmt is filled with the current format letter so that a run of 4 or 2 of it can be
 			// searched for, for example "AAAA" or "YY".
 			char[] tcFmt = new char[4];
@@ -514,65 +514,65 @@ namespace GARRIRO.Interne.Core.Types {
 					switch (sFormat[nI]) {
 						case 'A':
 						case 'Y':
-							GARRIRO.Interne.Util.UtilChaine.Fill(tcFmt, sFormat[nI], (int) 0, (int) -1);
+							GARRIRO.Interne.Util.UtilChaine.Fill(tcFmt, sFormat[nI], 0, -1);
 							// The IndexOf here has no start index, so it finds the first 4-letter
 							// run anywhere in the format. It only matches when that run begins at
 							// nI.
-							if (sFormat.IndexOf(new string(tcFmt, (int) 0, (int) 4)) == nI) {
-								nAnnee = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, (int) 4));
-								nI = nI + (int) 3;
-							} else if (sFormat.IndexOf(new string(tcFmt, (int) 0, (int) 2), nI) == nI) {
-								string sTemp = GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, (int) 2);
+							if (sFormat.IndexOf(new string(tcFmt, 0, 4)) == nI) {
+								nAnnee = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, 4));
+								nI = nI + 3;
+							} else if (sFormat.IndexOf(new string(tcFmt, 0, 2), nI) == nI) {
+								string sTemp = GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, 2);
 								// A two-digit year up to 50 goes to 20xx and anything above to
 								// 19xx. For example, "50" gives 2050 and "51" gives 1951.
-								if (WDConvertisseur.s_ChaineVersEntier(sTemp) <= (int) 50) {
+								if (WDConvertisseur.s_ChaineVersEntier(sTemp) <= 50) {
 									sTemp = "20" + sTemp;
 								} else {
 									sTemp = "19" + sTemp;
 								}
 								nAnnee = WDConvertisseur.s_ChaineVersEntier(sTemp);
-								nI = nI + (int) 1;
+								nI = nI + 1;
 							}
 							break;
 						case 'M':
 							if (sFormat.IndexOf("MM", nI) == nI) {
-								nMois = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, (int) 2));
-								nI = nI + (int) 1;
+								nMois = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, 2));
+								nI = nI + 1;
 							} else if (sFormat.IndexOf("M", nI) == nI) {
-								nMois = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, (int) 1));
+								nMois = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, 1));
 								// With a single M or D the field may hold one or two digits. If
 								// reading two digits gives a different value, the second digit
 								// belonged to the field, and every later position in sDate shifts
 								// right by one.
-								int nTemp = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, (int) 2));
+								int nTemp = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, 2));
 								if (nMois != nTemp) {
 									nMois = nTemp;
-									nShift = nShift + (int) 1;
+									nShift = nShift + 1;
 								}
 							}
 							break;
 						case 'D':
 						case 'J':
-							GARRIRO.Interne.Util.UtilChaine.Fill(tcFmt, sFormat[nI], (int) 0, (int) -1);
-							if (sFormat.IndexOf(new string(tcFmt, (int) 0, (int) 2), nI) == nI) {
-								nJour = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, (int) 2));
-								nI = nI + (int) 1;
+							GARRIRO.Interne.Util.UtilChaine.Fill(tcFmt, sFormat[nI], 0, -1);
+							if (sFormat.IndexOf(new string(tcFmt, 0, 2), nI) == nI) {
+								nJour = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, 2));
+								nI = nI + 1;
 							} else if (sFormat.IndexOf(sFormat[nI], nI) == nI) {
-								nJour = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, (int) 1));
-								int nTemp = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, (int) 2));
+								nJour = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, 1));
+								int nTemp = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Milieu(sDate, nShift + nI, 2));
 								if (nJour != nTemp) {
 									nJour = nTemp;
-									nShift = nShift + (int) 1;
+									nShift = nShift + 1;
 								}
 							}
 							break;
 					}
-					nI = nI + (int) 1;
+					nI = nI + 1;
 				}
 				// A missing year, month or day, or a date whose length does not match the format
 				// plus the shifts, gives an empty string. Day and month ranges are not checked
 				// here.
-				if (nAnnee == (int) 0 || nMois == (int) 0 || nJour == (int) 0) {
+				if (nAnnee == 0 || nMois == 0 || nJour == 0) {
 					sResult = "";
 				} else if (sDate.Length != nSize + nShift) {
 					sResult = "";
@@ -601,7 +601,7 @@ namespace GARRIRO.Interne.Core.Types {
 			// With "AP" in the format, hours after 12 are shown on a 12-hour clock. Hour 0 stays
 			// 00.
 			if (sFormat.Contains("AP") && nHeure > 12) {
-				nHeure -= (int) 12;
+				nHeure -= 12;
 			}
 			sResult = sResult.Replace("HH", string.Format("{0:D2}", nHeure));
 			sResult = sResult.Replace("MM", string.Format("{0:D2}", heure.Minute));
@@ -609,7 +609,7 @@ namespace GARRIRO.Interne.Core.Types {
 			// "CCC" must be replaced before "CC". Otherwise the shorter pattern would eat part of
 			// the longer one and print hundredths followed by a stray C.
 			sResult = sResult.Replace("CCC", string.Format("{0:D3}", heure.MilliSeconde));
-			sResult = sResult.Replace("CC", string.Format("{0:D2}", heure.MilliSeconde / (int) 10));
+			sResult = sResult.Replace("CC", string.Format("{0:D2}", heure.MilliSeconde / 10));
 			return sResult;
 		}
 
@@ -649,9 +649,9 @@ namespace GARRIRO.Interne.Core.Types {
 				// The sign comes from the total duration, and every field is printed as an
 				// absolute value. The padded form always carries a sign, uses 7 day digits, and
 				// shows hundredths instead of milliseconds.
-				return string.Format("{0:S}{1:D}{2:D2}{3:D2}{4:D2}{5:D3}", duree.GetDuree() < (long) 0 ? "-" : "", System.Math.Abs(duree.Jour), System.Math.Abs(duree.Heure), System.Math.Abs(duree.Minute), System.Math.Abs(duree.Seconde), System.Math.Abs(duree.MilliSeconde));
+				return string.Format("{0:S}{1:D}{2:D2}{3:D2}{4:D2}{5:D3}", duree.GetDuree() < 0 ? "-" : "", System.Math.Abs(duree.Jour), System.Math.Abs(duree.Heure), System.Math.Abs(duree.Minute), System.Math.Abs(duree.Seconde), System.Math.Abs(duree.MilliSeconde));
 			} else {
-				return string.Format("{0:S}{1:D7}{2:D2}{3:D2}{4:D2}{5:D2}", duree.GetDuree() < (long) 0 ? "-" : "+", System.Math.Abs(duree.Jour), System.Math.Abs(duree.Heure), System.Math.Abs(duree.Minute), System.Math.Abs(duree.Seconde), System.Math.Abs(duree.MilliSeconde) / (int) 10);
+				return string.Format("{0:S}{1:D7}{2:D2}{3:D2}{4:D2}{5:D2}", duree.GetDuree() < 0 ? "-" : "+", System.Math.Abs(duree.Jour), System.Math.Abs(duree.Heure), System.Math.Abs(duree.Minute), System.Math.Abs(duree.Seconde), System.Math.Abs(duree.MilliSeconde) / 10);
 			}
 		}
 
@@ -676,18 +676,18 @@ namespace GARRIRO.Interne.Core.Types {
 			System.Globalization.GregorianCalendar cal = WDConvertisseur.__s_GetCalendar();
 			// The subtracted constant is the count of leap years before 1800 by the same formula:
 			// 449 - 17 + 4 = 436. This makes the count relative to 1800.
-			int nNbAnneeBis = (nAnnee - (int) 1) / (int) 4 - (nAnnee - (int) 1) / (int) 100 + (nAnnee - (int) 1) / (int) 400 - (int) 436;
-			int nNbAnnee = nAnnee - (int) 1800 - nNbAnneeBis;
+			int nNbAnneeBis = (nAnnee - 1) / 4 - (nAnnee - 1) / 100 + (nAnnee - 1) / 400 - 436;
+			int nNbAnnee = nAnnee - 1800 - nNbAnneeBis;
 			System.DateTime d = new System.DateTime(nAnnee, nMois, nJour, cal);
 			int nNbJour = d.DayOfYear;
-			int decalage = (int) 0;
+			int decalage = 0;
 			// This is the same pre-1582 century gap as in s_EntierVersDateTime, for dates on or
 			// before 4 Oct 1582.
-			if (nAnnee < (int) 1582 || nAnnee == (int) 1582 && (nMois < (int) 10 || nMois == (int) 10 && nJour <= (int) 4)) {
-				int nSiecle = (nAnnee - (int) 1500) / (int) 100;
-				decalage = (int) 10 - (nSiecle - nSiecle / (int) 4);
+			if (nAnnee < 1582 || nAnnee == 1582 && (nMois < 10 || nMois == 10 && nJour <= 4)) {
+				int nSiecle = (nAnnee - 1500) / 100;
+				decalage = 10 - (nSiecle - nSiecle / 4);
 			}
-			return nNbAnneeBis * (int) 366 + nNbAnnee * (int) 365 + nNbJour + decalage;
+			return nNbAnneeBis * 366 + nNbAnnee * 365 + nNbJour + decalage;
 		}
 
 		/// <summary>
@@ -696,98 +696,98 @@ namespace GARRIRO.Interne.Core.Types {
 		public static GARRIRO.Public.Core.Types.WDDuree s_ChaineVersWDDuree(string ssChaine, string sFormat) {
 			int nSizeFormat = sFormat.Length;
 			int nSizeChaine = ssChaine.Length;
-			if (nSizeFormat == (int) 0) {
+			if (nSizeFormat == 0) {
 				return new GARRIRO.Public.Core.Types.WDDuree();
 			}
 			bool bNeg = false;
-			int nJours = (int) 0;
-			int nHeures = (int) 0;
-			int nMinutes = (int) 0;
-			int nSecondes = (int) 0;
-			int nMilliSecondes = (int) 0;
-			int nFormat = nSizeFormat - (int) 1;
-			int nChaine = nSizeChaine - (int) 1;
+			int nJours = 0;
+			int nHeures = 0;
+			int nMinutes = 0;
+			int nSecondes = 0;
+			int nMilliSecondes = 0;
+			int nFormat = nSizeFormat - 1;
+			int nChaine = nSizeChaine - 1;
 			// The format and the string are both walked from their right end, so a day count of
 			// variable length on the left can be read last.
-			while (nFormat >= (int) 0) {
+			while (nFormat >= 0) {
 				char f = sFormat[nFormat];
-				if (nChaine < (int) 0) {
+				if (nChaine < 0) {
 					break;
 				}
 				switch (f) {
 					case '+':
-						if (nChaine >= (int) 0 && ssChaine.IndexOf('-', nChaine) == nChaine) {
+						if (nChaine >= 0 && ssChaine.IndexOf('-', nChaine) == nChaine) {
 							bNeg = true;
 						}
-						nChaine = nChaine - (int) 1;
-						nFormat = nFormat - (int) 1;
+						nChaine = nChaine - 1;
+						nFormat = nFormat - 1;
 						break;
 					case 'L':
-						if (nFormat >= (int) 2 && sFormat.IndexOf("LLL", nFormat - (int) 2) == nFormat - (int) 2) {
+						if (nFormat >= 2 && sFormat.IndexOf("LLL", nFormat - 2) == nFormat - 2) {
 							// Max and Min clip the substring when the string is shorter than the
 							// field. For example, nChaine = 1 with "LLL" reads 2 characters from
 							// index 0.
-							nMilliSecondes = WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max(nChaine - (int) 2, (int) 0), System.Math.Min((int) 3, nChaine + (int) 1)));
-							nChaine = nChaine - (int) 3;
-							nFormat = nFormat - (int) 3;
-						} else if (nFormat >= (int) 1 && sFormat.IndexOf("LL", nFormat - (int) 1) == nFormat - (int) 1) {
+							nMilliSecondes = WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max(nChaine - 2, 0), System.Math.Min(3, nChaine + 1)));
+							nChaine = nChaine - 3;
+							nFormat = nFormat - 3;
+						} else if (nFormat >= 1 && sFormat.IndexOf("LL", nFormat - 1) == nFormat - 1) {
 							// "LL" holds hundredths, scaled by 10 to milliseconds, and a single
 							// "L" holds tenths, scaled by 100.
-							nMilliSecondes = (int) 10 * WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max((int) 0, nChaine - (int) 1), System.Math.Min((int) 2, nChaine + (int) 1)));
-							nChaine = nChaine - (int) 2;
-							nFormat = nFormat - (int) 2;
+							nMilliSecondes = 10 * WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max(0, nChaine - 1), System.Math.Min(2, nChaine + 1)));
+							nChaine = nChaine - 2;
+							nFormat = nFormat - 2;
 						} else {
-							nMilliSecondes = (int) 100 * WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max((int) 0, nChaine), System.Math.Min((int) 1, nChaine + (int) 1)));
-							nChaine = nChaine - (int) 1;
-							nFormat = nFormat - (int) 1;
+							nMilliSecondes = 100 * WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max(0, nChaine), System.Math.Min(1, nChaine + 1)));
+							nChaine = nChaine - 1;
+							nFormat = nFormat - 1;
 						}
 						break;
 					case 'S':
-						if (nFormat >= (int) 1 && sFormat.IndexOf("SS", nFormat - (int) 1) == nFormat - (int) 1) {
-							nSecondes = WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max((int) 0, nChaine - (int) 1), System.Math.Min((int) 2, nChaine + (int) 1)));
-							nChaine = nChaine - (int) 2;
-							nFormat = nFormat - (int) 2;
+						if (nFormat >= 1 && sFormat.IndexOf("SS", nFormat - 1) == nFormat - 1) {
+							nSecondes = WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max(0, nChaine - 1), System.Math.Min(2, nChaine + 1)));
+							nChaine = nChaine - 2;
+							nFormat = nFormat - 2;
 						} else {
-							nChaine = nChaine - (int) 1;
-							nFormat = nFormat - (int) 1;
+							nChaine = nChaine - 1;
+							nFormat = nFormat - 1;
 						}
 						break;
 					case 'M':
-						if (nFormat >= (int) 1 && sFormat.IndexOf("MM", nFormat - (int) 1) == nFormat - (int) 1) {
-							nMinutes = WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max((int) 0, nChaine - (int) 1), System.Math.Min((int) 2, nChaine + (int) 1)));
-							nChaine = nChaine - (int) 2;
-							nFormat = nFormat - (int) 2;
+						if (nFormat >= 1 && sFormat.IndexOf("MM", nFormat - 1) == nFormat - 1) {
+							nMinutes = WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max(0, nChaine - 1), System.Math.Min(2, nChaine + 1)));
+							nChaine = nChaine - 2;
+							nFormat = nFormat - 2;
 						} else {
-							nChaine = nChaine - (int) 1;
-							nFormat = nFormat - (int) 1;
+							nChaine = nChaine - 1;
+							nFormat = nFormat - 1;
 						}
 						break;
 					case 'H':
-						if (nFormat >= (int) 1 && sFormat.IndexOf("HH", nFormat - (int) 1) == nFormat - (int) 1) {
-							nHeures = WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max((int) 0, nChaine - (int) 1), System.Math.Min((int) 2, nChaine + (int) 1)));
-							nChaine = nChaine - (int) 2;
-							nFormat = nFormat - (int) 2;
+						if (nFormat >= 1 && sFormat.IndexOf("HH", nFormat - 1) == nFormat - 1) {
+							nHeures = WDConvertisseur.s_ChaineVersEntier(ssChaine.Substring(System.Math.Max(0, nChaine - 1), System.Math.Min(2, nChaine + 1)));
+							nChaine = nChaine - 2;
+							nFormat = nFormat - 2;
 						} else {
-							nChaine = nChaine - (int) 1;
-							nFormat = nFormat - (int) 1;
+							nChaine = nChaine - 1;
+							nFormat = nFormat - 1;
 						}
 						break;
 					case 'J':
 						System.Text.StringBuilder sTemp = new System.Text.StringBuilder();
 						// The day field takes every digit to the left of the current position. Its
 						// digits are gathered backwards and then reversed.
-						for (; nChaine >= (int) 0; nChaine--) {
+						for (; nChaine >= 0; nChaine--) {
 							if (!char.IsDigit(ssChaine[nChaine])) {
 								break;
 							}
 							sTemp.Append(ssChaine[nChaine]);
 						}
 						nJours = WDConvertisseur.s_ChaineVersEntier(GARRIRO.Interne.Util.UtilChaine.Reverse(((object) sTemp).ToString()));
-						nFormat = nFormat - (int) 1;
+						nFormat = nFormat - 1;
 						break;
 					default:
-						nChaine = nChaine - (int) 1;
-						nFormat = nFormat - (int) 1;
+						nChaine = nChaine - 1;
+						nFormat = nFormat - 1;
 						break;
 				}
 			}
@@ -860,7 +860,7 @@ namespace GARRIRO.Interne.Core.Types {
 		public static string[] s_tabWDObjetVersTabString(GARRIRO.Public.Core.Types.WDObjet[] tabSource) {
 			int nSize = tabSource.Length;
 			string[] retour = new string[nSize];
-			for (int nI = (int) 0; nI < nSize; nI = nI + (int) 1) {
+			for (int nI = 0; nI < nSize; nI = nI + 1) {
 				retour[nI] = tabSource[nI].GetString();
 			}
 			return retour;
@@ -870,7 +870,7 @@ namespace GARRIRO.Interne.Core.Types {
 		///  convertit un réel en chaîne
 		/// </summary>
 		public static string s_DoubleVersChaine(double dValeur) {
-			return WDConvertisseur.s_FormaterReel(dValeur, (int) 13);
+			return WDConvertisseur.s_FormaterReel(dValeur, 13);
 		}
 
 		/// <summary>
@@ -898,7 +898,7 @@ namespace GARRIRO.Interne.Core.Types {
 			format.NumberDecimalSeparator = ".";
 			// One digit more than the precision is formatted, so that __s_FmtNum has a digit to
 			// round on.
-			format.NumberDecimalDigits = nPrecision + (int) 1;
+			format.NumberDecimalDigits = nPrecision + 1;
 			string sTemp = dReel.ToString(format);
 			return WDConvertisseur.__s_FmtNum(sTemp, nPrecision);
 		}
@@ -907,86 +907,86 @@ namespace GARRIRO.Interne.Core.Types {
 		///  PERMET DE REFORMATER UN REEL
 		/// </summary>
 		private static string __s_FmtNum(string sReel, int nPre) {
-			System.Text.StringBuilder szBuilder = new System.Text.StringBuilder((int) 81);
+			System.Text.StringBuilder szBuilder = new System.Text.StringBuilder(81);
 			string sPuissance = "";
 			char c = '\0';
 			szBuilder.Append(sReel.Trim());
-			for (int i = (int) 0; i < szBuilder.Length; i++) {
+			for (int i = 0; i < szBuilder.Length; i++) {
 				char cTemp = szBuilder[i];
 				if (cTemp == 'E' || cTemp == 'e') {
 					// The exponent text is split off and then applied by moving the decimal point
 					// digit by digit. Leading zeros are added for negative exponents, and the move
 					// stops once 50 characters are reached.
-					sPuissance = szBuilder.ToString(i + (int) 1, szBuilder.Length - (i + (int) 1));
+					sPuissance = szBuilder.ToString(i + 1, szBuilder.Length - (i + 1));
 					szBuilder.Remove(i, szBuilder.Length - i);
 					break;
 				}
 			}
-			if (szBuilder[(int) 0] == '+') {
-				szBuilder.Remove((int) 0, (int) 1);
+			if (szBuilder[0] == '+') {
+				szBuilder.Remove(0, 1);
 			}
-			if (sPuissance.Length > (int) 0) {
+			if (sPuissance.Length > 0) {
 				int nRealPuissance = System.Convert.ToInt32(sPuissance);
 				int pPtVirg = szBuilder.ToString().IndexOfAny(new char[] {
 					'.',
 					','
 				});
-				if (pPtVirg < (int) 0) {
+				if (pPtVirg < 0) {
 					pPtVirg = szBuilder.Length;
 				}
-				szBuilder.Remove(pPtVirg, (int) 1);
-				pPtVirg = pPtVirg - (int) 1;
+				szBuilder.Remove(pPtVirg, 1);
+				pPtVirg = pPtVirg - 1;
 				int nLenSzBuilder = szBuilder.Length;
-				while (nRealPuissance != (int) 0) {
-					if (nLenSzBuilder >= (int) 50) {
+				while (nRealPuissance != 0) {
+					if (nLenSzBuilder >= 50) {
 						break;
 					}
-					if (nRealPuissance < (int) 0) {
-						pPtVirg = pPtVirg - (int) 1;
-						if (pPtVirg < (int) 0 || !char.IsDigit(szBuilder[pPtVirg])) {
-							pPtVirg = pPtVirg + (int) 1;
+					if (nRealPuissance < 0) {
+						pPtVirg = pPtVirg - 1;
+						if (pPtVirg < 0 || !char.IsDigit(szBuilder[pPtVirg])) {
+							pPtVirg = pPtVirg + 1;
 							szBuilder.Insert(pPtVirg, "0");
-							nLenSzBuilder = nLenSzBuilder + (int) 1;
+							nLenSzBuilder = nLenSzBuilder + 1;
 						}
-						nRealPuissance = nRealPuissance + (int) 1;
+						nRealPuissance = nRealPuissance + 1;
 					} else {
-						pPtVirg = pPtVirg + (int) 1;
+						pPtVirg = pPtVirg + 1;
 						if (szBuilder[pPtVirg] == 0) {
 							szBuilder.Insert(pPtVirg, "0");
-							nLenSzBuilder = nLenSzBuilder + (int) 1;
+							nLenSzBuilder = nLenSzBuilder + 1;
 						}
-						nRealPuissance = nRealPuissance - (int) 1;
+						nRealPuissance = nRealPuissance - 1;
 					}
 				}
 				if (szBuilder[pPtVirg] != 0) {
-					pPtVirg = pPtVirg + (int) 1;
+					pPtVirg = pPtVirg + 1;
 					if (szBuilder[pPtVirg] != 0) {
 						szBuilder.Insert(pPtVirg, ".");
 					}
 				}
 			}
-			int j = (int) 0;
+			int j = 0;
 			int nLen;
 			bool bArrondi;
 			// Leading zeros and signs are skipped first, so the precision counts significant
 			// digits. Past nPre digits, the first dropped digit at or above '5' rounds the kept
 			// part up, and later digits are zeroed.
-			if (nPre != (int) 0) {
+			if (nPre != 0) {
 				while (j < szBuilder.Length && (c = szBuilder[j]) != 0) {
 					if (char.IsDigit(c) && c != '0') {
 						break;
 					}
-					j = j + (int) 1;
+					j = j + 1;
 				}
 				if (c != '0') {
 					bArrondi = false;
 					while (j < szBuilder.Length && (c = szBuilder[j]) != 0) {
 						if (char.IsDigit(c)) {
-							if (nPre == (int) 0) {
+							if (nPre == 0) {
 								if (!bArrondi) {
 									if (szBuilder[j] >= '5') {
 										szBuilder.Remove(j, szBuilder.Length - j);
-										WDConvertisseur.__s_FmtInc(szBuilder, j - (int) 1);
+										WDConvertisseur.__s_FmtInc(szBuilder, j - 1);
 										j = szBuilder.Length;
 									}
 									bArrondi = true;
@@ -995,58 +995,58 @@ namespace GARRIRO.Interne.Core.Types {
 									szBuilder[j] = '0';
 								}
 							} else {
-								nPre = nPre - (int) 1;
+								nPre = nPre - 1;
 							}
 						}
-						j = j + (int) 1;
+						j = j + 1;
 					}
 				}
 			}
-			j = (int) 0;
+			j = 0;
 			while (j < szBuilder.Length && (c = szBuilder[j]) != 0) {
 				if (c == '.' || c == ',') {
 					break;
 				}
-				j = j + (int) 1;
+				j = j + 1;
 			}
 			// Trailing zeros after the separator are removed, along with the separator itself if
 			// nothing remains. For example, "1.500" gives "1.5" and "2.000" gives "2".
 			if (j < szBuilder.Length) {
 				nLen = szBuilder.Length;
-				j = nLen - (int) 1;
+				j = nLen - 1;
 				while (nLen-- > 0) {
 					if ((c = szBuilder[j]) == '0') {
-						szBuilder.Remove(j, (int) 1);
+						szBuilder.Remove(j, 1);
 					} else if (c == '.' || c == ',') {
-						szBuilder.Remove(j, (int) 1);
+						szBuilder.Remove(j, 1);
 						break;
 					} else {
 						break;
 					}
-					j = j - (int) 1;
+					j = j - 1;
 				}
 			}
-			j = (int) 0;
+			j = 0;
 			while (j < szBuilder.Length && szBuilder[j] != 0) {
 				if (szBuilder[j] != '0' && char.IsDigit(szBuilder[j])) {
 					break;
 				}
-				j = j + (int) 1;
+				j = j + 1;
 			}
 			// A value that became all zeros loses its minus sign, so -0 prints as 0.
 			if (j < szBuilder.Length && szBuilder[j] == 0) {
-				if (szBuilder[(int) 0] == '-') {
-					szBuilder.Remove((int) 0, (int) 1);
+				if (szBuilder[0] == '-') {
+					szBuilder.Remove(0, 1);
 				}
 			}
-			if (((object) szBuilder).ToString().IndexOf('.') >= (int) 0) {
-				nLen = szBuilder.Length - (int) 1;
-				while (nLen >= (int) 0 && szBuilder[nLen] == '0') {
-					szBuilder.Remove(nLen, (int) 1);
-					nLen = nLen - (int) 1;
+			if (((object) szBuilder).ToString().IndexOf('.') >= 0) {
+				nLen = szBuilder.Length - 1;
+				while (nLen >= 0 && szBuilder[nLen] == '0') {
+					szBuilder.Remove(nLen, 1);
+					nLen = nLen - 1;
 				}
 				if (szBuilder[nLen] == '.') {
-					szBuilder.Remove(nLen, (int) 1);
+					szBuilder.Remove(nLen, 1);
 				}
 			}
 			return ((object) szBuilder).ToString();
@@ -1057,26 +1057,26 @@ namespace GARRIRO.Interne.Core.Types {
 		/// </summary>
 		private static void __s_FmtInc(System.Text.StringBuilder szBuilder, int nPosCrt) {
 			bool bArrondi = true;
-			int nIndexGlobal = (int) -1;
+			int nIndexGlobal = -1;
 			// This walks left from nPosCrt, skipping the point, and applies the carry. When every
 			// digit was a 9, a "1" is inserted before the leftmost digit. For example, "9.99"
 			// rounded gives "10.00".
-			while (nPosCrt >= (int) 0 && bArrondi != false) {
+			while (nPosCrt >= 0 && bArrondi != false) {
 				char cTemp = szBuilder[nPosCrt];
 				if (char.IsDigit(cTemp)) {
 					nIndexGlobal = nPosCrt;
 					if (cTemp < '9') {
-						szBuilder[nPosCrt] = (char) (cTemp + (int) 1);
+						szBuilder[nPosCrt] = (char) (cTemp + 1);
 						bArrondi = false;
 					} else {
 						szBuilder[nPosCrt] = '0';
 						bArrondi = true;
 					}
 				}
-				nPosCrt = nPosCrt - (int) 1;
+				nPosCrt = nPosCrt - 1;
 			}
 			// nIndexGlobal stays -1 when no digit was met, so no "1" is inserted in that case.
-			if (bArrondi && nIndexGlobal >= (int) 0) {
+			if (bArrondi && nIndexGlobal >= 0) {
 				szBuilder.Insert(nIndexGlobal, "1");
 			}
 		}
