@@ -24,11 +24,11 @@ namespace Holidays
         internal const int KindFive = 5;
         internal const int KindSix = 6;
         internal const int KindSeven = 7;
-        internal static readonly string FixedDateTag;
-        internal static readonly string FifthTag;
-        internal static readonly string ThirdTag;
-        internal static readonly string SecondTag;
-        internal static readonly string FourthTag;
+        internal static readonly string PaquesTag;
+        internal static readonly string LundiPaquesTag;
+        internal static readonly string LundiPentecoteTag;
+        internal static readonly string AscensionTag;
+        internal static readonly string VendrediSaintTag;
         private List<HolidayPattern> m_lstJoursFeries;
         /// <summary>
         /// -1 means no year has been worked out yet, so the first call to SetYear always computes.
@@ -38,11 +38,11 @@ namespace Holidays
 
         static HolidayCalendar()
         {
-            FixedDateTag = "@1";
-            FifthTag = "@5";
-            ThirdTag = "@3";
-            SecondTag = "@2";
-            FourthTag = "@4";
+            PaquesTag = "@1";
+            LundiPaquesTag = "@5";
+            LundiPentecoteTag = "@3";
+            AscensionTag = "@2";
+            VendrediSaintTag = "@4";
             ContexteManager.s_DeclareContexte(TypeContexte.CTX_JOURFERIE, typeof(HolidayCalendar));
         }
 
@@ -141,23 +141,23 @@ namespace Holidays
                 // The tag-to-kind mapping is not in digit order: "@2" gives kind 1 and "@5" gives
                 // kind 2.
                 case 2:
-                    if (sJourFerie.Equals(FixedDateTag))
+                    if (sJourFerie.Equals(PaquesTag))
                     {
                         nPatternComparaison = 0;
                     }
-                    else if (sJourFerie.Equals(FifthTag))
+                    else if (sJourFerie.Equals(LundiPaquesTag))
                     {
                         nPatternComparaison = 2;
                     }
-                    else if (sJourFerie.Equals(SecondTag))
+                    else if (sJourFerie.Equals(AscensionTag))
                     {
                         nPatternComparaison = 1;
                     }
-                    else if (sJourFerie.Equals(ThirdTag))
+                    else if (sJourFerie.Equals(LundiPentecoteTag))
                     {
                         nPatternComparaison = 3;
                     }
-                    else if (sJourFerie.Equals(FourthTag))
+                    else if (sJourFerie.Equals(VendrediSaintTag))
                     {
                         nPatternComparaison = 4;
                     }
