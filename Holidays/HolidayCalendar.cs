@@ -16,14 +16,14 @@ namespace Holidays
         /// Pattern kind codes. Kinds 0 to 4 are the Easter-based tags, 5 is day/month, 6 is nth
         /// weekday of a month and 7 is a full date.
         /// </summary>
-        internal const int KindZero = 0;
-        internal const int KindOne = 1;
-        internal const int KindTwo = 2;
-        internal const int KindThree = 3;
-        internal const int KindFour = 4;
-        internal const int KindFive = 5;
-        internal const int KindSix = 6;
-        internal const int KindSeven = 7;
+        internal const int PAQUES = 0;
+        internal const int ASCENSION = 1;
+        internal const int LUNDI_PAQUES = 2;
+        internal const int LUNDI_PENTECOTE = 3;
+        internal const int VENDREDI_SAINT = 4;
+        internal const int JOUR_MOIS = 5;
+        internal const int JOUR_SEMAINE_MOIS = 6;
+        internal const int DATE_COMPLETE = 7;
         internal static readonly string PaquesTag;
         internal static readonly string LundiPaquesTag;
         internal static readonly string LundiPentecoteTag;
@@ -95,22 +95,22 @@ namespace Holidays
                     {
                         this.dates = new short[5, 2];
                     }
-                    this.dates[0, 0] = (short) date.Month;
-                    this.dates[0, 1] = (short) date.Day;
+                    this.dates[PAQUES, 0] = (short) date.Month;
+                    this.dates[PAQUES, 1] = (short) date.Day;
                     // Each offset is applied to the date before it. For an Easter of 20 April, row
                     // 4 is 18 April, row 2 is 21 April, row 1 is 29 May and row 3 is 9 June.
                     DateTime date2 = date.AddDays(-2.0);
-                    this.dates[4, 0] = (short) date2.Month;
-                    this.dates[4, 1] = (short) date2.Day;
+                    this.dates[VENDREDI_SAINT, 0] = (short) date2.Month;
+                    this.dates[VENDREDI_SAINT, 1] = (short) date2.Day;
                     DateTime date3 = date2.AddDays(3.0);
-                    this.dates[2, 0] = (short) date3.Month;
-                    this.dates[2, 1] = (short) date3.Day;
+                    this.dates[LUNDI_PAQUES, 0] = (short) date3.Month;
+                    this.dates[LUNDI_PAQUES, 1] = (short) date3.Day;
                     DateTime date4 = date3.AddDays(38.0);
-                    this.dates[1, 0] = (short) date4.Month;
-                    this.dates[1, 1] = (short) date4.Day;
+                    this.dates[ASCENSION, 0] = (short) date4.Month;
+                    this.dates[ASCENSION, 1] = (short) date4.Day;
                     DateTime date5 = date4.AddDays(11.0);
-                    this.dates[3, 0] = (short) date5.Month;
-                    this.dates[3, 1] = (short) date5.Day;
+                    this.dates[LUNDI_PENTECOTE, 0] = (short) date5.Month;
+                    this.dates[LUNDI_PENTECOTE, 1] = (short) date5.Day;
                     this.cachedYear = (short) nAnnee;
                 }
                 else
@@ -143,23 +143,23 @@ namespace Holidays
                 case 2:
                     if (sJourFerie.Equals(PaquesTag))
                     {
-                        nPatternComparaison = 0;
+                        nPatternComparaison = PAQUES;
                     }
                     else if (sJourFerie.Equals(LundiPaquesTag))
                     {
-                        nPatternComparaison = 2;
+                        nPatternComparaison = LUNDI_PAQUES;
                     }
                     else if (sJourFerie.Equals(AscensionTag))
                     {
-                        nPatternComparaison = 1;
+                        nPatternComparaison = ASCENSION;
                     }
                     else if (sJourFerie.Equals(LundiPentecoteTag))
                     {
-                        nPatternComparaison = 3;
+                        nPatternComparaison = LUNDI_PENTECOTE;
                     }
                     else if (sJourFerie.Equals(VendrediSaintTag))
                     {
-                        nPatternComparaison = 4;
+                        nPatternComparaison = VENDREDI_SAINT;
                     }
                     if (nPatternComparaison >= 0)
                     {
@@ -169,7 +169,7 @@ namespace Holidays
 
                 // Read as MMDD. The text is not checked here.
                 case 4:
-                    this.m_lstJoursFeries.Add(new HolidayPattern(sJourFerie, 5, this));
+                    this.m_lstJoursFeries.Add(new HolidayPattern(sJourFerie, JOUR_MOIS, this));
                     return;
 
                 // Read as MM_W_D, meaning month, week of month and weekday index. The length of 6
@@ -178,13 +178,13 @@ namespace Holidays
                 case 6:
                     if (Regex.IsMatch(sJourFerie, @"[0-9]{2}_[0-9]{1}_[0-9]{1}"))
                     {
-                        this.m_lstJoursFeries.Add(new HolidayPattern(sJourFerie, 6, this));
+                        this.m_lstJoursFeries.Add(new HolidayPattern(sJourFerie, JOUR_SEMAINE_MOIS, this));
                     }
                     return;
 
                 // Read as YYYYMMDD. The text is not checked here.
                 case 8:
-                    this.m_lstJoursFeries.Add(new HolidayPattern(sJourFerie, 7, this));
+                    this.m_lstJoursFeries.Add(new HolidayPattern(sJourFerie, DATE_COMPLETE, this));
                     return;
             }
         }
@@ -380,17 +380,17 @@ namespace Holidays
             {
                 switch (this.kind)
                 {
-                    case 0:
-                    case 1:
-                    case 2:
-                    case 3:
-                    case 4:
+                    case PAQUES:
+                    case ASCENSION:
+                    case LUNDI_PAQUES:
+                    case LUNDI_PENTECOTE:
+                    case VENDREDI_SAINT:
                         return this.MatchesEasterDate(jf);
-                    case 5:
+                    case JOUR_MOIS:
                         return this.MatchesDayMonth(jf);
-                    case 6:
+                    case JOUR_SEMAINE_MOIS:
                         return this.MatchesWeekday(jf);
-                    case 7:
+                    case DATE_COMPLETE:
                         return this.MatchesFullDate(jf);
                     default:
                         return false;
