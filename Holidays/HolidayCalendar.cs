@@ -215,7 +215,7 @@ namespace Holidays
             {
                 if (bWarnOnNull)
                 {
-                    Erreur.ThrowFatal(CalendarFactory.ErrorManager, new object[0]);
+                    Erreur.ThrowFatal(CalendarFactory.ErrorManager);
                 }
                 return false;
             }
