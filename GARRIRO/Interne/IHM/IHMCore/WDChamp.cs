@@ -28,7 +28,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			// Fields start visible and in state 0 unless generated code sets other values.
 			GEN_VisibleInitial = true;
-			GEN_EtatInitial = 0;
+			GEN_EtatInitial = (int)ChampEtat.Actif;
 		}
 
 		public override void Release()
