@@ -13,13 +13,13 @@ namespace GARRIRO.Champ.Client
         }
 
         /// <summary>
-        /// Safe to call on every refresh: X runs only while IsInitialized is false.
+        /// Safe to call on every refresh: PlaceNavigateur runs only while IsInitialized is false.
         /// </summary>
         public void EnsureInitialized()
         {
             if (!IsInitialized)
             {
-                X();
+                PlaceNavigateur();
                 IsInitialized = true;
             }
         }

@@ -20,7 +20,7 @@ namespace GARRIRO.Champ.Client
         }
 
         // Initialisation: the browser becomes the content of the client's zone.
-        protected void X()
+        protected void PlaceNavigateur()
         {
             m_Client.Content = m_Client.Browser;
         }

@@ -37,7 +37,7 @@ namespace GARRIRO.Champ.Client
             m_UIPropManager = new UIPropManager_HTML(this);
         }
 
-        protected abstract ChampHost V { get; }
+        protected abstract ChampHost Hote { get; }
 
         internal string HTML
         {
@@ -59,9 +59,9 @@ namespace GARRIRO.Champ.Client
         }
 
         // Fills the browser with the HTML kept.
-        protected void j()
+        protected void RemplitNavigateur()
         {
-            V.Navigateur.NavigateToString(m_sHTML);
+            Hote.Navigateur.NavigateToString(m_sHTML);
         }
 
         public override void vInitApresCreation()
@@ -77,7 +77,7 @@ namespace GARRIRO.Champ.Client
 
         public override FrameworkElement MainControl
         {
-            get { return V.Navigateur; }
+            get { return Hote.Navigateur; }
         }
 
         protected override UIPropManagerBase _UIPropManager

@@ -6,7 +6,7 @@ namespace GARRIRO.Champ.Client
     {
         internal ChampController Controller;
 
-        protected override ChampHost V
+        protected override ChampHost Hote
         {
             get { return Controller; }
         }
@@ -32,7 +32,7 @@ namespace GARRIRO.Champ.Client
                     break;
                 // Only FillBrowser is acted on; every other event is ignored.
                 case ChampEvent.FillBrowser:
-                    base.j();
+                    base.RemplitNavigateur();
                     break;
             }
         }

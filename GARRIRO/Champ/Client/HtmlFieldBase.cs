@@ -9,12 +9,12 @@ namespace GARRIRO.Champ.Client
     public abstract class HtmlFieldBase : WDChampALibelle
     {
         // The field's UI control.
-        internal void V(HtmlChampHandler handler)
+        internal void SetUIChampHTML(HtmlChampHandler handler)
         {
             UIControl = handler;
         }
 
-        internal HtmlChampHandler W()
+        internal HtmlChampHandler GetUIChampHTML()
         {
             return (HtmlChampHandler)UIControl;
         }
@@ -35,7 +35,7 @@ namespace GARRIRO.Champ.Client
         }
 
         // Back link, so that the UI reaches the field.
-        internal void V(WDElementIHM champ)
+        internal void SetChampWD(WDElementIHM champ)
         {
             ChampWD = champ;
         }

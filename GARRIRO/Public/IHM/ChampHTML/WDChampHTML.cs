@@ -10,8 +10,8 @@ namespace GARRIRO.Public.IHM.ChampHTML
         {
             // The client is created before the handler because the handler is constructed from it.
             this.htmlClient = new HtmlChampClient();
-            base.V(new HtmlChampHandler(this.htmlClient));
-            base.W().V(this);
+            base.SetUIChampHTML(new HtmlChampHandler(this.htmlClient));
+            base.GetUIChampHTML().SetChampWD(this);
         }
     }
 }
