@@ -262,12 +262,12 @@ namespace GARRIRO.Interne.Core.Contexte
             set
             {
                 m_ContextesParType = new Dictionary<TypeContexte, IWDContexte>();
-                Queue<object> V = new Queue<object>(value);
-                int cpt = (int)V.Dequeue();
+                Queue<object> file = new Queue<object>(value);
+                int cpt = (int)file.Dequeue();
                 for (int i = 0; i < cpt; ++i)
                 {
-                    TypeContexte type = (TypeContexte)(int)V.Dequeue();
-                    IWDContexte ictx = (IWDContexte)V.Dequeue();
+                    TypeContexte type = (TypeContexte)(int)file.Dequeue();
+                    IWDContexte ictx = (IWDContexte)file.Dequeue();
 
                     m_ContextesParType.Add(type, ictx);
                 }
@@ -279,19 +279,19 @@ namespace GARRIRO.Interne.Core.Contexte
         {
             // Contexts flagged Statique outlive Dispose. Each one has its Dispose called, but it
             // stays registered so that later GetContexte calls return the same instance.
-            Dictionary<TypeContexte, IWDContexte> ContextespermanentremoteExecution = new Dictionary<TypeContexte, IWDContexte>();
+            Dictionary<TypeContexte, IWDContexte> contextesStatiques = new Dictionary<TypeContexte, IWDContexte>();
             // Libération des contextes dans la collection "globale"
             foreach (KeyValuePair<TypeContexte, IWDContexte> it in m_ContextesParType)
             {
                 it.Value.Dispose();
                 if (it.Value.Statique)
                 {
-                    ContextespermanentremoteExecution.Add(it.Key, it.Value);
+                    contextesStatiques.Add(it.Key, it.Value);
                 }
             }
 
             m_ContextesParType.Clear();
-            foreach (KeyValuePair<TypeContexte, IWDContexte> it in ContextespermanentremoteExecution)
+            foreach (KeyValuePair<TypeContexte, IWDContexte> it in contextesStatiques)
             {
                 m_ContextesParType.Add(it.Key, it.Value);
             }
