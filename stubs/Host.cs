@@ -63,7 +63,7 @@ namespace Phone
 		static readonly List<string> s_Messages = new List<string>();
 		static readonly List<object> s_Applications = new List<object>();
 
-		static Dispatcher D { get { return Deployment.s_Dispatcher; } }
+		static Dispatcher Repartiteur { get { return Deployment.s_Dispatcher; } }
 
 		/// <summary>Where the host's own lines go (message boxes, e-mails, errors); the console by default.</summary>
 		public static Action<string> Output = Console.WriteLine;
@@ -111,7 +111,7 @@ namespace Phone
 
 		static void __Demarre(Type type, string sRepertoire)
 		{
-			D.Demarre();
+			Repartiteur.Demarre();
 			SurUI(() =>
 			{
 				s_bTermine = false;
@@ -310,12 +310,12 @@ namespace Phone
 		/// <summary>Waits until the UI queue is empty, no background operation is under way and nothing came for a while.</summary>
 		public static void RunPending()
 		{
-			if (D.CheckAccess())
+			if (Repartiteur.CheckAccess())
 				return;
 			DateTime fin = DateTime.UtcNow + Timeout;
 			while (!s_bTermine && DateTime.UtcNow < fin)
 			{
-				if (Volatile.Read(ref s_nOperations) <= 0 && D.bInactif(TimeSpan.FromMilliseconds(30)))
+				if (Volatile.Read(ref s_nOperations) <= 0 && Repartiteur.bInactif(TimeSpan.FromMilliseconds(30)))
 					return;
 				Thread.Sleep(5);
 			}
@@ -671,7 +671,7 @@ namespace Phone
 		/// <summary>A layout pass now, when on the UI thread.</summary>
 		internal static void UpdateLayout()
 		{
-			if (D.CheckAccess())
+			if (Repartiteur.CheckAccess())
 				PasseLayout();
 		}
 
@@ -864,13 +864,13 @@ namespace Phone
 		/// <summary>Runs the action on the UI thread and waits for it (an exception in it goes to the application).</summary>
 		internal static void SurUI(Action a)
 		{
-			if (D.CheckAccess())
+			if (Repartiteur.CheckAccess())
 			{
 				a();
 				return;
 			}
 			ManualResetEvent fait = new ManualResetEvent(false);
-			D.Poste(() =>
+			Repartiteur.Poste(() =>
 			{
 				try
 				{
@@ -929,7 +929,7 @@ namespace Phone
 			if (s_bTermine)
 				return;
 			ExitCode = ex == null ? 0 : 1;
-			D.Vide();
+			Repartiteur.Vide();
 			Affiche(ex == null ? "-- the application has ended" : "-- the application has ended: " + ex.GetType().Name + ": " + ex.Message);
 			// last: the launcher's loop, on its own thread, stops as soon as it sees the end
 			s_bTermine = true;
