@@ -359,8 +359,8 @@ namespace System.Windows.Interop
 	/// <summary>The portrait screen of the phone.</summary>
 	public sealed class Content
 	{
-		public double ActualWidth { get { return 480; } }
-		public double ActualHeight { get { return 800; } }
+		public double ActualWidth { get { return global::Phone.Host.LargeurEcran; } }
+		public double ActualHeight { get { return global::Phone.Host.HauteurEcran; } }
 	}
 }
 
