@@ -99,7 +99,7 @@ namespace GARRIRO.Interne.Util
 		/// </DescParagraph>
 		/// </Description>
 		/// <SeeAlso>Indice à partir de 0</SeeAlso>
-		#region WL 18.1 (F91431/F-51313)
+		#region WL 18.1
 		public static bool s_bIndiceWLValide(int nIndiceWL, int nMaxCount)
 		{
 			// Valid one-based range is 1 to nMaxCount inclusive; with nMaxCount of 0 every index

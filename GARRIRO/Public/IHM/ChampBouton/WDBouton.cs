@@ -200,7 +200,7 @@ namespace GARRIRO.Public.IHM.ChampBouton
 		/// <returns>Le style d'un état visuel.</returns>
 		internal stStyleEtatBouton GetStyleEtatVisuel(GARRIRO.Interne.IHM.IHMCore.IHMCoreConst.eEtatVisuel eEtat)
 		{
-			// [PM_#231129][FDP_12.0.4_#306] en mode système, rien d’autre à appliquer que ce qui est spécifié
+			// en mode système, rien d’autre à appliquer que ce qui est spécifié
 			if(m_UIBoutonGraphique == null)
 				return m_stStyleRepos;
 
