@@ -11,7 +11,6 @@ namespace GARRIRO.Public.Core.Types
     /// Un WDObjet peut être féré (pointeur).<br />
     /// Dans ce cas le méthodes doivent renvoie la valeur référencée (voir <c>( )</c> dans la référence du W-langage)
     /// </summary>
-    /// <remarks>IXRORIO_MONOERR_BLOCNOTES</remarks>
     public abstract class WDObjet
     {
         #region Constantes
@@ -288,7 +287,7 @@ namespace GARRIRO.Public.Core.Types
         /// Renvoit la valeur d'une référence. Si l'objet n'est pas une référence, lève une exception.
         /// </summary>
         /// <returns>Valeur de la référence</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public abstract WDObjet Valeur { get; set; }
 
         public void SetValeur(WDObjet newValeur)
@@ -677,7 +676,7 @@ namespace GARRIRO.Public.Core.Types
         /// <summary>
         /// Libére la mémoire référencée par la variable (n'agit pas sur les types non référencés)
         /// </summary>
-        /// <exception cref="FATAL_FREE_STATIQUE"></exception>
+        /// <exception cref="WDException"><see cref="ErreurCore.FREE_STATIQUE" /></exception>
         public virtual void vLiberer()
         {
             // Types that are not referenced cannot be freed, so the default implementation raises
@@ -704,7 +703,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="nEntier">Entier à ajouter à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpPlus(int nEntier)
         {
             return _s_OpPlus(this, nEntier);
@@ -715,7 +714,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="lLong">Long à ajouter à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpPlus(long lLong)
         {
             return _s_OpPlus(this, lLong);
@@ -726,7 +725,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="strChaine">Chaine à ajouter à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpPlus(string strChaine)
         {
             return _s_OpPlus(this, strChaine);
@@ -737,7 +736,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="bBooleen">booléen à ajouter à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpPlus(bool bBooleen)
         {
             return _s_OpPlus(this, bBooleen);
@@ -748,7 +747,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="dDouble">Double à ajouter à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpPlus(double dDouble)
         {
             return _s_OpPlus(this, dDouble);
@@ -759,7 +758,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="obj">WDObjet à soustraire à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMoins(WDObjet obj)
         {
             return _s_OpMoins(this, obj);
@@ -770,7 +769,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="nEntier">Entier à soustraire à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMoins(int nEntier)
         {
             return _s_OpMoins(this, nEntier);
@@ -781,7 +780,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="lLong">Long à soustraire à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMoins(long lLong)
         {
             return _s_OpMoins(this, lLong);
@@ -792,7 +791,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="strChaine">Chaine à soustraire à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMoins(string strChaine)
         {
             return _s_OpMoins(this, strChaine);
@@ -803,7 +802,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="bBooleen">booléen à soustraire à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMoins(bool bBooleen)
         {
             return _s_OpMoins(this, bBooleen);
@@ -814,7 +813,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="dDouble">Double à soustraire à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMoins(double dDouble)
         {
             return _s_OpMoins(this, dDouble);
@@ -825,7 +824,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="obj">WDObjet à multiplier à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMult(WDObjet obj)
         {
             return _s_OpMult(this, obj);
@@ -836,7 +835,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="nEntier">Entier à multiplier à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMult(int nEntier)
         {
             return _s_OpMult(this, nEntier);
@@ -847,7 +846,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="lLong">Long à multiplier à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMult(long lLong)
         {
             return _s_OpMult(this, lLong);
@@ -858,7 +857,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="strChaine">Chaine à multiplier à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMult(string strChaine)
         {
             return _s_OpMult(this, strChaine);
@@ -869,7 +868,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="bBooleen">booléen à multiplier à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMult(bool bBooleen)
         {
             return _s_OpMult(this, bBooleen);
@@ -880,7 +879,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="dDouble">Double à multiplier à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpMult(double dDouble)
         {
             return _s_OpMult(this, dDouble);
@@ -888,12 +887,11 @@ namespace GARRIRO.Public.Core.Types
 
         /// <summary>
         /// Opération '/'.<br />
-        /// Peut lever une exception WLExceptionDivisionZero en cas de division par zéro.
+        /// Peut lever une exception WDException en cas de division par zéro.
         /// </summary>
         /// <param name="obj">WDObjet par lequel on va diviser l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
-        /// <exception cref="IXRORIOExecutionErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpDiv(WDObjet obj)
         {
             return _s_OpDiv(this, obj);
@@ -901,12 +899,11 @@ namespace GARRIRO.Public.Core.Types
 
         /// <summary>
         /// Opération '/' pour la division par un entier.<br />
-        /// Peut lever une exception WLExceptionDivisionZero en cas de division par zéro.
+        /// Peut lever une exception WDException en cas de division par zéro.
         /// </summary>
         /// <param name="nEntier">Entier par lequel on va diviser à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
-        /// <exception cref="IXRORIOExecutionErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpDiv(int nEntier)
         {
             return _s_OpDiv(this, nEntier);
@@ -914,12 +911,11 @@ namespace GARRIRO.Public.Core.Types
 
         /// <summary>
         /// Opération '/' pour la division par un long.<br />
-        /// Peut lever une exception WLExceptionDivisionZero en cas de division par zéro.
+        /// Peut lever une exception WDException en cas de division par zéro.
         /// </summary>
         /// <param name="lLong">Long par lequel on va diviser à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
-        /// <exception cref="IXRORIOExecutionErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpDiv(long lLong)
         {
             return _s_OpDiv(this, lLong);
@@ -927,12 +923,11 @@ namespace GARRIRO.Public.Core.Types
 
         /// <summary>
         /// Opération '/' pour la division par un WDString.<br />
-        /// Peut lever une exception WLExceptionDivisionZero en cas de division par zéro.
+        /// Peut lever une exception WDException en cas de division par zéro.
         /// </summary>
         /// <param name="strChaine">WDString par lequel on va diviser àl'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
-        /// <exception cref="IXRORIOExecutionErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpDiv(string strChaine)
         {
             return _s_OpDiv(this, strChaine);
@@ -940,12 +935,11 @@ namespace GARRIRO.Public.Core.Types
 
         /// <summary>
         /// Opération '/' pour la division par un booléen.<br />
-        /// Peut lever une exception WLExceptionDivisionZero en cas de division par zéro.
+        /// Peut lever une exception WDException en cas de division par zéro.
         /// </summary>
         /// <param name="bBooleen">booléen par lequel on va diviser à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
-        /// <exception cref="IXRORIOExecutionErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpDiv(bool bBooleen)
         {
             return _s_OpDiv(this, bBooleen);
@@ -953,12 +947,11 @@ namespace GARRIRO.Public.Core.Types
 
         /// <summary>
         /// Opération '/' pour la division par un double.<br />
-        /// Peut lever une exception WLExceptionDivisionZero en cas de division par zéro.
+        /// Peut lever une exception WDException en cas de division par zéro.
         /// </summary>
         /// <param name="dDouble">Double par lequel on va diviser à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
-        /// <exception cref="IXRORIOExecutionErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpDiv(double dDouble)
         {
             return _s_OpDiv(this, dDouble);
@@ -969,7 +962,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="obj">WDObjet par lequel on va diviser l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpModulo(WDObjet obj)
         {
             return _s_OpModulo(this, obj);
@@ -980,7 +973,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="nEntier">Entier par lequel on va diviser à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpModulo(int nEntier)
         {
             return _s_OpModulo(this, nEntier);
@@ -991,7 +984,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="lLong">Long par lequel on va diviser à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpModulo(long lLong)
         {
             return _s_OpModulo(this, lLong);
@@ -1002,7 +995,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="strChaine">WDString par lequel on va diviser à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpModulo(string strChaine)
         {
             return _s_OpModulo(this, strChaine);
@@ -1013,7 +1006,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="bBooleen">booléen par lequel on va diviser à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpModulo(bool bBooleen)
         {
             return _s_OpModulo(this, bBooleen);
@@ -1024,7 +1017,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="dDouble">Double par lequel on va diviser à l'objet courant</param>
         /// <returns>Nouvelle valeur</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDTypeSimple OpModulo(double dDouble)
         {
             return _s_OpModulo(this, dDouble);
@@ -3884,7 +3877,6 @@ namespace GARRIRO.Public.Core.Types
         /// <summary>
         /// Queue "sérialisée" de l'objet
         /// </summary>
-        /// <remarks>IXRORIO_DELAY</remarks>
         public object[] __SERIALISATION
         {
             // Serialises by letting the type push its fields into a queue, then freezing the queue
@@ -3906,7 +3898,6 @@ namespace GARRIRO.Public.Core.Types
         /// <summary>
         /// Sérialisation vers une file d'attente (MAJ de la file)
         /// </summary>
-        /// <remarks>IXRORIO_DELAY</remarks>
         protected virtual void _vSerialise(Queue<object> file)
         {
         }
@@ -3914,7 +3905,6 @@ namespace GARRIRO.Public.Core.Types
         /// <summary>
         /// Désérialisation (unserialize) à partir d'une file
         /// </summary>
-        /// <remarks>IXRORIO_DELAY</remarks>
         protected virtual void _vDeserialise(Queue<object> file)
         {
         }
@@ -3929,7 +3919,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="Indice">Indice de l'élément voulu (plus petit indice : 1)</param>
         /// <returns>Objet associé à l'élément</returns>
-        /// <exception cref="IXRORIOFatalErrorException" cref="FATAL_OPERATION_INTERDITE_UNAIRE" />
+        /// <exception cref="WDException"><see cref="ErreurCore.OPERATION_INTERDITE_UNAIRE" /></exception>
         public virtual WDObjet GetSousElement(int Indice)
         {
             Erreur.ThrowFatal(ErreurCore.OPERATION_INTERDITE_UNAIRE, "[ ]", GetNomType());
@@ -3941,7 +3931,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="lIndice">Indice de l'élément voulu (plus petit indice : 1)</param>
         /// <returns>Objet associé à l'élément</returns>
-        /// <exception cref="IXRORIOFatalErrorException" cref="FATAL_OPERATION_INTERDITE_UNAIRE" />
+        /// <exception cref="WDException"><see cref="ErreurCore.OPERATION_INTERDITE_UNAIRE" /></exception>
         public virtual WDObjet GetSousElement(long lIndice)
         {
             // Indices are narrowed to int before lookup, so only the 32-bit range is addressable.
@@ -3953,7 +3943,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="Nom">Nom de l'élément associé voulu</param>
         /// <returns>Objet associé à l'élément</returns>
-        /// <exception cref="IXRORIOFatalErrorException" cref="FATAL_OPERATION_INTERDITE_UNAIRE" />
+        /// <exception cref="WDException"><see cref="ErreurCore.OPERATION_INTERDITE_UNAIRE" /></exception>
         public virtual WDObjet GetSousElement(string Nom)
         {
             Erreur.ThrowFatal(ErreurCore.OPERATION_INTERDITE_UNAIRE, "[ ]", GetNomType());
@@ -4031,7 +4021,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nDimension">Dimension en cours</param>
         /// <param name="nType">Type des dernieres cellules à allouée</param>
         /// <param name="classe">Classe des dernières cellules à allouées</param>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public virtual void vAllouerTableau(int nNbDimensionRestant, int[] tabDimension, int nDimension, int nType, Type classe = null, bool bDynamique = false)
         {
             // The default is a conversion error: only array types can be allocated as arrays.
@@ -4051,7 +4041,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="nPosition">Position du caractère à extraire dans la chaine (base 1)</param>
         /// <returns>WDObjet représentant le caractere extrait</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitChaine(int nPosition)
         {
             // Single-character extraction is the half-open range [n, n+1). For "abcdef",
@@ -4068,7 +4058,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nPositionDebut">Position de départ dans la chaine (base 1)</param>
         /// <param name="nPositionFin">Fin la sous-chaine (base 1) exclue</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         private WDObjet __Extrait(int nPositionDebut, int nPositionFin)
         {
             // convertit les indices donnés en base 1 en base C
@@ -4136,7 +4126,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nPosition">Position a laquelle va commencer l'extraction de la chaine</param>
         /// <param name="sNouvelleChaine">Chaine a fixer avec la nouvelle valeur</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitChaine(int nPosition, string sNouvelleChaine)
         {
             // A null replacement turns this overload into a plain read.
@@ -4176,7 +4166,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nPosition">Position a laquelle va commencer l'extraction de la chaine</param>
         /// <param name="NouveauContenu">Valeur à affecter à la nouvelle portion de chaine.</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitChaine(int nPosition, WDObjet NouveauContenu)
         {
             if (NouveauContenu == null)
@@ -4282,7 +4272,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="nDebut">Position de départ dans la chaine source (base 1)</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitFinChaine(int nDebut)
         {
             // The -1 end position makes __Extrait take everything from nDebut to the end. For
@@ -4296,7 +4286,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nDebut">Position a laquelle va commencer l'extraction de la chaine</param>
         /// <param name="sNouvelleChaine">Chaine a fixer avec la nouvelle valeur</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitFinChaine(int nDebut, string sNouvelleChaine)
         {
             if (sNouvelleChaine == null)
@@ -4330,7 +4320,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nDebut">Position a laquelle va commencer l'extraction de la chaine</param>
         /// <param name="NouveauContenu">Valeur à affecter à la nouvelle portion de chaine.</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitFinChaine(int nDebut, WDObjet NouveauContenu)
         {
             if (NouveauContenu == null)
@@ -4421,7 +4411,7 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="nFin">Position de sortie inclus dans la chaine source (base 1)</param>
         /// <returns>WDObjet repesentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitDebutChaine(int nFin)
         {
             // The end is inclusive in base 1, hence the +1. For "abcdef", ExtraitDebutChaine(3)
@@ -4435,7 +4425,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nFin">Position a laquelle va terminer l'extraction de la chaine</param>
         /// <param name="sNouvelleChaine">Chaine a fixer avec la nouvelle valeur</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitDebutChaine(int nFin, string sNouvelleChaine)
         {
             // Unlike the other setters, nFin is passed on in base 1. The helpers treat it as the
@@ -4469,7 +4459,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nFin">Position a laquelle va terminer l'extraction de la chaine</param>
         /// <param name="NouveauContenu">Valeur à affecter à la nouvelle portion de chaine.</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitDebutChaine(int nFin, WDObjet NouveauContenu)
         {
             if (NouveauContenu == null)
@@ -4564,7 +4554,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nDebut">Position de départ dans la chaine (base 1)</param>
         /// <param name="nFin">Fin (base 1) la sous - chaine incluse</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitSousChaine(int nDebut, int nFin)
         {
             // Both bounds are inclusive in base 1. For "abcdef", ExtraitSousChaine(2, 4) gives
@@ -4579,7 +4569,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nFin">Position a laquelle va terminer l'extraction de la chaine</param>
         /// <param name="sNouvelleChaine">Chaine à placer entre les deux positions.</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitSousChaine(int nDebut, int nFin, string sNouvelleChaine)
         {
             if (sNouvelleChaine == null)
@@ -4612,7 +4602,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nFin">Position a laquelle va terminer l'extraction de la chaine</param>
         /// <param name="NouveauContenu">Valeur à placer entre les deux positions.</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitSousChaine(int nDebut, int nFin, WDObjet NouveauContenu)
         {
             if (NouveauContenu == null)
@@ -4716,7 +4706,7 @@ namespace GARRIRO.Public.Core.Types
         /// <param name="nLongeur">Longueur de la chaine à copier</param>
         /// <param name="sNouvelleChaine">Si non vide : chaine où nous allons copier nLongeur caractère et à partir de nDebut</param>
         /// <returns>WDObjet représentant la chaine extraite</returns>
-        /// <exception cref="IXRORIOFatalErrorException" />
+        /// <exception cref="WDException" />
         public WDObjet ExtraitPartieChaine(int nDebut, int nLongeur, string sNouvelleChaine = null)
         {
             // Converts a length into an inclusive end position. Start 2 with length 3 gives end 4,
@@ -4740,7 +4730,6 @@ namespace GARRIRO.Public.Core.Types
         /// </summary>
         /// <param name="sNomMethode">Nom de la méthode à déclenché</param>
         /// <param name="lstParam">Tableau de paramètres à passer à la méthode</param>
-        /// <remarks>IXRORIO_DELAY</remarks>
         public virtual WDObjet vInvoquerMethode(string sNomMethode, WDObjet[] lstParam)
         {
             // Method calls are refused on variables that are not objects.
