@@ -139,7 +139,7 @@ namespace GARRIRO.Interne.IHM.IHMCore
         /// </summary>
         Panel BackgroundControl { get; }
         /// <summary>
-        /// Control équivalent au champ. Généralement identique au BAckgroundControl mais peut être
+        /// Control équivalent au champ. Généralement identique au BackgroundControl mais peut être
         /// différent pour des control complexes type GridView.
         /// </summary>
         FrameworkElement MainControl { get; }

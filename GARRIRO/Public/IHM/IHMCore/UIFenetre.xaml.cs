@@ -358,7 +358,7 @@ namespace GARRIRO.Public.IHM.IHMCore
             base.OnNavigatedTo(e);
 
             //Vérifier si le redémarrage est en cours
-            //Dans ce cas là il faut attendre l'arrivée du WelcomPage
+            //Dans ce cas là il faut attendre l'arrivée du FenetreDemarrage
             if (WDProjet.Instance.RedemarrageEnCours)
             {
                 // During a restart, or while a window close is pending, every page steps back
