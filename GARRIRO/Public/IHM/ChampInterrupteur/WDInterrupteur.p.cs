@@ -38,7 +38,7 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 
 			if ( optionInterrupteur == null )
 			{
-				Erreur.ThrowFatal( InterruptorErrors.NotFoundError, new object[0] );
+				Erreur.ThrowFatal( InterruptorErrors.NotFoundError );
 				return;
 			}
 

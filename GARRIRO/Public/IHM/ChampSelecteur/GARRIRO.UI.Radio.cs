@@ -99,7 +99,7 @@ namespace GARRIRO.Public.IHM.ChampSelecteur
 			// Only WDOptionSelecteur instances can join this selector. Any other option is
 			// reported and never added, so it never gets the shared group name.
 			if (_option == null) {
-				Erreur.ThrowFatal(GARRIRO.UI.Selector.SelectorFactory.DefaultInfo, new object[0]);
+				Erreur.ThrowFatal(GARRIRO.UI.Selector.SelectorFactory.DefaultInfo);
 				return;
 			}
 			base.GEN_AjouteOption(_option);

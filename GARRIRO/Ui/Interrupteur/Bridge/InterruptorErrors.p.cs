@@ -1,4 +1,3 @@
-using System;
 using GARRIRO.Interne.Core;
 using GARRIRO.Resources;
 
@@ -17,7 +16,7 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 		{
 			get
 			{
-				return new Erreur( ResourceStrings.ElementErrorMessage, (Type)null );
+				return new Erreur( ResourceStrings.ElementErrorMessage );
 			}
 		}
 
@@ -28,7 +27,7 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 		{
 			get
 			{
-				return new Erreur( ResourceStrings.ElementMissingMessage, (Type)null );
+				return new Erreur( ResourceStrings.ElementMissingMessage );
 			}
 		}
 	}
