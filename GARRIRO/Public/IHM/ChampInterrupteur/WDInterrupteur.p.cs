@@ -28,8 +28,8 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 
 		#region GEN_AjouteOption
 		/// <summary>
-		/// Only WDOptionInterrupteur instances are accepted; anything else raises the not-found
-		/// error and is not added.
+		/// Only WDOptionInterrupteur instances are accepted; anything else raises NotInterruptorOptionError
+		/// and is not added.
 		/// </summary>
 		protected override void GEN_AjouteOption( WDOption option )
 		{
@@ -38,7 +38,7 @@ namespace GARRIRO.Public.IHM.ChampInterrupteur
 
 			if ( optionInterrupteur == null )
 			{
-				Erreur.ThrowFatal( InterruptorErrors.NotFoundError );
+				Erreur.ThrowFatal( InterruptorErrors.NotInterruptorOptionError );
 				return;
 			}
 

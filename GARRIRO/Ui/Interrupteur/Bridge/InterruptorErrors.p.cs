@@ -23,7 +23,7 @@ namespace GARRIRO.Ui.Interrupteur.Bridge
 		/// <summary>
 		/// Raised when an added option is not a switch option.
 		/// </summary>
-		public static Erreur NotFoundError
+		public static Erreur NotInterruptorOptionError
 		{
 			get
 			{
