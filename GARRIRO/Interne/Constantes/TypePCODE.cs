@@ -74,7 +74,7 @@ namespace GARRIRO.Interne.Constantes
         
         TRT_FERMETURE_POPUP = 117,
         
-		#region WL 18.0 (F-44783)
+		#region WL 18.0
 		/// <summary>
 		/// Events added later start at 1101, apart from the earlier codes; 1113 is not used.
 		/// </summary>
@@ -113,7 +113,7 @@ namespace GARRIRO.Interne.Constantes
 		TRT_POST_INITIALISATION = 1118,
 		#endregion
 		
-		#region WL 18.0 (F-35136)
+		#region WL 18.0
 		/// <summary>
 		/// Class method, constructor and destructor codes continue the same numbering after 1118.
 		/// </summary>
