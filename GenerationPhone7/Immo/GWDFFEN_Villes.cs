@@ -9,7 +9,6 @@ namespace GenerationPhone7
 	using GARRIRO.Public.WL.IHMCore;
 	using GARRIRO.Public.WL.Tableau;
 	using GARRIRO.Public.WL.VM;
-	using GARRIRO.U.T.T;
 	
 	public class GWDFFEN_Villes : WDFenetre
 	{

@@ -1,8 +1,6 @@
 namespace GenerationPhone7
 {
 	using System;
-	using GARRIRO.U.T;
-	using GARRIRO.U.T.T;
 	using GARRIRO.Public.Core.Types;
 	using GARRIRO.Public.Core.Contexte;
 	using GARRIRO.Public.IHM.IHMCore;

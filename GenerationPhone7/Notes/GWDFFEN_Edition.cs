@@ -8,8 +8,6 @@ using GARRIRO.Public.IHM.ChampSaisie;
 using GARRIRO.Public.IHM.IHMCore;
 using GARRIRO.Public.WL.Fichier;
 using GARRIRO.Public.WL.IHMCore;
-using GARRIRO.U;
-using GARRIRO.U.T.T;
 
 namespace GenerationPhone7
 {
