@@ -5,7 +5,6 @@ using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.IHM.IHMCore;
 using GARRIRO.Public.IHM.Menu;
-using GARRIRO.U.T.T;
 using Phone;
 using Xunit;
 

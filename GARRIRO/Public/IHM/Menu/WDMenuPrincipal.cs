@@ -1,5 +1,5 @@
 namespace GARRIRO.Public.IHM.Menu
-{using global::System;using global::System.Collections.Generic;using global::GARRIRO.Public.Core.Types;using global::GARRIRO.U.T.T;using global::GARRIRO.Public.Core;using global::GARRIRO.Public.Core.Contexte;using global::GARRIRO.Interne.Constantes;using global::GARRIRO.Interne.Core;using global::GARRIRO.Interne.Core.Exception;using global::GARRIRO.Interne.IHM.IHMCore;using global::GARRIRO.Interne.Util;using global::Microsoft.Phone.Shell;public partial class WDMenuPrincipal : WDElementIHM, IWDMenuPrincipal { internal Dictionary<String, MenuOptionBase> options = new Dictionary<String, MenuOptionBase>();[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
+{using global::System;using global::System.Collections.Generic;using global::GARRIRO.Public.Core.Types;using global::GARRIRO.Public.Core;using global::GARRIRO.Public.Core.Contexte;using global::GARRIRO.Interne.Constantes;using global::GARRIRO.Interne.Core;using global::GARRIRO.Interne.Core.Exception;using global::GARRIRO.Interne.IHM.IHMCore;using global::GARRIRO.Interne.Util;using global::Microsoft.Phone.Shell;public partial class WDMenuPrincipal : WDElementIHM, IWDMenuPrincipal { internal Dictionary<String, MenuOptionBase> options = new Dictionary<String, MenuOptionBase>();[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Usage", "CA2214:DoNotCallOverridableMethodsInConstructors")]
 		public WDMenuPrincipal() {GEN_VisibleInitial = true; CreateMenu();
 		} public bool GEN_VisibleInitial { get {return visibleInitial;
 			} protected set {visibleInitial = value;
@@ -35,12 +35,12 @@ namespace GARRIRO.Public.IHM.Menu
 }
 
 namespace GARRIRO.Public.IHM.Menu
-{using global::System;using global::GARRIRO.U.T.T;public partial class WDOptionMenuBouton : MenuOptionBase { public override MenuContainer Container => (IconButtonMenu)this.button; public IconButtonMenu Button => (IconButtonMenu)this.button; public WDOptionMenuBouton() { CreateButton(); } private void CreateButton() {button = new IconButtonMenu();button.Owner = this;
+{using global::System;public partial class WDOptionMenuBouton : MenuOptionBase { public override MenuContainer Container => (IconButtonMenu)this.button; public IconButtonMenu Button => (IconButtonMenu)this.button; public WDOptionMenuBouton() { CreateButton(); } private void CreateButton() {button = new IconButtonMenu();button.Owner = this;
 		} } 
 }
 
 namespace GARRIRO.Public.IHM.Menu
-{using global::System;using global::GARRIRO.U.T.T;public partial class WDOptionMenuItem : MenuOptionBase { public override MenuContainer Container => (MenuItemMenu)this.menuItem; public MenuItemMenu MenuItem => (MenuItemMenu)this.menuItem; public WDOptionMenuItem() { CreateMenuItem(); } private void CreateMenuItem() {menuItem = new MenuItemMenu();menuItem.Owner = this;
+{using global::System;public partial class WDOptionMenuItem : MenuOptionBase { public override MenuContainer Container => (MenuItemMenu)this.menuItem; public MenuItemMenu MenuItem => (MenuItemMenu)this.menuItem; public WDOptionMenuItem() { CreateMenuItem(); } private void CreateMenuItem() {menuItem = new MenuItemMenu();menuItem.Owner = this;
 		} } 
 }
 
@@ -97,7 +97,7 @@ namespace GARRIRO.T
 	internal static string Name { get; } = "Option de menu"; } 
 }
 
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Public.IHM.Menu
 {using global::GARRIRO.Public.Core.Types;public partial class MenuItemBinding : PropertyBinding { public MenuItemBinding(MenuItemMenu menu) {itemMenu = menu;
 		} 
 		/// <summary>
@@ -123,7 +123,7 @@ namespace GARRIRO.U.T.T
 							return; case MenuState.NORMAL:
 						case MenuState.SELECTIONNE:
 							break; } itemMenu.MenuItem.IsEnabled = true;} } }
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Public.IHM.Menu
 {using global::System;using global::GARRIRO.Public.Core.Types;using global::GARRIRO.Public.Core.Contexte;using global::System.Collections.Generic;using global::GARRIRO.Interne.Constantes;using global::GARRIRO.Interne.Core;using global::GARRIRO.Interne.Core.Exception;using global::GARRIRO.Interne.IHM.IHMCore;using global::GARRIRO.Interne.Util;public abstract class MenuOptionBase : WDElementIHM, IWDOptionMenu { internal int initialState;public MenuOptionBase() {  GEN_EtatInitial = 0; }
 		/// <summary>
 		/// The container of the option's phone element: the bar button or the menu item.
@@ -176,7 +176,7 @@ namespace GARRIRO.U.T.T
 		} public WDObjet ExecuteTraitementMenu(TypePCODE type, params GARRIRO.Public.Core.Types.WDObjet[] parametres) {return base.Execute(type, parametres);
 		} protected virtual WDObjet GEN_vPCODE_Initialisation(PCodeEnCours PCode) {return WDVoid.Instance;
 		} protected virtual WDObjet GEN_vPCODE_SelectionMenu(PCodeEnCours PCode) {return WDVoid.Instance;} } }
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Public.IHM.Menu
 {public partial class AppBarBinding : MenuBinding { public AppBarBinding(AppBarMenu menu) {barMenu = menu;
 		} 
 		/// <summary>
@@ -185,7 +185,7 @@ namespace GARRIRO.U.T.T
 		/// </summary>
 		protected override void OnActivated() {
 		} } }
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Public.IHM.Menu
 {using global::System;using global::GARRIRO.Public.Core.Types;public abstract class PropertyBinding : MenuBinding { public PropertyBinding() {
 		} 
 		/// <summary>
@@ -198,10 +198,10 @@ namespace GARRIRO.U.T.T
 			outValue = null; return false;
 		} protected override bool TrySetProperty(Public.Core.Types.WDObjet.EPROPRIETE eProp, Public.Core.Types.WDObjet newValue) {switch (eProp) { case WDObjet.EPROPRIETE.PropEtat: MenuState etat = (MenuState)newValue.GetInt(); if (this.Etat != etat) { Etat = etat; UpdateEnabled(); } return true;}return false;
 		} } }
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Public.IHM.Menu
 {public partial class ButtonBinding : PropertyBinding { public ButtonBinding(IconButtonMenu menu) {buttonMenu = menu;
 		} } }
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Public.IHM.Menu
 {using global::System;using global::GARRIRO.Interne.IHM.IHMCore;public partial class IconButtonMenu : MenuContainer { public IconButtonMenu() {iconButton = new Microsoft.Phone.Shell.ApplicationBarIconButton(); iconButton.IsEnabled = true; iconButton.Text = ""; iconButton.IconUri = new Uri("", UriKind.Relative); iconButton.Click += OnClick; menuBinding = new ButtonBinding(this);} public Microsoft.Phone.Shell.ApplicationBarIconButton IconButton => iconButton; 
 		/// <summary>
 		/// The owner links the button back to the option that created it. It is assigned right
@@ -209,7 +209,7 @@ namespace GARRIRO.U.T.T
 		/// </summary>
 		public WDElementIHM Owner {get { return owner; } set { owner = value; } } public void HandleClick(FAMILLEEVENT eFamille) {
 		} public IHMCoreConst.eEtatVisuel State => default(IHMCoreConst.eEtatVisuel); public event UtilIHMCore.EtatVisuelChangedEventHandler StateChanged {add {} remove {} } } }
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Public.IHM.Menu
 {using global::System;using global::GARRIRO.Interne.IHM.IHMCore;public partial class MenuItemMenu : MenuContainer { public MenuItemMenu() {menuItem = new Microsoft.Phone.Shell.ApplicationBarMenuItem(); menuItem.IsEnabled = true; menuItem.Text = ""; menuItem.Click += OnClick; menuItemBinding = new MenuItemBinding(this);} public Microsoft.Phone.Shell.ApplicationBarMenuItem MenuItem => menuItem; 
 		/// <summary>
 		/// The owner links the menu item back to its option. It is set by the option's constructor
@@ -217,7 +217,7 @@ namespace GARRIRO.U.T.T
 		/// </summary>
 		public WDElementIHM Owner {get { return owner; } set { owner = value; } } public void HandleClick(FAMILLEEVENT eFamille) {
 		} public IHMCoreConst.eEtatVisuel State => default(IHMCoreConst.eEtatVisuel); public event UtilIHMCore.EtatVisuelChangedEventHandler StateChanged {add {} remove {} } } }
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Public.IHM.Menu
 {using global::System;using global::GARRIRO.Interne.IHM.IHMCore;public partial class AppBarMenu : MenuContainer,IUIControl { public AppBarMenu() { appBar = new Microsoft.Phone.Shell.ApplicationBar(); appBar.IsVisible = true; appBar.IsMenuEnabled = true; appBarBinding = new AppBarBinding(this);}public Microsoft.Phone.Shell.ApplicationBar ApplicationBar { get { return appBar; }}
 		/// <summary>
 		/// The bar refresh is posted through SmartDispatch rather than run inline. The phone's

@@ -4,11 +4,10 @@ using GARRIRO.Interne.Core.Exception;
 using GARRIRO.Interne.IHM.IHMCore;
 using GARRIRO.Public.Core;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Public.IHM.Menu;
 
 // The halves of the menu containers and bindings of WDMenuPrincipal.cs that it does not hold: their base classes, the option
 // states, the fields, the tap handlers and the filling of the bar.
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Public.IHM.Menu
 {
 	/// <summary>
 	/// State of a menu option, as the option state property reads and writes it. NORMAL (the default) and GRISE have the
@@ -201,8 +200,6 @@ namespace GARRIRO.U.T.T
 
 namespace GARRIRO.Public.IHM.Menu
 {
-	using GARRIRO.U.T.T;
-
 	public partial class WDMenuPrincipal
 	{
 		AppBarMenu appBarMenu;
