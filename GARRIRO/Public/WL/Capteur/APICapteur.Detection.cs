@@ -1,7 +1,7 @@
 using GARRIRO.Interne.Core;
 using GARRIRO.Public.Core;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.U.T.T;
+using GARRIRO.Interne.WL.Capteur;
 using static GARRIRO.Public.Core.Contexte.ContexteExecution;
 
 namespace GARRIRO.Public.WL.Capteur

@@ -4,12 +4,11 @@ using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Interne.Util;
 using GARRIRO.Resources;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.Interne.WL.Capteur;
 using Microsoft.Devices.Sensors;
 using System.Threading;
 using Microsoft.Xna.Framework;
 
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Interne.WL.Capteur
 {
 	internal class AccelerometerWrapper : MotionWrapperBase<Accelerometer, AccelerometerReading>
 	{

@@ -1,7 +1,7 @@
 using System;
 using Microsoft.Devices.Sensors;
 
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Interne.WL.Capteur
 {
 	public partial class MotionSensorService
 	{
