@@ -8,7 +8,7 @@ using GARRIRO.Public.Core.Types;
 using GARRIRO.Public.IHM.ChampHTML;
 using GARRIRO.Public.IHM.IHMCore;
 using GARRIRO.Public.WL.Geo;
-using GARRIRO.U.T.T;
+using GARRIRO.Interne.WL.Geo;
 using Phone;
 using Xunit;
 

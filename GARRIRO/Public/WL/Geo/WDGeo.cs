@@ -11,7 +11,7 @@ using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.T;
-using GARRIRO.U.T.T;
+using GARRIRO.Interne.WL.Geo;
 
 namespace GARRIRO.Public.WL.Geo
 {
@@ -499,7 +499,7 @@ namespace GARRIRO.T
     }
 
 }
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Interne.WL.Geo
 {
     /**
      * @ingroup Runtime
@@ -594,7 +594,7 @@ namespace GARRIRO.U.T.T
 
         /**
          * @brief Démarre de notifier les changements d'état.
-         * @param callback Callback, à chaque notification, on recevra en paramètre un entier, la valeur sera de type \link GARRIRO::U::T::T::GeoLocationProvider::GeoStatus GeoStatus \endlink.
+         * @param callback Callback, à chaque notification, on recevra en paramètre un entier, la valeur sera de type \link GARRIRO::Interne::WL::Geo::GeoLocationProvider::GeoStatus GeoStatus \endlink.
          */
         public void StartStatusNotification(WDCallback callback)
         {
@@ -622,7 +622,7 @@ namespace GARRIRO.U.T.T
         /**
          * @brief Démarre de notifier les changements.
          * @param callback Callback, à chaque notification, on recevra en paramètre un objet de type \link GARRIRO::Public::WL::Geo::WDGeoPosition WDGeoPosition \endlink.
-         * @param quality Précision de localisation, une des constantes \link GARRIRO::U::T::T::GeoLocationProvider::GeoQuality GeoQuality \endlink.
+         * @param quality Précision de localisation, une des constantes \link GARRIRO::Interne::WL::Geo::GeoLocationProvider::GeoQuality GeoQuality \endlink.
          * @param minDistance Distance minimum parcourue en mètre avant de notifier le changement.
          */
         public void StartPositionNotification(WDCallback callback, int quality, double minDistance)
