@@ -3,6 +3,7 @@ using System;
 using GARRIRO.Public.Core.Contexte;
 using GARRIRO.Public.Core.Types;
 using GARRIRO.Interne.Core;
+using GARRIRO.Interne.WL.Mathematique;
 
 namespace GARRIRO.Public.WL.Mathematique
 {
@@ -38,7 +39,7 @@ namespace GARRIRO.Public.WL.Mathematique
             // reach Math.Tan and give a very large finite value.
             if (dAngle == 90.0 || dAngle == -90.0 || dAngle == 270.0 || dAngle == -270.0)
             {
-                Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.TangentError, new object[0]);
+                Erreur.ThrowFatal(ErrorCodes.TangentError, new object[0]);
             }
             return new WDReel(System.Math.Tan(Utils.DegreesToRadians(dAngle)));
         }
@@ -82,7 +83,7 @@ namespace GARRIRO.Public.WL.Mathematique
                     {
                         return new WDReel(0);
                     }
-                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.CotangentError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.CotangentError, new object[0]);
                 }
                 result = new WDReel(1.0 / System.Math.Tan(Utils.DegreesToRadians(dValeur)));
             }
@@ -140,7 +141,7 @@ namespace GARRIRO.Public.WL.Mathematique
                 {
                     if (dValeur < 0.0)
                     {
-                        Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeRootError, new object[0]);
+                        Erreur.ThrowFatal(ErrorCodes.NegativeRootError, new object[0]);
                     }
                     result = new WDReel(System.Math.Sqrt(dValeur));
                 }
@@ -149,14 +150,14 @@ namespace GARRIRO.Public.WL.Mathematique
                     int num = 1;
                     if (dOrdre == 0.0)
                     {
-                        Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.ZeroRootError, new object[0]);
+                        Erreur.ThrowFatal(ErrorCodes.ZeroRootError, new object[0]);
                     }
                     // Rejects negative inputs for even orders. The short cast truncates the order,
                     // so for 4, 4 / 2 equals 4 / 2 and it is rejected; for 2.5, 1.25 differs from
                     // 1 and it passes.
                     if (dValeur < 0.0 && dOrdre / 2.0 == (double)((short)dOrdre / 2))
                     {
-                        Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeRootError, new object[0]);
+                        Erreur.ThrowFatal(ErrorCodes.NegativeRootError, new object[0]);
                     }
                     else if (dValeur < 0.0)
                     {
@@ -240,7 +241,7 @@ namespace GARRIRO.Public.WL.Mathematique
             {
                 if (nNbDecimale < 0)
                 {
-                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeDecimalsError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.NegativeDecimalsError, new object[0]);
                 }
                 double num = valeur.GetDouble();
                 // Precision is capped at 10 decimals, so the scale factor is at most 10^10.
@@ -276,7 +277,7 @@ namespace GARRIRO.Public.WL.Mathematique
             {
                 if (nNbDecimale < 0)
                 {
-                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeDecimalsError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.NegativeDecimalsError, new object[0]);
                 }
                 double num = valeur.GetDouble();
                 if (nNbDecimale > 10)
@@ -308,7 +309,7 @@ namespace GARRIRO.Public.WL.Mathematique
             {
                 if (nNbDecimale < 0)
                 {
-                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeDecimalsError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.NegativeDecimalsError, new object[0]);
                 }
                 double num = valeur.GetDouble();
                 if (nNbDecimale > 10)
@@ -373,7 +374,7 @@ namespace GARRIRO.Public.WL.Mathematique
             {
                 if (n < 0)
                 {
-                    Erreur.ThrowFatal(GARRIRO.U.T.T.ErrorCodes.NegativeFactorialError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.NegativeFactorialError, new object[0]);
                 }
                 // 0! is 1.
                 if (n == 0)

@@ -92,7 +92,7 @@ namespace GARRIRO.T
 }
 
 
-namespace GARRIRO.U.T.T
+namespace GARRIRO.Interne.WL.Mathematique
 {
 	public static class ErrorCodes
 	{
