@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Resources;
 using System.Globalization;
 
-namespace GARRIRO.T
+namespace GARRIRO.MSG
 {
 	[DebuggerNonUserCode()]
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
@@ -102,31 +102,31 @@ namespace GARRIRO.Interne.WL.Mathematique
 		/// </summary>
 		public static global::GARRIRO.Interne.Core.Erreur CotangentError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.CotangentMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.CotangentMessage, null);
 			}
 		}
 
 		public static global::GARRIRO.Interne.Core.Erreur TangentError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.TangentMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.TangentMessage, null);
 			}
 		}
 
 		public static global::GARRIRO.Interne.Core.Erreur NegativeRootError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.NegativeRootMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.NegativeRootMessage, null);
 			}
 		}
 
 		public static global::GARRIRO.Interne.Core.Erreur ZeroRootError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.ZeroRootMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.ZeroRootMessage, null);
 			}
 		}
 
 		public static global::GARRIRO.Interne.Core.Erreur NegativeDecimalsError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.NegativeDecimalsMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.NegativeDecimalsMessage, null);
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace GARRIRO.Interne.WL.Mathematique
         {
             get
             {
-                return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.T.ErrorMessages.NegativeFactorialMessage, null);
+                return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.NegativeFactorialMessage, null);
             }
         }
     }

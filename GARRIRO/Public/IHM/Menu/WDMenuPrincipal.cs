@@ -44,7 +44,7 @@ namespace GARRIRO.Public.IHM.Menu
 		} } 
 }
 
-namespace GARRIRO.T
+namespace GARRIRO.MSG
 {/// <summary>
 	///   A strongly-typed resource class, for looking up localized strings, etc.
 	/// </summary>
@@ -170,7 +170,7 @@ namespace GARRIRO.Public.IHM.Menu
 		} public override Public.Core.Types.WDObjet Valeur {
 			// Options also have no value, so reading or writing Valeur raises the error.
 			get { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); return null; } set { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); }
-		} public override string GetNomType() => global::GARRIRO.T.U.Name; protected sealed override GARRIRO.Public.Core.Types.WDObjet _vDoExecute(GARRIRO.Public.Core.Contexte.PCodeEnCours PCode, params GARRIRO.Public.Core.Types.WDObjet[] args) {switch (PCode.Type) { case TypePCODE.TRT_INIT:
+		} public override string GetNomType() => global::GARRIRO.MSG.U.Name; protected sealed override GARRIRO.Public.Core.Types.WDObjet _vDoExecute(GARRIRO.Public.Core.Contexte.PCodeEnCours PCode, params GARRIRO.Public.Core.Types.WDObjet[] args) {switch (PCode.Type) { case TypePCODE.TRT_INIT:
 								return GEN_vPCODE_Initialisation(PCode); case TypePCODE.TRT_OPTION_MENU:
 								return GEN_vPCODE_SelectionMenu(PCode); default: break;} return base._vDoExecute(PCode, args);
 		} public WDObjet ExecuteTraitementMenu(TypePCODE type, params GARRIRO.Public.Core.Types.WDObjet[] parametres) {return base.Execute(type, parametres);

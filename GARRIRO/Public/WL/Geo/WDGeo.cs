@@ -10,7 +10,7 @@ using GARRIRO.Interne.Core;
 using GARRIRO.Interne.Core.Contexte;
 using GARRIRO.Interne.Util;
 using GARRIRO.Public.Core.Types;
-using GARRIRO.T;
+using GARRIRO.MSG;
 using GARRIRO.Interne.WL.Geo;
 
 namespace GARRIRO.Public.WL.Geo
@@ -388,7 +388,7 @@ namespace GARRIRO.Public.WL.Geo
     }
 }
 
-namespace GARRIRO.T
+namespace GARRIRO.MSG
 {
     /// <summary>
     ///   Classe de ressource fortement typée, destinée, entre autres, à la consultation des chaînes localisées.
