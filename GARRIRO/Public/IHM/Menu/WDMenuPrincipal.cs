@@ -54,10 +54,10 @@ namespace GARRIRO.MSG
 	// with the /str option, or rebuild your VS project.
 	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
 	[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-	internal class U {
+	internal class Menu {
 		internal static global::System.Resources.ResourceManager resourceManager;
 		internal static global::System.Globalization.CultureInfo resourceCulture;[global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
-		internal U() {}
+		internal Menu() {}
 		/// <summary>
 		///   Returns the cached ResourceManager instance used by this class.
 		/// </summary>
@@ -69,7 +69,7 @@ namespace GARRIRO.MSG
 				if (object.ReferenceEquals(resourceManager, null)) {
 					// The base name must match the embedded resource name for this class.
 					// Otherwise lookups fail when a string is requested, not here.
-					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("GARRIRO.T.U", typeof(U).Assembly);
+					global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("GARRIRO.T.U", typeof(Menu).Assembly);
 					resourceManager = temp;
 				}
 				return resourceManager;
@@ -94,7 +94,7 @@ namespace GARRIRO.MSG
 	/// GetNomType of every option returns this value. It has no setter, so it stays at whatever it
 	/// was given at initialization.
 	/// </summary>
-	internal static string Name { get; } = "Option de menu"; } 
+	internal static string OptionMenu { get; } = "Option de menu"; } 
 }
 
 namespace GARRIRO.Public.IHM.Menu
@@ -170,7 +170,7 @@ namespace GARRIRO.Public.IHM.Menu
 		} public override Public.Core.Types.WDObjet Valeur {
 			// Options also have no value, so reading or writing Valeur raises the error.
 			get { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); return null; } set { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); }
-		} public override string GetNomType() => global::GARRIRO.MSG.U.Name; protected sealed override GARRIRO.Public.Core.Types.WDObjet _vDoExecute(GARRIRO.Public.Core.Contexte.PCodeEnCours PCode, params GARRIRO.Public.Core.Types.WDObjet[] args) {switch (PCode.Type) { case TypePCODE.TRT_INIT:
+		} public override string GetNomType() => global::GARRIRO.MSG.Menu.OptionMenu; protected sealed override GARRIRO.Public.Core.Types.WDObjet _vDoExecute(GARRIRO.Public.Core.Contexte.PCodeEnCours PCode, params GARRIRO.Public.Core.Types.WDObjet[] args) {switch (PCode.Type) { case TypePCODE.TRT_INIT:
 								return GEN_vPCODE_Initialisation(PCode); case TypePCODE.TRT_OPTION_MENU:
 								return GEN_vPCODE_SelectionMenu(PCode); default: break;} return base._vDoExecute(PCode, args);
 		} public WDObjet ExecuteTraitementMenu(TypePCODE type, params GARRIRO.Public.Core.Types.WDObjet[] parametres) {return base.Execute(type, parametres);
