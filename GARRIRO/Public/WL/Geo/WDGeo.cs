@@ -448,7 +448,7 @@ namespace GARRIRO.MSG
             }
         }
 
-        public static string WarningMessage
+        public static string TimeoutMessage
         {
             get
             {
@@ -456,7 +456,7 @@ namespace GARRIRO.MSG
             }
         }
 
-        public static string InfoMessage
+        public static string InvalidLatitudeMessage
         {
             get
             {
@@ -464,7 +464,7 @@ namespace GARRIRO.MSG
             }
         }
 
-        public static string CaptionMessage
+        public static string InvalidLongitudeMessage
         {
             get
             {
@@ -472,7 +472,7 @@ namespace GARRIRO.MSG
             }
         }
 
-        public static string TitleMessage
+        public static string AccessDeniedMessage
         {
             get
             {
@@ -816,7 +816,7 @@ namespace GARRIRO.Interne.WL.Geo
         {
             get
             {
-                return new Erreur(Messages.WarningMessage, typeof(GeoLocationException));
+                return new Erreur(Messages.TimeoutMessage, typeof(GeoLocationException));
             }
         }
 
@@ -824,7 +824,7 @@ namespace GARRIRO.Interne.WL.Geo
         {
             get
             {
-                return new Erreur(Messages.TitleMessage, typeof(GeoLocationException));
+                return new Erreur(Messages.AccessDeniedMessage, typeof(GeoLocationException));
             }
         }
 
@@ -832,7 +832,7 @@ namespace GARRIRO.Interne.WL.Geo
         {
             get
             {
-                return new Erreur(Messages.InfoMessage, typeof(GeoLocationException));
+                return new Erreur(Messages.InvalidLatitudeMessage, typeof(GeoLocationException));
             }
         }
 
@@ -840,7 +840,7 @@ namespace GARRIRO.Interne.WL.Geo
         {
             get
             {
-                return new Erreur(Messages.CaptionMessage, typeof(GeoLocationException));
+                return new Erreur(Messages.InvalidLongitudeMessage, typeof(GeoLocationException));
             }
         }
     }
