@@ -182,7 +182,7 @@ namespace GARRIRO.Interne.WL.Capteur
 			{
 				// The resource lookup uses the cached culture, which is null unless set, so the
 				// current UI culture applies.
-				return new Erreur(Resources2.Text, (Type)null);
+				return new Erreur(Resources2.Text);
 			}
 		}
 

@@ -97,36 +97,35 @@ namespace GARRIRO.Interne.WL.Mathematique
 	public static class ErrorCodes
 	{
 		/// <summary>
-		/// Every read builds a new error object around the message text, with null as the second
-		/// argument.
+		/// Every read builds a new error object around the message text, with no exception type.
 		/// </summary>
 		public static global::GARRIRO.Interne.Core.Erreur CotangentError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.CotangentMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.CotangentMessage);
 			}
 		}
 
 		public static global::GARRIRO.Interne.Core.Erreur TangentError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.TangentMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.TangentMessage);
 			}
 		}
 
 		public static global::GARRIRO.Interne.Core.Erreur NegativeRootError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.NegativeRootMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.NegativeRootMessage);
 			}
 		}
 
 		public static global::GARRIRO.Interne.Core.Erreur ZeroRootError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.ZeroRootMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.ZeroRootMessage);
 			}
 		}
 
 		public static global::GARRIRO.Interne.Core.Erreur NegativeDecimalsError {
 			get {
-				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.NegativeDecimalsMessage, null);
+				return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.NegativeDecimalsMessage);
 			}
 		}
 
@@ -134,7 +133,7 @@ namespace GARRIRO.Interne.WL.Mathematique
         {
             get
             {
-                return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.NegativeFactorialMessage, null);
+                return new global::GARRIRO.Interne.Core.Erreur(global::GARRIRO.MSG.ErrorMessages.NegativeFactorialMessage);
             }
         }
     }

@@ -5,13 +5,13 @@ namespace GARRIRO.Public.IHM.Menu
 			} protected set {visibleInitial = value;
 			} } internal bool visibleInitial; private void CreateMenu() {appBarMenu = new AppBarMenu();appBarMenu.ChampWD = this;
 		} protected override void _vFocus() {
-		} protected override eResultatVisite GEN_vVisite(IVisiteur visiteur) {eResultatVisite etat = visiteur.VisiteMenu(this); if (etat == eResultatVisite.SousElement && visiteur.bVisiteOptionsMenu()) { foreach (MenuOptionBase option in Options) {etat = ((IWDOptionMenu)option).Visite(visiteur); if (etat == eResultatVisite.Abandon) return etat;
+		} protected override eResultatVisite GEN_vVisite(IVisiteur visiteur) {eResultatVisite etat = visiteur.VisiteMenu(this); if (etat == eResultatVisite.SousElement && visiteur.bVisiteOptionsMenu()) { foreach (MenuOptionBase option in Options) {etat = option.Visite(visiteur); if (etat == eResultatVisite.Abandon) return etat;
 			} } else if (etat == eResultatVisite.Parent && this.GEN_Parent != null) { return this.GEN_Parent.Visite(visiteur); } return eResultatVisite.Termine;
 		} public override Public.Core.Types.WDObjet Valeur {
 			// The menu has no value. Both the getter and the setter raise the property error.
 			get { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); return null; } set { Erreur.ThrowFatal(ErreurCore.PROPRIETE_INTERDITE, global::GARRIRO.Public.Core.Types.WDObjet.s_GetNomPropriete(WDObjet.EPROPRIETE.PropValeur), GetNomType()); }
 		} protected sealed override Public.Core.Types.WDObjet _vDoExecute(Public.Core.Contexte.PCodeEnCours PCode, params Public.Core.Types.WDObjet[] args) {switch (PCode.Type) { case TypePCODE.TRT_INIT: return GEN_vPCODE_Initialisation(PCode); default: break;} return base._vDoExecute(PCode, args);
-		} protected override void _vInitialiserObjet() {this.GEN_vInitialiserObjet(); GEN_vInitialiserSousObjets(); } public ICollection<MenuOptionBase> Options => this.options.Values; protected void GEN_AjouteOption(MenuOptionBase option) {option.InitialiserObjet(); this.options.Add(((IWDOptionMenu)option).NomLogique, option);
+		} protected override void _vInitialiserObjet() {this.GEN_vInitialiserObjet(); GEN_vInitialiserSousObjets(); } public ICollection<MenuOptionBase> Options => this.options.Values; protected void GEN_AjouteOption(MenuOptionBase option) {option.InitialiserObjet(); this.options.Add(option.NomLogique, option);
 		} public WDObjet ExecuteTraitementMenu(TypePCODE type, params WDObjet[] parametres) {return base.Execute(type, parametres);
 		} public void InitialiserMenu() {base.InitialiserObjet();
 		} public ApplicationBar MenuSysteme => appBarMenu.ApplicationBar; public override string GetNomType() {return "Menu";
@@ -35,12 +35,12 @@ namespace GARRIRO.Public.IHM.Menu
 }
 
 namespace GARRIRO.Public.IHM.Menu
-{using global::System;public partial class WDOptionMenuBouton : MenuOptionBase { public override MenuContainer Container => (IconButtonMenu)this.button; public IconButtonMenu Button => (IconButtonMenu)this.button; public WDOptionMenuBouton() { CreateButton(); } private void CreateButton() {button = new IconButtonMenu();button.Owner = this;
+{using global::System;public partial class WDOptionMenuBouton : MenuOptionBase { public override MenuContainer Container => this.button; public IconButtonMenu Button => this.button; public WDOptionMenuBouton() { CreateButton(); } private void CreateButton() {button = new IconButtonMenu();button.Owner = this;
 		} } 
 }
 
 namespace GARRIRO.Public.IHM.Menu
-{using global::System;public partial class WDOptionMenuItem : MenuOptionBase { public override MenuContainer Container => (MenuItemMenu)this.menuItem; public MenuItemMenu MenuItem => (MenuItemMenu)this.menuItem; public WDOptionMenuItem() { CreateMenuItem(); } private void CreateMenuItem() {menuItem = new MenuItemMenu();menuItem.Owner = this;
+{using global::System;public partial class WDOptionMenuItem : MenuOptionBase { public override MenuContainer Container => this.menuItem; public MenuItemMenu MenuItem => this.menuItem; public WDOptionMenuItem() { CreateMenuItem(); } private void CreateMenuItem() {menuItem = new MenuItemMenu();menuItem.Owner = this;
 		} } 
 }
 

@@ -29,9 +29,9 @@ namespace GARRIRO.Public.WL.Geo
                 return wDGeoPosition;
             Erreur.ThrowFatal(ErreurCore.CONVERSION_PARAM_INVALIDE, new object[3]
             {
-        (object) value.GetNomType(),
-        (object) Messages.TypeName,
-        (object) paramIndex
+        value.GetNomType(),
+        Messages.TypeName,
+        paramIndex
             });
             return null;
         }
@@ -71,7 +71,7 @@ namespace GARRIRO.Public.WL.Geo
                 WDGeoPosition wdGeoPosition = value.vCheckType(typeof(WDGeoPosition)) as WDGeoPosition;
                 if (wdGeoPosition == null)
                 {
-                    Erreur.ThrowFatal(ErreurCore.AFFECTATION_INTERDITE_EXEC, new object[0]);
+                    Erreur.ThrowFatal(ErreurCore.AFFECTATION_INTERDITE_EXEC);
                 }
                 else
                 {
@@ -103,7 +103,7 @@ namespace GARRIRO.Public.WL.Geo
                 double num = this.LatitudeValue.GetDouble();
                 if (num < -90.0 || num > 90.0)
                 {
-                    Erreur.ThrowFatal(GeoErrors.InvalidLatitude, new object[0]);
+                    Erreur.ThrowFatal(GeoErrors.InvalidLatitude);
                 }
             }
             get
@@ -121,7 +121,7 @@ namespace GARRIRO.Public.WL.Geo
                 double num = this.LongitudeValue.GetDouble();
                 if (num < -180.0 || num > 180.0)
                 {
-                    Erreur.ThrowFatal(GeoErrors.InvalidLongitude, new object[0]);
+                    Erreur.ThrowFatal(GeoErrors.InvalidLongitude);
                 }
             }
             get
@@ -586,7 +586,7 @@ namespace GARRIRO.Interne.WL.Geo
         {
             if (this.statusCallback != null)
             {
-                this.statusCallback = (WDCallback)null;
+                this.statusCallback = null;
                 GeoCoordinateWatcher geoCoordinateWatcher = this.GetWatcher(false);
                 geoCoordinateWatcher.StatusChanged -= new EventHandler<GeoPositionStatusChangedEventArgs>(this.OnStatusChanged);
             }
@@ -613,7 +613,7 @@ namespace GARRIRO.Interne.WL.Geo
         {
             if (this.positionCallback != null)
             {
-                this.positionCallback = (WDCallback)null;
+                this.positionCallback = null;
                 GeoCoordinateWatcher geoCoordinateWatcher = this.GetWatcher(false);
                 geoCoordinateWatcher.PositionChanged -= new EventHandler<GeoPositionChangedEventArgs<GeoCoordinate>>(this.OnPositionChanged);
             }
@@ -680,13 +680,13 @@ namespace GARRIRO.Interne.WL.Geo
                 if (eventWaiter.bAttend(timeout * 10))
                     return new GARRIRO.Public.WL.Geo.WDGeoPosition(geoCoordinateWatcher.Position);
                 cancelled = true;
-                Erreur.ThrowFatal(GeoErrors.Timeout, new object[0]);
+                Erreur.ThrowFatal(GeoErrors.Timeout);
                 return new GARRIRO.Public.WL.Geo.WDGeoPosition(null);
             }
             finally
             {
                 if (eventWaiter != null)
-                    ((IDisposable)eventWaiter).Dispose();
+                    eventWaiter.Dispose();
             }
         }
 
@@ -701,7 +701,7 @@ namespace GARRIRO.Interne.WL.Geo
             this.StopStatusNotification();
             this.watcher.Stop();
             this.watcher.Dispose();
-            this.watcher = (GeoCoordinateWatcher)null;
+            this.watcher = null;
         }
 
         private GeoCoordinateWatcher GetWatcher(bool failIfDenied)
@@ -711,7 +711,7 @@ namespace GARRIRO.Interne.WL.Geo
             if (this.watcher.Permission == GeoPositionPermission.Denied || this.watcher.Status == GeoPositionStatus.Disabled)
             {
                 if (failIfDenied)
-                    Erreur.ThrowFatal(GeoErrors.AccessDenied, new object[0]);
+                    Erreur.ThrowFatal(GeoErrors.AccessDenied);
                 else
                     return this.watcher;
             }
@@ -719,7 +719,7 @@ namespace GARRIRO.Interne.WL.Geo
             if (this.watcher.Permission == GeoPositionPermission.Denied || this.watcher.Status == GeoPositionStatus.Disabled)
             {
                 if (failIfDenied)
-                    Erreur.ThrowFatal(GeoErrors.AccessDenied, new object[0]);
+                    Erreur.ThrowFatal(GeoErrors.AccessDenied);
                 else
                     return this.watcher;
             }
@@ -800,7 +800,7 @@ namespace GARRIRO.Interne.WL.Geo
         {
             get
             {
-                return new Erreur(Messages.ErrorMessage, (Type)null);
+                return new Erreur(Messages.ErrorMessage);
             }
         }
 
@@ -808,7 +808,7 @@ namespace GARRIRO.Interne.WL.Geo
         {
             get
             {
-                return new Erreur(Messages.DefaultText, (Type)null);
+                return new Erreur(Messages.DefaultText);
             }
         }
 

@@ -39,7 +39,7 @@ namespace GARRIRO.Public.WL.Mathematique
             // reach Math.Tan and give a very large finite value.
             if (dAngle == 90.0 || dAngle == -90.0 || dAngle == 270.0 || dAngle == -270.0)
             {
-                Erreur.ThrowFatal(ErrorCodes.TangentError, new object[0]);
+                Erreur.ThrowFatal(ErrorCodes.TangentError);
             }
             return new WDReel(System.Math.Tan(Utils.DegreesToRadians(dAngle)));
         }
@@ -83,7 +83,7 @@ namespace GARRIRO.Public.WL.Mathematique
                     {
                         return new WDReel(0);
                     }
-                    Erreur.ThrowFatal(ErrorCodes.CotangentError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.CotangentError);
                 }
                 result = new WDReel(1.0 / System.Math.Tan(Utils.DegreesToRadians(dValeur)));
             }
@@ -141,7 +141,7 @@ namespace GARRIRO.Public.WL.Mathematique
                 {
                     if (dValeur < 0.0)
                     {
-                        Erreur.ThrowFatal(ErrorCodes.NegativeRootError, new object[0]);
+                        Erreur.ThrowFatal(ErrorCodes.NegativeRootError);
                     }
                     result = new WDReel(System.Math.Sqrt(dValeur));
                 }
@@ -150,14 +150,14 @@ namespace GARRIRO.Public.WL.Mathematique
                     int num = 1;
                     if (dOrdre == 0.0)
                     {
-                        Erreur.ThrowFatal(ErrorCodes.ZeroRootError, new object[0]);
+                        Erreur.ThrowFatal(ErrorCodes.ZeroRootError);
                     }
                     // Rejects negative inputs for even orders. The short cast truncates the order,
                     // so for 4, 4 / 2 equals 4 / 2 and it is rejected; for 2.5, 1.25 differs from
                     // 1 and it passes.
                     if (dValeur < 0.0 && dOrdre / 2.0 == (double)((short)dOrdre / 2))
                     {
-                        Erreur.ThrowFatal(ErrorCodes.NegativeRootError, new object[0]);
+                        Erreur.ThrowFatal(ErrorCodes.NegativeRootError);
                     }
                     else if (dValeur < 0.0)
                     {
@@ -241,7 +241,7 @@ namespace GARRIRO.Public.WL.Mathematique
             {
                 if (nNbDecimale < 0)
                 {
-                    Erreur.ThrowFatal(ErrorCodes.NegativeDecimalsError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.NegativeDecimalsError);
                 }
                 double num = valeur.GetDouble();
                 // Precision is capped at 10 decimals, so the scale factor is at most 10^10.
@@ -277,7 +277,7 @@ namespace GARRIRO.Public.WL.Mathematique
             {
                 if (nNbDecimale < 0)
                 {
-                    Erreur.ThrowFatal(ErrorCodes.NegativeDecimalsError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.NegativeDecimalsError);
                 }
                 double num = valeur.GetDouble();
                 if (nNbDecimale > 10)
@@ -309,7 +309,7 @@ namespace GARRIRO.Public.WL.Mathematique
             {
                 if (nNbDecimale < 0)
                 {
-                    Erreur.ThrowFatal(ErrorCodes.NegativeDecimalsError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.NegativeDecimalsError);
                 }
                 double num = valeur.GetDouble();
                 if (nNbDecimale > 10)
@@ -374,7 +374,7 @@ namespace GARRIRO.Public.WL.Mathematique
             {
                 if (n < 0)
                 {
-                    Erreur.ThrowFatal(ErrorCodes.NegativeFactorialError, new object[0]);
+                    Erreur.ThrowFatal(ErrorCodes.NegativeFactorialError);
                 }
                 // 0! is 1.
                 if (n == 0)
