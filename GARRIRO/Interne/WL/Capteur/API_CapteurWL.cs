@@ -403,7 +403,7 @@ namespace GARRIRO.Interne.WL.Capteur
 
 		public int Frequence
 		{
-			get { return 3; }
+			get { return AttitudeConverter.FrequenceRapide; }
 		}
 
 		/// <summary>
@@ -430,12 +430,12 @@ namespace GARRIRO.Interne.WL.Capteur
 		/// </summary>
 		private long MsToTicks(int nMs)
 		{
-			return nMs * 10000L;
+			return nMs * TimeSpan.TicksPerMillisecond;
 		}
 
 		private int TicksToMs(long nTicks)
 		{
-			return (int)(nTicks / 10000L);
+			return (int)(nTicks / TimeSpan.TicksPerMillisecond);
 		}
 
 		/// <summary>

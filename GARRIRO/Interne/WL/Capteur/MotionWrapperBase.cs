@@ -53,13 +53,13 @@ namespace GARRIRO.Interne.WL.Capteur
 			// and 1 or any other value gives 200 ms.
 			switch (m_Handler.Frequence)
 			{
-				case 3 :
+				case AttitudeConverter.FrequenceRapide :
 					m_Motion.TimeBetweenUpdates = TimeSpan.FromMilliseconds(20);
 					break;
-				case 2 :
+				case AttitudeConverter.FrequenceMaximale :
 					m_Motion.TimeBetweenUpdates = TimeSpan.Zero;
 					break;
-				case 1 :
+				case AttitudeConverter.FrequenceNormale :
 				default :
 					m_Motion.TimeBetweenUpdates = TimeSpan.FromMilliseconds(200);
 					break;

@@ -124,7 +124,7 @@ namespace GARRIRO.Public.IHM.Menu
 						case MenuState.SELECTIONNE:
 							break; } itemMenu.MenuItem.IsEnabled = true;} } }
 namespace GARRIRO.Public.IHM.Menu
-{using global::System;using global::GARRIRO.Public.Core.Types;using global::GARRIRO.Public.Core.Contexte;using global::System.Collections.Generic;using global::GARRIRO.Interne.Constantes;using global::GARRIRO.Interne.Core;using global::GARRIRO.Interne.Core.Exception;using global::GARRIRO.Interne.IHM.IHMCore;using global::GARRIRO.Interne.Util;public abstract class MenuOptionBase : WDElementIHM, IWDOptionMenu { internal int initialState;public MenuOptionBase() {  GEN_EtatInitial = 0; }
+{using global::System;using global::GARRIRO.Public.Core.Types;using global::GARRIRO.Public.Core.Contexte;using global::System.Collections.Generic;using global::GARRIRO.Interne.Constantes;using global::GARRIRO.Interne.Core;using global::GARRIRO.Interne.Core.Exception;using global::GARRIRO.Interne.IHM.IHMCore;using global::GARRIRO.Interne.Util;public abstract class MenuOptionBase : WDElementIHM, IWDOptionMenu { internal int initialState;public MenuOptionBase() {  GEN_EtatInitial = (int)MenuState.NORMAL; }
 		/// <summary>
 		/// The container of the option's phone element: the bar button or the menu item.
 		/// </summary>

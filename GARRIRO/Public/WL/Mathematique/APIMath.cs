@@ -14,12 +14,12 @@ namespace GARRIRO.Public.WL.Mathematique
             public static double DegreesToRadians(double a)
             {
                 // Degrees times pi over 180, e.g. 90 gives about 1.5708.
-                return 3.1415926535897931 * a / 180.0;
+                return System.Math.PI * a / 180.0;
             }
 
             public static double RadiansToDegrees(double a)
             {
-                return a * 180.0 / 3.1415926535897931;
+                return a * 180.0 / System.Math.PI;
             }
         }
 
