@@ -152,7 +152,21 @@ namespace GARRIRO.Tests
 			Assert.True(__bMessage("Le mot de passe général est obligatoire."));
 			__Connecte("secret");
 			Assert.Contains("Aucun mot de passe", __Textes());
-			Assert.Equal("secret", DiskFile.s_ChargeFichierTexte(FICHIER_MDP));
+			// le fichier n'en garde qu'une empreinte salée
+			string sFichier = DiskFile.s_ChargeFichierTexte(FICHIER_MDP);
+			Assert.StartsWith("PBKDF2$", sFichier);
+			Assert.DoesNotContain("secret", sFichier);
+		}
+
+		[Fact]
+		public void Un_mot_de_passe_general_garde_en_clair_est_accepte_puis_remplace_par_son_empreinte()
+		{
+			Host.Quit();
+			DiskFile.s_SauveFichierTexte(FICHIER_MDP, "ancien", Encoding.ASCII);
+			Host.Start(s_sAppli);
+			__Connecte("ancien");
+			Assert.Contains("Aucun mot de passe", __Textes());
+			Assert.StartsWith("PBKDF2$", DiskFile.s_ChargeFichierTexte(FICHIER_MDP));
 		}
 
 		[Fact]
@@ -180,7 +194,7 @@ namespace GARRIRO.Tests
 			// le mot de passe général est effacé : le suivant saisi le remplace
 			__Connecte("neuf");
 			Assert.Contains("Aucun mot de passe", __Textes());
-			Assert.Equal("neuf", DiskFile.s_ChargeFichierTexte(FICHIER_MDP));
+			Assert.StartsWith("PBKDF2$", DiskFile.s_ChargeFichierTexte(FICHIER_MDP));
 		}
 
 		[Fact]

@@ -21,12 +21,18 @@ namespace GenerationPhone7
 				// POUR LE MOT DE PASSE GLOBAL, ON VA LIRE LE CONTENU DU FICHIER DES MOTS DE PASSE
 				LOCAL_vWD_sMDP.SetValeur((GARRIRO.Public.Core.Types.WDObjet)(((GARRIRO.Public.Core.Types.WDChaine)(APIFichier.GEN_FChargeTexte(GWDPWP7_MotDePasse.vWD_gsFichierMotDePasseGlobal.GetString()))))); // fichier texte du mot de passe global
 				// SI IL N'Y A PAS ENCORE DE MOT DE PASSE GLOBAL, ON LE CREE
+				// The file keeps only a salted hash of it; one written in clear by an earlier version
+				// is checked as it is and then replaced by its hash.
 				if (LOCAL_vWD_sMDP.OpEgal((""))){
-					APIFichier.GEN_FSauveTexte(GWDPWP7_MotDePasse.vWD_gsFichierMotDePasseGlobal.GetString(), ((GARRIRO.Public.Core.Types.WDObjet)(vWD_sMotDePasseSaisie)));
+					APIFichier.GEN_FSauveTexte(GWDPWP7_MotDePasse.vWD_gsFichierMotDePasseGlobal.GetString(), new GARRIRO.Public.Core.Types.WDChaine(__sEmpreinte(vWD_sMotDePasseSaisie.GetString(), null)));
 					vWD_RETOUR = new GARRIRO.Public.Core.Types.WDBooleen(true);
 				}else{
 					// SI LE MOT DE PASSE EXISTE, ON VERIFIE QU'ON A LE BON MDP
-					if (LOCAL_vWD_sMDP.OpEgal((vWD_sMotDePasseSaisie))){
+					string sStocke = LOCAL_vWD_sMDP.GetString();
+					bool bEmpreinte = sStocke.StartsWith(PREFIXE_EMPREINTE);
+					if (bEmpreinte ? __sEmpreinte(vWD_sMotDePasseSaisie.GetString(), sStocke) == sStocke : LOCAL_vWD_sMDP.OpEgal((vWD_sMotDePasseSaisie))){
+						if (!bEmpreinte)
+							APIFichier.GEN_FSauveTexte(GWDPWP7_MotDePasse.vWD_gsFichierMotDePasseGlobal.GetString(), new GARRIRO.Public.Core.Types.WDChaine(__sEmpreinte(vWD_sMotDePasseSaisie.GetString(), null)));
 						vWD_RETOUR = new GARRIRO.Public.Core.Types.WDBooleen(true);
 					}else{
 						vWD_RETOUR = new GARRIRO.Public.Core.Types.WDBooleen(false);
@@ -39,6 +45,23 @@ namespace GenerationPhone7
 			}
 			return vWD_RETOUR;
 		} // fWD_controleMotDePasseGlobal
+
+		const string PREFIXE_EMPREINTE = "PBKDF2$";
+
+		/// <summary>
+		/// "PBKDF2$salt$hash" in base 64: the salt is read from sStocke, or drawn anew when it is null.
+		/// </summary>
+		static string __sEmpreinte(string sMotDePasse, string sStocke)
+		{
+			byte[] tabSel = new byte[16];
+			if (sStocke == null)
+				using (System.Security.Cryptography.RandomNumberGenerator alea = System.Security.Cryptography.RandomNumberGenerator.Create())
+					alea.GetBytes(tabSel);
+			else
+				tabSel = System.Convert.FromBase64String(sStocke.Split('$')[1]);
+			using (System.Security.Cryptography.Rfc2898DeriveBytes derive = new System.Security.Cryptography.Rfc2898DeriveBytes(sMotDePasse, tabSel, 10000))
+				return PREFIXE_EMPREINTE + System.Convert.ToBase64String(tabSel) + "$" + System.Convert.ToBase64String(derive.GetBytes(32));
+		}
 
 		public static new GARRIRO.Public.Core.Types.WDObjet fWD_iDDisponible()
 		{
