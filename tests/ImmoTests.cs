@@ -212,6 +212,10 @@ namespace GARRIRO.Tests
 			__Touche("Autour de moi");
 			Assert.True(__bAttends("34200 - Sète"));
 			Assert.Equal("Hérault", __Saisie("Département : "));
+			// Quittée par la touche retour, la fenêtre arrête le GPS.
+			System.Device.Location.GeoCoordinateWatcher gps = GWDPWP7_Immo.ms_Project.GetGWDFFEN_Localisation().vWD_gps;
+			Host.Back();
+			Assert.Equal(System.Device.Location.GeoPositionStatus.Disabled, gps.Status);
 		}
 
 		[Fact]

@@ -227,7 +227,8 @@ namespace GenerationPhone7
 			this.vWD_gps = new System.Device.Location.GeoCoordinateWatcher();
 			// The watcher must exist and be started before the first position read in
 			// fWD_recupereLocalisation. Parent is this window, so this starts the watcher created
-			// on the line above. It is stopped only when OPT_Valider is selected.
+			// on the line above. It is stopped when OPT_Valider is selected, and released when the
+			// window closes, however it is left.
 			this.Parent.vWD_gps.Start();
 			return new WDVoid("");
 		}
@@ -242,6 +243,18 @@ namespace GenerationPhone7
 			//Démarrage de la fenêtre
 			this.Racine.fWD_rafraichitChamps();
 			return new WDVoid("GEN_vPCODE_Initialisation");
+		}
+
+		/// <summary>
+		/// The back key closes the window too: the watcher is released here, so the GPS does not
+		/// keep running after the window is gone.
+		/// </summary>
+		protected override WDObjet GEN_vPCODE_Fermeture(PCodeEnCours pcode)
+		{
+			pcode.GEN_Libelle = "Fermeture de FEN_Localisation";
+			base.GEN_vPCODE_Fermeture(pcode);
+			this.Parent.vWD_gps.Dispose();
+			return new WDVoid("GEN_vPCODE_Fermeture");
 		}
 
 		/// <summary>
