@@ -166,6 +166,30 @@ namespace GARRIRO.Tests
 		}
 
 		[Fact]
+		public void RazVariable_MembreNul_RemetLesAutres()
+		{
+			GWDCcarteTest carte = new GWDCcarteTest();
+			carte.mWD_sNom.SetValeur("As");
+			carte.mWD_sCouleur = null;
+			carte.RazVariable();
+			Assert.Equal("", carte.mWD_sNom.GetString());
+		}
+
+		[Fact]
+		public void ChaineVersTableau_GardeLesDimensionsDuTableau()
+		{
+			// Une dimension : chaque ligne est une valeur, séparateur de colonne compris.
+			WDObjet tab1 = new WDTableauSimple(1, new int[] { 0 }, 0, (int)WDObjet.WLTYPE.WLT_DSTR, null, false, null);
+			APITableau.GEN_ChaineVersTableau(new WDChaine("a\tb\r\nc"), tab1);
+			Assert.Equal(2, APITableau.GEN_TableauOccurrence(tab1).GetInt());
+			Assert.Equal("a\tb", tab1.GetSousElement(1).GetString());
+			// Deux dimensions, une seule colonne dans le texte.
+			WDObjet tab2 = new WDTableauSimple(2, new int[] { 0, 0 }, 0, (int)WDObjet.WLTYPE.WLT_DSTR, null, false, null);
+			APITableau.GEN_ChaineVersTableau(new WDChaine("a\r\nb"), tab2);
+			Assert.Equal("b", tab2.GetSousElement(2).GetSousElement(1).GetString());
+		}
+
+		[Fact]
 		public void ChaineVersMembre_ValeursEnTrop_JointesAvecTabulation()
 		{
 			GWDCcarteTest carte = new GWDCcarteTest();

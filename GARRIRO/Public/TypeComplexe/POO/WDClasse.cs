@@ -175,7 +175,7 @@ namespace GARRIRO.Public.TypeComplexe.POO
 			bool bMembreStatique;
 			for (int i = 0; GEN_vGetMembreByIndex(i, out membre, out sNomMembre, out bMembreStatique); i++)
 			{
-				if (!bMembreStatique)
+				if (!bMembreStatique && membre != null)
 					membre.RazVariable();
 			}
 		}

@@ -1187,9 +1187,10 @@ namespace GARRIRO.Public.TypeComplexe.Tableau
 			int nbLignes = lignes.Length;
 			string[] cellules = lignes[0].Split(new string[]{strSeparateurColonne}, StringSplitOptions.None);
 			int nbCellules = cellules.Length;
-			// A class array is always one-dimensional. Otherwise a first line with more than one
-			// cell makes the array two-dimensional.
-			int nDimension = bTableauClasse ? 1 : (nbCellules > 1 ? 2 : 1);
+			// A class array is always one-dimensional. Otherwise the array keeps its own number of
+			// dimensions, which a resize cannot change: a line of a one-dimensional array is one
+			// value, and a two-dimensional array takes the first line's cells as its columns.
+			int nDimension = bTableauClasse ? 1 : m_nNbDimension;
 			// Si la dimension connu du tableau n'est pas identique a la taille des ligne et colonnes
 			// On redimension le tableau et on met a jour ses nouvelles dimension
 			if(nDimension != m_nNbDimension || (nDimension == 1 && m_nNbElement != nbLignes)
@@ -1217,7 +1218,7 @@ namespace GARRIRO.Public.TypeComplexe.Tableau
 					}
 					continue;
 				}
-				if(nbCellules > 1)
+				if(nDimension == 2)
 				{
 					for(int j = 1; j <= nbCellules; j++)
 					{
