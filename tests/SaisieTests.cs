@@ -189,6 +189,9 @@ namespace GARRIRO.Tests
 			Host.Tap(__Zones()[0].Item1, __Zones()[0].Item2);
 			Assert.Equal("\u00A0123", __Zones()[3].Item3);
 			Assert.Equal(123, FEN_Saisie.s_Fenetre.SAI_Nombre.Valeur.GetInt());
+			// Une valeur calculée, aux décimales plus nombreuses qu'un entier n'en tient, est arrondie et non coupée.
+			FEN_Saisie.s_Fenetre.SAI_Nombre.Valeur = new WDReel(2.0 / 3);
+			Assert.Equal("\u00A01", __Zones()[3].Item3);
 		}
 
 		[Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using GARRIRO.Interne.Util;
 using GARRIRO.Interne.Core.Types;
@@ -229,16 +230,17 @@ namespace GARRIRO.Interne.IHM.MasqueSaisie
 
             int nPartieEntiere = 0;
 
-            // int.TryParse limits the integer part to 32 bits, and the decimal digits too; longer
-            // values are returned as they are, marked as unknown format.
+            // int.TryParse limits the integer part to 32 bits; a longer one is returned as it is,
+            // marked as unknown format. The decimal digits are read as a decimal, so a computed
+            // value such as a third keeps all its digits for the rounding below.
             if (!int.TryParse(sPartieEntiere, out nPartieEntiere))
             {
                 sOutValeur = m_UIChamp.ValeurInterne;
                 return RESULTATARRONDI.eArrondiFormatInconnu;
             }
 
-            int nPartieDecimale = 0;
-            if (!String.IsNullOrEmpty(sPartieDecimale) && !int.TryParse(sPartieDecimale, out nPartieDecimale))
+            decimal nPartieDecimale = 0;
+            if (!String.IsNullOrEmpty(sPartieDecimale) && !decimal.TryParse(sPartieDecimale, NumberStyles.Integer, CultureInfo.CurrentCulture, out nPartieDecimale))
             {
                 sOutValeur = m_UIChamp.ValeurInterne;
                 return RESULTATARRONDI.eArrondiFormatInconnu;
