@@ -88,27 +88,35 @@ namespace GARRIRO.Synchronization
         }
 
         /// <summary>
-        /// This does not take the dictionary monitor. A duplicate name is a fatal WL error.
+        /// This takes the dictionary monitor, as GetOrCreateLock does. A duplicate name is a fatal
+        /// WL error.
         /// </summary>
         public void Register(string name, bool initiallyOwned, bool autoReset)
         {
-            if (this.Locks.ContainsKey(name))
+            lock (this.Locks)
             {
-                Erreur.ThrowFatal(ErrorMessages.ErrorTemplate, new object[] { name });
+                if (this.Locks.ContainsKey(name))
+                {
+                    Erreur.ThrowFatal(ErrorMessages.ErrorTemplate, new object[] { name });
+                }
+                this.Locks.Add(name, new Signal(initiallyOwned, autoReset));
             }
-            this.Locks.Add(name, new Signal(initiallyOwned, autoReset));
         }
 
         /// <summary>
-        /// A name that is not present is ignored. The entry is disposed before it is removed.
+        /// A name that is not present is ignored. The entry is disposed before it is removed, under
+        /// the dictionary monitor.
         /// </summary>
         public void Unregister(string name)
         {
             Signal entry;
-            if (this.Locks.TryGetValue(name, out entry))
+            lock (this.Locks)
             {
-                entry.Dispose();
-                this.Locks.Remove(name);
+                if (this.Locks.TryGetValue(name, out entry))
+                {
+                    entry.Dispose();
+                    this.Locks.Remove(name);
+                }
             }
         }
 

@@ -64,7 +64,8 @@ namespace GARRIRO.Interne.Core.Contexte
         static void s__RegisterContexteManager(ContexteManager CtxManager)
         {
             // Dictionary.Add throws if a manager is already registered under this ManagedThreadId.
-            ms_ContextesManagersParThread.Add(Thread.CurrentThread.ManagedThreadId, CtxManager);
+            lock (ms_ContextesManagersParThread)
+                ms_ContextesManagersParThread.Add(Thread.CurrentThread.ManagedThreadId, CtxManager);
         }
 
         /// <summary>
@@ -92,7 +93,9 @@ namespace GARRIRO.Interne.Core.Contexte
             }
 
             // The manager is registered under the key it was looked up with, so that the next
-            // lookup from the same thread finds it.
+            // lookup from the same thread finds it. The map is shared by all threads, so it is
+            // read and written under its own lock.
+            lock (ms_ContextesManagersParThread)
             if (!ms_ContextesManagersParThread.TryGetValue(threadKey, out contexteManager))
             {
                 // cas du thread sans thread manager et initialisation
@@ -111,14 +114,16 @@ namespace GARRIRO.Interne.Core.Contexte
         public static void s_LibereContexteManagerThreadCourant()
         {
             ContexteManager contexteManager = null;
+            bool bTrouve;
 
             // Toutes les execs this thread ont le meme ManagedThreadId !!!!
-            if (ms_ContextesManagersParThread.TryGetValue(Thread.CurrentThread.ManagedThreadId, out contexteManager))
+            // The entry is removed under the map's lock and before Dispose, so a Current call made
+            // during disposal creates a fresh manager instead of reusing this one.
+            lock (ms_ContextesManagersParThread)
+                bTrouve = ms_ContextesManagersParThread.TryGetValue(Thread.CurrentThread.ManagedThreadId, out contexteManager)
+                    && ms_ContextesManagersParThread.Remove(Thread.CurrentThread.ManagedThreadId);
+            if (bTrouve)
             {
-                // The entry is removed before Dispose, so a Current call made during disposal
-                // creates a fresh manager instead of reusing this one.
-                ms_ContextesManagersParThread.Remove(Thread.CurrentThread.ManagedThreadId);
-
                 contexteManager.Dispose();
 
                 // Dispose puts Statique contexts back into the map. This Clear drops them too,
@@ -130,10 +135,14 @@ namespace GARRIRO.Interne.Core.Contexte
         public static void s_LibereTousContextes()
         {
             // The per-thread managers stay in the map. After Dispose each of them keeps only its
-            // Statique contexts.
-            foreach (KeyValuePair<int, ContexteManager> item in ms_ContextesManagersParThread)
+            // Statique contexts. They are disposed from a copy taken under the map's lock, so that
+            // a thread ending meanwhile can still release its own manager.
+            List<ContexteManager> managers;
+            lock (ms_ContextesManagersParThread)
+                managers = new List<ContexteManager>(ms_ContextesManagersParThread.Values);
+            foreach (ContexteManager item in managers)
             {
-                item.Value.Dispose();
+                item.Dispose();
             }
 
             // Pour les contextes "globaux"
@@ -156,9 +165,10 @@ namespace GARRIRO.Interne.Core.Contexte
             }
             else
             {
-                // Per-thread map, accessed without a lock. Only the owning thread is meant to use
-                // it.
-                m_ContextesParType.Add(Ctx.Type, Ctx);
+                // Per-thread map, under its own lock: threads unknown to the thread manager share
+                // the main thread's manager.
+                lock (m_ContextesParType)
+                    m_ContextesParType.Add(Ctx.Type, Ctx);
             }
         }
 
@@ -175,6 +185,7 @@ namespace GARRIRO.Interne.Core.Contexte
 
             if (ctx == null)
             {
+                lock (m_ContextesParType)
                 if (!m_ContextesParType.TryGetValue(type, out ctx))
                 {
                     // Created on first request. Its Global flag, not this manager, decides where
@@ -232,6 +243,7 @@ namespace GARRIRO.Interne.Core.Contexte
             // here.
             ms_ContexteManagerGlobal = (ContexteManager)file.Dequeue();
             // Si le context du thread principal a deja ete cree on le supprime.
+            lock (ms_ContextesManagersParThread)
             if (ms_ContextesManagersParThread.ContainsKey(System.Threading.Thread.CurrentThread.ManagedThreadId))
             {
                 ms_ContextesManagersParThread.Remove(System.Threading.Thread.CurrentThread.ManagedThreadId);
