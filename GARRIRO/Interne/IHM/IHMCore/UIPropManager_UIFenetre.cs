@@ -35,10 +35,11 @@ namespace GARRIRO.Interne.IHM.IHMCore
 		{
 			switch( eProp )
 			{
-				case WDObjet.EPROPRIETE.PropCouleurFond:
-				// Both colour properties paint the same background rectangle; the font colour does
-				// not change any text.
+				// A window shows no text of its own: its font colour is taken and paints nothing, so
+				// it leaves the background alone.
 				case WDObjet.EPROPRIETE.PropCouleur:
+					return true;
+				case WDObjet.EPROPRIETE.PropCouleurFond:
 				{
 					// The rectangle is made once, on the first colour change, and reused
 					// afterwards.
