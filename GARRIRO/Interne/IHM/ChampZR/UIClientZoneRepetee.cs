@@ -258,8 +258,8 @@ namespace GARRIRO.Interne.IHM.ChampZR
 		public int nGetIndiceWLDeplacementRelatif(int nIndiceWLSource, string sDeplacementRelatif) {
 			int result = 0;
 			// Next is capped at Occurrence and previous is floored at 1. A page move hit-tests the
-			// bottom or top edge and falls back to the last or first row when that gives -1. An
-			// unknown move gives -1.
+			// bottom or top edge (the bottom one just inside the field) and falls back to the last
+			// or first row when that gives -1. An unknown move gives -1.
 			switch (sDeplacementRelatif) {
 				case "tdSuivant":
 					return System.Math.Min(nIndiceWLSource + 1, ((WDZoneRepetee)ChampWD).Occurrence);
@@ -270,7 +270,7 @@ namespace GARRIRO.Interne.IHM.ChampZR
 				case "tdDernier":
 					return ((WDZoneRepetee)ChampWD).Occurrence;
 				case "tdPageSuivante":
-					result = nGetIndexWLItemXY(0, ActualHeight, false);
+					result = nGetIndexWLItemXY(0, ActualHeight - 1, false);
 					//Si l'indice est à -1, on sélectionne le dernier item présent. 
 					return result < 1 ? ((WDZoneRepetee)ChampWD).Occurrence : result;
 				case "tdPagePrecedente":

@@ -43,13 +43,13 @@ namespace GARRIRO.Public.IHM.ChampZR
 		protected override void ApplySizeChange()
 		{
 			base.ApplySizeChange();
-			// Compares the current height property with the width property and shifts the row's
-			// children horizontally by their difference; nothing moves when the two are equal.
+			// Compares the row's width with the list's width and shifts the row's children
+			// horizontally by their difference; nothing moves when the two are equal.
 			int nW = an.GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_LARGEUR).GetInt(); // basic width
-			int nR = an.GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_HAUTEUR).GetInt();
+			int nR = GetPropriete(GARRIRO.Public.Core.Types.WDObjet.EPROPRIETE.PROP_LARGEUR).GetInt();
 			if (nR != nW)
 			{
-				((GARRIRO.Ui.Selection.TranslatableElement) this).TranslateItems(nR - nW, 0);
+				((GARRIRO.Ui.Selection.TranslatableElement) this).TranslateItems(nW - nR, 0);
 			}
 		}
 
