@@ -36,6 +36,11 @@ namespace GARRIRO.Tests
 			Assert.Equal("12", APIINI.GEN_INILit("GENERATION", "NB", "8", INI).GetString());
 			Assert.Equal("1", APIINI.GEN_INILit("GENERATION", "ETENDUS", "0", INI).GetString());
 			Assert.Equal("0", APIINI.GEN_INILit("GENERATION", "AUTRE", "0", INI).GetString());
+			// Une valeur sur plusieurs lignes est écrite sur une seule : la clé suivante reste lisible.
+			APIINI.GEN_INIEcrit("GENERATION", new WDChaine("NOTE"), new WDChaine("un\r\ndeux\ntrois"), INI);
+			APIINI.GEN_INIEcrit("GENERATION", new WDChaine("FIN"), new WDEntier(5), INI);
+			Assert.Equal("undeuxtrois", APIINI.GEN_INILit("GENERATION", "NOTE", "", INI).GetString());
+			Assert.Equal("5", APIINI.GEN_INILit("GENERATION", "FIN", "0", INI).GetString());
 		}
 
 		[Fact]

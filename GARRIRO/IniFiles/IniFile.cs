@@ -622,8 +622,8 @@ namespace GARRIRO.IniFiles
 
             internal static readonly char Separator = '=' ;
             /// <summary>
-            /// Only the exact two-character sequence "\n\r" is removed. A lone "\n" or a "\r\n"
-            /// pair stays in the value.
+            /// Each of these characters is removed from a value, so a "\r\n" or a lone "\n" never
+            /// splits an entry over several lines.
             /// </summary>
             internal static readonly string LineBreaks = "\n\r" ;
 
@@ -673,7 +673,7 @@ namespace GARRIRO.IniFiles
                     }
                     string v = value.Trim() ;
                     // On supprime les retours à la ligne
-                    string[] t = v.Split( new string[] { LineBreaks } , StringSplitOptions.RemoveEmptyEntries ) ;
+                    string[] t = v.Split( LineBreaks.ToCharArray() , StringSplitOptions.RemoveEmptyEntries ) ;
                     StringBuilder oStringBuilder = new StringBuilder();
                     for ( int i = 0 ; i < t.Length ; i++ )
                     {
