@@ -81,8 +81,11 @@ namespace GARRIRO.Interne.Core.Contexte
             // Dans les cas des contextes a instance par thread, seul le contexte du thread lancant peux effectuer l'instanciation
             IWDContexte ctx = null;
             // If the thread manager does not exist yet, every thread falls back to the main thread
-            // key and shares its manager.
-            if (ms_ContexteManagerGlobal.m_ContextesParType.TryGetValue(TypeContexte.CTX_THREADMANAGER, out ctx))
+            // key and shares its manager. The global map is read under its lock, as GetContexte does.
+            bool bThreadManager;
+            lock (ms_ContexteManagerGlobal)
+                bThreadManager = ms_ContexteManagerGlobal.m_ContextesParType.TryGetValue(TypeContexte.CTX_THREADMANAGER, out ctx);
+            if (bThreadManager)
             {
                 WDThread thread = null;
 
