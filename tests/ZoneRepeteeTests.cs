@@ -186,6 +186,11 @@ namespace GARRIRO.Tests
 			APIChampZR.GEN_ZoneRepeteePosition(m_ZR, 3);
 			Assert.Equal(3, APIChampZR.GEN_ZoneRepeteePosition(m_ZR).GetInt());
 			Assert.Equal(3, APIChampZR.GEN_ZoneRepeteeInfoXY(m_ZR, 1, 10, 5).GetInt());
+			// Moved as little as needed: an index below 1 brings the first row in; an empty list has none.
+			m_ZR.Positionne(0, true);
+			Assert.Equal(1, APIChampZR.GEN_ZoneRepeteePosition(m_ZR).GetInt());
+			APIChampZR.GEN_ZoneRepeteeSupprimeTout(m_ZR);
+			m_ZR.Positionne(1, true);
 		}
 
 		[Fact]

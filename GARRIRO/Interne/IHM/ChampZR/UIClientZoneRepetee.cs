@@ -144,23 +144,24 @@ namespace GARRIRO.Interne.IHM.ChampZR
 
 		
 		/// <summary>
-		/// Runs on the UI thread after pending layout. The index is clamped to 0..Count before
-		/// conversion. ScrollIntoView moves only as far as needed; otherwise the offset is set so
-		/// that row becomes the first visible one.
+		/// Runs on the UI thread after pending layout. The index is clamped to 1..Count before
+		/// conversion. ScrollIntoView moves only as far as needed (an empty list has no row to
+		/// bring in); otherwise the offset is set so that row becomes the first visible one.
 		/// </summary>
 		public void Positionne(int nIndexWL, bool bScrollingMinimum) {
 			SmartDispatch.s_DansThreadUI(() => 
 			{
 				__UpdateLayoutSiNecessaire();
 				if (nIndexWL <= 0) {
-					nIndexWL = 0;
+					nIndexWL = 1;
 				}
 				else if (nIndexWL > m_ListeBox.Items.Count) {
 					nIndexWL = m_ListeBox.Items.Count;
 				}
 				int indice = UtilCore.s_nToIndiceC(nIndexWL);
 				if (bScrollingMinimum) {
-					m_ListeBox.ScrollIntoView(m_ListeBox.Items[indice]);
+					if (m_ListeBox.Items.Count > 0)
+						m_ListeBox.ScrollIntoView(m_ListeBox.Items[indice]);
 				}
 				else {
 					//Positionne le premier item visible
