@@ -192,9 +192,16 @@ namespace GARRIRO.Interne.Core.Contexte
                 if (!m_ContextesParType.TryGetValue(type, out ctx))
                 {
                     // Created on first request. Its Global flag, not this manager, decides where
-                    // RegisterContexte stores it.
+                    // RegisterContexte stores it. A global one that another thread registered
+                    // meanwhile is the one returned, so the shared map keeps a single instance.
                     ctx = s__CreateContexte(type);
-                    RegisterContexte(ctx);
+                    lock (ms_ContexteManagerGlobal)
+                    {
+                        IWDContexte ctxGlobal;
+                        if (ctx.Global && ms_ContexteManagerGlobal.m_ContextesParType.TryGetValue(type, out ctxGlobal))
+                            return ctxGlobal;
+                        RegisterContexte(ctx);
+                    }
                     return ctx;
                 }
             }
